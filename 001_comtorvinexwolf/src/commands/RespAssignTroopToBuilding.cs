@@ -1,0 +1,18 @@
+using System;
+
+namespace com.torvinex.wolf.commands
+{
+    /// <summary>
+    /// Has no fields. Receiving it only signals that the reply arrived.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RespAssignTroopToBuilding")]
+    public class RespAssignTroopToBuilding : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { 
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace com.torvinex.wolf.commands
+{
+    /// <summary>
+    /// Has no fields. It works only as an acknowledgement.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RespClaimReward")]
+    public class RespClaimReward : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { 
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+using com.torvinex.wolf.model;
+using com.torvinex.wolf.config;
+
+namespace com.torvinex.wolf.commands
+{
+    /// <summary>
+    /// Reply to starting a contest: a status, plus the contest when one is sent.
+    /// </summary>
+    [global::System.Serializable, ProtoContract(Name="RespStartContest")]
+    public class RespStartContest : IExtensible
+    {
+        private StartStatus _status;
+        private ContestTO _contest = null;
+        private IExtension extensionObject;
+
+        public RespStartContest()
+        {
+        }
+
+        /// <summary>
+        /// Required, so the status is always on the wire, even at the zero value.
+        /// </summary>
+        [ProtoMember(1, IsRequired=true, Name="status", DataFormat=DataFormat.TwosComplement)]
+        public StartStatus status
+        {
+            get
+            {
+                return this._status;
+            }
+            set
+            {
+                this._status = value;
+            }
+        }
+
+        /// <summary>
+        /// Optional; left off when null, so callers must handle a null contest.
+        /// </summary>
+        [DefaultValue((string) null), ProtoMember(2, IsRequired=false, Name="contest", DataFormat=DataFormat.Default)]
+        public ContestTO contest
+        {
+            get
+            {
+                return this._contest;
+            }
+            set
+            {
+                this._contest = value;
+            }
+        }
+
+        /// <summary>
+        /// Unknown fields are kept here so they survive re-encoding.
+        /// </summary>
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using ProtoBuf;
+using com.torvinex.wolf.model;
+using com.torvinex.wolf.config;
+
+namespace com.torvinex.wolf.commands
+{
+    /// <summary>
+    /// Empty acknowledgement for upgrading a technique.
+    /// </summary>
+    [global::System.Serializable, ProtoContract(Name="RespUpgradeTechnique")]
+    public class RespUpgradeTechnique : IExtensible
+    {
+        private IExtension extensionObject;
+        
+        public RespUpgradeTechnique()
+        {
+        }
+        
+        /// <summary>
+        /// Unknown fields are kept here so they survive re-encoding.
+        /// </summary>
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+#pragma warning disable 1591
+
+namespace com.torvinex.wolf.config {
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FactionScalingSpriteTO")]
+  public partial class FactionScalingSpriteTO : global::ProtoBuf.IExtensible
+  {
+    /// <summary>
+    /// Keeps undeclared wire fields.
+    /// </summary>
+    private global::ProtoBuf.IExtension extensionObject;
+
+    private string _faction = "";
+    [global::System.ComponentModel.DefaultValue("")]
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"faction", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string faction
+    {
+      get { return _faction; }
+      set { _faction = value; }
+    }
+
+    /// <summary>
+    /// Scaling sprite id, resolved by FactionScalingSprite.
+    /// </summary>
+    private string _scalingSprite = "";
+    [global::System.ComponentModel.DefaultValue("")]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"scalingSprite", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string scalingSprite
+    {
+      get { return _scalingSprite; }
+      set { _scalingSprite = value; }
+    }
+    /// <summary>
+    /// The extension store is created on demand.
+    /// </summary>
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,84 @@
+using com.torvinex.wolf.config;
+using UnityEngine;
+
+/// <summary>
+/// One hit: RawDamage keeps the damage given at creation while Damage may be changed later.
+/// </summary>
+public class AttackData
+{
+	public TileEntity Attacker;
+
+	public TileEntity Target;
+
+	public Vector3 Position;
+
+	public float Damage;
+
+	public string Type;
+
+	public float Shake;
+
+	public TroopAnimationTemplate DeathAnimationOverride;
+
+	public bool Inherited;
+
+	public float RawDamage { get; private set; }
+
+	public AttackData(TileEntity attacker, TileEntity target, float dmg, string type, float shake)
+	{
+		Attacker = attacker;
+		Target = target;
+		RawDamage = (Damage = dmg);
+		Type = type;
+		Shake = shake;
+	}
+
+	/// <summary>
+	/// Hits on buildings, except from projectiles, land on the building's rectangle edge facing the
+	/// attacker; other hits land on the target's physical radius.
+	/// </summary>
+	public void GeneratePosition()
+	{
+		Vector3 vector = Attacker.Position.Center - Target.Position.Center;
+		if (Target.TemplateAsBuilding != null && !(Attacker.Template is ProjectileTemplate))
+		{
+			float num = (float)Target.TemplateAsBuilding.width * 0.5f;
+			float num2 = (float)Target.TemplateAsBuilding.height * 0.5f;
+			float num3 = vector.x / num;
+			float num4 = vector.y / num2;
+			float num5 = Mathf.Abs(num3);
+			float num6 = Mathf.Abs(num4);
+			// The side reached first is the larger axis ratio: a 4x2 building with offset (4,1)
+			// gives ratios 2 and 1, so the hit lands at x+2, y+0.5.
+			if (num5 > num6)
+			{
+				Position = Target.Position.Center + new Vector3(Mathf.Sign(num3) * num, vector.y / num5);
+			}
+			else if (num6 > 0f)
+			{
+				Position = Target.Position.Center + new Vector3(vector.x / num6, Mathf.Sign(num4) * num2);
+			}
+			else
+			{
+				Position = Target.Position.Center;
+			}
+		}
+		else
+		{
+			Position = Target.CenterPosition + vector.normalized * Target.Template.physicalRadius;
+		}
+	}
+
+	public void ProduceAttack()
+	{
+		Attacker.Status.ProduceAttack(this);
+	}
+
+	public void ReceiveOnTarget()
+	{
+		if (Target != null)
+		{
+			Target.Status.ReceiveAttack(this);
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+public class BattleResultSection : MonoBehaviour
+{
+    public enum EBattleType
+    {
+        Unknown = 0,
+        PVP,
+        PVE,
+        War,
+        DefenceReplay
+    }
+
+    [SerializeField]
+    internal EBattleType battleType;
+
+    /// <summary>
+    /// Defence takes precedence over the setup's battle type; unmapped types give Unknown.
+    /// </summary>
+    internal static BattleResultSection.EBattleType GetBattleType(BattleDirector director)
+    {
+        if (director.UserOnDefense)
+        {
+            return EBattleType.DefenceReplay;
+        }
+        switch (director.Setup.GetBattleType())
+        {
+            case com.torvinex.wolf.config.BattleType.CAMPAIGN:
+                return EBattleType.PVE;
+            case com.torvinex.wolf.config.BattleType.WAR:
+                return EBattleType.War;
+            case com.torvinex.wolf.config.BattleType.PVP:
+                return EBattleType.PVP;
+            default:
+                return EBattleType.Unknown;
+
+        }
+    }
+}

@@ -1,0 +1,5 @@
+public class BundleURL
+{
+  public string id;
+  public string url;
+}

@@ -1,0 +1,10 @@
+public class BundleURL
+{
+	public string id;
+
+	public string url;
+
+	public BundleURL()
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using com.torvinex.wolf.config;
+using GalnoZa.Lifecycle;
+using UnityEngine;
+
+public class EliteModeInviteDialog : BaseDialog {
+
+	public void JoinClicked()
+	{
+		// Joining only opens the main elite mode dialog.
+		Session.Instance.Contests.EliteMode.ShowMainDialog();
+	}
+	
+}

@@ -1,0 +1,350 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System;
+using com.torvinex.wolf.config;
+
+public static class Requirements
+{
+	// build-single
+	public static void Act(Resource cost, Action<RequirementActionResult> callback)
+	{
+		// A single cost is checked on its own, with no combining of resources as in the multi-cost
+		// overloads.
+		EvalResult res = Eval(ResourcePredicate.Create(cost));
+		res.Act(callback);
+	}
+
+	// build-multi
+	public static void Act(IEnumerator<Resource> costs, Action<RequirementActionResult> callback)
+	{
+		List<BasePredicate> resources = new List<BasePredicate>();
+		while (costs.MoveNext())
+		{
+			// Entries without a cost are dropped so they never become predicates.
+			if (ConfigUtils.HasCost(costs.Current))
+				resources.Add(ResourcePredicate.Create(costs.Current));
+		}
+		EvalResult res = Eval(PredicateCombinator.CreateAnd(resources));
+		res.Act(callback);
+	}
+
+
+	public static void Act(RequirementTemplate requirement, IEnumerable<Resource> costs, Action<RequirementActionResult> callback)
+	{
+		var list = new List<BasePredicate>();
+		if (requirement != null)
+			list.Add(BasePredicate.Create(requirement));
+
+		AddMultiCosts(list, costs, Session.Instance.Profile);
+        // Nothing to check, so success is reported straight away without building a predicate.
+        if (list.Count <= 0)
+        {
+            if (callback != null) callback(new RequirementActionResult { Success = true });
+
+            return;
+        }
+
+		var result = Eval(PredicateCombinator.CreateAnd(list));
+		result.Act(callback);
+	}
+
+	public static void Act(BuildingTemplate buildingTemplate, Action<RequirementActionResult> callback, int resourceMultiplier = 1)
+	{
+		RequirementContext requirementContext = new RequirementContext(Session.Instance.Profile, buildingTemplate, null);
+		BasePredicate buildingPredicate = GetBuildingPredicate(buildingTemplate, requirementContext.Profile, true, resourceMultiplier);
+		// With this setting on, the predicate becomes null, and Eval treats a null predicate as
+		// passed.
+		if(DeviceSettings.SkipReqs)
+		{
+			buildingPredicate = null;
+		}
+		EvalResult result = Eval(buildingPredicate, requirementContext);
+		result.Act(callback);
+	}
+
+	public static BasePredicate GetBuildingPredicate(BuildingTemplate buildingTemplate, PlayerProfile profile, bool includeResourceCosts, int resourceMultiplier = 1)
+	{
+		List<BasePredicate> list = new List<BasePredicate>();
+		list.Add(BasePredicate.Create(buildingTemplate.requirement));
+		// Only a fresh level-1 placement of a non-keep building is limited by how many may exist
+		// at the current castle level. A zero from the lookup means no such limit applies.
+		if (buildingTemplate.level == 1 && buildingTemplate.type != BuildingType.KEEP)
+		{
+			int maxLevelToBuildKeepPlus = TileWorldUtils.CanBuildAnotherAtCastleLevel(profile.World, buildingTemplate);
+			if (maxLevelToBuildKeepPlus != 0)
+			{
+				list.Add(new CastleLevelPredicate(maxLevelToBuildKeepPlus));
+			}
+		}
+		if (buildingTemplate.requiresBuilder > 0)
+		{
+			// One free-builder requirement covers the number of builders the template asks for.
+			list.Add(BasePredicate.Create((RequirementTemplate)FreeBuilderRequirement.CreateAndPopulate(Config.Shared, new RequirementTemplateTO()
+			{
+				FreeBuilderRequirement = new FreeBuilderRequirementTO()
+				{
+					numberOfBuilders = buildingTemplate.requiresBuilder
+				}
+			})));
+		}
+
+		if (includeResourceCosts)
+		{
+			AddMultiCosts(list, buildingTemplate.costs, profile, resourceMultiplier);
+		}
+		return PredicateCombinator.CreateAnd(list);
+	}
+
+	private static BuildingPredicate GetTroopWorkshopPredicate(TroopTemplate troopTemplate)
+	{
+		BuildingPredicate baseWorkshopRequirement = null;
+		IntRangeTO intRangeTO = null;
+		// This finds the lowest workshop level that unlocks this troop among the limits for its
+		// class that cover its level. For example, matching limits with workshop levels 3 and 2
+		// give a minimum of 2. A matching limit without a workshop clears the requirement and
+		// stops the search, so the troop needs no workshop.
+		using (List<TroopUpgradeLimit>.Enumerator enumerator = Config.Shared.troopUpgradeLimits.GetEnumerator())
+		{
+			while (enumerator.MoveNext())
+			{
+				TroopUpgradeLimit current = enumerator.Current;
+				if (current.troopClass == troopTemplate.upgradePath.troopClass && troopTemplate.level <= current.maxLevel)
+				{
+					if (current.workshop == null)
+					{
+						baseWorkshopRequirement = null;
+						break;
+					}
+					if (baseWorkshopRequirement == null)
+					{
+						baseWorkshopRequirement = (BuildingPredicate)BasePredicate.Create(new RequirementTemplateTO
+						{
+							BuildingRequirement = new BuildingRequirementTO
+							{
+								quantityRequired = new IntRangeTO
+								{
+									min = 1,
+									max = 100
+								},
+								selector = new BuildingSelectorTO
+								{
+									upgradePath = "uti-workshop",
+									levelRange = intRangeTO = new IntRangeTO
+									{
+										min = current.workshop.level,
+										max = 9999
+									}
+								}
+							}
+						});
+					}
+					else if (current.workshop.level < intRangeTO.min)
+					{
+						intRangeTO.min = current.workshop.level;
+					}
+				}
+			}
+		}
+		return baseWorkshopRequirement;
+	}
+
+	public static BasePredicate GetTroopPredicate(this TroopTemplate troopTemplate, PlayerProfile profile, bool includeResourceCosts = true)
+	{
+		List<BasePredicate> list = new List<BasePredicate>();
+		BuildingPredicate buildingPredicate = GetTroopWorkshopPredicate(troopTemplate);
+		if (buildingPredicate != null)
+		{
+			list.Add(buildingPredicate);
+		}
+		// The workshop check, if any, comes before the template's own requirement.
+		list.Add(BasePredicate.Create(troopTemplate.requirement));
+		if (includeResourceCosts)
+		{
+			list.AddRange(from r in troopTemplate.costs.Where(delegate(Resource c)
+			{
+				// Zero-amount costs are skipped so they do not turn into resource checks.
+				return c.amount > 0;
+			})
+            select (BasePredicate)ResourcePredicate.Create(r));
+		}
+		return PredicateCombinator.CreateAnd(list);
+	}
+
+	static void AddMultiCosts(
+        List<BasePredicate> predicateList, 
+        IEnumerable<Resource> costs, 
+        PlayerProfile profile, 
+        int resourceMultiplier = 1)
+	{
+	    // The first cost seeds a combined predicate. Each later cost is merged into it when the
+	    // profile allows it; otherwise it gets a predicate of its own. The combined one is added
+	    // last, after any separate ones.
+	    var resources = costs.Where(ConfigUtils.HasCost).ToArray();
+		ResourcePredicate multiResourcePredicate = ResourcePredicate.Create(resources.FirstOrDefault(), resourceMultiplier);
+		ResourcePredicate singleResourcePredicate;
+		foreach (Resource item in resources.Skip(1))
+		{
+			if (!multiResourcePredicate.AddSecondResourceIfCombinable(item, profile))
+			{
+				 singleResourcePredicate = ResourcePredicate.Create(item, resourceMultiplier);
+				predicateList.Add(singleResourcePredicate);
+			}
+		}	
+		predicateList.Add(multiResourcePredicate);
+	}
+
+	public static void Act(RequirementTemplate requirement, Action<RequirementActionResult> callback)
+	{
+		if (requirement == null)
+		{
+			if (callback != null)
+			{
+				callback(new RequirementActionResult
+				{
+					Success = true
+				});
+			}
+		}
+		else
+		{
+			Eval(BasePredicate.Create(requirement)).Act(callback);
+		}
+	}
+
+	public static bool Eval(RequirementTemplate template)
+	{
+		// A null template always counts as met.
+		return template == null || Eval(BasePredicate.Create(template)).Passed;
+	}
+
+	public static bool Eval(List<RequirementTemplate> templates)
+	{
+		if (templates != null)
+		{
+			foreach (RequirementTemplate template in templates)
+			{
+				// Evaluation stops at the first unmet template. A null or empty list passes.
+				if (!Eval(template))
+				{
+					return false;
+				}
+			}
+		}
+		return true;
+	}
+
+	public static EvalResult EvalBuilding(RequirementContext context)
+	{
+		List<BasePredicate> list = new List<BasePredicate>();
+		BuildingTemplate b = (BuildingTemplate)context.Target;
+		int maxLevelToBuildKeepPlus = TileWorldUtils.CanBuildAnotherAtCastleLevel(context.Profile.World, b);
+		// Unlike GetBuildingPredicate, this applies the castle-level limit whatever the building's
+		// level or type.
+		if (maxLevelToBuildKeepPlus != 0)
+		{
+			list.Add(new CastleLevelPredicate(maxLevelToBuildKeepPlus));
+		}
+		if (b.requirement != null)
+		{
+			list.Add(BasePredicate.Create(b.requirement));
+		}
+		AddMultiCosts(list, b.costs, context.Profile);
+		return Eval(PredicateCombinator.CreateAnd(list), context);
+	}
+
+	public static RequirementContext CreateDefaultContext()
+	{
+		return new RequirementContext(null, null, null);
+	}
+
+	public static EvalResult Eval(BasePredicate predicate, RequirementContext context = null)
+	{
+		if (context == null)
+		{
+			context = CreateDefaultContext();
+		}
+		// A null predicate counts as passed.
+		bool flag = predicate == null;
+		if (!flag)
+		{
+			flag = predicate.Evaluate(context);
+		}
+		return new EvalResult(predicate, flag, context);
+	}
+
+	public struct EvalResult
+	{
+		private BasePredicate Predicate;
+
+		private IRequirementFailure RequirementFailure;
+
+		public bool Passed;
+
+		public RequirementContext Context;
+
+		public EvalResult(BasePredicate predicate, bool passed, RequirementContext context)
+		{
+			Predicate = predicate;
+			// The predicate also serves as the source of the failure message.
+			RequirementFailure = predicate;
+			Passed = passed;
+			Context = context;
+		}
+
+		public EvalResult(IRequirementFailure requirementFailure, bool passed, RequirementContext context)
+		{
+			Predicate = null;
+			RequirementFailure = requirementFailure;
+			Passed = passed;
+			Context = context;
+		}
+
+		/// <summary>
+		/// The outcome is reported in one of four ways. Passed with a predicate runs its success
+		/// path. Failed with a predicate runs its steps to meet the requirement. Otherwise the
+		/// callback gets Success when passed, or Cancelled when failed. Any of these may skip the
+		/// callback when it is null.
+		/// </summary>
+		public void Act(Action<RequirementActionResult> callback)
+		{
+			if (Passed)
+			{
+				if (Predicate != null)
+				{
+					Predicate.ActSuccess(Context, callback);
+				}
+				else if (callback != null)
+				{
+					callback(new RequirementActionResult
+					{
+						Success = true
+					});
+				}
+			}
+			else if (Predicate != null)
+			{
+				Predicate.Act(Context, callback);
+			}
+			else if (callback != null)
+			{
+				callback(new RequirementActionResult
+				{
+					Cancelled = true
+				});
+			}
+		}
+
+		public bool IsCostRelatedRequirementOnly()
+		{
+			// This needs a result built from a predicate, since Predicate is dereferenced without
+			// a check.
+			return Predicate.EvaluateIgnoring<ResourcePredicate>(Context);
+		}
+
+		public string GetShortMessage()
+		{
+            return RequirementFailure != null ? RequirementFailure.GetShortMessage(Context) : null;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Concrete scene type; shares the base view's singleton slot.
+/// </summary>
+public class SpaceshipView : TroopLeftAndCentralBackgroundView
+{
+
+}

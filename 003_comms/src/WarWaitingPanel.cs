@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class WarWaitingPanel : WarRoomSubPanelBase
+{
+	void Update ()
+	{
+		if (TimeLeft) 
+		{
+			TimeLeft.text = GetTimeSinceString();
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using com.torvinex.wolf.admin;
+using Util;
+
+namespace comms
+{
+    /// <summary>
+    /// Admin command that sends the shared game config currently loaded on the client.
+    /// </summary>
+    public class PublishDebugCmsCommand : AdminServiceCommand
+    {
+        public PublishDebugCmsCommand()
+        {
+        }
+
+        protected override AdminReqRepType Type()
+        {
+            return AdminReqRepType.publishDebugCMS;
+        }
+
+        protected override void Execute(AdminReq req)
+        {
+            req.publishDebugCMS = new ReqPublishDebugCMS
+            {
+                config = Config.Shared.gameConfigTO
+            };
+        }
+    }
+}
