@@ -1,10 +1,8 @@
 using System;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.exceptions;
 using com.torvinex.wolf.model;
 using System.ComponentModel;
-using com.torvinex.wolf.util;
 namespace com.torvinex.wolf.commands
 {
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SparkChunkSpendTO")]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using com.pb;
 
 namespace com.torvinex.wolf.config {
 	

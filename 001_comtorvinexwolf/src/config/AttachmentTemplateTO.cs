@@ -1,4 +1,3 @@
-using com.torvinex.wolf.utils;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0612
 #region Designer generated code
 
-using com.torvinex.wolf.utils;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

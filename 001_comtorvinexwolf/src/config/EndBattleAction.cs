@@ -1,5 +1,3 @@
-using com.torvinex.wolf.util;
-using com.torvinex.wolf.persistence.index;
 
 namespace com.torvinex.wolf.config
 {

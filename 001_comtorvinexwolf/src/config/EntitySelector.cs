@@ -1,4 +1,3 @@
-using com.torvinex.wolf.util;
 
 namespace com.torvinex.wolf.config
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.torvinex.wolf.persistence.index;
 
 namespace com.torvinex.wolf.config
 {

@@ -1,8 +1,6 @@
 using System;
-using com.torvinex.wolf.common;
 using System.Collections.Generic;
 
-using com.torvinex.wolf.protocol;
 using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config {

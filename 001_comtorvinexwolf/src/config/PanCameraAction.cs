@@ -1,7 +1,5 @@
 using System;
-using com.torvinex.wolf.common;
 
-using com.torvinex.wolf.protocol;
 using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using ProtoBuf;
-using com.torvinex.wolf.util;
 
 namespace com.torvinex.wolf.config
 {

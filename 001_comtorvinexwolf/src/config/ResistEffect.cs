@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using ProtoBuf;
-using com.torvinex.wolf.util;
 
 namespace com.torvinex.wolf.config {
 	/// <summary>

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
-using com.torvinex.assets;
-using com.torvinex.trex.runtime;
-using com.torvinex.utilities;
 using com.torvinex.wolf;
 
 namespace com.torvinex.wolf.config

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
-using com.torvinex.assets;
-using com.torvinex.utilities;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
 

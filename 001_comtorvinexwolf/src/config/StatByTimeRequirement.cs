@@ -1,6 +1,4 @@
 using System.Security.Cryptography.X509Certificates;
-using com.torvinex.trex.runtime;
-using com.torvinex.utilities;
 using com.torvinex.wolf;
 
 namespace com.torvinex.wolf.config

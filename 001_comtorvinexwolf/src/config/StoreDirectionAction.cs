@@ -1,7 +1,4 @@
 using System.Security.Cryptography.X509Certificates;
-using com.torvinex.assets;
-using com.torvinex.trex.runtime;
-using com.torvinex.utilities;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
 

@@ -1,7 +1,5 @@
 using System.Security.Cryptography.X509Certificates;
 using com.torvinex.wolf.config;
-using com.torvinex.trex.runtime;
-using com.torvinex.utilities;
 using com.torvinex.wolf;
 
 namespace com.torvinex.wolf.config

@@ -1,4 +1,3 @@
-using com.torvinex.wolf.config.battle.actions;
 using System.Collections.Generic;
 
 namespace com.torvinex.wolf.config

@@ -1,4 +1,3 @@
-using com.torvinex.wolf.config.battle.actions;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

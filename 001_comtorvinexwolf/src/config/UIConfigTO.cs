@@ -20,11 +20,11 @@ namespace com.torvinex.wolf.config
         private global::ProtoBuf.IExtension extensionObject;
         private float _resourceAnimation = (float)0f;
         /// <summary>
-        /// DataFormat.Single writes an IEEE 32-bit float in fixed width. Switching this to another
+        /// DataFormat.FixedSize writes an IEEE 32-bit float in fixed width. Switching this to another
         /// format would break decoding of stored data. The field holds 0 unless a non-zero value
         /// arrives, since 0 is the declared default and is never written.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"resourceAnimation", DataFormat = global::ProtoBuf.DataFormat.Single)]
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"resourceAnimation", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue((float)0f)]
         public float resourceAnimation
         {
@@ -565,7 +565,7 @@ namespace com.torvinex.wolf.config
         /// because it differs from the declared default.
         /// </summary>
         private float _questNotificationDelay = (float)2f;
-        [global::ProtoBuf.ProtoMember(112, IsRequired = false, Name=@"questNotificationDelay", DataFormat = global::ProtoBuf.DataFormat.Single)]
+        [global::ProtoBuf.ProtoMember(112, IsRequired = false, Name=@"questNotificationDelay", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue((float)2f)]
         public float questNotificationDelay
         {
@@ -1304,7 +1304,7 @@ namespace com.torvinex.wolf.config
         /// tag. Because 0 is the default and is omitted, an unset duration and an explicit 0 arrive
         /// the same way.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(207, IsRequired = false, Name=@"speechBubbleDuration", DataFormat = global::ProtoBuf.DataFormat.Single)]
+        [global::ProtoBuf.ProtoMember(207, IsRequired = false, Name=@"speechBubbleDuration", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float speechBubbleDuration
         {

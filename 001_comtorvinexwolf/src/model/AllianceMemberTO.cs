@@ -50,7 +50,7 @@ namespace com.torvinex.wolf.model
         private int _honor = 0;
 
         [DefaultValue(default(int))]
-        [ProtoMember(4, IsRequired = false, Name = @"honor", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(4, IsRequired = false, Name = @"honor", DataFormat = DataFormat.TwosComplement)]
         public int honor
         {
             get { return _honor; }

@@ -39,7 +39,7 @@ namespace com.torvinex.wolf.model
         /// written and reads back as zero.
         /// </summary>
         [DefaultValue(default(long))]
-        [ProtoMember(3, IsRequired = false, Name = @"timestamp", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(3, IsRequired = false, Name = @"timestamp", DataFormat = DataFormat.TwosComplement)]
         public long timestamp
         {
             get { return _timestamp; }
@@ -108,7 +108,7 @@ namespace com.torvinex.wolf.model
         /// <summary>
         /// Marked required, so it is always written, even when it holds Unknown (0).
         /// </summary>
-        [ProtoMember(6, IsRequired = true, Name = @"status", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(6, IsRequired = true, Name = @"status", DataFormat = DataFormat.TwosComplement)]
         public AllianceMembershipStatus status
         {
             get { return _status; }

@@ -25,7 +25,7 @@ namespace com.torvinex.wolf.model
         /// <summary>
         /// Required, so a zero donation is still written.
         /// </summary>
-        [ProtoMember(2, IsRequired = true, Name = @"donated", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(2, IsRequired = true, Name = @"donated", DataFormat = DataFormat.TwosComplement)]
         public int donated
         {
             get { return _donated; }
@@ -38,7 +38,7 @@ namespace com.torvinex.wolf.model
         /// A zero timestamp counts as unset and is left off the wire.
         /// </summary>
         [DefaultValue(0L)]
-        [ProtoMember(3, IsRequired = false, Name = @"lastDonationTimestamp", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(3, IsRequired = false, Name = @"lastDonationTimestamp", DataFormat = DataFormat.TwosComplement)]
         public long lastDonationTimestamp
         {
             get { return _lastDonationTimestamp; }
@@ -47,7 +47,7 @@ namespace com.torvinex.wolf.model
 
         private long _cooldownTimestamp = 0;
 
-        [ProtoMember(4, IsRequired = false, Name = @"cooldownTimestamp", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(4, IsRequired = false, Name = @"cooldownTimestamp", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0L)]
         public long cooldownTimestamp
         {

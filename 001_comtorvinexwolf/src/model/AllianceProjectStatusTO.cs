@@ -22,7 +22,7 @@ namespace com.torvinex.wolf.model
 
 	    private int _totalDonated;
 
-        [ProtoMember(2, IsRequired = true, Name=@"totalDonated", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(2, IsRequired = true, Name=@"totalDonated", DataFormat = DataFormat.TwosComplement)]
         public int totalDonated
         {
             get { return _totalDonated; }

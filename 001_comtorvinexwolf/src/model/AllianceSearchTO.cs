@@ -30,7 +30,7 @@ namespace com.torvinex.wolf.model
         /// <summary>
         /// Zero counts as the default, so a position of 0 is not written and reads back as 0.
         /// </summary>
-        [ProtoMember(8, IsRequired = false, Name=@"position", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(8, IsRequired = false, Name=@"position", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int position
         {
@@ -41,7 +41,7 @@ namespace com.torvinex.wolf.model
 	    private int _score = 0;
 
         [DefaultValue(0)]
-        [ProtoMember(9, IsRequired = false, Name=@"score", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(9, IsRequired = false, Name=@"score", DataFormat = DataFormat.TwosComplement)]
         public int score
         {
             get { return _score; }

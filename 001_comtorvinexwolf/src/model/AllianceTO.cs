@@ -41,7 +41,7 @@ namespace com.torvinex.wolf.model
         /// field.
         /// </summary>
         [DefaultValue(AllianceType.Open)]
-        [ProtoMember(3, IsRequired = false, Name=@"type", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(3, IsRequired = false, Name=@"type", DataFormat = DataFormat.TwosComplement)]
         public AllianceType type
         {
             get { return _type; }
@@ -50,7 +50,7 @@ namespace com.torvinex.wolf.model
 
 	    private int _nameId = 0;
 
-        [ProtoMember(4, IsRequired = false, Name=@"nameId", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(4, IsRequired = false, Name=@"nameId", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int nameId
         {
@@ -72,7 +72,7 @@ namespace com.torvinex.wolf.model
 	    private int _level = 0;
 
         [DefaultValue(0)]
-        [ProtoMember(6, IsRequired = false, Name=@"level", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(6, IsRequired = false, Name=@"level", DataFormat = DataFormat.TwosComplement)]
         public int level
         {
             get { return _level; }
@@ -81,7 +81,7 @@ namespace com.torvinex.wolf.model
 
 	    private int _honor = 0;
 
-        [ProtoMember(8, IsRequired = false, Name=@"honor", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(8, IsRequired = false, Name=@"honor", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int honor
         {
@@ -91,7 +91,7 @@ namespace com.torvinex.wolf.model
 
 	    private int _warsWon = 0;
 
-        [ProtoMember(9, IsRequired = false, Name=@"warsWon", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(9, IsRequired = false, Name=@"warsWon", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int warsWon
         {
@@ -105,7 +105,7 @@ namespace com.torvinex.wolf.model
         /// The field is a ulong but its DefaultValue is the float 0f. The encoded field number and
         /// the TWOS format are what fix the wire form.
         /// </summary>
-        [ProtoMember(10, IsRequired = false, Name=@"modifyTime", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(10, IsRequired = false, Name=@"modifyTime", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0f)]
         public ulong modifyTime
         {
@@ -125,7 +125,7 @@ namespace com.torvinex.wolf.model
 
 	    private int _league = 0;
 
-        [ProtoMember(12, IsRequired = false, Name=@"league", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(12, IsRequired = false, Name=@"league", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int league
         {
@@ -135,7 +135,7 @@ namespace com.torvinex.wolf.model
 
 	    private int _membersCount = 0;
 
-        [ProtoMember(13, IsRequired = false, Name=@"membersCount", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(13, IsRequired = false, Name=@"membersCount", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int membersCount
         {
@@ -145,7 +145,7 @@ namespace com.torvinex.wolf.model
 
         private int _offenceReportCount = 0;
 
-        [ProtoMember(15, IsRequired = false, Name = @"offenceReportCount", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(15, IsRequired = false, Name = @"offenceReportCount", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int offenceReportCount
         {
@@ -165,7 +165,7 @@ namespace com.torvinex.wolf.model
         private long _creationTimestamp = 0;
 
         [DefaultValue(0L)]
-        [ProtoMember(17, IsRequired = false, Name=@"creationTimestamp", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(17, IsRequired = false, Name=@"creationTimestamp", DataFormat = DataFormat.TwosComplement)]
         public long creationTimestamp
         {
             get { return _creationTimestamp; }
@@ -175,7 +175,7 @@ namespace com.torvinex.wolf.model
 	    private long _lastRecruitmentTimestamp = 0;
 
         [DefaultValue(0L)]
-        [ProtoMember(18, IsRequired = false, Name=@"lastRecruitmentTimestamp", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(18, IsRequired = false, Name=@"lastRecruitmentTimestamp", DataFormat = DataFormat.TwosComplement)]
         public long lastRecruitmentTimestamp
         {
             get { return _lastRecruitmentTimestamp; }
@@ -199,7 +199,7 @@ namespace com.torvinex.wolf.model
         /// VerificationType is declared outside this file.
         /// </summary>
         [DefaultValue(VerificationType.NotVerified)]
-        [ProtoMember(20, IsRequired = false, Name=@"verification", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(20, IsRequired = false, Name=@"verification", DataFormat = DataFormat.TwosComplement)]
         public VerificationType verification
         {
             get { return _verification; }
@@ -209,7 +209,7 @@ namespace com.torvinex.wolf.model
 	    private long _motdTimestamp = 0;
 
         [DefaultValue(0L)]
-        [ProtoMember(21, IsRequired = false, Name=@"motdTimestamp", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(21, IsRequired = false, Name=@"motdTimestamp", DataFormat = DataFormat.TwosComplement)]
         public long motdTimestamp
         {
             get { return _motdTimestamp; }

@@ -40,7 +40,7 @@ namespace com.torvinex.wolf.model
 	    private int _randomSeed = 0;
 
         [DefaultValue(0)]
-        [ProtoMember(4, IsRequired = false, Name=@"randomSeed", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(4, IsRequired = false, Name=@"randomSeed", DataFormat = DataFormat.TwosComplement)]
         public int randomSeed
         {
             get { return _randomSeed; }
@@ -58,7 +58,7 @@ namespace com.torvinex.wolf.model
 	    private int _roostLevel = 0;
 
         [DefaultValue(0)]
-        [ProtoMember(7, IsRequired = false, Name=@"roostLevel", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(7, IsRequired = false, Name=@"roostLevel", DataFormat = DataFormat.TwosComplement)]
         public int roostLevel
         {
             get { return _roostLevel; }
@@ -79,7 +79,7 @@ namespace com.torvinex.wolf.model
 	    private int _configVersion = 0;
 
         [DefaultValue(0)]
-        [ProtoMember(8, IsRequired = false, Name=@"configVersion", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(8, IsRequired = false, Name=@"configVersion", DataFormat = DataFormat.TwosComplement)]
         public int configVersion
         {
             get { return _configVersion; }
@@ -91,7 +91,7 @@ namespace com.torvinex.wolf.model
         /// <summary>
         /// Like the other int fields, 0 is omitted and reads back as 0 when absent.
         /// </summary>
-        [ProtoMember(11, IsRequired = false, Name=@"engineVersion", DataFormat = DataFormat.TWOS)]
+        [ProtoMember(11, IsRequired = false, Name=@"engineVersion", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int engineVersion
         {

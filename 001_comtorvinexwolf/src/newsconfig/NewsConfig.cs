@@ -1,6 +1,5 @@
 namespace com.torvinex.wolf.newsconfig
 {
-    using com.torvinex.wolf.blueprints.util;
     using System;
     using System.Collections.Generic;
 

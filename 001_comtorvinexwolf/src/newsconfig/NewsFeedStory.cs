@@ -1,4 +1,3 @@
-using com.torvinex.wolf.blueprints.util;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using com.torvinex.wolf.blueprints.util;
 
 namespace com.torvinex.wolf.newsconfig
 {
