@@ -1,0 +1,60 @@
+// Stand-in for the NGUI plug-in (UIBasicSprite, UISprite, UITexture): image widgets that keep their
+// atlas, sprite name, texture and fill. Nothing is drawn.
+using UnityEngine;
+
+public abstract class UIBasicSprite : UIWidget
+{
+    public enum FillDirection
+    {
+        Horizontal,
+    }
+
+    private float mFillAmount = 1f;
+
+    public FillDirection fillDirection { get; set; }
+
+    public float fillAmount
+    {
+        get { return mFillAmount; }
+        set { mFillAmount = Mathf.Clamp01(value); }
+    }
+}
+
+public class UISprite : UIBasicSprite
+{
+    public UIAtlas atlas { get; set; }
+
+    public string spriteName { get; set; }
+
+    public override Material material
+    {
+        get { return atlas != null ? atlas.spriteMaterial : null; }
+        set { }
+    }
+
+    // Sizes the widget to the sprite's pixels in its atlas.
+    public void MakePixelPerfect()
+    {
+        UISpriteData sprite = atlas != null ? atlas.GetSprite(spriteName) : null;
+        if (sprite != null)
+        {
+            width = sprite.width;
+            height = sprite.height;
+        }
+    }
+}
+
+public class UITexture : UIBasicSprite
+{
+    public Texture mainTexture { get; set; }
+
+    // Sizes the widget to the texture's pixels.
+    public void MakePixelPerfect()
+    {
+        if (mainTexture != null)
+        {
+            width = mainTexture.width;
+            height = mainTexture.height;
+        }
+    }
+}

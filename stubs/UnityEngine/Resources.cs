@@ -1,0 +1,187 @@
+// Stand-in for the Unity engine (UnityEngine.Resources, TextAsset, ScriptableObject): assets are
+// read from the Resources/ folder beside the player (name.bytes, name.txt ... as TextAsset). An
+// asset that is not on disk is missing art: a blank placeholder stands in for it.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        readonly byte[] m_Bytes;
+
+        public TextAsset() : this(new byte[0]) { }
+
+        internal TextAsset(byte[] bytes) { m_Bytes = bytes; }
+
+        public byte[] bytes { get { return m_Bytes; } }
+        public string text { get { return Encoding.UTF8.GetString(m_Bytes); } }
+        public override string ToString() { return text; }
+    }
+
+    public class ScriptableObject : Object
+    {
+    }
+
+    public static class Resources
+    {
+        static readonly string[] s_TextExtensions = { ".bytes", ".txt", ".json", ".xml", ".csv", ".html", ".htm", ".yaml" };
+        static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
+        static string s_Root;
+
+        /// <summary>The folder assets are read from; by default Resources/ beside the player.</summary>
+        internal static string Root
+        {
+            get { return s_Root ?? Path.Combine(AppContext.BaseDirectory, "Resources"); }
+            set
+            {
+                s_Root = value;
+                s_Loaded.Clear();
+            }
+        }
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+
+        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+
+        /// <summary>The asset at path (relative to Resources/, no extension), loaded once and shared.</summary>
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            if (path == null) return null;
+            Type type = systemTypeInstance ?? typeof(Object);
+            string key = (type == typeof(Object) ? typeof(GameObject) : type).FullName + "|" + path;
+            if (s_Loaded.TryGetValue(key, out Object cached) && cached) return cached;
+            Object asset = FromDisk(path, type) ?? Placeholders.ForMissing(path, type);
+            if (asset != null) s_Loaded[key] = asset;
+            return asset;
+        }
+
+        static Object FromDisk(string path, Type type)
+        {
+            if (!type.IsAssignableFrom(typeof(TextAsset))) return null;
+            foreach (string ext in s_TextExtensions)
+            {
+                string file = Path.Combine(Root, path + ext);
+                if (File.Exists(file))
+                {
+                    TextAsset t = new TextAsset(File.ReadAllBytes(file));
+                    t.name = Path.GetFileName(path);
+                    return t;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Completes at once: nothing is held that could be unloaded.</summary>
+        public static AsyncOperation UnloadUnusedAssets()
+        {
+            return new AsyncOperation();
+        }
+    }
+
+    /// <summary>
+    /// Blank placeholders for missing art. A placeholder prefab answers GetComponent for a component
+    /// it lacks by adding it, with the component's serialized reference fields (GameObject or
+    /// component types) filled with blank child objects carrying those components, as Unity's
+    /// loader would from a saved prefab; arrays and lists of them are left empty.
+    /// </summary>
+    internal static class Placeholders
+    {
+        // How many levels of components the blank children carry below the component asked for.
+        const int MaxDepth = 2;
+
+        internal static Object ForMissing(string path, Type type)
+        {
+            string name = Path.GetFileName(path);
+            if (type == typeof(TextAsset)) return null;
+            if (type == typeof(Object) || type == typeof(GameObject))
+            {
+                return Prefab(name);
+            }
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                return Prefab(name).GetComponent(type);
+            }
+            if (type.IsAbstract) return null;
+            Object asset;
+            try
+            {
+                asset = (Object)Activator.CreateInstance(type, true);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+            asset.name = name;
+            if (asset is ScriptableObject) FillAssetFields(asset);
+            return asset;
+        }
+
+        static GameObject Prefab(string name)
+        {
+            GameObject go = new GameObject(name, true);
+            go.m_IsPlaceholder = true;
+            return go;
+        }
+
+        static bool CanAdd(Type type)
+        {
+            return typeof(Component).IsAssignableFrom(type) && type != typeof(Transform) && !type.IsAbstract
+                && !type.IsInterface && !type.ContainsGenericParameters
+                && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
+        }
+
+        /// <summary>GetComponent on a placeholder that lacks the component: it is added, filled, then woken.</summary>
+        internal static Component Answer(GameObject go, Type type)
+        {
+            return Answer(go, type, 0);
+        }
+
+        static Component Answer(GameObject go, Type type, int depth)
+        {
+            if (!CanAdd(type)) return null;
+            return Engine.AddComponent(go, type, c => Fill(c, depth));
+        }
+
+        static void Fill(Component c, int depth)
+        {
+            foreach (FieldInfo f in Cloner.SerializedFields(c.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (ft.IsArray && typeof(Object).IsAssignableFrom(ft.GetElementType()))
+                {
+                    if (f.GetValue(c) == null) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                    continue;
+                }
+                if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && typeof(Object).IsAssignableFrom(ft.GetGenericArguments()[0]))
+                {
+                    if (f.GetValue(c) == null) f.SetValue(c, Activator.CreateInstance(ft));
+                    continue;
+                }
+                if (ft != typeof(GameObject) && ft != typeof(Transform) && !(depth < MaxDepth && CanAdd(ft))) continue;
+                if (f.GetValue(c) is Object current && current) continue;
+                GameObject child = new GameObject(f.Name, c.gameObject.m_IsAsset);
+                child.m_IsPlaceholder = true;
+                child.transform.SetParent(c.transform, false);
+                if (ft == typeof(GameObject)) f.SetValue(c, child);
+                else if (ft == typeof(Transform)) f.SetValue(c, child.transform);
+                else f.SetValue(c, Answer(child, ft, depth + 1));
+            }
+        }
+
+        /// <summary>A placeholder ScriptableObject's object fields point at blank placeholder prefabs.</summary>
+        static void FillAssetFields(Object asset)
+        {
+            foreach (FieldInfo f in Cloner.SerializedFields(asset.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (f.GetValue(asset) != null) continue;
+                if (ft == typeof(Object) || ft == typeof(GameObject)) f.SetValue(asset, Prefab(f.Name));
+                else if (CanAdd(ft)) f.SetValue(asset, Prefab(f.Name).GetComponent(ft));
+            }
+        }
+    }
+}
