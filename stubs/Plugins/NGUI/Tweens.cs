@@ -5,8 +5,8 @@ using UnityEngine;
 
 public class TweenAlpha : UITweener
 {
-    private float from = 1f;
-    private float to = 1f;
+    [SerializeField] private float from = 1f;
+    [SerializeField] private float to = 1f;
 
     private UIRect rect
     {
@@ -36,8 +36,8 @@ public class TweenAlpha : UITweener
 
 public class TweenColor : UITweener
 {
-    private Color from = Color.white;
-    private Color to = Color.white;
+    [SerializeField] private Color from = Color.white;
+    [SerializeField] private Color to = Color.white;
 
     private Color value
     {
@@ -97,8 +97,8 @@ public class TweenPosition : UITweener
 
 public class TweenScale : UITweener
 {
-    private Vector3 from = Vector3.one;
-    private Vector3 to = Vector3.one;
+    [SerializeField] private Vector3 from = Vector3.one;
+    [SerializeField] private Vector3 to = Vector3.one;
 
     private Vector3 value
     {
@@ -122,8 +122,8 @@ public class TweenScale : UITweener
 
 public class TweenWidth : UITweener
 {
-    private int from = 100;
-    private int to = 100;
+    [SerializeField] private int from = 100;
+    [SerializeField] private int to = 100;
 
     protected override void OnUpdate(float factor, bool isFinished)
     {
@@ -142,8 +142,8 @@ public class TweenWidth : UITweener
 
 public class TweenHeight : UITweener
 {
-    private int from = 100;
-    private int to = 100;
+    [SerializeField] private int from = 100;
+    [SerializeField] private int to = 100;
 
     protected override void OnUpdate(float factor, bool isFinished)
     {
@@ -162,8 +162,8 @@ public class TweenHeight : UITweener
 
 public class TweenFOV : UITweener
 {
-    private float from = 45f;
-    private float to = 45f;
+    [SerializeField] private float from = 45f;
+    [SerializeField] private float to = 45f;
 
     private float value
     {

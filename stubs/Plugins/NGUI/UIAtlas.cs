@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
+[System.Serializable]
 public class UISpriteData
 {
     public string name;
@@ -15,9 +16,14 @@ public class UISpriteData
 
 public class UIAtlas : MonoBehaviour
 {
-    private List<UISpriteData> sprites = new List<UISpriteData>();
+    [HideInInspector] [SerializeField] private List<UISpriteData> sprites = new List<UISpriteData>();
+    [HideInInspector] [SerializeField] private Material material;
 
-    public Material spriteMaterial { get; set; }
+    public Material spriteMaterial
+    {
+        get { return material; }
+        set { material = value; }
+    }
 
     // The sprites cut from the texture (an atlas made from one texture gets one here).
     public List<UISpriteData> spriteList
@@ -39,7 +45,13 @@ public class UIAtlas : MonoBehaviour
 
 public class UIFont : MonoBehaviour
 {
-    public Font dynamicFont { get; set; }
+    [HideInInspector] [SerializeField] private Font mDynamicFont;
+
+    public Font dynamicFont
+    {
+        get { return mDynamicFont; }
+        set { mDynamicFont = value; }
+    }
 
     public bool isDynamic
     {

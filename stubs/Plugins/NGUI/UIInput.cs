@@ -8,7 +8,7 @@ public class UIInput : MonoBehaviour
 {
     public delegate char OnValidate(string text, int charIndex, char addedChar);
 
-    private string mValue = string.Empty;
+    [HideInInspector] [SerializeField] private string mValue = string.Empty;
 
     public int characterLimit;
     public string defaultText = string.Empty;
@@ -38,7 +38,7 @@ public class UIInput : MonoBehaviour
 
 public class UIProgressBar : MonoBehaviour
 {
-    private float mValue = 1f;
+    [HideInInspector] [SerializeField] private float mValue = 1f;
 
     public float value
     {

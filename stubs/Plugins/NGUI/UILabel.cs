@@ -7,14 +7,29 @@ public class UILabel : UIWidget
 {
     private static readonly Regex UrlTag = new Regex(@"\[url=([^\]]*)\]");
 
-    private string mText = string.Empty;
+    [HideInInspector] [SerializeField] private string mText = string.Empty;
+    [HideInInspector] [SerializeField] private int mFontSize = 16;
+    [HideInInspector] [SerializeField] private bool mEncoding = true;
+    [HideInInspector] [SerializeField] private Font mTrueTypeFont;
 
-    public int fontSize { get; set; } = 16;
+    public int fontSize
+    {
+        get { return mFontSize; }
+        set { mFontSize = value; }
+    }
 
     // Whether [..] markup in the text is read (colours, links) or shown as typed.
-    public bool supportEncoding { get; set; } = true;
+    public bool supportEncoding
+    {
+        get { return mEncoding; }
+        set { mEncoding = value; }
+    }
 
-    public Font trueTypeFont { get; set; }
+    public Font trueTypeFont
+    {
+        get { return mTrueTypeFont; }
+        set { mTrueTypeFont = value; }
+    }
 
     // The text is shown as given, never looked up in the language tables.
     public bool localisationExempt;

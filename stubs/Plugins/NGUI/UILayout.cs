@@ -9,7 +9,7 @@ public class UIGrid : MonoBehaviour
     private const float CellHeight = 200f;
 
     // Children per row; 0 puts them all in one row.
-    private int maxPerLine;
+    [SerializeField] private int maxPerLine;
 
     // Lays the children out on the next frame.
     public bool repositionNow;

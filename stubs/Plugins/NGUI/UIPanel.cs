@@ -4,9 +4,14 @@ using UnityEngine;
 
 public class UIPanel : UIRect
 {
-    private float mAlpha = 1f;
+    [HideInInspector] [SerializeField] private float mAlpha = 1f;
+    [HideInInspector] [SerializeField] private int mDepth;
 
-    public int depth { get; set; }
+    public int depth
+    {
+        get { return mDepth; }
+        set { mDepth = value; }
+    }
 
     public override float alpha
     {

@@ -9,9 +9,14 @@ public abstract class UIBasicSprite : UIWidget
         Horizontal,
     }
 
-    private float mFillAmount = 1f;
+    [HideInInspector] [SerializeField] private FillDirection mFillDirection;
+    [HideInInspector] [SerializeField] private float mFillAmount = 1f;
 
-    public FillDirection fillDirection { get; set; }
+    public FillDirection fillDirection
+    {
+        get { return mFillDirection; }
+        set { mFillDirection = value; }
+    }
 
     public float fillAmount
     {
@@ -22,9 +27,20 @@ public abstract class UIBasicSprite : UIWidget
 
 public class UISprite : UIBasicSprite
 {
-    public UIAtlas atlas { get; set; }
+    [HideInInspector] [SerializeField] private UIAtlas mAtlas;
+    [HideInInspector] [SerializeField] private string mSpriteName;
 
-    public string spriteName { get; set; }
+    public UIAtlas atlas
+    {
+        get { return mAtlas; }
+        set { mAtlas = value; }
+    }
+
+    public string spriteName
+    {
+        get { return mSpriteName; }
+        set { mSpriteName = value; }
+    }
 
     public override Material material
     {
@@ -46,7 +62,13 @@ public class UISprite : UIBasicSprite
 
 public class UITexture : UIBasicSprite
 {
-    public Texture mainTexture { get; set; }
+    [HideInInspector] [SerializeField] private Texture mTexture;
+
+    public Texture mainTexture
+    {
+        get { return mTexture; }
+        set { mTexture = value; }
+    }
 
     // Sizes the widget to the texture's pixels.
     public void MakePixelPerfect()

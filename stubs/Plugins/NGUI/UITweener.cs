@@ -24,7 +24,7 @@ public abstract class UITweener : MonoBehaviour
     public Style style = Style.Once;
     public bool ignoreTimeScale = true;
     public float delay;
-    internal float duration = 1f;
+    [SerializeField] internal float duration = 1f;
 
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 

@@ -9,18 +9,29 @@ public class UIWidget : UIRect
         Center,
     }
 
-    private Color mColor = Color.white;
-    private int mWidth = 100;
-    private int mHeight = 100;
+    [HideInInspector] [SerializeField] private Color mColor = Color.white;
+    [HideInInspector] [SerializeField] private Pivot mPivot;
+    [HideInInspector] [SerializeField] private int mWidth = 100;
+    [HideInInspector] [SerializeField] private int mHeight = 100;
+    [HideInInspector] [SerializeField] private int mDepth;
+    [HideInInspector] [SerializeField] private Material mMaterial;
 
     // Whether the object's box collider follows the widget's size; with no physics here, it is kept
     // as set.
     public bool autoResizeBoxCollider;
 
-    public int depth { get; set; }
+    public int depth
+    {
+        get { return mDepth; }
+        set { mDepth = value; }
+    }
 
     // Widgets are laid out around their centre.
-    public Pivot pivot { get; set; }
+    public Pivot pivot
+    {
+        get { return mPivot; }
+        set { mPivot = value; }
+    }
 
     public Color color
     {
@@ -57,7 +68,11 @@ public class UIWidget : UIRect
         get { return new Vector2(mWidth, mHeight); }
     }
 
-    public virtual Material material { get; set; }
+    public virtual Material material
+    {
+        get { return mMaterial; }
+        set { mMaterial = value; }
+    }
 
     // The panel this widget lies in.
     public UIPanel panel
