@@ -90,7 +90,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		if((object)obj.GetType() != typeof(global::com.torvinex.wolf.commands.ReqReportOffence)) ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqReportOffence), obj.GetType());
 		// The reason is always written, even when it is 0. For example, reason 3 goes out as the
 		// bytes 0x08 0x03, where 0x08 is field 1 with wire type varint.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		int __reason = (int)obj.reason;
 		// The range is checked against the same 0 to 3 bound that the reader enforces. A value the
 		// reader would reject is never sent.
@@ -220,306 +220,306 @@ public sealed partial class PersistenceSerializer : TypeModel
 	{
 		// The field header is written before the switch. For example, INVALID_PARAMETER becomes
 		// the bytes 0x08 0x01.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// The wire codes are not contiguous. For example, 6, 8, 12 and 13 have no member, and the
 		// numbering jumps from 109 to 200. Changing any number here changes what peers decode, so
 		// an existing code must never be reused for a different member.
 		switch(x)
 		{
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_PASSWORDS_DONT_MATCH:
+			case global::com.torvinex.wolf.commands.ReqRepType.UnknownReqRepType:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_PARAMETER:
+			case global::com.torvinex.wolf.commands.ReqRepType.Batch:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_WRONG_GAME_VERSION:
+			case global::com.torvinex.wolf.commands.ReqRepType.Sync:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_WRONG_CLIENT_VERSION:
+			case global::com.torvinex.wolf.commands.ReqRepType.FindPlayerToAttack:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_DEVICE_CHECK_FAILED:
+			case global::com.torvinex.wolf.commands.ReqRepType.GetCMS:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_MAX_PLAYER_GROUP_NUMBER_EXCEEDED:
+			case global::com.torvinex.wolf.commands.ReqRepType.EditVillage:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
 			// EXAMINATION is sent as 7, not 6. No member in this switch writes 6.
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_EXAMINATION:
+			case global::com.torvinex.wolf.commands.ReqRepType.SaveBattle:
 				ProtoWriter.WriteInt32(7, writer);
 				break;
 			// NOT_AVAILABLE is sent as 9. No member in this switch writes 8.
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NOT_AVAILABLE:
+			case global::com.torvinex.wolf.commands.ReqRepType.BuyBuilding:
 				ProtoWriter.WriteInt32(9, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_WRONG_EMAIL_FORMAT:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding:
 				ProtoWriter.WriteInt32(10, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_EMAIL_REQUIRED:
+			case global::com.torvinex.wolf.commands.ReqRepType.FinishBuilding:
 				ProtoWriter.WriteInt32(11, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_WRONG_EMAIL_OR_PASSWORD:
+			case global::com.torvinex.wolf.commands.ReqRepType.PayToSkipBuilding:
 				// The code skips from 11 to 14 here, so 12 and 13 are never written.
 				ProtoWriter.WriteInt32(14, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_MISSING_USER_NAME:
+			case global::com.torvinex.wolf.commands.ReqRepType.BuyResource:
 				ProtoWriter.WriteInt32(15, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_MISSING_ADDRESS:
+			case global::com.torvinex.wolf.commands.ReqRepType.HarvestResource:
 				ProtoWriter.WriteInt32(16, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_CUCKOO:
+			case global::com.torvinex.wolf.commands.ReqRepType.SendChat:
 				ProtoWriter.WriteInt32(17, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INSUFFICIENT_DIAMONDS:
+			case global::com.torvinex.wolf.commands.ReqRepType.GetChat:
 				ProtoWriter.WriteInt32(18, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INSUFFICIENT_GOLDS:
+			case global::com.torvinex.wolf.commands.ReqRepType.Poll:
 				ProtoWriter.WriteInt32(19, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_ALLIANCE_FORMATION_FAILED:
+			case global::com.torvinex.wolf.commands.ReqRepType.HarvestStones:
 				ProtoWriter.WriteInt32(22, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_BEING_SEARCHED_FOR_MATCH:
+			case global::com.torvinex.wolf.commands.ReqRepType.ReconcileAttacks:
 				ProtoWriter.WriteInt32(24, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_MUST_REMOVE_OWN_PLAYERS_GROUP_FROM_ALLIANCE:
+			case global::com.torvinex.wolf.commands.ReqRepType.ClaimReward:
 				ProtoWriter.WriteInt32(26, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_MUST_REMOVE_FRIENDS_FROM_ALLIANCE:
+			case global::com.torvinex.wolf.commands.ReqRepType.CreateAlliance:
 				ProtoWriter.WriteInt32(27, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_YOU_CANT_FIGHT_YOURSELF:
+			case global::com.torvinex.wolf.commands.ReqRepType.LeaveAlliance:
 				ProtoWriter.WriteInt32(29, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INSUFFICIENT_STASH_SPACE:
+			case global::com.torvinex.wolf.commands.ReqRepType.GetAllianceMembers:
 				ProtoWriter.WriteInt32(30, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INSUFFICIENT_AMORY_SPACE:
+			case global::com.torvinex.wolf.commands.ReqRepType.FindAlliance:
 				ProtoWriter.WriteInt32(31, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_CHATTING_TOO_QUICKLY:
+			case global::com.torvinex.wolf.commands.ReqRepType.ChangeRole:
 				ProtoWriter.WriteInt32(33, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INSUFFICIENT_STAR_POINTS:
+			case global::com.torvinex.wolf.commands.ReqRepType.KickMember:
 				ProtoWriter.WriteInt32(34, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_BATTLE_INITIATE_TIME_OUT:
+			case global::com.torvinex.wolf.commands.ReqRepType.ContributeToAllianceProject:
 				ProtoWriter.WriteInt32(36, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INSUFFICIENT_BP:
+			case global::com.torvinex.wolf.commands.ReqRepType.GetAllianceProjects:
 				ProtoWriter.WriteInt32(37, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_UNSELECT_FIRST:
+			case global::com.torvinex.wolf.commands.ReqRepType.StartContest:
 				ProtoWriter.WriteInt32(38, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_UNSELECTABLE:
+			case global::com.torvinex.wolf.commands.ReqRepType.NudgeContest:
 				ProtoWriter.WriteInt32(39, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INSUFFICIENT_LEVEL:
+			case global::com.torvinex.wolf.commands.ReqRepType.GetWarProgress:
 				ProtoWriter.WriteInt32(40, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_BANNED:
+			case global::com.torvinex.wolf.commands.ReqRepType.AttackContestNode:
 				ProtoWriter.WriteInt32(41, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NO_PRIVILEGE:
+			case global::com.torvinex.wolf.commands.ReqRepType.ClaimChest:
 				ProtoWriter.WriteInt32(44, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INSUFFICIENT_STORAGE:
+			case global::com.torvinex.wolf.commands.ReqRepType.LeaderboardDashboard:
 				ProtoWriter.WriteInt32(45, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_SERIAL_CODE_ALREADY_USED:
+			case global::com.torvinex.wolf.commands.ReqRepType.Replay:
 				ProtoWriter.WriteInt32(46, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_MISSING_RECEIPT:
+			case global::com.torvinex.wolf.commands.ReqRepType.Leaderboard:
 				ProtoWriter.WriteInt32(47, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_USER_NOT_LOGIN:
+			case global::com.torvinex.wolf.commands.ReqRepType.SetPersonalFlag:
 				ProtoWriter.WriteInt32(48, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_ARTILL_FOR_PARTICIPATING:
+			case global::com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag:
 				ProtoWriter.WriteInt32(49, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_BATTLE_ENDED_ALREADY:
+			case global::com.torvinex.wolf.commands.ReqRepType.VisitPlayer:
 				ProtoWriter.WriteInt32(50, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GROUP_SCORE_NOT_REACHED:
+			case global::com.torvinex.wolf.commands.ReqRepType.GetAllianceContestHistory:
 				ProtoWriter.WriteInt32(51, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_ARENA_LEVEL:
+			case global::com.torvinex.wolf.commands.ReqRepType.NameVillage:
 				ProtoWriter.WriteInt32(52, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_EXCEED_MAX_TIMES:
+			case global::com.torvinex.wolf.commands.ReqRepType.PayToSkipContest:
 				ProtoWriter.WriteInt32(53, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_PRIVILEDGEDISSUE:
+			case global::com.torvinex.wolf.commands.ReqRepType.OnlineStatus:
 				ProtoWriter.WriteInt32(55, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_CHARGE_ORDERISSUE:
+			case global::com.torvinex.wolf.commands.ReqRepType.CompleteQuest:
 				ProtoWriter.WriteInt32(56, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_CHARGE_RECEIPTISSUE:
+			case global::com.torvinex.wolf.commands.ReqRepType.RegisterDevice:
 				ProtoWriter.WriteInt32(57, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_IAPISSUE:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpdateAllianceSettings:
 				ProtoWriter.WriteInt32(58, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_VIP_LEVEL:
+			case global::com.torvinex.wolf.commands.ReqRepType.RequestMembership:
 				ProtoWriter.WriteInt32(59, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_MAX_TIMES_REACHED:
+			case global::com.torvinex.wolf.commands.ReqRepType.ClaimMembership:
 				ProtoWriter.WriteInt32(60, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_TIMESTAMP:
+			case global::com.torvinex.wolf.commands.ReqRepType.ApproveMembership:
 				ProtoWriter.WriteInt32(61, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_CHECKSUM:
+			case global::com.torvinex.wolf.commands.ReqRepType.BuyChest:
 				ProtoWriter.WriteInt32(67, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_FRIEND_OFFLINE:
+			case global::com.torvinex.wolf.commands.ReqRepType.PayForBattle:
 				ProtoWriter.WriteInt32(68, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_ALREADY_ENERGIZED:
+			case global::com.torvinex.wolf.commands.ReqRepType.CancelWaitingContest:
 				ProtoWriter.WriteInt32(69, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_ENERGY_TARGET:
+			case global::com.torvinex.wolf.commands.ReqRepType.ChargeBuilding:
 				ProtoWriter.WriteInt32(70, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_PLATFORM_MISMATCH:
+			case global::com.torvinex.wolf.commands.ReqRepType.SetAllianceName:
 				ProtoWriter.WriteInt32(71, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_MAIL_ATTACHMENT:
+			case global::com.torvinex.wolf.commands.ReqRepType.ReconcileEliteStage:
 				ProtoWriter.WriteInt32(72, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_ALREADY_CLAIMED:
+			case global::com.torvinex.wolf.commands.ReqRepType.ChangeBuilding:
 				ProtoWriter.WriteInt32(73, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NOTALLOWED:
+			case global::com.torvinex.wolf.commands.ReqRepType.StartPurchase:
 				ProtoWriter.WriteInt32(75, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_IAP_NOT_AVAILABLE:
+			case global::com.torvinex.wolf.commands.ReqRepType.ConsumePurchase:
 				ProtoWriter.WriteInt32(76, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_IAP_NOT_SETTLED:
+			case global::com.torvinex.wolf.commands.ReqRepType.FreeTopup:
 				ProtoWriter.WriteInt32(77, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_STREST_ID:
+			case global::com.torvinex.wolf.commands.ReqRepType.StartCampaignBattle:
 				ProtoWriter.WriteInt32(80, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_REQMSGFORMAT:
+			case global::com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle:
 				ProtoWriter.WriteInt32(81, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_RSPMSGFORMAT:
+			case global::com.torvinex.wolf.commands.ReqRepType.SetInAppPurchaseTimelines:
 				ProtoWriter.WriteInt32(82, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_REQBUSINESSDATAFORMAT:
+			case global::com.torvinex.wolf.commands.ReqRepType.StashReward:
 				ProtoWriter.WriteInt32(83, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_ACTTYPE_MISMATCH:
+			case global::com.torvinex.wolf.commands.ReqRepType.ConsumeInventory:
 				ProtoWriter.WriteInt32(84, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_USER_OFFLINE:
+			case global::com.torvinex.wolf.commands.ReqRepType.PayToSkipProjectDonation:
 				ProtoWriter.WriteInt32(85, writer);
 				break;
 			// The GM codes run from 87 to 100, with 95 skipped.
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_NO_PRIVILEGE:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpdateRoosters:
 				ProtoWriter.WriteInt32(87, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_INVALID_ACCOUNT:
+			case global::com.torvinex.wolf.commands.ReqRepType.ReportOffence:
 				ProtoWriter.WriteInt32(88, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_INVALID_GROUPNO:
+			case global::com.torvinex.wolf.commands.ReqRepType.GetAllianceRecommendations:
 				ProtoWriter.WriteInt32(89, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_INVALID_GIFT_NAME:
+			case global::com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleStart:
 				ProtoWriter.WriteInt32(90, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_INVALID_ITEM_TYPE:
+			case global::com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleInput:
 				ProtoWriter.WriteInt32(91, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_INVALID_CHARGE_TYPE:
+			case global::com.torvinex.wolf.commands.ReqRepType.RequestTroopDonation:
 				ProtoWriter.WriteInt32(92, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_TOO_MANY_CHARGE_TYPES:
+			case global::com.torvinex.wolf.commands.ReqRepType.DonateTroop:
 				ProtoWriter.WriteInt32(93, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_TOO_MANY_ITEM_TYPES:
+			case global::com.torvinex.wolf.commands.ReqRepType.RedeemPromoCode:
 				ProtoWriter.WriteInt32(94, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_GM_LIMIT:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpdatePreviousBattleSetup:
 				ProtoWriter.WriteInt32(96, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_MAX_NO_OF_BULK:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpdateDisabledNotifications:
 				ProtoWriter.WriteInt32(97, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_INVALID_MAIL:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpdateSwitches:
 				ProtoWriter.WriteInt32(98, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_ERR_ATTACHMENT:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpdatePushNotificationTimes:
 				ProtoWriter.WriteInt32(99, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_GM_ERR_EVENT_ID:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpdateRateGame:
 				ProtoWriter.WriteInt32(100, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_UNDIFINED_BOOKING_OPERATION:
+			case global::com.torvinex.wolf.commands.ReqRepType.StartKingdomLeague:
 				ProtoWriter.WriteInt32(101, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_BOOKING_PREVENTED:
+			case global::com.torvinex.wolf.commands.ReqRepType.StartPersonalTournament:
 				ProtoWriter.WriteInt32(102, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_IPBLOCKED:
+			case global::com.torvinex.wolf.commands.ReqRepType.StartEliteMode:
 				ProtoWriter.WriteInt32(103, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_PLATFORM_DIAMOND_INVALID_PRODUCTID:
+			case global::com.torvinex.wolf.commands.ReqRepType.SelectFaction:
 				ProtoWriter.WriteInt32(104, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_PLATFORM_DIAMOND_INVALID_PARAS:
+			case global::com.torvinex.wolf.commands.ReqRepType.ConfirmFaction:
 				ProtoWriter.WriteInt32(105, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_PLATFORM_DIAMOND_INVALID_TOKEN:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpgradeTroop:
 				ProtoWriter.WriteInt32(106, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_PLATFORM_DIAMOND_INVALID_TOKEN_EXPIRED:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpgradeTroopStage:
 				ProtoWriter.WriteInt32(107, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_PLATFORM_DIAMOND_EXCEED_MAX_RETRY:
+			case global::com.torvinex.wolf.commands.ReqRepType.FinishTroopStage:
 				ProtoWriter.WriteInt32(108, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NOT_SOLD:
+			case global::com.torvinex.wolf.commands.ReqRepType.PayToSkipTroopStage:
 				ProtoWriter.WriteInt32(109, writer);
 				break;
 			// A second range starts at 200. The codes 110 to 199 and 205 are never written.
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_ILLEGAL_PLAYER_NAME:
+			case global::com.torvinex.wolf.commands.ReqRepType.UnlockTroop:
 				ProtoWriter.WriteInt32(200, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NOT_ENOUGH_TICKET:
+			case global::com.torvinex.wolf.commands.ReqRepType.UnlockWorkshopSlot:
 				ProtoWriter.WriteInt32(201, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_FORMATION_LIMIT:
+			case global::com.torvinex.wolf.commands.ReqRepType.PlayerLevelUp:
 				ProtoWriter.WriteInt32(202, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NAME_NOT_AVAIL:
+			case global::com.torvinex.wolf.commands.ReqRepType.AssignTroopToBuilding:
 				ProtoWriter.WriteInt32(203, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NAME_HIT_BLACK_LIST:
+			case global::com.torvinex.wolf.commands.ReqRepType.SwitchBuildingVariant:
 				ProtoWriter.WriteInt32(204, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NEWHERO_NOT_AVAIL_IN_ARENA:
+			case global::com.torvinex.wolf.commands.ReqRepType.PayToSkipMissionSlotCoolDown:
 				ProtoWriter.WriteInt32(206, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALID_PARTICIPATIONNAME:
+			case global::com.torvinex.wolf.commands.ReqRepType.StartDispatchMission:
 				ProtoWriter.WriteInt32(207, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_DEVILSMAXNUM:
+			case global::com.torvinex.wolf.commands.ReqRepType.FinishAndClaimDispatchMission:
 				ProtoWriter.WriteInt32(208, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_BOUNTYHUNTERMAXNUM:
+			case global::com.torvinex.wolf.commands.ReqRepType.ExpireDispatchMission:
 				ProtoWriter.WriteInt32(209, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_INVALIDARTIFACTNUM:
+			case global::com.torvinex.wolf.commands.ReqRepType.ClearDispatchMission:
 				ProtoWriter.WriteInt32(210, writer);
 				break;
-			case global::com.torvinex.wolf.commands.ReqRepType.REQ_REP_TYPE_NOTOPENPLATFORM:
+			case global::com.torvinex.wolf.commands.ReqRepType.UpgradeTechnique:
 				ProtoWriter.WriteInt32(211, writer);
 				break;
 			// Any value without a case, including a member added to the enum but not mapped here,

@@ -284,14 +284,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (status)
         {
-            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.SUCCESS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.SUCCESS, dest);
+            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown, dest);
                 break;
-            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_BATTLE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_BATTLE, dest);
+            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok, dest);
                 break;
-            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_TIMEOUT:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_TIMEOUT, dest);
+            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed, dest);
                 break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, status);
@@ -316,14 +316,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // the wire throws rather than being cast into an unnamed enum value.
                     switch (rawStatus)
                     {
-                        case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.SUCCESS:
-                            status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.SUCCESS;
+                        case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown:
+                            status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown;
                             break;
-                        case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_BATTLE:
-                            status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_BATTLE;
+                        case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok:
+                            status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok;
                             break;
-                        case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_TIMEOUT:
-                            status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_TIMEOUT;
+                        case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed:
+                            status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.RespKickMember.KickStatus), rawStatus);
@@ -351,14 +351,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.SUCCESS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.SUCCESS, dest);
+            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown, dest);
                 break;
-            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_BATTLE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_BATTLE, dest);
+            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok, dest);
                 break;
-            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_TIMEOUT:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_TIMEOUT, dest);
+            case global::com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed, dest);
                 break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
@@ -376,14 +376,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         int rawStatus = source.ReadInt32();
         switch (rawStatus)
         {
-            case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.SUCCESS:
-                status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.SUCCESS;
+            case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown:
+                status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown;
                 break;
-            case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_BATTLE:
-                status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_BATTLE;
+            case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok:
+                status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok;
                 break;
-            case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_TIMEOUT:
-                status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.FAILURE_TIMEOUT;
+            case (int)global::com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed:
+                status = global::com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed;
                 break;
             default:
                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.RespKickMember.KickStatus), rawStatus);
@@ -514,24 +514,24 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // carries no field 1 at all. The reader leaves the constructed value in place when field 1
         // is absent, so a round trip of SUCCESS depends on the type's initial result matching
         // SUCCESS.
-        if (result != global::com.torvinex.wolf.commands.SetNameResult.SUCCESS)
+        if (result != global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (result)
             {
                 // This branch is unreachable under the guard above. It is kept so the switch
                 // covers every named value in the same shape as the reader.
-                case global::com.torvinex.wolf.commands.SetNameResult.SUCCESS:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.SetNameResult.SUCCESS, dest);
+                case global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult, dest);
                     break;
-                case global::com.torvinex.wolf.commands.SetNameResult.RATE_LIMITED:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.SetNameResult.RATE_LIMITED, dest);
+                case global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk, dest);
                     break;
-                case global::com.torvinex.wolf.commands.SetNameResult.NAME_EXISTS:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.SetNameResult.NAME_EXISTS, dest);
+                case global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName, dest);
                     break;
-                case global::com.torvinex.wolf.commands.SetNameResult.INVALID_NAME:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.SetNameResult.INVALID_NAME, dest);
+                case global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable, dest);
                     break;
                 default:
                     // Values outside the four named results throw here, after the field header has
@@ -557,17 +557,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // throws.
                     switch (rawResult)
                     {
-                        case (int)global::com.torvinex.wolf.commands.SetNameResult.SUCCESS:
-                            result = global::com.torvinex.wolf.commands.SetNameResult.SUCCESS;
+                        case (int)global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult:
+                            result = global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult;
                             break;
-                        case (int)global::com.torvinex.wolf.commands.SetNameResult.RATE_LIMITED:
-                            result = global::com.torvinex.wolf.commands.SetNameResult.RATE_LIMITED;
+                        case (int)global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk:
+                            result = global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk;
                             break;
-                        case (int)global::com.torvinex.wolf.commands.SetNameResult.NAME_EXISTS:
-                            result = global::com.torvinex.wolf.commands.SetNameResult.NAME_EXISTS;
+                        case (int)global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName:
+                            result = global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName;
                             break;
-                        case (int)global::com.torvinex.wolf.commands.SetNameResult.INVALID_NAME:
-                            result = global::com.torvinex.wolf.commands.SetNameResult.INVALID_NAME;
+                        case (int)global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable:
+                            result = global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.SetNameResult), rawResult);

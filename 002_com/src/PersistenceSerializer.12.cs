@@ -322,17 +322,17 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             // These numbers must stay identical to the read table in Read below, or results will
             // change meaning in transit.
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult._UNSET: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.SUCCESS: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_INVALID: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_EXPIRED: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_EXHAUSTED: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_PLAYER_LEVEL_TOO_LOW: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_ALREADY_USED: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.SERVER_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.TRANSACTION_FAILED: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.USE_LIMIT_REACHED: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
-            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_LIMITED: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
+            case global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
             // An enum value with no wire number, such as one made by casting an arbitrary int,
             // throws here rather than writing a number the reader would reject.
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj.result); break;
@@ -357,17 +357,17 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // as long as this table and the one in Write keep the same numbers.
                     switch (tmp2)
                     {
-                        case 0: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult._UNSET; break;
-                        case 1: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.SUCCESS; break;
-                        case 2: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_INVALID; break;
-                        case 3: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_EXPIRED; break;
-                        case 4: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_EXHAUSTED; break;
-                        case 5: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_PLAYER_LEVEL_TOO_LOW; break;
-                        case 6: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_ALREADY_USED; break;
-                        case 7: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.SERVER_ERROR; break;
-                        case 8: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.TRANSACTION_FAILED; break;
-                        case 9: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.USE_LIMIT_REACHED; break;
-                        case 10: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.PROMO_CODE_LIMITED; break;
+                        case 0: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown; break;
+                        case 1: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok; break;
+                        case 2: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired; break;
+                        case 3: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed; break;
+                        case 4: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed; break;
+                        case 5: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode; break;
+                        case 6: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet; break;
+                        case 7: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1; break;
+                        case 8: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2; break;
+                        case 9: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3; break;
+                        case 10: tmp = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4; break;
                         // A wire value outside 0 to 10 throws here instead of being kept as
                         // unknown data, so a reply carrying a result this build does not know
                         // fails to read as a whole.

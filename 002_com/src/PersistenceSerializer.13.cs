@@ -13,27 +13,27 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// Each member has a fixed wire number, SUCCESS 0 through CANCEL 10. These numbers must
 		// match the cases in Read below and the peer's encoding. A new member needs a new, unused
 		// number in both places; an unmapped value throws.
-		if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.SUCCESS)
+		if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown)
 		{
-			if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.ALREADY_REDEEMED)
+			if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok)
 			{
-				if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_PROMOCODE)
+				if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired)
 				{
-					if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_PROMOTIONS)
+					if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed)
 					{
-						if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_PROMOREWARDS)
+						if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed)
 						{
-							if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_PROMOEVENT)
+							if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode)
 							{
-								if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_EVENT_CODE)
+								if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet)
 								{
-									if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.MISSING_CONFIG_INFO)
+									if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1)
 									{
-										if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.GATE_ALREADY_UNLOCKED)
+										if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2)
 										{
-											if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.BAD_KEYCHAIN_ID)
+											if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3)
 											{
-												if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CANCEL)
+												if (redeemPromoCodeResult != com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4)
 												{
 													ProtoWriter.ThrowEnumException(writer, value);
 												}
@@ -102,37 +102,37 @@ public sealed partial class PersistenceSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.SUCCESS;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown;
 			break;
 		case 1:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.ALREADY_REDEEMED;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok;
 			break;
 		case 2:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_PROMOCODE;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired;
 			break;
 		case 3:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_PROMOTIONS;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed;
 			break;
 		case 4:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_PROMOREWARDS;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed;
 			break;
 		case 5:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_PROMOEVENT;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode;
 			break;
 		case 6:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.INVALID_EVENT_CODE;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet;
 			break;
 		case 7:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.MISSING_CONFIG_INFO;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1;
 			break;
 		case 8:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.GATE_ALREADY_UNLOCKED;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2;
 			break;
 		case 9:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.BAD_KEYCHAIN_ID;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3;
 			break;
 		case 10:
-			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CANCEL;
+			result = com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult), num);
@@ -361,21 +361,21 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// SUCCESS is never written, so a message carrying SUCCESS has no field 1 at all. The
 		// reader then leaves status at whatever a newly built RespRequestMembership starts with,
 		// so that starting value decides what SUCCESS reads back as.
-		if (requestMembershipStatus != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.SUCCESS)
+		if (requestMembershipStatus != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus requestMembershipStatus2 = requestMembershipStatus;
-			if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.SUCCESS)
+			if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown)
 			{
-				if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALREADY_EXISTED)
+				if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok)
 				{
-					if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_LEAVE_COOLDOWN_RUNNING)
+					if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full)
 					{
-						if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALLIANCE_IS_FULL)
+						if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests)
 						{
-							if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALLIANCE_NOT_FOUND)
+							if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.HostileSide)
 							{
-								if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.CANCEL)
+								if (requestMembershipStatus2 != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty)
 								{
 									// Reached only for a status with no wire number; the header
 									// for field 1 has already been written.
@@ -446,22 +446,22 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (num2)
 				{
 				case 0:
-					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.SUCCESS;
+					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown;
 					break;
 				case 1:
-					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALREADY_EXISTED;
+					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok;
 					break;
 				case 2:
-					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_LEAVE_COOLDOWN_RUNNING;
+					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full;
 					break;
 				case 3:
-					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALLIANCE_IS_FULL;
+					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests;
 					break;
 				case 4:
-					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALLIANCE_NOT_FOUND;
+					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.HostileSide;
 					break;
 				case 5:
-					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.CANCEL;
+					requestMembershipStatus = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus), num2);
@@ -487,17 +487,17 @@ public sealed partial class PersistenceSerializer : TypeModel
 	private static void Write(com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.SUCCESS)
+		if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown)
 		{
-			if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALREADY_EXISTED)
+			if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok)
 			{
-				if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_LEAVE_COOLDOWN_RUNNING)
+				if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full)
 				{
-					if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALLIANCE_IS_FULL)
+					if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests)
 					{
-						if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALLIANCE_NOT_FOUND)
+						if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.HostileSide)
 						{
-							if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.CANCEL)
+							if (value != com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty)
 							{
 								ProtoWriter.ThrowEnumException(writer, value);
 							}
@@ -543,22 +543,22 @@ public sealed partial class PersistenceSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.SUCCESS;
+			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown;
 			break;
 		case 1:
-			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALREADY_EXISTED;
+			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok;
 			break;
 		case 2:
-			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_LEAVE_COOLDOWN_RUNNING;
+			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full;
 			break;
 		case 3:
-			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALLIANCE_IS_FULL;
+			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests;
 			break;
 		case 4:
-			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.FAILED_ALLIANCE_NOT_FOUND;
+			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.HostileSide;
 			break;
 		case 5:
-			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.CANCEL;
+			result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus), num);
@@ -803,13 +803,13 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// reader always finds an explicit field 1 here.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		com.torvinex.wolf.commands.SetNameResult setNameResult = result;
-		if (setNameResult != com.torvinex.wolf.commands.SetNameResult.SUCCESS)
+		if (setNameResult != com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult)
 		{
-			if (setNameResult != com.torvinex.wolf.commands.SetNameResult.HAS_NAME)
+			if (setNameResult != com.torvinex.wolf.commands.SetNameResult.NameChangeOk)
 			{
-				if (setNameResult != com.torvinex.wolf.commands.SetNameResult.INAVLID_FORMAT)
+				if (setNameResult != com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName)
 				{
-					if (setNameResult != com.torvinex.wolf.commands.SetNameResult.DUPLICATE)
+					if (setNameResult != com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable)
 					{
 						// Reached only for an unmapped result, after field 1's header was already
 						// written.

@@ -39,10 +39,10 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // SetNameResult member needs a case here before such a message can be read.
                     switch (rawValue)
                     {
-                        case 0: value = global::com.torvinex.wolf.commands.SetNameResult.SUCCESS; break;
-                        case 1: value = global::com.torvinex.wolf.commands.SetNameResult.NAME_ALREADY_EXISTS; break;
-                        case 2: value = global::com.torvinex.wolf.commands.SetNameResult.BANNED_WORD; break;
-                        case 3: value = global::com.torvinex.wolf.commands.SetNameResult.NOT_ENOUGH_RESOURCES; break;
+                        case 0: value = global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult; break;
+                        case 1: value = global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk; break;
+                        case 2: value = global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName; break;
+                        case 3: value = global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.SetNameResult), rawValue); break;
                     }
                     instance.result = value;
@@ -216,18 +216,18 @@ public sealed partial class PersistenceSerializer : TypeModel
             global::com.torvinex.wolf.commands.StartStatus val = instance.status;
             // The header is written before the value switch, so an unmapped status throws with the
             // header already in the output; that output must be discarded.
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // Each status is mapped to a fixed wire number. Keep these in step with the cases in
             // the matching Read method, or a written value will not read back as the same member.
             switch (val)
             {
-                case global::com.torvinex.wolf.commands.StartStatus.START_SUCCESSFUL: ProtoWriter.WriteInt32((int)0, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_CHECKSUM: ProtoWriter.WriteInt32((int)1, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_LEVEL: ProtoWriter.WriteInt32((int)2, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_AMMO: ProtoWriter.WriteInt32((int)3, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_ENERGY: ProtoWriter.WriteInt32((int)4, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_MANUALLY: ProtoWriter.WriteInt32((int)5, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.ERROR_HAS_ACTIVE_BATTLE_DORMANT: ProtoWriter.WriteInt32((int)6, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus: ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Ok: ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted: ProtoWriter.WriteInt32((int)2, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.NotAllowed: ProtoWriter.WriteInt32((int)3, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused4: ProtoWriter.WriteInt32((int)4, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused5: ProtoWriter.WriteInt32((int)5, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused6: ProtoWriter.WriteInt32((int)6, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, val); break;
             }
         }
@@ -269,13 +269,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                     int rawValue = source.ReadInt32();
                     switch (rawValue)
                     {
-                        case 0: value = global::com.torvinex.wolf.commands.StartStatus.START_SUCCESSFUL; break;
-                        case 1: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_CHECKSUM; break;
-                        case 2: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_LEVEL; break;
-                        case 3: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_AMMO; break;
-                        case 4: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_ENERGY; break;
-                        case 5: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_MANUALLY; break;
-                        case 6: value = global::com.torvinex.wolf.commands.StartStatus.ERROR_HAS_ACTIVE_BATTLE_DORMANT; break;
+                        case 0: value = global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus; break;
+                        case 1: value = global::com.torvinex.wolf.commands.StartStatus.Ok; break;
+                        case 2: value = global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted; break;
+                        case 3: value = global::com.torvinex.wolf.commands.StartStatus.NotAllowed; break;
+                        case 4: value = global::com.torvinex.wolf.commands.StartStatus.Unused4; break;
+                        case 5: value = global::com.torvinex.wolf.commands.StartStatus.Unused5; break;
+                        case 6: value = global::com.torvinex.wolf.commands.StartStatus.Unused6; break;
                         // A wire number outside 0 to 6 throws. The value is not kept as extension
                         // data.
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StartStatus), rawValue); break;
@@ -379,16 +379,16 @@ public sealed partial class PersistenceSerializer : TypeModel
             // Same layout as RespStartContest: status in field 1 is always written, and contest in
             // field 2 only when non-null. The enum numbers here must match the Read cases below.
             global::com.torvinex.wolf.commands.StartStatus val = instance.status;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (val)
             {
-                case global::com.torvinex.wolf.commands.StartStatus.START_SUCCESSFUL: ProtoWriter.WriteInt32((int)0, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_CHECKSUM: ProtoWriter.WriteInt32((int)1, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_LEVEL: ProtoWriter.WriteInt32((int)2, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_AMMO: ProtoWriter.WriteInt32((int)3, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_ENERGY: ProtoWriter.WriteInt32((int)4, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_MANUALLY: ProtoWriter.WriteInt32((int)5, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.ERROR_HAS_ACTIVE_BATTLE_DORMANT: ProtoWriter.WriteInt32((int)6, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus: ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Ok: ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted: ProtoWriter.WriteInt32((int)2, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.NotAllowed: ProtoWriter.WriteInt32((int)3, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused4: ProtoWriter.WriteInt32((int)4, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused5: ProtoWriter.WriteInt32((int)5, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused6: ProtoWriter.WriteInt32((int)6, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, val); break;
             }
         }
@@ -424,13 +424,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Only 0 to 6 are accepted; any other number throws.
                     switch (rawValue)
                     {
-                        case 0: value = global::com.torvinex.wolf.commands.StartStatus.START_SUCCESSFUL; break;
-                        case 1: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_CHECKSUM; break;
-                        case 2: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_LEVEL; break;
-                        case 3: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_AMMO; break;
-                        case 4: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_ENERGY; break;
-                        case 5: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_MANUALLY; break;
-                        case 6: value = global::com.torvinex.wolf.commands.StartStatus.ERROR_HAS_ACTIVE_BATTLE_DORMANT; break;
+                        case 0: value = global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus; break;
+                        case 1: value = global::com.torvinex.wolf.commands.StartStatus.Ok; break;
+                        case 2: value = global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted; break;
+                        case 3: value = global::com.torvinex.wolf.commands.StartStatus.NotAllowed; break;
+                        case 4: value = global::com.torvinex.wolf.commands.StartStatus.Unused4; break;
+                        case 5: value = global::com.torvinex.wolf.commands.StartStatus.Unused5; break;
+                        case 6: value = global::com.torvinex.wolf.commands.StartStatus.Unused6; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StartStatus), rawValue); break;
                     }
                     instance.status = value;
@@ -480,16 +480,16 @@ public sealed partial class PersistenceSerializer : TypeModel
             // Same layout as RespStartContest: status in field 1 is always written, and contest in
             // field 2 only when non-null. The enum numbers here must match the Read cases below.
             global::com.torvinex.wolf.commands.StartStatus val = instance.status;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (val)
             {
-                case global::com.torvinex.wolf.commands.StartStatus.START_SUCCESSFUL: ProtoWriter.WriteInt32((int)0, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_CHECKSUM: ProtoWriter.WriteInt32((int)1, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_LEVEL: ProtoWriter.WriteInt32((int)2, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_AMMO: ProtoWriter.WriteInt32((int)3, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_ENERGY: ProtoWriter.WriteInt32((int)4, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_MANUALLY: ProtoWriter.WriteInt32((int)5, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.ERROR_HAS_ACTIVE_BATTLE_DORMANT: ProtoWriter.WriteInt32((int)6, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus: ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Ok: ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted: ProtoWriter.WriteInt32((int)2, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.NotAllowed: ProtoWriter.WriteInt32((int)3, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused4: ProtoWriter.WriteInt32((int)4, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused5: ProtoWriter.WriteInt32((int)5, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused6: ProtoWriter.WriteInt32((int)6, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, val); break;
             }
         }
@@ -525,13 +525,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Only 0 to 6 are accepted; any other number throws.
                     switch (rawValue)
                     {
-                        case 0: value = global::com.torvinex.wolf.commands.StartStatus.START_SUCCESSFUL; break;
-                        case 1: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_CHECKSUM; break;
-                        case 2: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_LEVEL; break;
-                        case 3: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_AMMO; break;
-                        case 4: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_ENERGY; break;
-                        case 5: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_MANUALLY; break;
-                        case 6: value = global::com.torvinex.wolf.commands.StartStatus.ERROR_HAS_ACTIVE_BATTLE_DORMANT; break;
+                        case 0: value = global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus; break;
+                        case 1: value = global::com.torvinex.wolf.commands.StartStatus.Ok; break;
+                        case 2: value = global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted; break;
+                        case 3: value = global::com.torvinex.wolf.commands.StartStatus.NotAllowed; break;
+                        case 4: value = global::com.torvinex.wolf.commands.StartStatus.Unused4; break;
+                        case 5: value = global::com.torvinex.wolf.commands.StartStatus.Unused5; break;
+                        case 6: value = global::com.torvinex.wolf.commands.StartStatus.Unused6; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StartStatus), rawValue); break;
                     }
                     instance.status = value;
@@ -581,16 +581,16 @@ public sealed partial class PersistenceSerializer : TypeModel
             // Same layout as RespStartContest: status in field 1 is always written, and contest in
             // field 2 only when non-null. The enum numbers here must match the Read cases below.
             global::com.torvinex.wolf.commands.StartStatus val = instance.status;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (val)
             {
-                case global::com.torvinex.wolf.commands.StartStatus.START_SUCCESSFUL: ProtoWriter.WriteInt32((int)0, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_CHECKSUM: ProtoWriter.WriteInt32((int)1, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_LEVEL: ProtoWriter.WriteInt32((int)2, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_AMMO: ProtoWriter.WriteInt32((int)3, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_ENERGY: ProtoWriter.WriteInt32((int)4, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.START_FAILED_MANUALLY: ProtoWriter.WriteInt32((int)5, dest); break;
-                case global::com.torvinex.wolf.commands.StartStatus.ERROR_HAS_ACTIVE_BATTLE_DORMANT: ProtoWriter.WriteInt32((int)6, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus: ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Ok: ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted: ProtoWriter.WriteInt32((int)2, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.NotAllowed: ProtoWriter.WriteInt32((int)3, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused4: ProtoWriter.WriteInt32((int)4, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused5: ProtoWriter.WriteInt32((int)5, dest); break;
+                case global::com.torvinex.wolf.commands.StartStatus.Unused6: ProtoWriter.WriteInt32((int)6, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, val); break;
             }
         }
@@ -626,13 +626,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Only 0 to 6 are accepted; any other number throws.
                     switch (rawValue)
                     {
-                        case 0: value = global::com.torvinex.wolf.commands.StartStatus.START_SUCCESSFUL; break;
-                        case 1: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_CHECKSUM; break;
-                        case 2: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_LEVEL; break;
-                        case 3: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_AMMO; break;
-                        case 4: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_NO_ENERGY; break;
-                        case 5: value = global::com.torvinex.wolf.commands.StartStatus.START_FAILED_MANUALLY; break;
-                        case 6: value = global::com.torvinex.wolf.commands.StartStatus.ERROR_HAS_ACTIVE_BATTLE_DORMANT; break;
+                        case 0: value = global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus; break;
+                        case 1: value = global::com.torvinex.wolf.commands.StartStatus.Ok; break;
+                        case 2: value = global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted; break;
+                        case 3: value = global::com.torvinex.wolf.commands.StartStatus.NotAllowed; break;
+                        case 4: value = global::com.torvinex.wolf.commands.StartStatus.Unused4; break;
+                        case 5: value = global::com.torvinex.wolf.commands.StartStatus.Unused5; break;
+                        case 6: value = global::com.torvinex.wolf.commands.StartStatus.Unused6; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StartStatus), rawValue); break;
                     }
                     instance.status = value;

@@ -6,12 +6,6 @@ using com.torvinex.wolf;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.server.model;
-using com.torvinex.wolf.trigger;
-using com.torvinex.wolf.trigger.tutorial.criteria;
-using com.torvinex.wolf.hit.config;
-using com.torvinex.wolf.missions;
-using com.torvinex.wolf.model.mission;
 public sealed partial class PersistenceSerializer : TypeModel {
   /// <summary>
   /// RespUpdateRateGame declares no fields, so every field read here goes into extension data. The
@@ -294,7 +288,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     // Zero, null and empty values are omitted. On read a missing field leaves the member
     // untouched, so 0 and absent cannot be told apart.
     if(obj.buildingId != default(uint)) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteUInt32(obj.buildingId, writer);
     }
 
@@ -308,7 +302,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     // startTime is written as a plain varint, not zig-zag. 1 takes 1 byte, but any negative value
     // such as -1 takes 10.
     if(obj.startTime != default(long)) {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt64(obj.startTime, writer);
     }
 
@@ -389,13 +383,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
 
     if(obj.timestamp != default(long)) {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt64(obj.timestamp, writer);
     }
 
     // Only true is written. false is the absent state.
     if(obj.claimed != default(bool)) {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteBoolean(obj.claimed, writer);
     }
 
@@ -550,18 +544,18 @@ public sealed partial class PersistenceSerializer : TypeModel {
   /// </summary>
   private static void Write(SetNameResult obj, ProtoWriter writer) {
 
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(obj) {
-      case SetNameResult.OK:
+      case SetNameResult.UnknownSetNameResult:
         ProtoWriter.WriteInt32(0, writer);
         break;
-      case SetNameResult.INVALID:
+      case SetNameResult.NameChangeOk:
         ProtoWriter.WriteInt32(1, writer);
         break;
-      case SetNameResult.ILLEGAL:
+      case SetNameResult.NoPermissionsToChangeName:
         ProtoWriter.WriteInt32(2, writer);
         break;
-      case SetNameResult.DUPLICATE:
+      case SetNameResult.NoNameChangesAvailable:
         ProtoWriter.WriteInt32(3, writer);
         break;
       default:
@@ -580,16 +574,16 @@ public sealed partial class PersistenceSerializer : TypeModel {
     int num = reader.ReadInt32();
     switch(num) {
       case 0:
-        result =  SetNameResult.OK;
+        result =  SetNameResult.UnknownSetNameResult;
         break;
       case 1:
-        result =  SetNameResult.INVALID;
+        result =  SetNameResult.NameChangeOk;
         break;
       case 2:
-        result =  SetNameResult.ILLEGAL;
+        result =  SetNameResult.NoPermissionsToChangeName;
         break;
       case 3:
-        result =  SetNameResult.DUPLICATE;
+        result =  SetNameResult.NoNameChangesAvailable;
         break;
       // Numbers outside 0–3 throw rather than mapping to a fallback value.
       default:
@@ -607,7 +601,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 
     // An expiry of 0 is not written, so a zero expiry and a missing field read back the same.
     if(obj.shieldExpiry != default(long)) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt64(obj.shieldExpiry, writer);
     }
 
@@ -662,7 +656,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     // chunkCountSpent is a plain int32 varint. 0 is omitted, and a negative count is sign-extended
     // to 10 bytes.
     if(obj.chunkCountSpent != default(int)) {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(obj.chunkCountSpent, writer);
     }
 
@@ -722,27 +716,27 @@ public sealed partial class PersistenceSerializer : TypeModel {
   /// </summary>
   private static void Write(StartStatus obj, ProtoWriter writer) {
 
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(obj) {
-      case StartStatus.OK:
+      case StartStatus.UnknownStartStatus:
         ProtoWriter.WriteInt32(0, writer);
         break;
-      case StartStatus.NewUser:
+      case StartStatus.Ok:
         ProtoWriter.WriteInt32(1, writer);
         break;
-      case StartStatus.NameConflict:
+      case StartStatus.AlreadyStarted:
         ProtoWriter.WriteInt32(2, writer);
         break;
-      case StartStatus.NameInvalid:
+      case StartStatus.NotAllowed:
         ProtoWriter.WriteInt32(3, writer);
         break;
-      case StartStatus.SubscriptionNeeded:
+      case StartStatus.Unused4:
         ProtoWriter.WriteInt32(4, writer);
         break;
-      case StartStatus.Unsupported:
+      case StartStatus.Unused5:
         ProtoWriter.WriteInt32(5, writer);
         break;
-      case StartStatus.RegistrationFailed:
+      case StartStatus.Unused6:
         ProtoWriter.WriteInt32(6, writer);
         break;
       // An unmapped StartStatus value throws rather than being sent as a raw number.

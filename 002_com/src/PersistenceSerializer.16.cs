@@ -32,37 +32,37 @@ public sealed partial class PersistenceSerializer : TypeModel
 								}
 								else
 								{
-									startStatus = StartStatus.NOT_CONNECTIN_CHAT;
+									startStatus = StartStatus.Unused6;
 								}
 							}
 							else
 							{
-								startStatus = StartStatus.MINIMUM;
+								startStatus = StartStatus.Unused5;
 							}
 						}
 						else
 						{
-							startStatus = StartStatus.APP_VERSION_OUTDATED;
+							startStatus = StartStatus.Unused4;
 						}
 					}
 					else
 					{
-						startStatus = StartStatus.MAINTENANCE;
+						startStatus = StartStatus.NotAllowed;
 					}
 				}
 				else
 				{
-					startStatus = StartStatus.NO_PROGRESS;
+					startStatus = StartStatus.AlreadyStarted;
 				}
 			}
 			else
 			{
-				startStatus = StartStatus.NEW_PLAYER;
+				startStatus = StartStatus.Ok;
 			}
 		}
 		else
 		{
-			startStatus = StartStatus.OK;
+			startStatus = StartStatus.UnknownStartStatus;
 		}
 		return startStatus;
 	}
@@ -71,11 +71,11 @@ public sealed partial class PersistenceSerializer : TypeModel
 	{
 		// The header is written before the value check. An unmapped StoreType throws after the
 		// header is already in the stream.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-		// StoreType.Other is value 0 and goes on the wire as 0. Google_ANDROID goes as 1.
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		// StoreType.GOOGLE_PLAY is value 0 and goes on the wire as 0. Google_ANDROID goes as 1.
 		if (x != 0)
 		{
-			if (x != StoreType.Google_ANDROID)
+			if (x != StoreType.APP_STORE)
 			{
 				ProtoWriter.ThrowEnumException(dest, x);
 			}
@@ -103,12 +103,12 @@ public sealed partial class PersistenceSerializer : TypeModel
 			}
 			else
 			{
-				storeType = StoreType.Google_ANDROID;
+				storeType = StoreType.APP_STORE;
 			}
 		}
 		else
 		{
-			storeType = StoreType.Other;
+			storeType = StoreType.GOOGLE_PLAY;
 		}
 		return storeType;
 	}
@@ -139,7 +139,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// A zero expiry is not written and reads back as whatever the new object starts with.
 		if (num != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(num, dest);
 		}
 		SystemMessageTO.Scope scope = message.scope;
@@ -147,17 +147,17 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// value 0 reads as Plot.
 		if (scope != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			SystemMessageTO.Scope scope2 = scope;
 			if (scope2 != 0)
 			{
-				if (scope2 != SystemMessageTO.Scope.Unit)
+				if (scope2 != SystemMessageTO.Scope.Toast)
 				{
-					if (scope2 != SystemMessageTO.Scope.System)
+					if (scope2 != SystemMessageTO.Scope.Unused2)
 					{
-						if (scope2 != SystemMessageTO.Scope.Asset)
+						if (scope2 != SystemMessageTO.Scope.Unused3)
 						{
-							if (scope2 != SystemMessageTO.Scope.Store)
+							if (scope2 != SystemMessageTO.Scope.Unused4)
 							{
 								ProtoWriter.ThrowEnumException(dest, scope2);
 							}
@@ -243,27 +243,27 @@ public sealed partial class PersistenceSerializer : TypeModel
 											}
 											else
 											{
-												scope = SystemMessageTO.Scope.Store;
+												scope = SystemMessageTO.Scope.Unused4;
 											}
 										}
 										else
 										{
-											scope = SystemMessageTO.Scope.Asset;
+											scope = SystemMessageTO.Scope.Unused3;
 										}
 									}
 									else
 									{
-										scope = SystemMessageTO.Scope.System;
+										scope = SystemMessageTO.Scope.Unused2;
 									}
 								}
 								else
 								{
-									scope = SystemMessageTO.Scope.Unit;
+									scope = SystemMessageTO.Scope.Toast;
 								}
 							}
 							else
 							{
-								scope = SystemMessageTO.Scope.Plot;
+								scope = SystemMessageTO.Scope.Prompt;
 							}
 							systemMessageTO.scope = scope;
 						}
@@ -323,16 +323,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 	{
 		// Standalone Scope encoding uses field 1 and the same 0 to 4 numbering as field 4 of
 		// SystemMessageTO. The two must be changed together.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		if (x != 0)
 		{
-			if (x != SystemMessageTO.Scope.Unit)
+			if (x != SystemMessageTO.Scope.Toast)
 			{
-				if (x != SystemMessageTO.Scope.System)
+				if (x != SystemMessageTO.Scope.Unused2)
 				{
-					if (x != SystemMessageTO.Scope.Asset)
+					if (x != SystemMessageTO.Scope.Unused3)
 					{
-						if (x != SystemMessageTO.Scope.Store)
+						if (x != SystemMessageTO.Scope.Unused4)
 						{
 							ProtoWriter.ThrowEnumException(dest, x);
 						}
@@ -380,27 +380,27 @@ public sealed partial class PersistenceSerializer : TypeModel
 						}
 						else
 						{
-							scope = SystemMessageTO.Scope.Store;
+							scope = SystemMessageTO.Scope.Unused4;
 						}
 					}
 					else
 					{
-						scope = SystemMessageTO.Scope.Asset;
+						scope = SystemMessageTO.Scope.Unused3;
 					}
 				}
 				else
 				{
-					scope = SystemMessageTO.Scope.System;
+					scope = SystemMessageTO.Scope.Unused2;
 				}
 			}
 			else
 			{
-				scope = SystemMessageTO.Scope.Unit;
+				scope = SystemMessageTO.Scope.Toast;
 			}
 		}
 		else
 		{
-			scope = SystemMessageTO.Scope.Plot;
+			scope = SystemMessageTO.Scope.Prompt;
 		}
 		return scope;
 	}
@@ -544,7 +544,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// A zero portalLevel is left out, like the empty strings above.
 		if (portalLevel != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(portalLevel, dest);
 		}
 		string comment = message.comment;

@@ -23,16 +23,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		// The id is written on every call, even when it is 0; type and the sub-requests are left
 		// out when unset. Written as an Int32 varint, a negative id takes ten bytes. An id of 300
 		// goes out as the key 0x08 followed by 0xAC 0x02.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num1, writer);
 		global::com.torvinex.wolf.commands.ReqRepType num2 = verifier.type;
 		// A request whose type is NONE carries no field 2 at all. Any other value is written even
 		// when no matching sub-request is set.
-		if(num2 != global::com.torvinex.wolf.commands.ReqRepType.NONE) {
+		if(num2 != global::com.torvinex.wolf.commands.ReqRepType.UnknownReqRepType) {
 			// The field header goes out before the switch picks a value. If the default case
 			// throws, the header for field 2 is already in the writer's buffer, so output from a
 			// call that threw has to be discarded, not sent or stored.
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			// Every ReqRepType value that may be sent needs its own case here. An enum member with
 			// no case reaches the default and throws at send time, and values between the listed
 			// ones (6, 8, 12, 13 and so on) are rejected the same way. Each case writes the number

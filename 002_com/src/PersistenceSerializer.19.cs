@@ -81,11 +81,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         // read.
                         if (num1 == 0)
                         {
-                            item = com.torvinex.wolf.config.AbilityTargets.ENEMIES;
+                            item = com.torvinex.wolf.config.AbilityTargets.Enemy;
                         }
                         else if (num1 == 1)
                         {
-                            item = com.torvinex.wolf.config.AbilityTargets.TEAMMATES;
+                            item = com.torvinex.wolf.config.AbilityTargets.Friendly;
                         }
                         else if (num1 != 2)
                         {
@@ -93,7 +93,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         else
                         {
-                            item = com.torvinex.wolf.config.AbilityTargets.SELF;
+                            item = com.torvinex.wolf.config.AbilityTargets.Self;
                         }
                         abilityTargetss1.Add(item);
                     }
@@ -113,11 +113,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         int num2 = source.ReadInt32();
                         if (num2 == 0)
                         {
-                            item = com.torvinex.wolf.config.AbilityTargets.ENEMIES;
+                            item = com.torvinex.wolf.config.AbilityTargets.Enemy;
                         }
                         else if (num2 == 1)
                         {
-                            item = com.torvinex.wolf.config.AbilityTargets.TEAMMATES;
+                            item = com.torvinex.wolf.config.AbilityTargets.Friendly;
                         }
                         else if (num2 != 2)
                         {
@@ -125,7 +125,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         else
                         {
-                            item = com.torvinex.wolf.config.AbilityTargets.SELF;
+                            item = com.torvinex.wolf.config.AbilityTargets.Self;
                         }
                         abilityTargetss2.Add(item);
                     }
@@ -255,23 +255,23 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         // not mapped and throws, the same as any number above 6.
                         if (num4 == 1)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.Debuff;
+                            item1 = com.torvinex.wolf.config.AbilityTag.Primary;
                         }
                         else if (num4 == 2)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.Secondary;
+                            item1 = com.torvinex.wolf.config.AbilityTag.SpawnAnyDir;
                         }
                         else if (num4 == 3)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.Arrow;
+                            item1 = com.torvinex.wolf.config.AbilityTag.SpawnOnTarget;
                         }
                         else if (num4 == 4)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.Flying;
+                            item1 = com.torvinex.wolf.config.AbilityTag.PreferenceOnly;
                         }
                         else if (num4 == 5)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.DelegatedNavigation;
+                            item1 = com.torvinex.wolf.config.AbilityTag.ManualCast;
                         }
                         else if (num4 != 6)
                         {
@@ -279,7 +279,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         else
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.IgnoreTargetImpacts;
+                            item1 = com.torvinex.wolf.config.AbilityTag.DistractsTarget;
                         }
                         abilityTags1.Add(item1);
                     }
@@ -296,23 +296,23 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         int num5 = source.ReadInt32();
                         if (num5 == 1)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.Debuff;
+                            item1 = com.torvinex.wolf.config.AbilityTag.Primary;
                         }
                         else if (num5 == 2)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.Secondary;
+                            item1 = com.torvinex.wolf.config.AbilityTag.SpawnAnyDir;
                         }
                         else if (num5 == 3)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.Arrow;
+                            item1 = com.torvinex.wolf.config.AbilityTag.SpawnOnTarget;
                         }
                         else if (num5 == 4)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.Flying;
+                            item1 = com.torvinex.wolf.config.AbilityTag.PreferenceOnly;
                         }
                         else if (num5 == 5)
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.DelegatedNavigation;
+                            item1 = com.torvinex.wolf.config.AbilityTag.ManualCast;
                         }
                         else if (num5 != 6)
                         {
@@ -320,7 +320,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         else
                         {
-                            item1 = com.torvinex.wolf.config.AbilityTag.IgnoreTargetImpacts;
+                            item1 = com.torvinex.wolf.config.AbilityTag.DistractsTarget;
                         }
                         abilityTags2.Add(item1);
                     }
@@ -915,31 +915,31 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 int num13 = source.ReadInt32();
                 if (num13 == 0)
                 {
-                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.Offensive;
+                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.AtkNone;
                 }
                 else if (num13 == 1)
                 {
-                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.AutoAttacker;
+                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.AtkLow;
                 }
                 else if (num13 == 2)
                 {
-                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.Kamikaze;
+                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.AtkMedium;
                 }
                 else if (num13 == 3)
                 {
-                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.Match;
+                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.AtkHigh;
                 }
                 else if (num13 == 4)
                 {
-                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.Transform;
+                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.TroopOnTroopAttackTypeUnused1;
                 }
                 else if (num13 == 5)
                 {
-                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.Marooning;
+                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.TroopOnTroopAttackTypeUnused2;
                 }
                 else if (num13 == 6)
                 {
-                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.DelayedDamage;
+                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.TroopOnTroopAttackTypeUnused3;
                 }
                 else if (num13 != 7)
                 {
@@ -947,7 +947,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
                 else
                 {
-                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.RegularDamage;
+                    _troopOnTroopAttackType = com.torvinex.wolf.config.TroopOnTroopAttackType.TroopOnTroopAttackTypeUnused4;
                 }
                 // This is a single-valued enum, so a later occurrence of field 117 overwrites the
                 // earlier one.

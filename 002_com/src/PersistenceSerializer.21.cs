@@ -309,9 +309,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             // throws rather than putting an undefined number on the wire.
             switch (value)
             {
-                case com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
-                case com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
-                case com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
+                case com.torvinex.wolf.config.BooleanOrDontCare.False:
+                case com.torvinex.wolf.config.BooleanOrDontCare.True:
+                case com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
                     ProtoBuf.ProtoWriter.WriteInt32((int) value, dest);
                     break;
                 default:
@@ -359,13 +359,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         switch (number)
                         {
                             case 0:
-                                value = com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE;
+                                value = com.torvinex.wolf.config.BooleanOrDontCare.False;
                                 break;
                             case 1:
-                                value = com.torvinex.wolf.config.BooleanOrDontCare.TRUE;
+                                value = com.torvinex.wolf.config.BooleanOrDontCare.True;
                                 break;
                             case 2:
-                                value = com.torvinex.wolf.config.BooleanOrDontCare.FALSE;
+                                value = com.torvinex.wolf.config.BooleanOrDontCare.DontCare;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(com.torvinex.wolf.config.BooleanOrDontCare), number);

@@ -397,11 +397,11 @@ public sealed partial class PersistenceSerializer : TypeModel
         // The header is written before the value is chosen, so every enum value, including Off
         // (0), is always emitted. A value outside the three known members throws after the header
         // has been written.
-        if(obj == global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.Off)
+        if(obj == global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap)
         { ProtoWriter.WriteInt32(0, writer); return; }
-        if(obj == global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.RaidOnly)
+        if(obj == global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NeverOnRaidMap)
         { ProtoWriter.WriteInt32(1, writer); return; }
-        if(obj == global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.RaidAndTrample)
+        if(obj == global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AlwaysOnRaidMap)
         { ProtoWriter.WriteInt32(2, writer); return; }
         ProtoWriter.ThrowEnumException(writer, obj);
     }
@@ -412,11 +412,11 @@ public sealed partial class PersistenceSerializer : TypeModel
         // Only 0, 1 and 2 are accepted. Any other stored number throws instead of mapping to a
         // default member.
         if(num == 0)
-            oenum = global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.Off;
+            oenum = global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap;
         else if(num == 1)
-            oenum = global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.RaidOnly;
+            oenum = global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NeverOnRaidMap;
         else if(num == 2)
-            oenum = global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.RaidAndTrample;
+            oenum = global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AlwaysOnRaidMap;
         else
             reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.AllianceRoleKingdomRaidMode), num);
         return oenum;

@@ -64,87 +64,87 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             switch (obj.perkModifierType)
             {
-                case PerkModifierType.NONE:
+                case PerkModifierType.Unassigned:
                     {
                         ProtoWriter.WriteInt32((int)0, dest);
                         break;
                     }
-                case PerkModifierType.RESOURCES_PRODUCTION:
+                case PerkModifierType.OffensiveGoldBonus:
                     {
                         ProtoWriter.WriteInt32((int)1, dest);
                         break;
                     }
-                case PerkModifierType.MILITARY_HASTE:
+                case PerkModifierType.DefensiveHpMultiplier:
                     {
                         ProtoWriter.WriteInt32((int)2, dest);
                         break;
                     }
-                case PerkModifierType.LOOT_CAPACITY:
+                case PerkModifierType.AllianceMemberCapAdd:
                     {
                         ProtoWriter.WriteInt32((int)3, dest);
                         break;
                     }
-                case PerkModifierType.RESEARCH_RCH_HASTE:
+                case PerkModifierType.AllianceLordCapAdd:
                     {
                         ProtoWriter.WriteInt32((int)4, dest);
                         break;
                     }
-                case PerkModifierType.BUILDING_B_HASTE:
+                case PerkModifierType.AllianceTreasurerCapAdd:
                     {
                         ProtoWriter.WriteInt32((int)5, dest);
                         break;
                     }
-                case PerkModifierType.CONSTRUCTION_HASTE:
+                case PerkModifierType.AllianceChampionCapAdd:
                     {
                         ProtoWriter.WriteInt32((int)6, dest);
                         break;
                     }
-                case PerkModifierType.TRADE_RCH_HASTE:
+                case PerkModifierType.AllianceDefenderCapAdd:
                     {
                         ProtoWriter.WriteInt32((int)7, dest);
                         break;
                     }
-                case PerkModifierType.TROOP_DONATION_CAP_INCREASE:
+                case PerkModifierType.HarvestGoldBonus:
                     {
                         ProtoWriter.WriteInt32((int)8, dest);
                         break;
                     }
-                case PerkModifierType.INSTANT_TROOP_DONATION:
+                case PerkModifierType.OffensivePlatinumBonus:
                     {
                         ProtoWriter.WriteInt32((int)9, dest);
                         break;
                     }
-                case PerkModifierType.MAX_BUILDING_BOOST:
+                case PerkModifierType.AllianceSquireCapAdd:
                     {
                         ProtoWriter.WriteInt32((int)10, dest);
                         break;
                     }
-                case PerkModifierType.MAX_TECH_BOOST:
+                case PerkModifierType.AllianceMaxPortalLevel:
                     {
                         ProtoWriter.WriteInt32((int)11, dest);
                         break;
                     }
-                case PerkModifierType.MAX_PRODUCTION_BOOST_DEFENSE:
+                case PerkModifierType.PerkModifierType12:
                     {
                         ProtoWriter.WriteInt32((int)12, dest);
                         break;
                     }
-                case PerkModifierType.MAX_PRODUCTION_BOOST_MILITARY:
+                case PerkModifierType.PerkModifierType13:
                     {
                         ProtoWriter.WriteInt32((int)13, dest);
                         break;
                     }
-                case PerkModifierType.MAX_ACTION_BOOST:
+                case PerkModifierType.PerkModifierType14:
                     {
                         ProtoWriter.WriteInt32((int)14, dest);
                         break;
                     }
-                case PerkModifierType.MAX_BOOST_ALL_GENERATION:
+                case PerkModifierType.PerkModifierType15:
                     {
                         ProtoWriter.WriteInt32((int)15, dest);
                         break;
                     }
-                case PerkModifierType.MAX_BOOST_FORTIFICATION_GENERATION:
+                case PerkModifierType.PerkModifierType16:
                     {
                         ProtoWriter.WriteInt32((int)16, dest);
                         break;
@@ -180,17 +180,17 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
             switch (obj.kingdomRaidMode)
             {
-                case AllianceRoleKingdomRaidMode.NONE:
+                case AllianceRoleKingdomRaidMode.AllowOnRaidMap:
                     {
                         ProtoWriter.WriteInt32((int)0, dest);
                         break;
                     }
-                case AllianceRoleKingdomRaidMode.TRIBUTE:
+                case AllianceRoleKingdomRaidMode.NeverOnRaidMap:
                     {
                         ProtoWriter.WriteInt32((int)1, dest);
                         break;
                     }
-                case AllianceRoleKingdomRaidMode.LOOT:
+                case AllianceRoleKingdomRaidMode.AlwaysOnRaidMap:
                     {
                         ProtoWriter.WriteInt32((int)2, dest);
                         break;
@@ -321,87 +321,87 @@ public sealed partial class PersistenceSerializer : TypeModel
                         {
                             case 0:
                                 {
-                                    obj.perkModifierType = PerkModifierType.NONE;
+                                    obj.perkModifierType = PerkModifierType.Unassigned;
                                     break;
                                 }
                             case 1:
                                 {
-                                    obj.perkModifierType = PerkModifierType.RESOURCES_PRODUCTION;
+                                    obj.perkModifierType = PerkModifierType.OffensiveGoldBonus;
                                     break;
                                 }
                             case 2:
                                 {
-                                    obj.perkModifierType = PerkModifierType.MILITARY_HASTE;
+                                    obj.perkModifierType = PerkModifierType.DefensiveHpMultiplier;
                                     break;
                                 }
                             case 3:
                                 {
-                                    obj.perkModifierType = PerkModifierType.LOOT_CAPACITY;
+                                    obj.perkModifierType = PerkModifierType.AllianceMemberCapAdd;
                                     break;
                                 }
                             case 4:
                                 {
-                                    obj.perkModifierType = PerkModifierType.RESEARCH_RCH_HASTE;
+                                    obj.perkModifierType = PerkModifierType.AllianceLordCapAdd;
                                     break;
                                 }
                             case 5:
                                 {
-                                    obj.perkModifierType = PerkModifierType.BUILDING_B_HASTE;
+                                    obj.perkModifierType = PerkModifierType.AllianceTreasurerCapAdd;
                                     break;
                                 }
                             case 6:
                                 {
-                                    obj.perkModifierType = PerkModifierType.CONSTRUCTION_HASTE;
+                                    obj.perkModifierType = PerkModifierType.AllianceChampionCapAdd;
                                     break;
                                 }
                             case 7:
                                 {
-                                    obj.perkModifierType = PerkModifierType.TRADE_RCH_HASTE;
+                                    obj.perkModifierType = PerkModifierType.AllianceDefenderCapAdd;
                                     break;
                                 }
                             case 8:
                                 {
-                                    obj.perkModifierType = PerkModifierType.TROOP_DONATION_CAP_INCREASE;
+                                    obj.perkModifierType = PerkModifierType.HarvestGoldBonus;
                                     break;
                                 }
                             case 9:
                                 {
-                                    obj.perkModifierType = PerkModifierType.INSTANT_TROOP_DONATION;
+                                    obj.perkModifierType = PerkModifierType.OffensivePlatinumBonus;
                                     break;
                                 }
                             case 10:
                                 {
-                                    obj.perkModifierType = PerkModifierType.MAX_BUILDING_BOOST;
+                                    obj.perkModifierType = PerkModifierType.AllianceSquireCapAdd;
                                     break;
                                 }
                             case 11:
                                 {
-                                    obj.perkModifierType = PerkModifierType.MAX_TECH_BOOST;
+                                    obj.perkModifierType = PerkModifierType.AllianceMaxPortalLevel;
                                     break;
                                 }
                             case 12:
                                 {
-                                    obj.perkModifierType = PerkModifierType.MAX_PRODUCTION_BOOST_DEFENSE;
+                                    obj.perkModifierType = PerkModifierType.PerkModifierType12;
                                     break;
                                 }
                             case 13:
                                 {
-                                    obj.perkModifierType = PerkModifierType.MAX_PRODUCTION_BOOST_MILITARY;
+                                    obj.perkModifierType = PerkModifierType.PerkModifierType13;
                                     break;
                                 }
                             case 14:
                                 {
-                                    obj.perkModifierType = PerkModifierType.MAX_ACTION_BOOST;
+                                    obj.perkModifierType = PerkModifierType.PerkModifierType14;
                                     break;
                                 }
                             case 15:
                                 {
-                                    obj.perkModifierType = PerkModifierType.MAX_BOOST_ALL_GENERATION;
+                                    obj.perkModifierType = PerkModifierType.PerkModifierType15;
                                     break;
                                 }
                             case 16:
                                 {
-                                    obj.perkModifierType = PerkModifierType.MAX_BOOST_FORTIFICATION_GENERATION;
+                                    obj.perkModifierType = PerkModifierType.PerkModifierType16;
                                     break;
                                 }
                             default:
@@ -442,17 +442,17 @@ public sealed partial class PersistenceSerializer : TypeModel
                         {
                             case 0:
                                 {
-                                    obj.kingdomRaidMode = AllianceRoleKingdomRaidMode.NONE;
+                                    obj.kingdomRaidMode = AllianceRoleKingdomRaidMode.AllowOnRaidMap;
                                     break;
                                 }
                             case 1:
                                 {
-                                    obj.kingdomRaidMode = AllianceRoleKingdomRaidMode.TRIBUTE;
+                                    obj.kingdomRaidMode = AllianceRoleKingdomRaidMode.NeverOnRaidMap;
                                     break;
                                 }
                             case 2:
                                 {
-                                    obj.kingdomRaidMode = AllianceRoleKingdomRaidMode.LOOT;
+                                    obj.kingdomRaidMode = AllianceRoleKingdomRaidMode.AlwaysOnRaidMap;
                                     break;
                                 }
                             default:

@@ -377,15 +377,14 @@ public sealed partial class PersistenceSerializer: TypeModel
 		int sizeHighLOD = obj.sizeHighLOD;
 		if (sizeHighLOD != 0)
 		{
-			// Zigzag keeps small negative pool sizes short on the wire. A value of 0 is left out
-			// and reads back as the field default.
-			ProtoWriter.WriteFieldHeader(2, WireType.SignedVariant, writer);
+			// A value of 0 is left out and reads back as the field default.
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(sizeHighLOD, writer);
 		}
 		int sizeLowLOD = obj.sizeLowLOD;
 		if (sizeLowLOD != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.SignedVariant, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(sizeLowLOD, writer);
 		}
 		List<com.torvinex.wolf.config.StringKeyStringValuePairTO> extensions = obj.extensions;
@@ -465,10 +464,6 @@ public sealed partial class PersistenceSerializer: TypeModel
 							ProtoReader.NoteObject(assetPoolConfigTO, reader);
 							obj = assetPoolConfigTO;
 						}
-						// Field 3 was written zigzag-encoded (SignedVariant). Without this hint
-						// ReadInt32 would treat the bits as a plain varint, so -1, stored as 1,
-						// would come back as the wrong number.
-						reader.Hint(WireType.SignedVariant);
 						assetPoolConfigTO.sizeLowLOD = reader.ReadInt32();
 					}
 				}
@@ -481,9 +476,6 @@ public sealed partial class PersistenceSerializer: TypeModel
 						ProtoReader.NoteObject(assetPoolConfigTO2, reader);
 						obj = assetPoolConfigTO2;
 					}
-					// Same zigzag rule as sizeLowLOD. For example, 1 is stored as 2 and -2 as 3,
-					// so both the writer and the reader must agree on SignedVariant.
-					reader.Hint(WireType.SignedVariant);
 					assetPoolConfigTO2.sizeHighLOD = reader.ReadInt32();
 				}
 			}

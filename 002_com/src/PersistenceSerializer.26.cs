@@ -19,27 +19,21 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             // fields are assigned.
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            // SignedVariant makes a varint be read as zigzag-encoded. On the wire, 1 reads as -1,
-            // 3 as -2 and 4 as 2. Dropping this hint would turn a written -1 into 1.
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.battleConfigVersion = source.ReadInt32();
             break;
         case 3:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.maxMana = source.ReadInt32();
             break;
         case 4:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.maxManaDisplay = source.ReadInt32();
             break;
         case 5:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.battleSecondsGiven = source.ReadInt32();
             break;
         case 6:
@@ -106,13 +100,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         case 12:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.lowLodViewFilterMaxScore = source.ReadInt32();
             break;
         case 13:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.highLodViewFilterMaxScore = source.ReadInt32();
             break;
         // Field numbers jump from 13 to 50. A value sent under 14 to 49 reaches the default case
@@ -190,7 +182,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         case 62:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.maxTransitionsLowLOD = source.ReadInt32();
             // maxTransitionsLowLOD and maxTransitionsHighLOD are separate fields, 62 and 63. Each
             // keeps the last value seen for its own number.
@@ -198,7 +189,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         case 63:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.maxTransitionsHighLOD = source.ReadInt32();
             break;
         case 64:
@@ -429,8 +419,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         case 92:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            source.Hint(ProtoBuf.WireType.SignedVariant);
-            // deployMapBuffer is zigzag-decoded, so a wire value of 5 reads as -3.
             instance.deployMapBuffer = source.ReadInt32();
             break;
         case 93:
@@ -487,9 +475,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         case 97:
             if(instance == null)
                 ProtoBuf.ProtoReader.NoteObject((instance = new com.torvinex.wolf.config.BattleConfigTO()), source);
-            // startingMana is zigzag-decoded like the other whole-number fields, so negative
-            // values come through with their sign.
-            source.Hint(ProtoBuf.WireType.SignedVariant);
             instance.startingMana = source.ReadInt32();
             break;
         case 98:

@@ -279,7 +279,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		// Zero is skipped, so a duration of 0 is not on the wire. On read, the existing
 		// durationSeconds is then left as it was.
 		if (0 != durationSeconds) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.SignedVariant, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(durationSeconds, writer);
 		}
 		global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> costs = obj.costs;
@@ -316,10 +316,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					ProtoBuf.ProtoReader.NoteObject(obj, reader);
 				}
 				global::com.torvinex.wolf.config.BuildingChargeTO target = obj;
-				// The field is zigzag encoded to match the SignedVariant header written for it.
-				// For example, -1 is stored as 1, 1 as 2 and -2 as 3, so small negative durations
-				// stay one byte long.
-				reader.Hint(ProtoBuf.WireType.SignedVariant);
 				target.durationSeconds = reader.ReadInt32();
 			} else if (2 == field) {
 				if (null == (object) obj) {
@@ -413,25 +409,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		global::com.torvinex.wolf.config.ScreenShakeScale destroyedShake = obj.destroyedShake;
 		// SMALL is the default shake and is never written. A reader must treat a missing field 9
 		// as SMALL, or a round trip changes the value.
-		if (global::com.torvinex.wolf.config.ScreenShakeScale.SMALL != destroyedShake) {
+		if (global::com.torvinex.wolf.config.ScreenShakeScale.AutoShake != destroyedShake) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
 			// Each enum member maps to a fixed wire number (NONE 0, SMALL 1, MEDIUM 2, LARGE 3,
 			// XLARGE 4), so reordering or renumbering the C# enum does not change stored data. Any
 			// value outside these five throws instead of being written.
 			switch (destroyedShake) {
-				case global::com.torvinex.wolf.config.ScreenShakeScale.NONE:
+				case global::com.torvinex.wolf.config.ScreenShakeScale.NoScreenShake:
 					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
-				case global::com.torvinex.wolf.config.ScreenShakeScale.SMALL:
+				case global::com.torvinex.wolf.config.ScreenShakeScale.AutoShake:
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
-				case global::com.torvinex.wolf.config.ScreenShakeScale.MEDIUM:
+				case global::com.torvinex.wolf.config.ScreenShakeScale.LowShake:
 					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
-				case global::com.torvinex.wolf.config.ScreenShakeScale.LARGE:
+				case global::com.torvinex.wolf.config.ScreenShakeScale.MidShake:
 					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
-				case global::com.torvinex.wolf.config.ScreenShakeScale.XLARGE:
+				case global::com.torvinex.wolf.config.ScreenShakeScale.HighShake:
 					ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 					break;
 				default:

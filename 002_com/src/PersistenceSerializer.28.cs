@@ -92,19 +92,19 @@ public sealed partial class PersistenceSerializer : TypeModel
           switch (shakeValue)
           {
             case 0:
-              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.NONE;
+              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.NoScreenShake;
               break;
             case 1:
-              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.VERY_SMALL;
+              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.AutoShake;
               break;
             case 2:
-              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.SMALL;
+              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.LowShake;
               break;
             case 3:
-              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.MEDIUM;
+              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.MidShake;
               break;
             case 4:
-              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.LARGE;
+              screenShakeScale = com.torvinex.wolf.config.ScreenShakeScale.HighShake;
               break;
             default:
               reader.ThrowEnumException(typeof (com.torvinex.wolf.config.ScreenShakeScale), shakeValue);
@@ -212,7 +212,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     // UNKNOWN_BUILDING is the default and is never written, so a reader that finds no field 2
     // leaves the type at its default. The UNKNOWN_BUILDING case inside the switch below is
     // therefore never reached.
-    if (type != com.torvinex.wolf.config.BuildingType.UNKNOWN_BUILDING)
+    if (type != com.torvinex.wolf.config.BuildingType.UndefinedBuildingType)
     {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
       // Each enum member is mapped to a fixed wire number rather than cast, so the wire numbers
@@ -220,58 +220,58 @@ public sealed partial class PersistenceSerializer : TypeModel
       // written as 5. Any new member must be added here and in the matching read switch.
       switch (type)
       {
-        case com.torvinex.wolf.config.BuildingType.UNKNOWN_BUILDING:
+        case com.torvinex.wolf.config.BuildingType.UndefinedBuildingType:
           global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.CONSTRUCTION:
+        case com.torvinex.wolf.config.BuildingType.Default:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.COMMAND_CENTER:
+        case com.torvinex.wolf.config.BuildingType.Production:
           global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.BARRACKS:
+        case com.torvinex.wolf.config.BuildingType.Storage:
           global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.AIRFIELD:
+        case com.torvinex.wolf.config.BuildingType.TroopOutpost:
           global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.FACTORY:
+        case com.torvinex.wolf.config.BuildingType.TroopUnlock:
           global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.POWER_STATION:
+        case com.torvinex.wolf.config.BuildingType.TroopUpgrade:
           global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.SHIELD_GENERATOR:
+        case com.torvinex.wolf.config.BuildingType.TroopPortal:
           global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.EMP_COIL:
+        case com.torvinex.wolf.config.BuildingType.TitanDefence:
           global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.EXPLOSIVES:
+        case com.torvinex.wolf.config.BuildingType.Castle:
           global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.FIREWALL:
+        case com.torvinex.wolf.config.BuildingType.Chargable:
           global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.CHAIN_GUN:
+        case com.torvinex.wolf.config.BuildingType.Obstacle:
           global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.ROCKET_LAUNCHER:
+        case com.torvinex.wolf.config.BuildingType.TitanBattleTroop:
           global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.FLAK_CANNON:
+        case com.torvinex.wolf.config.BuildingType.AlliancePortal:
           global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.MAGNETRON:
+        case com.torvinex.wolf.config.BuildingType.Shuttle:
           global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.PLASMA_CANNON:
+        case com.torvinex.wolf.config.BuildingType.SpaceBridge:
           global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.ION_CANNON:
+        case com.torvinex.wolf.config.BuildingType.UnusedType16:
           global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
           break;
-        case com.torvinex.wolf.config.BuildingType.TESLA_COIL:
+        case com.torvinex.wolf.config.BuildingType.UnusedType17:
           global::ProtoBuf.ProtoWriter.WriteInt32(17, writer);
           break;
         default:
@@ -344,58 +344,58 @@ public sealed partial class PersistenceSerializer : TypeModel
           switch (typeValue)
           {
             case 0:
-              buildingType = com.torvinex.wolf.config.BuildingType.UNKNOWN_BUILDING;
+              buildingType = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
               break;
             case 1:
-              buildingType = com.torvinex.wolf.config.BuildingType.CONSTRUCTION;
+              buildingType = com.torvinex.wolf.config.BuildingType.Default;
               break;
             case 2:
-              buildingType = com.torvinex.wolf.config.BuildingType.COMMAND_CENTER;
+              buildingType = com.torvinex.wolf.config.BuildingType.Production;
               break;
             case 3:
-              buildingType = com.torvinex.wolf.config.BuildingType.BARRACKS;
+              buildingType = com.torvinex.wolf.config.BuildingType.Storage;
               break;
             case 4:
-              buildingType = com.torvinex.wolf.config.BuildingType.AIRFIELD;
+              buildingType = com.torvinex.wolf.config.BuildingType.TroopOutpost;
               break;
             case 5:
-              buildingType = com.torvinex.wolf.config.BuildingType.FACTORY;
+              buildingType = com.torvinex.wolf.config.BuildingType.TroopUnlock;
               break;
             case 6:
-              buildingType = com.torvinex.wolf.config.BuildingType.POWER_STATION;
+              buildingType = com.torvinex.wolf.config.BuildingType.TroopUpgrade;
               break;
             case 7:
-              buildingType = com.torvinex.wolf.config.BuildingType.SHIELD_GENERATOR;
+              buildingType = com.torvinex.wolf.config.BuildingType.TroopPortal;
               break;
             case 8:
-              buildingType = com.torvinex.wolf.config.BuildingType.EMP_COIL;
+              buildingType = com.torvinex.wolf.config.BuildingType.TitanDefence;
               break;
             case 9:
-              buildingType = com.torvinex.wolf.config.BuildingType.EXPLOSIVES;
+              buildingType = com.torvinex.wolf.config.BuildingType.Castle;
               break;
             case 10:
-              buildingType = com.torvinex.wolf.config.BuildingType.FIREWALL;
+              buildingType = com.torvinex.wolf.config.BuildingType.Chargable;
               break;
             case 11:
-              buildingType = com.torvinex.wolf.config.BuildingType.CHAIN_GUN;
+              buildingType = com.torvinex.wolf.config.BuildingType.Obstacle;
               break;
             case 12:
-              buildingType = com.torvinex.wolf.config.BuildingType.ROCKET_LAUNCHER;
+              buildingType = com.torvinex.wolf.config.BuildingType.TitanBattleTroop;
               break;
             case 13:
-              buildingType = com.torvinex.wolf.config.BuildingType.FLAK_CANNON;
+              buildingType = com.torvinex.wolf.config.BuildingType.AlliancePortal;
               break;
             case 14:
-              buildingType = com.torvinex.wolf.config.BuildingType.MAGNETRON;
+              buildingType = com.torvinex.wolf.config.BuildingType.Shuttle;
               break;
             case 15:
-              buildingType = com.torvinex.wolf.config.BuildingType.PLASMA_CANNON;
+              buildingType = com.torvinex.wolf.config.BuildingType.SpaceBridge;
               break;
             case 16:
-              buildingType = com.torvinex.wolf.config.BuildingType.ION_CANNON;
+              buildingType = com.torvinex.wolf.config.BuildingType.UnusedType16;
               break;
             case 17:
-              buildingType = com.torvinex.wolf.config.BuildingType.TESLA_COIL;
+              buildingType = com.torvinex.wolf.config.BuildingType.UnusedType17;
               break;
             default:
               reader.ThrowEnumException(typeof (com.torvinex.wolf.config.BuildingType), typeValue);

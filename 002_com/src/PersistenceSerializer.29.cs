@@ -33,15 +33,15 @@ public sealed partial class PersistenceSerializer : TypeModel
 		com.torvinex.wolf.config.BooleanOrDontCare state;
 		// dontCare is the default and is never written, so a selector with all three state fields
 		// left at dontCare costs no bytes for them.
-		if (com.torvinex.wolf.config.BooleanOrDontCare.dontCare != underConstruction)
+		if (com.torvinex.wolf.config.BooleanOrDontCare.False != underConstruction)
 		{
 			ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			state = underConstruction;
 			// The wire numbers 0, 1 and 2 are fixed by the Read side; reordering the enum members
 			// must not change these numbers, or saved files decode to a different state.
-			if (state == com.torvinex.wolf.config.BooleanOrDontCare.dontCare) { ProtoWriter.WriteInt32(0, writer); }
-			else if (state == com.torvinex.wolf.config.BooleanOrDontCare.trueValue) { ProtoWriter.WriteInt32(1, writer); }
-			else if (state == com.torvinex.wolf.config.BooleanOrDontCare.falseValue) { ProtoWriter.WriteInt32(2, writer); }
+			if (state == com.torvinex.wolf.config.BooleanOrDontCare.False) { ProtoWriter.WriteInt32(0, writer); }
+			else if (state == com.torvinex.wolf.config.BooleanOrDontCare.True) { ProtoWriter.WriteInt32(1, writer); }
+			else if (state == com.torvinex.wolf.config.BooleanOrDontCare.DontCare) { ProtoWriter.WriteInt32(2, writer); }
 			else { ProtoWriter.ThrowEnumException(writer, state); }
 		}
 		string tag = obj.tag;
@@ -51,13 +51,13 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteString(tag, writer);
 		}
 		com.torvinex.wolf.config.BooleanOrDontCare readyToFinish = obj.readyToFinish;
-		if (com.torvinex.wolf.config.BooleanOrDontCare.dontCare != readyToFinish)
+		if (com.torvinex.wolf.config.BooleanOrDontCare.False != readyToFinish)
 		{
 			ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			state = readyToFinish;
-			if (state == com.torvinex.wolf.config.BooleanOrDontCare.dontCare) { ProtoWriter.WriteInt32(0, writer); }
-			else if (state == com.torvinex.wolf.config.BooleanOrDontCare.trueValue) { ProtoWriter.WriteInt32(1, writer); }
-			else if (state == com.torvinex.wolf.config.BooleanOrDontCare.falseValue) { ProtoWriter.WriteInt32(2, writer); }
+			if (state == com.torvinex.wolf.config.BooleanOrDontCare.False) { ProtoWriter.WriteInt32(0, writer); }
+			else if (state == com.torvinex.wolf.config.BooleanOrDontCare.True) { ProtoWriter.WriteInt32(1, writer); }
+			else if (state == com.torvinex.wolf.config.BooleanOrDontCare.DontCare) { ProtoWriter.WriteInt32(2, writer); }
 			else { ProtoWriter.ThrowEnumException(writer, state); }
 		}
 		// Fields this version did not recognise on load are written back out, so a round trip
@@ -91,9 +91,9 @@ public sealed partial class PersistenceSerializer : TypeModel
 								if (value == null) { com.torvinex.wolf.config.BuildingSelectorTO created = new com.torvinex.wolf.config.BuildingSelectorTO(); ProtoReader.NoteObject(created, reader); value = created; }
 								com.torvinex.wolf.config.BuildingSelectorTO target = value;
 								int wireValue = reader.ReadInt32();
-								if (wireValue == 0) { flag = com.torvinex.wolf.config.BooleanOrDontCare.dontCare; }
-								else if (wireValue == 1) { flag = com.torvinex.wolf.config.BooleanOrDontCare.trueValue; }
-								else if (wireValue == 2) { flag = com.torvinex.wolf.config.BooleanOrDontCare.falseValue; }
+								if (wireValue == 0) { flag = com.torvinex.wolf.config.BooleanOrDontCare.False; }
+								else if (wireValue == 1) { flag = com.torvinex.wolf.config.BooleanOrDontCare.True; }
+								else if (wireValue == 2) { flag = com.torvinex.wolf.config.BooleanOrDontCare.DontCare; }
 								else { reader.ThrowEnumException(typeof(com.torvinex.wolf.config.BooleanOrDontCare), wireValue); }
 								target.readyToFinish = flag;
 							}
@@ -107,9 +107,9 @@ public sealed partial class PersistenceSerializer : TypeModel
 						if (value == null) { com.torvinex.wolf.config.BuildingSelectorTO created = new com.torvinex.wolf.config.BuildingSelectorTO(); ProtoReader.NoteObject(created, reader); value = created; }
 						com.torvinex.wolf.config.BuildingSelectorTO target = value;
 						int wireValue = reader.ReadInt32();
-						if (wireValue == 0) { flag = com.torvinex.wolf.config.BooleanOrDontCare.dontCare; }
-						else if (wireValue == 1) { flag = com.torvinex.wolf.config.BooleanOrDontCare.trueValue; }
-						else if (wireValue == 2) { flag = com.torvinex.wolf.config.BooleanOrDontCare.falseValue; }
+						if (wireValue == 0) { flag = com.torvinex.wolf.config.BooleanOrDontCare.False; }
+						else if (wireValue == 1) { flag = com.torvinex.wolf.config.BooleanOrDontCare.True; }
+						else if (wireValue == 2) { flag = com.torvinex.wolf.config.BooleanOrDontCare.DontCare; }
 						else { reader.ThrowEnumException(typeof(com.torvinex.wolf.config.BooleanOrDontCare), wireValue); }
 						target.underConstruction = flag;
 					}
@@ -153,9 +153,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// default rather than being told apart from "never set".
 		if (upgradeStartTime != 0L)
 		{
-			// SignedVariant is zigzag encoding, which keeps small negative numbers short; for
-			// example -1 becomes 1 and 1 becomes 2, each a single byte.
-			ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.SignedVariant, writer);
+			ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt64(upgradeStartTime, writer);
 		}
 		long lastHarvestTime = obj.lastHarvestTime;
@@ -163,13 +161,13 @@ public sealed partial class PersistenceSerializer : TypeModel
 		{
 			// Field numbers 3, 5, 6, 11 and 12 are not used here; reusing one for a new member
 			// could let old saves decode into it.
-			ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.SignedVariant, writer);
+			ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt64(lastHarvestTime, writer);
 		}
 		long boostExpiry = obj.boostExpiry;
 		if (boostExpiry != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.SignedVariant, writer);
+			ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt64(boostExpiry, writer);
 		}
 		int charges = obj.charges;
@@ -177,13 +175,13 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// charge saves without this field.
 		if (charges != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.SignedVariant, writer);
+			ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt32(charges, writer);
 		}
 		long chargedTime = obj.chargedTime;
 		if (chargedTime != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.SignedVariant, writer);
+			ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt64(chargedTime, writer);
 		}
 		string campaignAssignedTroopId = obj.campaignAssignedTroopId;
@@ -236,15 +234,11 @@ public sealed partial class PersistenceSerializer : TypeModel
 								} else {
 									if (value == null) { com.torvinex.wolf.config.BuildingStateTO created = new com.torvinex.wolf.config.BuildingStateTO(); ProtoReader.NoteObject(created, reader); value = created; }
 									com.torvinex.wolf.config.BuildingStateTO target = value;
-									// The hint tells the reader to undo the zigzag encoding;
-									// without it, a value written as -1 would come back as 1.
-									reader.Hint(global::ProtoBuf.WireType.SignedVariant);
 									target.chargedTime = reader.ReadInt64();
 								}
 							} else {
 								if (value == null) { com.torvinex.wolf.config.BuildingStateTO created = new com.torvinex.wolf.config.BuildingStateTO(); ProtoReader.NoteObject(created, reader); value = created; }
 								com.torvinex.wolf.config.BuildingStateTO target = value;
-								reader.Hint(global::ProtoBuf.WireType.SignedVariant);
 								// Charges are read as a 32-bit value; a stored value that does not
 								// fit in an int cannot be read here.
 								target.charges = reader.ReadInt32();
@@ -252,19 +246,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 						} else {
 							if (value == null) { com.torvinex.wolf.config.BuildingStateTO created = new com.torvinex.wolf.config.BuildingStateTO(); ProtoReader.NoteObject(created, reader); value = created; }
 							com.torvinex.wolf.config.BuildingStateTO target = value;
-							reader.Hint(global::ProtoBuf.WireType.SignedVariant);
 							target.boostExpiry = reader.ReadInt64();
 						}
 					} else {
 						if (value == null) { com.torvinex.wolf.config.BuildingStateTO created = new com.torvinex.wolf.config.BuildingStateTO(); ProtoReader.NoteObject(created, reader); value = created; }
 						com.torvinex.wolf.config.BuildingStateTO target = value;
-						reader.Hint(global::ProtoBuf.WireType.SignedVariant);
 						target.lastHarvestTime = reader.ReadInt64();
 					}
 				} else {
 					if (value == null) { com.torvinex.wolf.config.BuildingStateTO created = new com.torvinex.wolf.config.BuildingStateTO(); ProtoReader.NoteObject(created, reader); value = created; }
 					com.torvinex.wolf.config.BuildingStateTO target = value;
-					reader.Hint(global::ProtoBuf.WireType.SignedVariant);
 					target.upgradeStartTime = reader.ReadInt64();
 				}
 			} else {

@@ -231,43 +231,43 @@ public sealed partial class PersistenceSerializer : TypeModel {
       // Each member maps to a fixed wire number from 0 to 12. The read switch below and
       // Write(CampaignNodeType) must use the same table, or values will be misread.
       switch (type) {
-        case CampaignNodeType.Recruit:
+        case CampaignNodeType.UnknownCampaignNodeType:
           ProtoWriter.WriteInt32(0, dest);
           break;
-        case CampaignNodeType.Story:
+        case CampaignNodeType.PvE_Attack:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case CampaignNodeType.Battle:
+        case CampaignNodeType.PvP:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case CampaignNodeType.PVP:
+        case CampaignNodeType.Story:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case CampaignNodeType.SurvivalBattle:
+        case CampaignNodeType.PvE_Defense:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case CampaignNodeType.VaultRaid:
+        case CampaignNodeType.UnusedCampaignNodeType1:
           ProtoWriter.WriteInt32(5, dest);
           break;
-        case CampaignNodeType.RaidBoss:
+        case CampaignNodeType.UnusedCampaignNodeType2:
           ProtoWriter.WriteInt32(6, dest);
           break;
-        case CampaignNodeType.Pet:
+        case CampaignNodeType.UnusedCampaignNodeType3:
           ProtoWriter.WriteInt32(7, dest);
           break;
-        case CampaignNodeType.PetBoss:
+        case CampaignNodeType.UnusedCampaignNodeType4:
           ProtoWriter.WriteInt32(8, dest);
           break;
-        case CampaignNodeType.Mission:
+        case CampaignNodeType.UnusedCampaignNodeType5:
           ProtoWriter.WriteInt32(9, dest);
           break;
-        case CampaignNodeType.CharacterBackstory:
+        case CampaignNodeType.UnusedCampaignNodeType6:
           ProtoWriter.WriteInt32(10, dest);
           break;
-        case CampaignNodeType.YetiBossRaid:
+        case CampaignNodeType.UnusedCampaignNodeType7:
           ProtoWriter.WriteInt32(11, dest);
           break;
-        case CampaignNodeType.YetiBoss:
+        case CampaignNodeType.UnusedCampaignNodeType8:
           ProtoWriter.WriteInt32(12, dest);
           break;
         default:
@@ -366,43 +366,43 @@ public sealed partial class PersistenceSerializer : TypeModel {
           // storing an undefined enum value.
           switch (typeValue) {
             case 0:
-              instance.type = CampaignNodeType.Recruit;
+              instance.type = CampaignNodeType.UnknownCampaignNodeType;
               break;
             case 1:
-              instance.type = CampaignNodeType.Story;
+              instance.type = CampaignNodeType.PvE_Attack;
               break;
             case 2:
-              instance.type = CampaignNodeType.Battle;
+              instance.type = CampaignNodeType.PvP;
               break;
             case 3:
-              instance.type = CampaignNodeType.PVP;
+              instance.type = CampaignNodeType.Story;
               break;
             case 4:
-              instance.type = CampaignNodeType.SurvivalBattle;
+              instance.type = CampaignNodeType.PvE_Defense;
               break;
             case 5:
-              instance.type = CampaignNodeType.VaultRaid;
+              instance.type = CampaignNodeType.UnusedCampaignNodeType1;
               break;
             case 6:
-              instance.type = CampaignNodeType.RaidBoss;
+              instance.type = CampaignNodeType.UnusedCampaignNodeType2;
               break;
             case 7:
-              instance.type = CampaignNodeType.Pet;
+              instance.type = CampaignNodeType.UnusedCampaignNodeType3;
               break;
             case 8:
-              instance.type = CampaignNodeType.PetBoss;
+              instance.type = CampaignNodeType.UnusedCampaignNodeType4;
               break;
             case 9:
-              instance.type = CampaignNodeType.Mission;
+              instance.type = CampaignNodeType.UnusedCampaignNodeType5;
               break;
             case 10:
-              instance.type = CampaignNodeType.CharacterBackstory;
+              instance.type = CampaignNodeType.UnusedCampaignNodeType6;
               break;
             case 11:
-              instance.type = CampaignNodeType.YetiBossRaid;
+              instance.type = CampaignNodeType.UnusedCampaignNodeType7;
               break;
             case 12:
-              instance.type = CampaignNodeType.YetiBoss;
+              instance.type = CampaignNodeType.UnusedCampaignNodeType8;
               break;
             default:
               source.ThrowEnumException(typeof(CampaignNodeType), typeValue);
@@ -487,43 +487,43 @@ public sealed partial class PersistenceSerializer : TypeModel {
   private static void Write(CampaignNodeType value, ProtoWriter dest) {
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     switch (value) {
-      case CampaignNodeType.Recruit:
+      case CampaignNodeType.UnknownCampaignNodeType:
         ProtoWriter.WriteInt32(0, dest);
         break;
-      case CampaignNodeType.Story:
+      case CampaignNodeType.PvE_Attack:
         ProtoWriter.WriteInt32(1, dest);
         break;
-      case CampaignNodeType.Battle:
+      case CampaignNodeType.PvP:
         ProtoWriter.WriteInt32(2, dest);
         break;
-      case CampaignNodeType.PVP:
+      case CampaignNodeType.Story:
         ProtoWriter.WriteInt32(3, dest);
         break;
-      case CampaignNodeType.SurvivalBattle:
+      case CampaignNodeType.PvE_Defense:
         ProtoWriter.WriteInt32(4, dest);
         break;
-      case CampaignNodeType.VaultRaid:
+      case CampaignNodeType.UnusedCampaignNodeType1:
         ProtoWriter.WriteInt32(5, dest);
         break;
-      case CampaignNodeType.RaidBoss:
+      case CampaignNodeType.UnusedCampaignNodeType2:
         ProtoWriter.WriteInt32(6, dest);
         break;
-      case CampaignNodeType.Pet:
+      case CampaignNodeType.UnusedCampaignNodeType3:
         ProtoWriter.WriteInt32(7, dest);
         break;
-      case CampaignNodeType.PetBoss:
+      case CampaignNodeType.UnusedCampaignNodeType4:
         ProtoWriter.WriteInt32(8, dest);
         break;
-      case CampaignNodeType.Mission:
+      case CampaignNodeType.UnusedCampaignNodeType5:
         ProtoWriter.WriteInt32(9, dest);
         break;
-      case CampaignNodeType.CharacterBackstory:
+      case CampaignNodeType.UnusedCampaignNodeType6:
         ProtoWriter.WriteInt32(10, dest);
         break;
-      case CampaignNodeType.YetiBossRaid:
+      case CampaignNodeType.UnusedCampaignNodeType7:
         ProtoWriter.WriteInt32(11, dest);
         break;
-      case CampaignNodeType.YetiBoss:
+      case CampaignNodeType.UnusedCampaignNodeType8:
         ProtoWriter.WriteInt32(12, dest);
         break;
       default:

@@ -19,23 +19,23 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     com.torvinex.wolf.config.ContestStageType tmp091 = obj.type;
     // WAIT_FOR_START is the default and is never written. A reader that sees no field 4 leaves
     // type at its default, which maps back to WAIT_FOR_START through wire value 0.
-    if(tmp091 != global::com.torvinex.wolf.config.ContestStageType.WAIT_FOR_START) {
+    if(tmp091 != global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
       switch(tmp091)
       {
         // Wire numbers are listed explicitly instead of using the enum's underlying value.
         // Reordering the enum members therefore does not change the encoding, but changing a
         // number here breaks compatibility with stored data.
-        case com.torvinex.wolf.config.ContestStageType.WAIT_FOR_START: { ProtoBuf.ProtoWriter.WriteInt32(0, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.WAIT_FOR_ROUND_COMPLETE: { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_FULL_SCREEN: { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL: { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.SHOW_TUTORIAL: { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.PAUSE_ROOMS_CLOCK: { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.RESUME_ROOMS_CLOCK: { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL_INSIDE_CANVAS_NO_BLACKOUT: { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL_INSIDE_FRONT_CANVAS_NO_BLACKOUT: { ProtoBuf.ProtoWriter.WriteInt32(8, dest); break; }
-        case com.torvinex.wolf.config.ContestStageType.PAUSE_ROOMS_CLOCK_LOCALLY: { ProtoBuf.ProtoWriter.WriteInt32(9, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStageUnknown: { ProtoBuf.ProtoWriter.WriteInt32(0, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStageNone: { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStageWaiting: { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStagePre: { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStageInProgress: { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStagePost: { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStageFinished: { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStageReserved1: { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStageReserved2: { ProtoBuf.ProtoWriter.WriteInt32(8, dest); break; }
+        case com.torvinex.wolf.config.ContestStageType.ContestStageReserved3: { ProtoBuf.ProtoWriter.WriteInt32(9, dest); break; }
         // A value outside the listed members, such as one produced by a cast, throws instead of
         // being written.
         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp091); break;
@@ -141,16 +141,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
           int tmp0B3 = source.ReadInt32();
           switch(tmp0B3)
           {
-            case 0: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.WAIT_FOR_START; break; }
-            case 1: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.WAIT_FOR_ROUND_COMPLETE; break; }
-            case 2: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_FULL_SCREEN; break; }
-            case 3: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL; break; }
-            case 4: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.SHOW_TUTORIAL; break; }
-            case 5: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.PAUSE_ROOMS_CLOCK; break; }
-            case 6: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.RESUME_ROOMS_CLOCK; break; }
-            case 7: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL_INSIDE_CANVAS_NO_BLACKOUT; break; }
-            case 8: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL_INSIDE_FRONT_CANVAS_NO_BLACKOUT; break; }
-            case 9: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.PAUSE_ROOMS_CLOCK_LOCALLY; break; }
+            case 0: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStageUnknown; break; }
+            case 1: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStageNone; break; }
+            case 2: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStageWaiting; break; }
+            case 3: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStagePre; break; }
+            case 4: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStageInProgress; break; }
+            case 5: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStagePost; break; }
+            case 6: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStageFinished; break; }
+            case 7: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStageReserved1; break; }
+            case 8: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStageReserved2; break; }
+            case 9: { tmp0E7 = com.torvinex.wolf.config.ContestStageType.ContestStageReserved3; break; }
             // Unknown stage numbers are rejected rather than cast, so a number from a newer schema
             // fails the read instead of producing an undefined enum value.
             default: source.ThrowEnumException(typeof(com.torvinex.wolf.config.ContestStageType), tmp0B3); break;
@@ -275,16 +275,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(obj)
         {
-          case com.torvinex.wolf.config.ContestStageType.WAIT_FOR_START: { ProtoBuf.ProtoWriter.WriteInt32(0, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.WAIT_FOR_ROUND_COMPLETE: { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_FULL_SCREEN: { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL: { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.SHOW_TUTORIAL: { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.PAUSE_ROOMS_CLOCK: { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.RESUME_ROOMS_CLOCK: { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL_INSIDE_CANVAS_NO_BLACKOUT: { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL_INSIDE_FRONT_CANVAS_NO_BLACKOUT: { ProtoBuf.ProtoWriter.WriteInt32(8, dest); break; }
-          case com.torvinex.wolf.config.ContestStageType.PAUSE_ROOMS_CLOCK_LOCALLY: { ProtoBuf.ProtoWriter.WriteInt32(9, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStageUnknown: { ProtoBuf.ProtoWriter.WriteInt32(0, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStageNone: { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStageWaiting: { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStagePre: { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStageInProgress: { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStagePost: { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStageFinished: { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStageReserved1: { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStageReserved2: { ProtoBuf.ProtoWriter.WriteInt32(8, dest); break; }
+          case com.torvinex.wolf.config.ContestStageType.ContestStageReserved3: { ProtoBuf.ProtoWriter.WriteInt32(9, dest); break; }
           default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
         }
   }
@@ -301,16 +301,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     int value = source.ReadInt32();
         switch(value)
         {
-          case 0: { result = com.torvinex.wolf.config.ContestStageType.WAIT_FOR_START; break; }
-          case 1: { result = com.torvinex.wolf.config.ContestStageType.WAIT_FOR_ROUND_COMPLETE; break; }
-          case 2: { result = com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_FULL_SCREEN; break; }
-          case 3: { result = com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL; break; }
-          case 4: { result = com.torvinex.wolf.config.ContestStageType.SHOW_TUTORIAL; break; }
-          case 5: { result = com.torvinex.wolf.config.ContestStageType.PAUSE_ROOMS_CLOCK; break; }
-          case 6: { result = com.torvinex.wolf.config.ContestStageType.RESUME_ROOMS_CLOCK; break; }
-          case 7: { result = com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL_INSIDE_CANVAS_NO_BLACKOUT; break; }
-          case 8: { result = com.torvinex.wolf.config.ContestStageType.DIALOG_LAUNCH_PANEL_INSIDE_FRONT_CANVAS_NO_BLACKOUT; break; }
-          case 9: { result = com.torvinex.wolf.config.ContestStageType.PAUSE_ROOMS_CLOCK_LOCALLY; break; }
+          case 0: { result = com.torvinex.wolf.config.ContestStageType.ContestStageUnknown; break; }
+          case 1: { result = com.torvinex.wolf.config.ContestStageType.ContestStageNone; break; }
+          case 2: { result = com.torvinex.wolf.config.ContestStageType.ContestStageWaiting; break; }
+          case 3: { result = com.torvinex.wolf.config.ContestStageType.ContestStagePre; break; }
+          case 4: { result = com.torvinex.wolf.config.ContestStageType.ContestStageInProgress; break; }
+          case 5: { result = com.torvinex.wolf.config.ContestStageType.ContestStagePost; break; }
+          case 6: { result = com.torvinex.wolf.config.ContestStageType.ContestStageFinished; break; }
+          case 7: { result = com.torvinex.wolf.config.ContestStageType.ContestStageReserved1; break; }
+          case 8: { result = com.torvinex.wolf.config.ContestStageType.ContestStageReserved2; break; }
+          case 9: { result = com.torvinex.wolf.config.ContestStageType.ContestStageReserved3; break; }
           default: source.ThrowEnumException(typeof(com.torvinex.wolf.config.ContestStageType), value); break;
         }
     return result;
@@ -342,25 +342,25 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     com.torvinex.wolf.config.ResourceType tmp17F = obj.currency;
     // FREE_POINTS is the default and is omitted. Only the other currencies put field 3 on the
     // wire.
-    if(tmp17F != global::com.torvinex.wolf.config.ResourceType.FREE_POINTS) {
+    if(tmp17F != global::com.torvinex.wolf.config.ResourceType.NA) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
       switch(tmp17F)
       {
-        case com.torvinex.wolf.config.ResourceType.FREE_POINTS: { ProtoBuf.ProtoWriter.WriteInt32(0, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.COINS: { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.TEN_MPOINTS: { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.DIPLOMATIC_BAG: { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.EXOTIC_PURCHASES: { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.FAN_TOKENS: { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.WEREWOLF_OWLS: { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.VIP_TICKETS: { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.CREDITS: { ProtoBuf.ProtoWriter.WriteInt32(8, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.NA: { ProtoBuf.ProtoWriter.WriteInt32(0, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Platinum: { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Premium: { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Stones: { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Honour: { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Gold: { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Onyx: { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.ContestPoints: { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Morale: { ProtoBuf.ProtoWriter.WriteInt32(8, dest); break; }
         // The wire numbers skip 9. WEREWOLFCOINS is 10 and ONE_MPOINTS is 13, so any reader must
         // map 9 as unknown.
-        case com.torvinex.wolf.config.ResourceType.WEREWOLFCOINS: { ProtoBuf.ProtoWriter.WriteInt32(10, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.SPINWHEEL_SPINS: { ProtoBuf.ProtoWriter.WriteInt32(11, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.SCRATCHCARD_SCRATCH: { ProtoBuf.ProtoWriter.WriteInt32(12, dest); break; }
-        case com.torvinex.wolf.config.ResourceType.ONE_MPOINTS: { ProtoBuf.ProtoWriter.WriteInt32(13, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.PlayerXp: { ProtoBuf.ProtoWriter.WriteInt32(10, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Custom: { ProtoBuf.ProtoWriter.WriteInt32(11, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Alloy: { ProtoBuf.ProtoWriter.WriteInt32(12, dest); break; }
+        case com.torvinex.wolf.config.ResourceType.Spark: { ProtoBuf.ProtoWriter.WriteInt32(13, dest); break; }
         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp17F); break;
       }
     }
@@ -372,18 +372,18 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     }
     com.torvinex.wolf.config.ContestType tmp181 = obj.type;
     // SINGLE_ROOM_MULTIPLE_FINALE is the default and maps to 0, so it is never sent.
-    if(tmp181 != global::com.torvinex.wolf.config.ContestType.SINGLE_ROOM_MULTIPLE_FINALE) {
+    if(tmp181 != global::com.torvinex.wolf.config.ContestType.ContestTypeUnknown) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
       switch(tmp181)
       {
-        case com.torvinex.wolf.config.ContestType.SINGLE_ROOM_MULTIPLE_FINALE: { ProtoBuf.ProtoWriter.WriteInt32(0, dest); break; }
-        case com.torvinex.wolf.config.ContestType.STANDARD: { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
-        case com.torvinex.wolf.config.ContestType.TOURNEY_CHALLENGE: { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
-        case com.torvinex.wolf.config.ContestType.PRIVATE_ROOMS: { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
-        case com.torvinex.wolf.config.ContestType.BLITZ: { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
-        case com.torvinex.wolf.config.ContestType.REWARD_ONLY: { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
-        case com.torvinex.wolf.config.ContestType.NO_FINALE: { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
-        case com.torvinex.wolf.config.ContestType.FRIEND_FOR_FRIEND_GAMES: { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
+        case com.torvinex.wolf.config.ContestType.ContestTypeUnknown: { ProtoBuf.ProtoWriter.WriteInt32(0, dest); break; }
+        case com.torvinex.wolf.config.ContestType.War: { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
+        case com.torvinex.wolf.config.ContestType.PersonalTournament: { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
+        case com.torvinex.wolf.config.ContestType.KingdomLeague: { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
+        case com.torvinex.wolf.config.ContestType.EliteMode: { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
+        case com.torvinex.wolf.config.ContestType.Unused3: { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
+        case com.torvinex.wolf.config.ContestType.Unused4: { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
+        case com.torvinex.wolf.config.ContestType.Unused5: { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp181); break;
       }
     }

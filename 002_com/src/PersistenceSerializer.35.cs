@@ -5,7 +5,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using com.torvinex.wolf.config;
 
-public sealed class PersistenceSerializer : TypeModel {
+public sealed partial class PersistenceSerializer : TypeModel {
     /// <summary>
     /// Reads one EffectTemplateTO message and merges it into instance when one is passed. The loop
     /// ends when ReadFieldHeader returns 0, at the end of the stream or of the enclosing sub-item.
@@ -136,7 +136,7 @@ public sealed class PersistenceSerializer : TypeModel {
     			List<global::com.torvinex.wolf.config.StringKeyStringValuePairTO> list = instance.extensions;
     			if ((object)list == null)
     			{
-    				list = (instance.extensions = new List<global::com.torvinex.wolf.config.StringKeyStringValuePairTO>());
+    				list = new List<global::com.torvinex.wolf.config.StringKeyStringValuePairTO>();
     			}
     			// This is captured before the loop because TryReadFieldHeader compares each
     			// following header against it.
@@ -767,7 +767,7 @@ public sealed class PersistenceSerializer : TypeModel {
     			List<string> list = instance.fullManaEffect;
     			if (list == null)
     			{
-    				list = (instance.fullManaEffect = new List<string>());
+    				list = new List<string>();
     			}
     			// As with the extension list, this loop drains all consecutive entries of the
     			// field in one pass.
@@ -790,7 +790,7 @@ public sealed class PersistenceSerializer : TypeModel {
     			List<string> list2 = instance.fullManaDeathAbility;
     			if (list2 == null)
     			{
-    				list2 = (instance.fullManaDeathAbility = new List<string>());
+    				list2 = new List<string>();
     			}
     			int fieldNumber2 = source.FieldNumber;
     			do
@@ -811,7 +811,7 @@ public sealed class PersistenceSerializer : TypeModel {
     			List<string> list3 = instance.normalManaDeathAbility;
     			if (list3 == null)
     			{
-    				list3 = (instance.normalManaDeathAbility = new List<string>());
+    				list3 = new List<string>();
     			}
     			int fieldNumber3 = source.FieldNumber;
     			do

@@ -321,19 +321,19 @@ public sealed partial class PersistenceSerializer : TypeModel
             // TRUE is treated as the default here and is never written. A record without field 1
             // leaves attackerWon at whatever the instance already holds, so TRUE survives a round
             // trip only if a fresh EndBattleActionTO starts at TRUE.
-            if (__fieldValue != BooleanOrDontCare.TRUE)
+            if (__fieldValue != BooleanOrDontCare.True)
             {
                 ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
                 switch (__fieldValue)
                 {
-                    case BooleanOrDontCare.FALSE:
-                        ProtoWriter.WriteInt32((int)BooleanOrDontCare.FALSE, writer);
+                    case BooleanOrDontCare.False:
+                        ProtoWriter.WriteInt32((int)BooleanOrDontCare.False, writer);
                         break;
-                    case BooleanOrDontCare.TRUE:
-                        ProtoWriter.WriteInt32((int)BooleanOrDontCare.TRUE, writer);
+                    case BooleanOrDontCare.True:
+                        ProtoWriter.WriteInt32((int)BooleanOrDontCare.True, writer);
                         break;
-                    case BooleanOrDontCare.DONT_CARE:
-                        ProtoWriter.WriteInt32((int)BooleanOrDontCare.DONT_CARE, writer);
+                    case BooleanOrDontCare.DontCare:
+                        ProtoWriter.WriteInt32((int)BooleanOrDontCare.DontCare, writer);
                         break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, __fieldValue);
@@ -373,13 +373,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                         switch (__enumValue)
                         {
                             case 0:
-                                __value2 = BooleanOrDontCare.FALSE;
+                                __value2 = BooleanOrDontCare.False;
                                 break;
                             case 1:
-                                __value2 = BooleanOrDontCare.TRUE;
+                                __value2 = BooleanOrDontCare.True;
                                 break;
                             case 2:
-                                __value2 = BooleanOrDontCare.DONT_CARE;
+                                __value2 = BooleanOrDontCare.DontCare;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), __enumValue);
@@ -421,14 +421,14 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
         switch (obj)
         {
-            case EntityEventType.INFIRMARY_ARENA:
-                ProtoWriter.WriteInt32((int)EntityEventType.INFIRMARY_ARENA, writer);
+            case EntityEventType.Killed:
+                ProtoWriter.WriteInt32((int)EntityEventType.Killed, writer);
                 break;
-            case EntityEventType.SPIRE_FORGE:
-                ProtoWriter.WriteInt32((int)EntityEventType.SPIRE_FORGE, writer);
+            case EntityEventType.Selected:
+                ProtoWriter.WriteInt32((int)EntityEventType.Selected, writer);
                 break;
-            case EntityEventType.CONSTRUCTION_YARD:
-                ProtoWriter.WriteInt32((int)EntityEventType.CONSTRUCTION_YARD, writer);
+            case EntityEventType.SpawnedFromOutpost:
+                ProtoWriter.WriteInt32((int)EntityEventType.SpawnedFromOutpost, writer);
                 break;
             default:
                 ProtoWriter.ThrowEnumException(writer, obj);
@@ -449,13 +449,13 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (__enumValue)
         {
             case 0:
-                __value2 = EntityEventType.INFIRMARY_ARENA;
+                __value2 = EntityEventType.Killed;
                 break;
             case 1:
-                __value2 = EntityEventType.SPIRE_FORGE;
+                __value2 = EntityEventType.Selected;
                 break;
             case 2:
-                __value2 = EntityEventType.CONSTRUCTION_YARD;
+                __value2 = EntityEventType.SpawnedFromOutpost;
                 break;
             default:
                 reader.ThrowEnumException(typeof(EntityEventType), __enumValue);
@@ -646,31 +646,31 @@ public sealed partial class PersistenceSerializer : TypeModel
             // VIEW_ONLY is treated as the default and is not written. An absent field 6 leaves
             // type at whatever the instance already holds, so VIEW_ONLY round-trips only if a
             // fresh EntityStatTO starts at VIEW_ONLY.
-            if (__fieldValue != EntityStatType.VIEW_ONLY)
+            if (__fieldValue != EntityStatType.Number)
             {
                 ProtoWriter.WriteFieldHeader((int)6, WireType.Variant, writer);
                 switch (__fieldValue)
                 {
-                    case EntityStatType.VIEW_ONLY:
-                        ProtoWriter.WriteInt32((int)EntityStatType.VIEW_ONLY, writer);
+                    case EntityStatType.Number:
+                        ProtoWriter.WriteInt32((int)EntityStatType.Number, writer);
                         break;
-                    case EntityStatType.VIEW_AND_VALUE:
-                        ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_VALUE, writer);
+                    case EntityStatType.Seconds:
+                        ProtoWriter.WriteInt32((int)EntityStatType.Seconds, writer);
                         break;
-                    case EntityStatType.VIEW_AND_CHILDREN:
-                        ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_CHILDREN, writer);
+                    case EntityStatType.EntityStatType3:
+                        ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType3, writer);
                         break;
-                    case EntityStatType.VIEW_AND_TEXT_VALUE:
-                        ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_TEXT_VALUE, writer);
+                    case EntityStatType.EntityStatType4:
+                        ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType4, writer);
                         break;
-                    case EntityStatType.VIEW_AND_MAXVALUE:
-                        ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_MAXVALUE, writer);
+                    case EntityStatType.EntityStatType5:
+                        ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType5, writer);
                         break;
-                    case EntityStatType.VIEW_AND_VALUE_AND_MAXVALUE:
-                        ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_VALUE_AND_MAXVALUE, writer);
+                    case EntityStatType.EntityStatType6:
+                        ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType6, writer);
                         break;
-                    case EntityStatType.VIEW_AND_TEXT_VALUE_AND_MAXVALUE:
-                        ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_TEXT_VALUE_AND_MAXVALUE, writer);
+                    case EntityStatType.EntityStatType7:
+                        ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType7, writer);
                         break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, __fieldValue);
@@ -829,25 +829,25 @@ public sealed partial class PersistenceSerializer : TypeModel
                         switch (__enumValue)
                         {
                             case 1:
-                                __value5 = EntityStatType.VIEW_ONLY;
+                                __value5 = EntityStatType.Number;
                                 break;
                             case 2:
-                                __value5 = EntityStatType.VIEW_AND_VALUE;
+                                __value5 = EntityStatType.Seconds;
                                 break;
                             case 3:
-                                __value5 = EntityStatType.VIEW_AND_CHILDREN;
+                                __value5 = EntityStatType.EntityStatType3;
                                 break;
                             case 4:
-                                __value5 = EntityStatType.VIEW_AND_TEXT_VALUE;
+                                __value5 = EntityStatType.EntityStatType4;
                                 break;
                             case 5:
-                                __value5 = EntityStatType.VIEW_AND_MAXVALUE;
+                                __value5 = EntityStatType.EntityStatType5;
                                 break;
                             case 6:
-                                __value5 = EntityStatType.VIEW_AND_VALUE_AND_MAXVALUE;
+                                __value5 = EntityStatType.EntityStatType6;
                                 break;
                             case 7:
-                                __value5 = EntityStatType.VIEW_AND_TEXT_VALUE_AND_MAXVALUE;
+                                __value5 = EntityStatType.EntityStatType7;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(EntityStatType), __enumValue);
@@ -957,26 +957,26 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
         switch (obj)
         {
-            case EntityStatType.VIEW_ONLY:
-                ProtoWriter.WriteInt32((int)EntityStatType.VIEW_ONLY, writer);
+            case EntityStatType.Number:
+                ProtoWriter.WriteInt32((int)EntityStatType.Number, writer);
                 break;
-            case EntityStatType.VIEW_AND_VALUE:
-                ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_VALUE, writer);
+            case EntityStatType.Seconds:
+                ProtoWriter.WriteInt32((int)EntityStatType.Seconds, writer);
                 break;
-            case EntityStatType.VIEW_AND_CHILDREN:
-                ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_CHILDREN, writer);
+            case EntityStatType.EntityStatType3:
+                ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType3, writer);
                 break;
-            case EntityStatType.VIEW_AND_TEXT_VALUE:
-                ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_TEXT_VALUE, writer);
+            case EntityStatType.EntityStatType4:
+                ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType4, writer);
                 break;
-            case EntityStatType.VIEW_AND_MAXVALUE:
-                ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_MAXVALUE, writer);
+            case EntityStatType.EntityStatType5:
+                ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType5, writer);
                 break;
-            case EntityStatType.VIEW_AND_VALUE_AND_MAXVALUE:
-                ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_VALUE_AND_MAXVALUE, writer);
+            case EntityStatType.EntityStatType6:
+                ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType6, writer);
                 break;
-            case EntityStatType.VIEW_AND_TEXT_VALUE_AND_MAXVALUE:
-                ProtoWriter.WriteInt32((int)EntityStatType.VIEW_AND_TEXT_VALUE_AND_MAXVALUE, writer);
+            case EntityStatType.EntityStatType7:
+                ProtoWriter.WriteInt32((int)EntityStatType.EntityStatType7, writer);
                 break;
             default:
                 ProtoWriter.ThrowEnumException(writer, obj);

@@ -277,7 +277,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					{
 						List<StringKeyStringValuePairTO> list3 = list2;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						StringKeyStringValuePairTO value = Read(null, source);
+						StringKeyStringValuePairTO value = Read((StringKeyStringValuePairTO)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list3.Add(value);
 					}
@@ -361,10 +361,10 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		int nominalUsdCentsValue = instance.nominalUsdCentsValue;
 		// Zero is the default and is not written. Any other value, including a negative one, is
-		// written as a varint in field 5. A negative int32 takes ten bytes on the wire.
+		// written zigzag-encoded in field 5.
 		if (nominalUsdCentsValue != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.SignedVariant, dest);
 			ProtoWriter.WriteInt32(nominalUsdCentsValue, dest);
 		}
 		if (instance.extensions != null)
@@ -444,7 +444,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					{
 						List<EnvironmentStringTO> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						EnvironmentStringTO value = Read(null, source);
+						EnvironmentStringTO value = Read((EnvironmentStringTO)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list2.Add(value);
 					}
@@ -469,7 +469,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					{
 						List<EnvironmentStringTO> list4 = list3;
 						SubItemToken token2 = ProtoReader.StartSubItem(source);
-						EnvironmentStringTO value2 = Read(null, source);
+						EnvironmentStringTO value2 = Read((EnvironmentStringTO)null, source);
 						ProtoReader.EndSubItem(token2, source);
 						list4.Add(value2);
 					}
@@ -485,9 +485,9 @@ public sealed partial class PersistenceSerializer : TypeModel
 						instance = inAppPurchaseSkuTO7;
 					}
 					InAppPurchaseSkuTO inAppPurchaseSkuTO8 = instance;
-					// Hint tells the reader to expect a varint, matching the Variant wire type the
-					// writer uses for field 5.
-					source.Hint(WireType.Variant);
+					// Hint tells the reader to undo the zigzag encoding, matching the SignedVariant
+					// wire type the writer uses for field 5.
+					source.Hint(WireType.SignedVariant);
 					inAppPurchaseSkuTO8.nominalUsdCentsValue = source.ReadInt32();
 					continue;
 				}
@@ -509,7 +509,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					{
 						List<StringKeyStringValuePairTO> list6 = list5;
 						SubItemToken token3 = ProtoReader.StartSubItem(source);
-						StringKeyStringValuePairTO value3 = Read(null, source);
+						StringKeyStringValuePairTO value3 = Read((StringKeyStringValuePairTO)null, source);
 						ProtoReader.EndSubItem(token3, source);
 						list6.Add(value3);
 					}
@@ -645,19 +645,19 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// all, and reading it back yields the default 0.
 		if (countdownBefore != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.SignedVariant, dest);
 			ProtoWriter.WriteInt64(countdownBefore, dest);
 		}
 		long duration = instance.duration;
 		if (duration != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.SignedVariant, dest);
 			ProtoWriter.WriteInt64(duration, dest);
 		}
 		long cooldownAfter = instance.cooldownAfter;
 		if (cooldownAfter != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.SignedVariant, dest);
 			ProtoWriter.WriteInt64(cooldownAfter, dest);
 		}
 		// The nested bundle and wait parts use fields 10 and 11. Each part is written only when it
@@ -728,7 +728,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						instance = inAppPurchaseTimelineStepTO3;
 					}
 					InAppPurchaseTimelineStepTO inAppPurchaseTimelineStepTO4 = instance;
-					source.Hint(WireType.Variant);
+					source.Hint(WireType.SignedVariant);
 					inAppPurchaseTimelineStepTO4.countdownBefore = source.ReadInt64();
 					continue;
 				}
@@ -741,7 +741,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						instance = inAppPurchaseTimelineStepTO5;
 					}
 					InAppPurchaseTimelineStepTO inAppPurchaseTimelineStepTO6 = instance;
-					source.Hint(WireType.Variant);
+					source.Hint(WireType.SignedVariant);
 					inAppPurchaseTimelineStepTO6.duration = source.ReadInt64();
 					continue;
 				}
@@ -754,7 +754,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						instance = inAppPurchaseTimelineStepTO7;
 					}
 					InAppPurchaseTimelineStepTO inAppPurchaseTimelineStepTO8 = instance;
-					source.Hint(WireType.Variant);
+					source.Hint(WireType.SignedVariant);
 					inAppPurchaseTimelineStepTO8.cooldownAfter = source.ReadInt64();
 					continue;
 				}
@@ -823,7 +823,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					{
 						List<StringKeyStringValuePairTO> list2 = list;
 						SubItemToken token3 = ProtoReader.StartSubItem(source);
-						StringKeyStringValuePairTO value = Read(null, source);
+						StringKeyStringValuePairTO value = Read((StringKeyStringValuePairTO)null, source);
 						ProtoReader.EndSubItem(token3, source);
 						list2.Add(value);
 					}

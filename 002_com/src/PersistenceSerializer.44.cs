@@ -261,15 +261,15 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     var __Value1 = obj.inBattleStage;
                     // The first stage value is treated as the default and left out. A reader that
                     // sees no field 1 leaves the member at the new instance's value.
-                    if (__Value1 != global::com.torvinex.wolf.config.BattleDirectorStage.NOT_IN_BATTLE)
+                    if (__Value1 != global::com.torvinex.wolf.config.BattleDirectorStage.NotStarted)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                         switch (__Value1)
                         {
-                            case global::com.torvinex.wolf.config.BattleDirectorStage.NOT_IN_BATTLE: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-                            case global::com.torvinex.wolf.config.BattleDirectorStage.PREBATTLE_TO_BATTLE: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-                            case global::com.torvinex.wolf.config.BattleDirectorStage.IN_BATTLE: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-                            case global::com.torvinex.wolf.config.BattleDirectorStage.POSTBATTLE: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+                            case global::com.torvinex.wolf.config.BattleDirectorStage.NotStarted: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+                            case global::com.torvinex.wolf.config.BattleDirectorStage.Started: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+                            case global::com.torvinex.wolf.config.BattleDirectorStage.Finished: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+                            case global::com.torvinex.wolf.config.BattleDirectorStage.Any: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
                             // A value outside the four known stages, such as one produced by
                             // casting an int, raises an exception instead of writing an unknown
                             // number.
@@ -280,15 +280,15 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 {
                     var __Value1 = obj.draggingDeploy;
                     // The not-dragging state is left out in the same way as the stage default.
-                    if (__Value1 != global::com.torvinex.wolf.config.BattleDraggingState.NOT_DRAGGING)
+                    if (__Value1 != global::com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                         switch (__Value1)
                         {
-                            case global::com.torvinex.wolf.config.BattleDraggingState.NOT_DRAGGING: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-                            case global::com.torvinex.wolf.config.BattleDraggingState.START_DRAGGING: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-                            case global::com.torvinex.wolf.config.BattleDraggingState.DRAGGING: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-                            case global::com.torvinex.wolf.config.BattleDraggingState.STOP_DRAGGING: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+                            case global::com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+                            case global::com.torvinex.wolf.config.BattleDraggingState.NotDragging: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+                            case global::com.torvinex.wolf.config.BattleDraggingState.DraggingTroop: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+                            case global::com.torvinex.wolf.config.BattleDraggingState.DraggingSpell: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
                             default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, __Value1); break;
                         }
                     }
@@ -315,10 +315,10 @@ public sealed partial class PersistenceSerializer : TypeModel {
                             int __Raw1 = reader.ReadInt32();
                             switch (__Raw1)
                             {
-                                case 0: __Value1 = global::com.torvinex.wolf.config.BattleDirectorStage.NOT_IN_BATTLE; break;
-                                case 1: __Value1 = global::com.torvinex.wolf.config.BattleDirectorStage.PREBATTLE_TO_BATTLE; break;
-                                case 2: __Value1 = global::com.torvinex.wolf.config.BattleDirectorStage.IN_BATTLE; break;
-                                case 3: __Value1 = global::com.torvinex.wolf.config.BattleDirectorStage.POSTBATTLE; break;
+                                case 0: __Value1 = global::com.torvinex.wolf.config.BattleDirectorStage.NotStarted; break;
+                                case 1: __Value1 = global::com.torvinex.wolf.config.BattleDirectorStage.Started; break;
+                                case 2: __Value1 = global::com.torvinex.wolf.config.BattleDirectorStage.Finished; break;
+                                case 3: __Value1 = global::com.torvinex.wolf.config.BattleDirectorStage.Any; break;
                                 // An unknown number throws. The assignment after the throw exists
                                 // only to satisfy definite assignment; if the throw is reached, it
                                 // never runs.
@@ -338,10 +338,10 @@ public sealed partial class PersistenceSerializer : TypeModel {
                             int __Raw2 = reader.ReadInt32();
                             switch (__Raw2)
                             {
-                                case 0: __Value2 = global::com.torvinex.wolf.config.BattleDraggingState.NOT_DRAGGING; break;
-                                case 1: __Value2 = global::com.torvinex.wolf.config.BattleDraggingState.START_DRAGGING; break;
-                                case 2: __Value2 = global::com.torvinex.wolf.config.BattleDraggingState.DRAGGING; break;
-                                case 3: __Value2 = global::com.torvinex.wolf.config.BattleDraggingState.STOP_DRAGGING; break;
+                                case 0: __Value2 = global::com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState; break;
+                                case 1: __Value2 = global::com.torvinex.wolf.config.BattleDraggingState.NotDragging; break;
+                                case 2: __Value2 = global::com.torvinex.wolf.config.BattleDraggingState.DraggingTroop; break;
+                                case 3: __Value2 = global::com.torvinex.wolf.config.BattleDraggingState.DraggingSpell; break;
                                 // Same rule as the stage field: a dragging state outside 0 to 3 in
                                 // the input causes an exception.
                                 default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BattleDraggingState), __Raw2); __Value2 = default(global::com.torvinex.wolf.config.BattleDraggingState); break;

@@ -14,12 +14,12 @@ public sealed partial class PersistenceSerializer : TypeModel{
     // leaves obj.type untouched. That gives NEST_BUILDING only for a freshly created object;
     // merging into an existing entry keeps its old type. The same holds for every other field
     // skipped here at zero, null, empty or false.
-    if(val != com.torvinex.wolf.config.LayoutEntityType.NEST_BUILDING) {
+    if(val != com.torvinex.wolf.config.LayoutEntityType.UnknownEntityType) {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       switch(val){
-        case com.torvinex.wolf.config.LayoutEntityType.NEST_BUILDING : ProtoWriter.WriteInt32((int)0, writer); break;
-        case com.torvinex.wolf.config.LayoutEntityType.DECORATION : ProtoWriter.WriteInt32((int)1, writer); break;
-        case com.torvinex.wolf.config.LayoutEntityType.TERRITORY_VIEW : ProtoWriter.WriteInt32((int)2, writer); break;
+        case com.torvinex.wolf.config.LayoutEntityType.UnknownEntityType : ProtoWriter.WriteInt32((int)0, writer); break;
+        case com.torvinex.wolf.config.LayoutEntityType.Building : ProtoWriter.WriteInt32((int)1, writer); break;
+        case com.torvinex.wolf.config.LayoutEntityType.Troop : ProtoWriter.WriteInt32((int)2, writer); break;
         default: ProtoWriter.ThrowEnumException(writer, val); break;
       }
     }
@@ -84,9 +84,9 @@ public sealed partial class PersistenceSerializer : TypeModel{
         com.torvinex.wolf.config.LayoutEntityTO saveTo = obj;
         int tmp = reader.ReadInt32();
         switch(tmp){
-          case 0 : n2 = com.torvinex.wolf.config.LayoutEntityType.NEST_BUILDING; break;
-          case 1 : n2 = com.torvinex.wolf.config.LayoutEntityType.DECORATION; break;
-          case 2 : n2 = com.torvinex.wolf.config.LayoutEntityType.TERRITORY_VIEW; break;
+          case 0 : n2 = com.torvinex.wolf.config.LayoutEntityType.UnknownEntityType; break;
+          case 1 : n2 = com.torvinex.wolf.config.LayoutEntityType.Building; break;
+          case 2 : n2 = com.torvinex.wolf.config.LayoutEntityType.Troop; break;
           default : reader.ThrowEnumException(typeof(com.torvinex.wolf.config.LayoutEntityType), tmp); break;
         }
         saveTo.type = n2;
@@ -155,9 +155,9 @@ public sealed partial class PersistenceSerializer : TypeModel{
   private static void Write(com.torvinex.wolf.config.LayoutEntityType obj, ProtoWriter writer){
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(obj){
-      case com.torvinex.wolf.config.LayoutEntityType.NEST_BUILDING : ProtoWriter.WriteInt32((int)0, writer); break;
-      case com.torvinex.wolf.config.LayoutEntityType.DECORATION : ProtoWriter.WriteInt32((int)1, writer); break;
-      case com.torvinex.wolf.config.LayoutEntityType.TERRITORY_VIEW : ProtoWriter.WriteInt32((int)2, writer); break;
+      case com.torvinex.wolf.config.LayoutEntityType.UnknownEntityType : ProtoWriter.WriteInt32((int)0, writer); break;
+      case com.torvinex.wolf.config.LayoutEntityType.Building : ProtoWriter.WriteInt32((int)1, writer); break;
+      case com.torvinex.wolf.config.LayoutEntityType.Troop : ProtoWriter.WriteInt32((int)2, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, obj); break;
     }
   }
@@ -169,9 +169,9 @@ public sealed partial class PersistenceSerializer : TypeModel{
     com.torvinex.wolf.config.LayoutEntityType n2 = default(com.torvinex.wolf.config.LayoutEntityType);
     var tmp = reader.ReadInt32();
     switch(tmp){
-      case 0 : n2 = com.torvinex.wolf.config.LayoutEntityType.NEST_BUILDING; break;
-      case 1 : n2 = com.torvinex.wolf.config.LayoutEntityType.DECORATION; break;
-      case 2 : n2 = com.torvinex.wolf.config.LayoutEntityType.TERRITORY_VIEW; break;
+      case 0 : n2 = com.torvinex.wolf.config.LayoutEntityType.UnknownEntityType; break;
+      case 1 : n2 = com.torvinex.wolf.config.LayoutEntityType.Building; break;
+      case 2 : n2 = com.torvinex.wolf.config.LayoutEntityType.Troop; break;
       default : reader.ThrowEnumException(typeof(com.torvinex.wolf.config.LayoutEntityType), tmp); break;
     }
     return n2;
@@ -184,29 +184,29 @@ public sealed partial class PersistenceSerializer : TypeModel{
     // merging into an existing object always has its type overwritten.
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(val){
-      case com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_TERRITORIES : ProtoWriter.WriteInt32((int)0, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_NESTS : ProtoWriter.WriteInt32((int)1, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_CUBS : ProtoWriter.WriteInt32((int)2, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.GLOBAL_XP_EARNED : ProtoWriter.WriteInt32((int)3, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.ACHIEVEMENT_POINTS : ProtoWriter.WriteInt32((int)4, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.NEST_XP_EARNED : ProtoWriter.WriteInt32((int)5, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_NEST_XP_EARNED : ProtoWriter.WriteInt32((int)6, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_ACHIEVEMENT_POINTS : ProtoWriter.WriteInt32((int)7, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_DOMINION_WINS : ProtoWriter.WriteInt32((int)8, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_CONTEST_WINS : ProtoWriter.WriteInt32((int)9, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_TOURNAMENT_WINS : ProtoWriter.WriteInt32((int)10, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard : ProtoWriter.WriteInt32((int)0, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.PlayerHonour : ProtoWriter.WriteInt32((int)1, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.AllianceRank : ProtoWriter.WriteInt32((int)2, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.DailyPlatinum : ProtoWriter.WriteInt32((int)3, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday : ProtoWriter.WriteInt32((int)4, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon : ProtoWriter.WriteInt32((int)5, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.PlayerTitanMastery : ProtoWriter.WriteInt32((int)6, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard : ProtoWriter.WriteInt32((int)7, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak : ProtoWriter.WriteInt32((int)8, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime : ProtoWriter.WriteInt32((int)9, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime : ProtoWriter.WriteInt32((int)10, writer); break;
       // Wire value 11 is never written or accepted, so the LeaderboardType numbering jumps from 10
       // to 12. These numbers are what stored data holds. Renumbering an entry or reusing 11 for
       // another member would make existing data decode to the wrong leaderboard.
-      case com.torvinex.wolf.config.LeaderboardType.DOMINION_TERRITORIES_CAPTURED : ProtoWriter.WriteInt32((int)12, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.DOMINION_SYNDICATES_DEFEATED : ProtoWriter.WriteInt32((int)13, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.CONTEST_SYNDICATES_DEFEATED : ProtoWriter.WriteInt32((int)14, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.CONTEST_POINTS : ProtoWriter.WriteInt32((int)15, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.CONTEST_COLLECTIBLES_CAPTURED : ProtoWriter.WriteInt32((int)16, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.TOURNAMENT_MATCHES_WON : ProtoWriter.WriteInt32((int)17, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.WEEKLY_XP_EARNED : ProtoWriter.WriteInt32((int)18, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.MONTHLY_XP_EARNED : ProtoWriter.WriteInt32((int)19, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.RANK_XP_EARNED : ProtoWriter.WriteInt32((int)20, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.AllianceTitanMastery : ProtoWriter.WriteInt32((int)12, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard13 : ProtoWriter.WriteInt32((int)13, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard14 : ProtoWriter.WriteInt32((int)14, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard15 : ProtoWriter.WriteInt32((int)15, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard16 : ProtoWriter.WriteInt32((int)16, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard17 : ProtoWriter.WriteInt32((int)17, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard18 : ProtoWriter.WriteInt32((int)18, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19 : ProtoWriter.WriteInt32((int)19, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20 : ProtoWriter.WriteInt32((int)20, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, val); break;
     }
     int val2 = obj.numberOfEntries;
@@ -254,29 +254,29 @@ public sealed partial class PersistenceSerializer : TypeModel{
         com.torvinex.wolf.config.LeaderboardDashboardConfigTO saveTo = obj;
         int tmp = reader.ReadInt32();
         switch(tmp){
-          case 0 : n2 = com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_TERRITORIES; break;
-          case 1 : n2 = com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_NESTS; break;
-          case 2 : n2 = com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_CUBS; break;
-          case 3 : n2 = com.torvinex.wolf.config.LeaderboardType.GLOBAL_XP_EARNED; break;
-          case 4 : n2 = com.torvinex.wolf.config.LeaderboardType.ACHIEVEMENT_POINTS; break;
-          case 5 : n2 = com.torvinex.wolf.config.LeaderboardType.NEST_XP_EARNED; break;
-          case 6 : n2 = com.torvinex.wolf.config.LeaderboardType.SYNDICATE_NEST_XP_EARNED; break;
-          case 7 : n2 = com.torvinex.wolf.config.LeaderboardType.SYNDICATE_ACHIEVEMENT_POINTS; break;
-          case 8 : n2 = com.torvinex.wolf.config.LeaderboardType.SYNDICATE_DOMINION_WINS; break;
-          case 9 : n2 = com.torvinex.wolf.config.LeaderboardType.SYNDICATE_CONTEST_WINS; break;
-          case 10 : n2 = com.torvinex.wolf.config.LeaderboardType.SYNDICATE_TOURNAMENT_WINS; break;
+          case 0 : n2 = com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard; break;
+          case 1 : n2 = com.torvinex.wolf.config.LeaderboardType.PlayerHonour; break;
+          case 2 : n2 = com.torvinex.wolf.config.LeaderboardType.AllianceRank; break;
+          case 3 : n2 = com.torvinex.wolf.config.LeaderboardType.DailyPlatinum; break;
+          case 4 : n2 = com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday; break;
+          case 5 : n2 = com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon; break;
+          case 6 : n2 = com.torvinex.wolf.config.LeaderboardType.PlayerTitanMastery; break;
+          case 7 : n2 = com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard; break;
+          case 8 : n2 = com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak; break;
+          case 9 : n2 = com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime; break;
+          case 10 : n2 = com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime; break;
           // Must mirror the writer's table exactly, including the gap at 11. A stored 11, or any
           // value outside this table, reaches the default branch and throws instead of being
           // mapped to some member.
-          case 12 : n2 = com.torvinex.wolf.config.LeaderboardType.DOMINION_TERRITORIES_CAPTURED; break;
-          case 13 : n2 = com.torvinex.wolf.config.LeaderboardType.DOMINION_SYNDICATES_DEFEATED; break;
-          case 14 : n2 = com.torvinex.wolf.config.LeaderboardType.CONTEST_SYNDICATES_DEFEATED; break;
-          case 15 : n2 = com.torvinex.wolf.config.LeaderboardType.CONTEST_POINTS; break;
-          case 16 : n2 = com.torvinex.wolf.config.LeaderboardType.CONTEST_COLLECTIBLES_CAPTURED; break;
-          case 17 : n2 = com.torvinex.wolf.config.LeaderboardType.TOURNAMENT_MATCHES_WON; break;
-          case 18 : n2 = com.torvinex.wolf.config.LeaderboardType.WEEKLY_XP_EARNED; break;
-          case 19 : n2 = com.torvinex.wolf.config.LeaderboardType.MONTHLY_XP_EARNED; break;
-          case 20 : n2 = com.torvinex.wolf.config.LeaderboardType.RANK_XP_EARNED; break;
+          case 12 : n2 = com.torvinex.wolf.config.LeaderboardType.AllianceTitanMastery; break;
+          case 13 : n2 = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard13; break;
+          case 14 : n2 = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard14; break;
+          case 15 : n2 = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard15; break;
+          case 16 : n2 = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard16; break;
+          case 17 : n2 = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard17; break;
+          case 18 : n2 = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard18; break;
+          case 19 : n2 = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19; break;
+          case 20 : n2 = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20; break;
           default : reader.ThrowEnumException(typeof(com.torvinex.wolf.config.LeaderboardType), tmp); break;
         }
         saveTo.type = n2;
@@ -407,26 +407,26 @@ public sealed partial class PersistenceSerializer : TypeModel{
   private static void Write(com.torvinex.wolf.config.LeaderboardType obj, ProtoWriter writer){
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(obj){
-      case com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_TERRITORIES : ProtoWriter.WriteInt32((int)0, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_NESTS : ProtoWriter.WriteInt32((int)1, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.GLOBAL_RANK_CUBS : ProtoWriter.WriteInt32((int)2, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.GLOBAL_XP_EARNED : ProtoWriter.WriteInt32((int)3, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.ACHIEVEMENT_POINTS : ProtoWriter.WriteInt32((int)4, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.NEST_XP_EARNED : ProtoWriter.WriteInt32((int)5, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_NEST_XP_EARNED : ProtoWriter.WriteInt32((int)6, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_ACHIEVEMENT_POINTS : ProtoWriter.WriteInt32((int)7, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_DOMINION_WINS : ProtoWriter.WriteInt32((int)8, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_CONTEST_WINS : ProtoWriter.WriteInt32((int)9, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.SYNDICATE_TOURNAMENT_WINS : ProtoWriter.WriteInt32((int)10, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.DOMINION_TERRITORIES_CAPTURED : ProtoWriter.WriteInt32((int)12, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.DOMINION_SYNDICATES_DEFEATED : ProtoWriter.WriteInt32((int)13, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.CONTEST_SYNDICATES_DEFEATED : ProtoWriter.WriteInt32((int)14, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.CONTEST_POINTS : ProtoWriter.WriteInt32((int)15, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.CONTEST_COLLECTIBLES_CAPTURED : ProtoWriter.WriteInt32((int)16, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.TOURNAMENT_MATCHES_WON : ProtoWriter.WriteInt32((int)17, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.WEEKLY_XP_EARNED : ProtoWriter.WriteInt32((int)18, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.MONTHLY_XP_EARNED : ProtoWriter.WriteInt32((int)19, writer); break;
-      case com.torvinex.wolf.config.LeaderboardType.RANK_XP_EARNED : ProtoWriter.WriteInt32((int)20, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard : ProtoWriter.WriteInt32((int)0, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.PlayerHonour : ProtoWriter.WriteInt32((int)1, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.AllianceRank : ProtoWriter.WriteInt32((int)2, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.DailyPlatinum : ProtoWriter.WriteInt32((int)3, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday : ProtoWriter.WriteInt32((int)4, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon : ProtoWriter.WriteInt32((int)5, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.PlayerTitanMastery : ProtoWriter.WriteInt32((int)6, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard : ProtoWriter.WriteInt32((int)7, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak : ProtoWriter.WriteInt32((int)8, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime : ProtoWriter.WriteInt32((int)9, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime : ProtoWriter.WriteInt32((int)10, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.AllianceTitanMastery : ProtoWriter.WriteInt32((int)12, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard13 : ProtoWriter.WriteInt32((int)13, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard14 : ProtoWriter.WriteInt32((int)14, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard15 : ProtoWriter.WriteInt32((int)15, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard16 : ProtoWriter.WriteInt32((int)16, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard17 : ProtoWriter.WriteInt32((int)17, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard18 : ProtoWriter.WriteInt32((int)18, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19 : ProtoWriter.WriteInt32((int)19, writer); break;
+      case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20 : ProtoWriter.WriteInt32((int)20, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, obj); break;
     }
   }

@@ -16,26 +16,26 @@ public sealed partial class PersistenceSerializer : TypeModel {
             // The unused "value" parameter only selects this overload; the result always comes
             // from the token, or the call throws.
             default: source.ThrowEnumException(typeof(LeaderboardType), token); break;
-            case 0: value = LeaderboardType.AVERAGE_FLOAT_DU_HLK_P_HL; break;
-            case 1: value = LeaderboardType.AVERAGE_FLOAT_DU_HLK_P_HL_L; break;
-            case 2: value = LeaderboardType.CLAIM_EVENT_GOLD; break;
-            case 3: value = LeaderboardType.MANA_GAIN; break;
-            case 4: value = LeaderboardType.RESOURCE_COLLECTED_ELIXIR; break;
-            case 5: value = LeaderboardType.RESOURCE_COLLECTED_EVENT_GOLD; break;
-            case 6: value = LeaderboardType.RESOURCE_COLLECTED_GOLD; break;
-            case 7: value = LeaderboardType.RESOURCE_GAIN_ELIXIR; break;
-            case 8: value = LeaderboardType.RESOURCE_GAIN_GOLD; break;
-            case 9: value = LeaderboardType.SCORE_PICKUP_HL_P_HL; break;
-            case 10: value = LeaderboardType.SCORE_TROOP_HK_WBC; break;
-            case 12: value = LeaderboardType.STAT_KILLS; break;
-            case 13: value = LeaderboardType.STAT_LONGEST_RUN; break;
-            case 14: value = LeaderboardType.STAT_WINS; break;
-            case 15: value = LeaderboardType.USER_STORY; break;
-            case 16: value = LeaderboardType.USER_STORY_GL; break;
-            case 17: value = LeaderboardType.USER_STORY_HQ; break;
-            case 18: value = LeaderboardType.USER_STORY_HQ_1; break;
-            case 19: value = LeaderboardType.USER_STORY_ME; break;
-            case 20: value = LeaderboardType.USER_STORY_MS; break;
+            case 0: value = LeaderboardType.UnknownLeaderboard; break;
+            case 1: value = LeaderboardType.PlayerHonour; break;
+            case 2: value = LeaderboardType.AllianceRank; break;
+            case 3: value = LeaderboardType.DailyPlatinum; break;
+            case 4: value = LeaderboardType.DailyPlatinumYesterday; break;
+            case 5: value = LeaderboardType.AllianceWarsWon; break;
+            case 6: value = LeaderboardType.PlayerTitanMastery; break;
+            case 7: value = LeaderboardType.EliteLeaderboard; break;
+            case 8: value = LeaderboardType.EliteLeaderboardByStreak; break;
+            case 9: value = LeaderboardType.EliteLeaderboardAllTime; break;
+            case 10: value = LeaderboardType.EliteLeaderboardByStreakAllTime; break;
+            case 12: value = LeaderboardType.AllianceTitanMastery; break;
+            case 13: value = LeaderboardType.UnusedLeaderboard13; break;
+            case 14: value = LeaderboardType.UnusedLeaderboard14; break;
+            case 15: value = LeaderboardType.UnusedLeaderboard15; break;
+            case 16: value = LeaderboardType.UnusedLeaderboard16; break;
+            case 17: value = LeaderboardType.UnusedLeaderboard17; break;
+            case 18: value = LeaderboardType.UnusedLeaderboard18; break;
+            case 19: value = LeaderboardType.UnusedLeaderboard19; break;
+            case 20: value = LeaderboardType.UnusedLeaderboard20; break;
         }
         return value;
     }
@@ -549,16 +549,16 @@ public sealed partial class PersistenceSerializer : TypeModel {
         BooleanOrDontCare selected = value.selected;
         // BooleanOrDontCare.@false is the skipped default. Only @true (1) and dontCare (2) produce
         // field 3, so a missing field reads back as the new object's value.
-        if(selected != BooleanOrDontCare.@false) {
+        if(selected != BooleanOrDontCare.False) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             switch (selected)
             {
                 // A value outside the three named members throws instead of writing a raw number.
                 // This matches the reader, which also rejects unknown numbers.
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, selected); break;
-                case BooleanOrDontCare.@false: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                case BooleanOrDontCare.@true: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                case BooleanOrDontCare.dontCare: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                case BooleanOrDontCare.False: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                case BooleanOrDontCare.True: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                case BooleanOrDontCare.DontCare: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
             }
         }
         int contextTab = value.contextTab;
@@ -627,9 +627,9 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     switch (raw)
                     {
                         default: source.ThrowEnumException(typeof(BooleanOrDontCare), raw); break;
-                        case 0: target.selected = BooleanOrDontCare.@false; break;
-                        case 1: target.selected = BooleanOrDontCare.@true; break;
-                        case 2: target.selected = BooleanOrDontCare.dontCare; break;
+                        case 0: target.selected = BooleanOrDontCare.False; break;
+                        case 1: target.selected = BooleanOrDontCare.True; break;
+                        case 2: target.selected = BooleanOrDontCare.DontCare; break;
                     }
                     break;
                 }

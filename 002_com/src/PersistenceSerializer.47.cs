@@ -15,61 +15,61 @@ public sealed partial class PersistenceSerializer : TypeModel
         PerkModifierType perkModifier = obj.perkModifier;
         // BasePower is the zero value and is the reader's default, so it is left off the wire. An
         // absent field 1 reads back as BasePower.
-        if (perkModifier != PerkModifierType.BasePower)
+        if (perkModifier != PerkModifierType.Unassigned)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (perkModifier)
             {
-                case PerkModifierType.BasePower:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BasePower, writer);
+                case PerkModifierType.Unassigned:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.Unassigned, writer);
                     break;
-                case PerkModifierType.BaseEnergy:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BaseEnergy, writer);
+                case PerkModifierType.OffensiveGoldBonus:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.OffensiveGoldBonus, writer);
                     break;
-                case PerkModifierType.BaseHealth:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BaseHealth, writer);
+                case PerkModifierType.DefensiveHpMultiplier:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.DefensiveHpMultiplier, writer);
                     break;
-                case PerkModifierType.BaseSpeed:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BaseSpeed, writer);
+                case PerkModifierType.AllianceMemberCapAdd:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.AllianceMemberCapAdd, writer);
                     break;
-                case PerkModifierType.MaxEnergy:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.MaxEnergy, writer);
+                case PerkModifierType.AllianceLordCapAdd:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.AllianceLordCapAdd, writer);
                     break;
-                case PerkModifierType.MoveSpeed:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.MoveSpeed, writer);
+                case PerkModifierType.AllianceTreasurerCapAdd:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.AllianceTreasurerCapAdd, writer);
                     break;
-                case PerkModifierType.BoostCooldown:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BoostCooldown, writer);
+                case PerkModifierType.AllianceChampionCapAdd:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.AllianceChampionCapAdd, writer);
                     break;
-                case PerkModifierType.Range:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.Range, writer);
+                case PerkModifierType.AllianceDefenderCapAdd:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.AllianceDefenderCapAdd, writer);
                     break;
-                case PerkModifierType.EnergyRegen:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.EnergyRegen, writer);
+                case PerkModifierType.HarvestGoldBonus:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.HarvestGoldBonus, writer);
                     break;
-                case PerkModifierType.BoostMagnitude:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BoostMagnitude, writer);
+                case PerkModifierType.OffensivePlatinumBonus:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.OffensivePlatinumBonus, writer);
                     break;
-                case PerkModifierType.BuffDuration:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BuffDuration, writer);
+                case PerkModifierType.AllianceSquireCapAdd:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.AllianceSquireCapAdd, writer);
                     break;
-                case PerkModifierType.BuffSpeed:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BuffSpeed, writer);
+                case PerkModifierType.AllianceMaxPortalLevel:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.AllianceMaxPortalLevel, writer);
                     break;
-                case PerkModifierType.MaxHealth:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.MaxHealth, writer);
+                case PerkModifierType.PerkModifierType12:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType12, writer);
                     break;
-                case PerkModifierType.BuffSlow:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.BuffSlow, writer);
+                case PerkModifierType.PerkModifierType13:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType13, writer);
                     break;
-                case PerkModifierType.AddFireDamage:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.AddFireDamage, writer);
+                case PerkModifierType.PerkModifierType14:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType14, writer);
                     break;
-                case PerkModifierType.FireDuration:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.FireDuration, writer);
+                case PerkModifierType.PerkModifierType15:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType15, writer);
                     break;
-                case PerkModifierType.DenyAllBumpFlips:
-                    ProtoWriter.WriteInt32((int)PerkModifierType.DenyAllBumpFlips, writer);
+                case PerkModifierType.PerkModifierType16:
+                    ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType16, writer);
                     break;
                 default:
                     // Values outside the known members throw here, which keeps an unreadable
@@ -156,55 +156,55 @@ public sealed partial class PersistenceSerializer : TypeModel
                 switch (rawValue)
                 {
                     case 0:
-                        perkModifier = PerkModifierType.BasePower;
+                        perkModifier = PerkModifierType.Unassigned;
                         break;
                     case 1:
-                        perkModifier = PerkModifierType.BaseEnergy;
+                        perkModifier = PerkModifierType.OffensiveGoldBonus;
                         break;
                     case 2:
-                        perkModifier = PerkModifierType.BaseHealth;
+                        perkModifier = PerkModifierType.DefensiveHpMultiplier;
                         break;
                     case 3:
-                        perkModifier = PerkModifierType.BaseSpeed;
+                        perkModifier = PerkModifierType.AllianceMemberCapAdd;
                         break;
                     case 4:
-                        perkModifier = PerkModifierType.MaxEnergy;
+                        perkModifier = PerkModifierType.AllianceLordCapAdd;
                         break;
                     case 5:
-                        perkModifier = PerkModifierType.MoveSpeed;
+                        perkModifier = PerkModifierType.AllianceTreasurerCapAdd;
                         break;
                     case 6:
-                        perkModifier = PerkModifierType.BoostCooldown;
+                        perkModifier = PerkModifierType.AllianceChampionCapAdd;
                         break;
                     case 7:
-                        perkModifier = PerkModifierType.Range;
+                        perkModifier = PerkModifierType.AllianceDefenderCapAdd;
                         break;
                     case 8:
-                        perkModifier = PerkModifierType.EnergyRegen;
+                        perkModifier = PerkModifierType.HarvestGoldBonus;
                         break;
                     case 9:
-                        perkModifier = PerkModifierType.BoostMagnitude;
+                        perkModifier = PerkModifierType.OffensivePlatinumBonus;
                         break;
                     case 10:
-                        perkModifier = PerkModifierType.BuffDuration;
+                        perkModifier = PerkModifierType.AllianceSquireCapAdd;
                         break;
                     case 11:
-                        perkModifier = PerkModifierType.BuffSpeed;
+                        perkModifier = PerkModifierType.AllianceMaxPortalLevel;
                         break;
                     case 12:
-                        perkModifier = PerkModifierType.MaxHealth;
+                        perkModifier = PerkModifierType.PerkModifierType12;
                         break;
                     case 13:
-                        perkModifier = PerkModifierType.BuffSlow;
+                        perkModifier = PerkModifierType.PerkModifierType13;
                         break;
                     case 14:
-                        perkModifier = PerkModifierType.AddFireDamage;
+                        perkModifier = PerkModifierType.PerkModifierType14;
                         break;
                     case 15:
-                        perkModifier = PerkModifierType.FireDuration;
+                        perkModifier = PerkModifierType.PerkModifierType15;
                         break;
                     case 16:
-                        perkModifier = PerkModifierType.DenyAllBumpFlips;
+                        perkModifier = PerkModifierType.PerkModifierType16;
                         break;
                     default:
                         // Numbers outside 0..16 throw instead of being cast, so a newer file with
@@ -236,56 +236,56 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case PerkModifierType.BasePower:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BasePower, writer);
+            case PerkModifierType.Unassigned:
+                ProtoWriter.WriteInt32((int)PerkModifierType.Unassigned, writer);
                 break;
-            case PerkModifierType.BaseEnergy:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BaseEnergy, writer);
+            case PerkModifierType.OffensiveGoldBonus:
+                ProtoWriter.WriteInt32((int)PerkModifierType.OffensiveGoldBonus, writer);
                 break;
-            case PerkModifierType.BaseHealth:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BaseHealth, writer);
+            case PerkModifierType.DefensiveHpMultiplier:
+                ProtoWriter.WriteInt32((int)PerkModifierType.DefensiveHpMultiplier, writer);
                 break;
-            case PerkModifierType.BaseSpeed:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BaseSpeed, writer);
+            case PerkModifierType.AllianceMemberCapAdd:
+                ProtoWriter.WriteInt32((int)PerkModifierType.AllianceMemberCapAdd, writer);
                 break;
-            case PerkModifierType.MaxEnergy:
-                ProtoWriter.WriteInt32((int)PerkModifierType.MaxEnergy, writer);
+            case PerkModifierType.AllianceLordCapAdd:
+                ProtoWriter.WriteInt32((int)PerkModifierType.AllianceLordCapAdd, writer);
                 break;
-            case PerkModifierType.MoveSpeed:
-                ProtoWriter.WriteInt32((int)PerkModifierType.MoveSpeed, writer);
+            case PerkModifierType.AllianceTreasurerCapAdd:
+                ProtoWriter.WriteInt32((int)PerkModifierType.AllianceTreasurerCapAdd, writer);
                 break;
-            case PerkModifierType.BoostCooldown:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BoostCooldown, writer);
+            case PerkModifierType.AllianceChampionCapAdd:
+                ProtoWriter.WriteInt32((int)PerkModifierType.AllianceChampionCapAdd, writer);
                 break;
-            case PerkModifierType.Range:
-                ProtoWriter.WriteInt32((int)PerkModifierType.Range, writer);
+            case PerkModifierType.AllianceDefenderCapAdd:
+                ProtoWriter.WriteInt32((int)PerkModifierType.AllianceDefenderCapAdd, writer);
                 break;
-            case PerkModifierType.EnergyRegen:
-                ProtoWriter.WriteInt32((int)PerkModifierType.EnergyRegen, writer);
+            case PerkModifierType.HarvestGoldBonus:
+                ProtoWriter.WriteInt32((int)PerkModifierType.HarvestGoldBonus, writer);
                 break;
-            case PerkModifierType.BoostMagnitude:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BoostMagnitude, writer);
+            case PerkModifierType.OffensivePlatinumBonus:
+                ProtoWriter.WriteInt32((int)PerkModifierType.OffensivePlatinumBonus, writer);
                 break;
-            case PerkModifierType.BuffDuration:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BuffDuration, writer);
+            case PerkModifierType.AllianceSquireCapAdd:
+                ProtoWriter.WriteInt32((int)PerkModifierType.AllianceSquireCapAdd, writer);
                 break;
-            case PerkModifierType.BuffSpeed:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BuffSpeed, writer);
+            case PerkModifierType.AllianceMaxPortalLevel:
+                ProtoWriter.WriteInt32((int)PerkModifierType.AllianceMaxPortalLevel, writer);
                 break;
-            case PerkModifierType.MaxHealth:
-                ProtoWriter.WriteInt32((int)PerkModifierType.MaxHealth, writer);
+            case PerkModifierType.PerkModifierType12:
+                ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType12, writer);
                 break;
-            case PerkModifierType.BuffSlow:
-                ProtoWriter.WriteInt32((int)PerkModifierType.BuffSlow, writer);
+            case PerkModifierType.PerkModifierType13:
+                ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType13, writer);
                 break;
-            case PerkModifierType.AddFireDamage:
-                ProtoWriter.WriteInt32((int)PerkModifierType.AddFireDamage, writer);
+            case PerkModifierType.PerkModifierType14:
+                ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType14, writer);
                 break;
-            case PerkModifierType.FireDuration:
-                ProtoWriter.WriteInt32((int)PerkModifierType.FireDuration, writer);
+            case PerkModifierType.PerkModifierType15:
+                ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType15, writer);
                 break;
-            case PerkModifierType.DenyAllBumpFlips:
-                ProtoWriter.WriteInt32((int)PerkModifierType.DenyAllBumpFlips, writer);
+            case PerkModifierType.PerkModifierType16:
+                ProtoWriter.WriteInt32((int)PerkModifierType.PerkModifierType16, writer);
                 break;
             default:
                 // An undefined numeric value throws rather than writing a number the reader would
@@ -305,55 +305,55 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (rawValue)
         {
             case 0:
-                perkModifierType = PerkModifierType.BasePower;
+                perkModifierType = PerkModifierType.Unassigned;
                 break;
             case 1:
-                perkModifierType = PerkModifierType.BaseEnergy;
+                perkModifierType = PerkModifierType.OffensiveGoldBonus;
                 break;
             case 2:
-                perkModifierType = PerkModifierType.BaseHealth;
+                perkModifierType = PerkModifierType.DefensiveHpMultiplier;
                 break;
             case 3:
-                perkModifierType = PerkModifierType.BaseSpeed;
+                perkModifierType = PerkModifierType.AllianceMemberCapAdd;
                 break;
             case 4:
-                perkModifierType = PerkModifierType.MaxEnergy;
+                perkModifierType = PerkModifierType.AllianceLordCapAdd;
                 break;
             case 5:
-                perkModifierType = PerkModifierType.MoveSpeed;
+                perkModifierType = PerkModifierType.AllianceTreasurerCapAdd;
                 break;
             case 6:
-                perkModifierType = PerkModifierType.BoostCooldown;
+                perkModifierType = PerkModifierType.AllianceChampionCapAdd;
                 break;
             case 7:
-                perkModifierType = PerkModifierType.Range;
+                perkModifierType = PerkModifierType.AllianceDefenderCapAdd;
                 break;
             case 8:
-                perkModifierType = PerkModifierType.EnergyRegen;
+                perkModifierType = PerkModifierType.HarvestGoldBonus;
                 break;
             case 9:
-                perkModifierType = PerkModifierType.BoostMagnitude;
+                perkModifierType = PerkModifierType.OffensivePlatinumBonus;
                 break;
             case 10:
-                perkModifierType = PerkModifierType.BuffDuration;
+                perkModifierType = PerkModifierType.AllianceSquireCapAdd;
                 break;
             case 11:
-                perkModifierType = PerkModifierType.BuffSpeed;
+                perkModifierType = PerkModifierType.AllianceMaxPortalLevel;
                 break;
             case 12:
-                perkModifierType = PerkModifierType.MaxHealth;
+                perkModifierType = PerkModifierType.PerkModifierType12;
                 break;
             case 13:
-                perkModifierType = PerkModifierType.BuffSlow;
+                perkModifierType = PerkModifierType.PerkModifierType13;
                 break;
             case 14:
-                perkModifierType = PerkModifierType.AddFireDamage;
+                perkModifierType = PerkModifierType.PerkModifierType14;
                 break;
             case 15:
-                perkModifierType = PerkModifierType.FireDuration;
+                perkModifierType = PerkModifierType.PerkModifierType15;
                 break;
             case 16:
-                perkModifierType = PerkModifierType.DenyAllBumpFlips;
+                perkModifierType = PerkModifierType.PerkModifierType16;
                 break;
             default:
                 // The valid range is 0 through 16. Anything else throws instead of producing an

@@ -509,7 +509,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		WorldType worldType = obj.worldType;
 		// Home is the default and is omitted; the read side treats an absent field as Home because
 		// worldType starts at default(WorldType).
-		if (worldType != WorldType.Home)
+		if (worldType != WorldType.UnknownWorldType)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// Wire numbers are fixed per member, not taken from the enum's numeric values: Pvp is
@@ -517,16 +517,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 			// throws instead of being written.
 			switch (worldType)
 			{
-				case WorldType.Pvp:
+				case WorldType.CanvasWorldType:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case WorldType.Campaign:
+				case WorldType.BattleWorldType:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case WorldType.Event:
+				case WorldType.ReplayWorldType:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
-				case WorldType.Replay:
+				case WorldType.VisitWorldType:
 					ProtoWriter.WriteInt32(5, writer);
 					break;
 				default:
@@ -557,19 +557,19 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (rawValue)
 				{
 					case 0:
-						worldType = WorldType.Home;
+						worldType = WorldType.UnknownWorldType;
 						break;
 					case 1:
-						worldType = WorldType.Pvp;
+						worldType = WorldType.CanvasWorldType;
 						break;
 					case 2:
-						worldType = WorldType.Campaign;
+						worldType = WorldType.BattleWorldType;
 						break;
 					case 4:
-						worldType = WorldType.Event;
+						worldType = WorldType.ReplayWorldType;
 						break;
 					case 5:
-						worldType = WorldType.Replay;
+						worldType = WorldType.VisitWorldType;
 						break;
 					default:
 						reader.ThrowEnumException(typeof(WorldType), rawValue);

@@ -238,7 +238,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         com.torvinex.wolf.config.ProjectileType val0;
         // HIT_SCAN is the default and is not written. Apart from it, only the values 1 and 2 are
         // allowed, and anything else throws.
-        if(instance.projectileType != com.torvinex.wolf.config.ProjectileType.HIT_SCAN)
+        if(instance.projectileType != com.torvinex.wolf.config.ProjectileType.Tracking)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             switch(val0 = instance.projectileType)

@@ -357,37 +357,37 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         switch (status)
         {
-            case com.torvinex.wolf.commands.RespStatus.RESP_OK:
+            case com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP:
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_200:
+            case com.torvinex.wolf.commands.RespStatus.OK:
                 ProtoBuf.ProtoWriter.WriteInt32(200, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_401:
+            case com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED:
                 ProtoBuf.ProtoWriter.WriteInt32(401, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_409:
+            case com.torvinex.wolf.commands.RespStatus.RELOAD:
                 ProtoBuf.ProtoWriter.WriteInt32(409, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_500:
+            case com.torvinex.wolf.commands.RespStatus.SERVER_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(500, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_502:
+            case com.torvinex.wolf.commands.RespStatus.SERVER_BUSY:
                 ProtoBuf.ProtoWriter.WriteInt32(502, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_503:
+            case com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE:
                 ProtoBuf.ProtoWriter.WriteInt32(503, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_504:
+            case com.torvinex.wolf.commands.RespStatus.UNUSED1:
                 ProtoBuf.ProtoWriter.WriteInt32(504, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_505:
+            case com.torvinex.wolf.commands.RespStatus.UNUSED2:
                 ProtoBuf.ProtoWriter.WriteInt32(505, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_506:
+            case com.torvinex.wolf.commands.RespStatus.UNUSED3:
                 ProtoBuf.ProtoWriter.WriteInt32(506, writer);
                 break;
-            case com.torvinex.wolf.commands.RespStatus.RESP_507:
+            case com.torvinex.wolf.commands.RespStatus.UNUSED4:
                 ProtoBuf.ProtoWriter.WriteInt32(507, writer);
                 break;
             // A status value outside the listed members throws rather than writing an unmapped
@@ -509,37 +509,37 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         switch (rawStatus)
                         {
                             case 0:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_OK;
+                                status = com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP;
                                 break;
                             case 200:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_200;
+                                status = com.torvinex.wolf.commands.RespStatus.OK;
                                 break;
                             case 401:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_401;
+                                status = com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED;
                                 break;
                             case 409:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_409;
+                                status = com.torvinex.wolf.commands.RespStatus.RELOAD;
                                 break;
                             case 500:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_500;
+                                status = com.torvinex.wolf.commands.RespStatus.SERVER_ERROR;
                                 break;
                             case 502:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_502;
+                                status = com.torvinex.wolf.commands.RespStatus.SERVER_BUSY;
                                 break;
                             case 503:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_503;
+                                status = com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE;
                                 break;
                             case 504:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_504;
+                                status = com.torvinex.wolf.commands.RespStatus.UNUSED1;
                                 break;
                             case 505:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_505;
+                                status = com.torvinex.wolf.commands.RespStatus.UNUSED2;
                                 break;
                             case 506:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_506;
+                                status = com.torvinex.wolf.commands.RespStatus.UNUSED3;
                                 break;
                             case 507:
-                                status = com.torvinex.wolf.commands.RespStatus.RESP_507;
+                                status = com.torvinex.wolf.commands.RespStatus.UNUSED4;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(com.torvinex.wolf.commands.RespStatus), rawStatus);

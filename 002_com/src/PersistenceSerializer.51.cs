@@ -13,9 +13,9 @@ public sealed partial class PersistenceSerializer : TypeModel {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Any enum value outside the three listed ones throws here rather than being written as
         // its raw integer.
-        if (value == com.torvinex.wolf.config.RequirementOperator.OPERATOR_EQUAL) ProtoWriter.WriteInt32((int) 0, writer);
-        else if (value == com.torvinex.wolf.config.RequirementOperator.OPERATOR_GREATER_THAN) ProtoWriter.WriteInt32((int) 1, writer);
-        else if (value == com.torvinex.wolf.config.RequirementOperator.OPERATOR_GREATER_OR_EQUAL) ProtoWriter.WriteInt32((int) 2, writer);
+        if (value == com.torvinex.wolf.config.RequirementOperator.And) ProtoWriter.WriteInt32((int) 0, writer);
+        else if (value == com.torvinex.wolf.config.RequirementOperator.Or) ProtoWriter.WriteInt32((int) 1, writer);
+        else if (value == com.torvinex.wolf.config.RequirementOperator.Not) ProtoWriter.WriteInt32((int) 2, writer);
         else ProtoWriter.ThrowEnumException(writer, value);
     }
     /// <summary>
@@ -26,9 +26,9 @@ public sealed partial class PersistenceSerializer : TypeModel {
         com.torvinex.wolf.config.RequirementOperator result = default(com.torvinex.wolf.config.RequirementOperator);
         // Reads the varint payload only. The caller has already consumed the field header.
         int raw = reader.ReadInt32();
-        if (raw == (int) 0) { result = com.torvinex.wolf.config.RequirementOperator.OPERATOR_EQUAL; }
-        else if (raw == (int) 1) { result = com.torvinex.wolf.config.RequirementOperator.OPERATOR_GREATER_THAN; }
-        else if (raw == (int) 2) { result = com.torvinex.wolf.config.RequirementOperator.OPERATOR_GREATER_OR_EQUAL; }
+        if (raw == (int) 0) { result = com.torvinex.wolf.config.RequirementOperator.And; }
+        else if (raw == (int) 1) { result = com.torvinex.wolf.config.RequirementOperator.Or; }
+        else if (raw == (int) 2) { result = com.torvinex.wolf.config.RequirementOperator.Not; }
         else reader.ThrowEnumException(typeof(com.torvinex.wolf.config.RequirementOperator), raw);
         return result;
     }

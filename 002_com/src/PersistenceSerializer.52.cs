@@ -10,7 +10,7 @@ using com.torvinex.wolf.config;
 /// into an existing instance when one is given, and each Write emits only fields that differ from
 /// their defaults, followed by any unknown fields that were kept.
 /// </summary>
-public sealed class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
+public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// This method fills value, or creates a RequirementTemplateTO if value is null, with each

@@ -36,19 +36,19 @@ using ProtoBuf.Meta;
                                     // and in each Write switch.
                                     switch (tmp)
                                     {
-                                        case (int)com.torvinex.wolf.config.ResourceType.NONE: finalVal = com.torvinex.wolf.config.ResourceType.NONE; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.GOLD: finalVal = com.torvinex.wolf.config.ResourceType.GOLD; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.RESEARCH: finalVal = com.torvinex.wolf.config.ResourceType.RESEARCH; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.FREE_RESEARCH: finalVal = com.torvinex.wolf.config.ResourceType.FREE_RESEARCH; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX: finalVal = com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.POWER_COST: finalVal = com.torvinex.wolf.config.ResourceType.POWER_COST; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS: finalVal = com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED: finalVal = com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.TIME: finalVal = com.torvinex.wolf.config.ResourceType.TIME; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET: finalVal = com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK: finalVal = com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE: finalVal = com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS: finalVal = com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.NA: finalVal = com.torvinex.wolf.config.ResourceType.NA; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Platinum: finalVal = com.torvinex.wolf.config.ResourceType.Platinum; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Premium: finalVal = com.torvinex.wolf.config.ResourceType.Premium; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Stones: finalVal = com.torvinex.wolf.config.ResourceType.Stones; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Honour: finalVal = com.torvinex.wolf.config.ResourceType.Honour; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Gold: finalVal = com.torvinex.wolf.config.ResourceType.Gold; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Onyx: finalVal = com.torvinex.wolf.config.ResourceType.Onyx; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.ContestPoints: finalVal = com.torvinex.wolf.config.ResourceType.ContestPoints; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Morale: finalVal = com.torvinex.wolf.config.ResourceType.Morale; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.PlayerXp: finalVal = com.torvinex.wolf.config.ResourceType.PlayerXp; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Custom: finalVal = com.torvinex.wolf.config.ResourceType.Custom; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Alloy: finalVal = com.torvinex.wolf.config.ResourceType.Alloy; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Spark: finalVal = com.torvinex.wolf.config.ResourceType.Spark; break;
                                         // An unknown number ends the read with an exception. The
                                         // record is never left with an unlisted type.
                                         default: reader.ThrowEnumException(typeof(com.torvinex.wolf.config.ResourceType), tmp); break;
@@ -269,19 +269,19 @@ using ProtoBuf.Meta;
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 switch (tmptype)
                 {
-                    case global::com.torvinex.wolf.config.ResourceType.NONE: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.NONE, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.GOLD: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.GOLD, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.RESEARCH: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.RESEARCH, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.FREE_RESEARCH: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.FREE_RESEARCH, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.POWER_COST: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.POWER_COST, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.TIME: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.TIME, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.NA: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.NA, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Platinum: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Platinum, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Premium: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Premium, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Stones: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Stones, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Honour: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Honour, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Gold: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Gold, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Onyx: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Onyx, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.ContestPoints: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.ContestPoints, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Morale: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Morale, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.PlayerXp: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.PlayerXp, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Custom: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Custom, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Alloy: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Alloy, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Spark: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Spark, writer); break;
                     default: ProtoWriter.ThrowEnumException(writer, tmptype); break;
                 }
             }
@@ -316,19 +316,19 @@ using ProtoBuf.Meta;
                                     var tmp = reader.ReadInt32();
                                     switch (tmp)
                                     {
-                                        case (int)com.torvinex.wolf.config.ResourceType.NONE: finalVal = com.torvinex.wolf.config.ResourceType.NONE; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.GOLD: finalVal = com.torvinex.wolf.config.ResourceType.GOLD; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.RESEARCH: finalVal = com.torvinex.wolf.config.ResourceType.RESEARCH; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.FREE_RESEARCH: finalVal = com.torvinex.wolf.config.ResourceType.FREE_RESEARCH; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX: finalVal = com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.POWER_COST: finalVal = com.torvinex.wolf.config.ResourceType.POWER_COST; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS: finalVal = com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED: finalVal = com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.TIME: finalVal = com.torvinex.wolf.config.ResourceType.TIME; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET: finalVal = com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK: finalVal = com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE: finalVal = com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS: finalVal = com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.NA: finalVal = com.torvinex.wolf.config.ResourceType.NA; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Platinum: finalVal = com.torvinex.wolf.config.ResourceType.Platinum; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Premium: finalVal = com.torvinex.wolf.config.ResourceType.Premium; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Stones: finalVal = com.torvinex.wolf.config.ResourceType.Stones; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Honour: finalVal = com.torvinex.wolf.config.ResourceType.Honour; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Gold: finalVal = com.torvinex.wolf.config.ResourceType.Gold; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Onyx: finalVal = com.torvinex.wolf.config.ResourceType.Onyx; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.ContestPoints: finalVal = com.torvinex.wolf.config.ResourceType.ContestPoints; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Morale: finalVal = com.torvinex.wolf.config.ResourceType.Morale; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.PlayerXp: finalVal = com.torvinex.wolf.config.ResourceType.PlayerXp; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Custom: finalVal = com.torvinex.wolf.config.ResourceType.Custom; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Alloy: finalVal = com.torvinex.wolf.config.ResourceType.Alloy; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Spark: finalVal = com.torvinex.wolf.config.ResourceType.Spark; break;
                                         default: reader.ThrowEnumException(typeof(com.torvinex.wolf.config.ResourceType), tmp); break;
                                     }
                                     global::com.torvinex.wolf.config.ResourceType newValue = finalVal;
@@ -403,19 +403,19 @@ using ProtoBuf.Meta;
                 ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 switch (tmptype)
                 {
-                    case global::com.torvinex.wolf.config.ResourceType.NONE: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.NONE, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.GOLD: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.GOLD, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.RESEARCH: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.RESEARCH, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.FREE_RESEARCH: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.FREE_RESEARCH, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.POWER_COST: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.POWER_COST, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.TIME: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.TIME, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.NA: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.NA, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Platinum: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Platinum, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Premium: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Premium, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Stones: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Stones, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Honour: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Honour, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Gold: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Gold, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Onyx: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Onyx, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.ContestPoints: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.ContestPoints, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Morale: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Morale, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.PlayerXp: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.PlayerXp, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Custom: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Custom, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Alloy: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Alloy, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Spark: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Spark, writer); break;
                     default: ProtoWriter.ThrowEnumException(writer, tmptype); break;
                 }
             }
@@ -538,19 +538,19 @@ using ProtoBuf.Meta;
                                     var tmp = reader.ReadInt32();
                                     switch (tmp)
                                     {
-                                        case (int)com.torvinex.wolf.config.ResourceType.NONE: finalVal3 = com.torvinex.wolf.config.ResourceType.NONE; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.GOLD: finalVal3 = com.torvinex.wolf.config.ResourceType.GOLD; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.RESEARCH: finalVal3 = com.torvinex.wolf.config.ResourceType.RESEARCH; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.FREE_RESEARCH: finalVal3 = com.torvinex.wolf.config.ResourceType.FREE_RESEARCH; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX: finalVal3 = com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.POWER_COST: finalVal3 = com.torvinex.wolf.config.ResourceType.POWER_COST; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS: finalVal3 = com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED: finalVal3 = com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.TIME: finalVal3 = com.torvinex.wolf.config.ResourceType.TIME; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET: finalVal3 = com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK: finalVal3 = com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE: finalVal3 = com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE; break;
-                                        case (int)com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS: finalVal3 = com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.NA: finalVal3 = com.torvinex.wolf.config.ResourceType.NA; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Platinum: finalVal3 = com.torvinex.wolf.config.ResourceType.Platinum; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Premium: finalVal3 = com.torvinex.wolf.config.ResourceType.Premium; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Stones: finalVal3 = com.torvinex.wolf.config.ResourceType.Stones; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Honour: finalVal3 = com.torvinex.wolf.config.ResourceType.Honour; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Gold: finalVal3 = com.torvinex.wolf.config.ResourceType.Gold; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Onyx: finalVal3 = com.torvinex.wolf.config.ResourceType.Onyx; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.ContestPoints: finalVal3 = com.torvinex.wolf.config.ResourceType.ContestPoints; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Morale: finalVal3 = com.torvinex.wolf.config.ResourceType.Morale; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.PlayerXp: finalVal3 = com.torvinex.wolf.config.ResourceType.PlayerXp; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Custom: finalVal3 = com.torvinex.wolf.config.ResourceType.Custom; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Alloy: finalVal3 = com.torvinex.wolf.config.ResourceType.Alloy; break;
+                                        case (int)com.torvinex.wolf.config.ResourceType.Spark: finalVal3 = com.torvinex.wolf.config.ResourceType.Spark; break;
                                         default: reader.ThrowEnumException(typeof(com.torvinex.wolf.config.ResourceType), tmp); break;
                                     }
                                     global::com.torvinex.wolf.config.ResourceType newValue3 = finalVal3;
@@ -660,19 +660,19 @@ using ProtoBuf.Meta;
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 switch (tmptype)
                 {
-                    case global::com.torvinex.wolf.config.ResourceType.NONE: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.NONE, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.GOLD: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.GOLD, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.RESEARCH: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.RESEARCH, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.FREE_RESEARCH: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.FREE_RESEARCH, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.EDIT_DESIGN_INDEX, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.POWER_COST: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.POWER_COST, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.FACTION_REP_POINTS, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.TOTAL_MONEY_EARNED, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.TIME: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.TIME, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.RECRUIT_TICKET, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.PRIMUS_UNLOCK, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.ROBOT_UPGRADE, writer); break;
-                    case global::com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.SKILL_TREE_POINTS, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.NA: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.NA, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Platinum: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Platinum, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Premium: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Premium, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Stones: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Stones, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Honour: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Honour, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Gold: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Gold, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Onyx: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Onyx, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.ContestPoints: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.ContestPoints, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Morale: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Morale, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.PlayerXp: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.PlayerXp, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Custom: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Custom, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Alloy: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Alloy, writer); break;
+                    case global::com.torvinex.wolf.config.ResourceType.Spark: ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.ResourceType.Spark, writer); break;
                     default: ProtoWriter.ThrowEnumException(writer, tmptype); break;
                 }
             }

@@ -338,22 +338,22 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				switch (val)
 				{
-					case global::com.torvinex.wolf.config.BattleType.ARENA_ATTACK:
+					case global::com.torvinex.wolf.config.BattleType.BTUnknown:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 						break;
-					case global::com.torvinex.wolf.config.BattleType.RAID_ATTACK:
+					case global::com.torvinex.wolf.config.BattleType.BTPvP:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 						break;
-					case global::com.torvinex.wolf.config.BattleType.ARENA_REVENGE:
+					case global::com.torvinex.wolf.config.BattleType.BTCampaign:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 						break;
-					case global::com.torvinex.wolf.config.BattleType.ARENA_DEFENSE:
+					case global::com.torvinex.wolf.config.BattleType.BTWar:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 						break;
-					case global::com.torvinex.wolf.config.BattleType.RAID_DEFENSE:
+					case global::com.torvinex.wolf.config.BattleType.BTUnused4:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 						break;
-					case global::com.torvinex.wolf.config.BattleType.RAID_REVENGE:
+					case global::com.torvinex.wolf.config.BattleType.BTUnused5:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
 						break;
 					default:
@@ -402,12 +402,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						// enum value.
 						switch (val1)
 						{
-							case (int)0: obj0.battleType = global::com.torvinex.wolf.config.BattleType.ARENA_ATTACK; break;
-							case (int)1: obj0.battleType = global::com.torvinex.wolf.config.BattleType.RAID_ATTACK; break;
-							case (int)2: obj0.battleType = global::com.torvinex.wolf.config.BattleType.ARENA_REVENGE; break;
-							case (int)3: obj0.battleType = global::com.torvinex.wolf.config.BattleType.ARENA_DEFENSE; break;
-							case (int)4: obj0.battleType = global::com.torvinex.wolf.config.BattleType.RAID_DEFENSE; break;
-							case (int)5: obj0.battleType = global::com.torvinex.wolf.config.BattleType.RAID_REVENGE; break;
+							case (int)0: obj0.battleType = global::com.torvinex.wolf.config.BattleType.BTUnknown; break;
+							case (int)1: obj0.battleType = global::com.torvinex.wolf.config.BattleType.BTPvP; break;
+							case (int)2: obj0.battleType = global::com.torvinex.wolf.config.BattleType.BTCampaign; break;
+							case (int)3: obj0.battleType = global::com.torvinex.wolf.config.BattleType.BTWar; break;
+							case (int)4: obj0.battleType = global::com.torvinex.wolf.config.BattleType.BTUnused4; break;
+							case (int)5: obj0.battleType = global::com.torvinex.wolf.config.BattleType.BTUnused5; break;
 							default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BattleType), val1); break;
 						}
 						continue;

@@ -59,9 +59,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         ProtoReader.NoteObject(local, source);
                         instance = local;
                     }
-                    // The hint makes the reader decode a plain varint rather than a zigzag or
-                    // fixed-width value. A negative int32 occupies ten bytes on the wire.
-                    source.Hint(WireType.Variant);
+                    // The hint makes the reader undo the zigzag encoding the writer used.
+                    source.Hint(WireType.SignedVariant);
                     instance.transitionPriority = source.ReadInt32();
                     break;
                 }
@@ -107,9 +106,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // are accepted, so either style of writer can be read.
                     if((source.WireType == WireType.String)) {
                         SubItemToken token2 = ProtoReader.StartSubItem(source);
-                        while((ProtoReader.HasSubValue(WireType.Variant, source) != false)) {
+                        while((ProtoReader.HasSubValue(WireType.SignedVariant, source) != false)) {
                             List<int> local2 = list;
-                            source.Hint(WireType.Variant);
+                            source.Hint(WireType.SignedVariant);
                             local2.Add(source.ReadInt32());
                         }
                         ProtoReader.EndSubItem(token2, source);
@@ -121,7 +120,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         int fieldNumber = source.FieldNumber;
                         do {
                             List<int> local3 = list;
-                            source.Hint(WireType.Variant);
+                            source.Hint(WireType.SignedVariant);
                             local3.Add(source.ReadInt32());
                         }
                         while (source.TryReadFieldHeader(fieldNumber));
@@ -268,9 +267,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         int num = instance.tutorialGroup;
         // Zero is the default and is not written. On read the field is then absent and the
         // constructor's value remains. Example: tutorialGroup 3 is written as tag 0x08, from (1 <<
-        // 3) | 0, followed by the byte 0x03.
+        // 3) | 0, followed by the zigzag byte 0x06.
         if((num != 0)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.SignedVariant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         else {
@@ -293,7 +292,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         ProtoReader.NoteObject(local, source);
                         instance = local;
                     }
-                    source.Hint(WireType.Variant);
+                    source.Hint(WireType.SignedVariant);
                     instance.tutorialGroup = source.ReadInt32();
                     break;
                 }
@@ -493,9 +492,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         int num = instance.visibleItems;
         // A visibleItems of 0 is left out. Any other value uses tag 0x40, from (8 << 3) | 0,
-        // followed by the varint.
+        // followed by the zigzag varint.
         if((num != 0)) {
-            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.SignedVariant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         else {
@@ -627,9 +626,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         ProtoReader.NoteObject(local, source);
                         instance = local;
                     }
-                    // Decoded as a plain varint to match the WriteInt32 with WireType.Variant in
+                    // Decoded as zigzag to match the WriteInt32 with WireType.SignedVariant in
                     // Write.
-                    source.Hint(WireType.Variant);
+                    source.Hint(WireType.SignedVariant);
                     instance.visibleItems = source.ReadInt32();
                     break;
                 }

@@ -1094,10 +1094,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             ProtoBuf.ProtoReader.NoteObject(new_obj, reader);
                             obj = new_obj;
                         }
-                        // The hint makes the varint zigzag-decoded: wire 1 → −1, 2 → 1, 3 → −2, 4
-                        // → 2. Without it, a stored 1 (wire 2) would come back as 2. It changes
-                        // only how a varint is decoded.
-                        reader.Hint(ProtoBuf.WireType.SignedVariant);
                         // An int has no null state, so a repeated field 106 overwrites and the
                         // last value wins.
                         obj.suggestedQuestsPerCategory = reader.ReadInt32();
@@ -2845,8 +2841,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             ProtoBuf.ProtoReader.NoteObject(new_obj, reader);
                             obj = new_obj;
                         }
-                        // Without the hint, a stored −1 (wire 1) would read as 1, not −1.
-                        reader.Hint(ProtoBuf.WireType.SignedVariant);
                         obj.speechBubbleMax = reader.ReadInt32();
                         break;
                     }

@@ -5,37 +5,8 @@ using System.Collections.Generic;
 
 using ProtoBuf;
 using ProtoBuf.Meta;
-using MsdkTypes;
 
-using bt = com.torvinex.animation.BlendType;
-using com.torvinex.bot.config;
-using com.torvinex.bot.decision;
-using com.torvinex.connection.archived;
-using com.torvinex.game.message;
-using com.torvinex.message;
-using com.torvinex.trex.leaderboard;
-using com.torvinex.wolf.controller;
-using com.torvinex.wolf.graph;
-using com.torvinex.wolf.model.encounter;
-using com.torvinex.wolf.model.opponent;
-using com.torvinex.wolf.model.player;
-using com.torvinex.wolf.model.troop;
-using com.torvinex.wolf.networking;
-using com.torvinex.wolf.networking.message;
-using com.torvinex.wolf.networking.message.archive;
-using com.torvinex.wolf.networking.message.request;
-using com.torvinex.wolf.networking.message.request.encounter;
-using com.torvinex.wolf.networking.message.request.opponent;
-using com.torvinex.wolf.networking.message.request.player;
-using com.torvinex.wolf.networking.message.response;
-using com.torvinex.wolf.networking.message.response.encounter;
-using com.torvinex.wolf.networking.message.response.opponent;
-using com.torvinex.wolf.networking.message.response.player;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.networking.message.response.content;
-using com.torvinex.wolf.networking.message.response.community.uguild;
-using dm = com.torvinex.animation.AlignmentType;
-using bpt = connection.business.BusinessPlan.Status;
 #endregion
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
     private static void Write(global::com.torvinex.wolf.config.UIHighlightDragPointTO obj, global::ProtoBuf.ProtoWriter dest) {

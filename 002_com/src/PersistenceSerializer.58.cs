@@ -25,34 +25,34 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         switch (vfxType)
                         {
                             case 0:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MRIGHT;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.NoType;
                                 break;
                             case 1:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MRIGHTUP;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.ProjectileSpawn;
                                 break;
                             case 2:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MUP;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.VehicleTrail;
                                 break;
                             case 3:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MLEFTUP;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.TroopWalk;
                                 break;
                             case 4:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MLEFT;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.TroopMelee;
                                 break;
                             case 5:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MLEFTDOWN;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.VehicleRam;
                                 break;
                             case 6:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MDOWN;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.ImpactPhysical;
                                 break;
                             case 7:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MRIGHTDOWN;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.ImpactLaser;
                                 break;
                             case 8:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.MCENTER;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.Damage;
                                 break;
                             case 9:
-                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.NONE;
+                                instance.vfxType = com.torvinex.wolf.config.VFXNodeType.TroopSpawn;
                                 break;
                             // Any wire value outside 0..9 throws instead of producing an undefined
                             // enum value.

@@ -9,7 +9,7 @@ using ProtoBuf.Meta;
 /// Read merges into an existing instance or creates one, and stores unknown fields as extension
 /// data so they survive a round trip.
 /// </summary>
-public sealed class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
+public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
 /// <summary>
 /// Reads fields in any order until the end of the message. A field that appears twice simply
 /// overwrites the earlier value, which matches protobuf last-one-wins semantics for scalars.
@@ -104,19 +104,19 @@ if(((object)record).GetType() != typeof(global::com.torvinex.wolf.config.WorldAb
 global::com.torvinex.wolf.config.AbilityTargets val1 = record.caster;
 // CASTLE is treated as the default and never written. Because Read leaves absent fields untouched,
 // a freshly constructed instance must start at CASTLE or the value changes across a round trip.
-if(val1 != global::com.torvinex.wolf.config.AbilityTargets.CASTLE) {
-	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+if(val1 != global::com.torvinex.wolf.config.AbilityTargets.Enemy) {
+	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 	global::com.torvinex.wolf.config.AbilityTargets tmp = val1;
 	// The wire numbers are fixed here by member name. Read casts the raw number straight to the
 	// enum, so the C# values must equal these numbers: CASTLE 0, CENTER 1, AREA 2.
 	switch (tmp) {
-	case global::com.torvinex.wolf.config.AbilityTargets.CASTLE:
+	case global::com.torvinex.wolf.config.AbilityTargets.Enemy:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 		break;
-	case global::com.torvinex.wolf.config.AbilityTargets.CENTER:
+	case global::com.torvinex.wolf.config.AbilityTargets.Friendly:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 		break;
-	case global::com.torvinex.wolf.config.AbilityTargets.AREA:
+	case global::com.torvinex.wolf.config.AbilityTargets.Self:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 		break;
 	default:
@@ -173,14 +173,14 @@ global::com.torvinex.wolf.config.WorldAbilityActionTO obj112 = instance;
 // none of them and throws, while 1 becomes CENTER only if that member's C# value is 1.
 global::com.torvinex.wolf.config.AbilityTargets tmp115 = (global::com.torvinex.wolf.config.AbilityTargets)source.ReadInt32();
 switch (tmp115) {
-case global::com.torvinex.wolf.config.AbilityTargets.CASTLE:
-	val110 = global::com.torvinex.wolf.config.AbilityTargets.CASTLE;
+case global::com.torvinex.wolf.config.AbilityTargets.Enemy:
+	val110 = global::com.torvinex.wolf.config.AbilityTargets.Enemy;
 	break;
-case global::com.torvinex.wolf.config.AbilityTargets.CENTER:
-	val110 = global::com.torvinex.wolf.config.AbilityTargets.CENTER;
+case global::com.torvinex.wolf.config.AbilityTargets.Friendly:
+	val110 = global::com.torvinex.wolf.config.AbilityTargets.Friendly;
 	break;
-case global::com.torvinex.wolf.config.AbilityTargets.AREA:
-	val110 = global::com.torvinex.wolf.config.AbilityTargets.AREA;
+case global::com.torvinex.wolf.config.AbilityTargets.Self:
+	val110 = global::com.torvinex.wolf.config.AbilityTargets.Self;
 	break;
 default:
 	source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.AbilityTargets), (int)tmp115);
@@ -304,7 +304,7 @@ bool val1 = record.won;
 // False is the default and is not written, so the flag round-trips correctly only if new instances
 // start as false.
 if(val1) {
-	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 	global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
 }
 global::ProtoBuf.ProtoWriter.AppendExtensionData(record, dest);
@@ -350,17 +350,17 @@ if(((object)record).GetType() != typeof(global::com.torvinex.wolf.config.WorldBa
 global::com.torvinex.wolf.config.BooleanOrDontCare val1 = record.loseIfNoTroopsLeft;
 // If the object's own initial value is not DONT_CARE, skipping it here means Read will not restore
 // it.
-if(val1 != global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE) {
-	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+if(val1 != global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare) {
+	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 	global::com.torvinex.wolf.config.BooleanOrDontCare tmp = val1;
 	switch (tmp) {
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.False:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 		break;
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.True:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 		break;
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 		break;
 	default:
@@ -370,17 +370,17 @@ if(val1 != global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE) {
 
 }
 global::com.torvinex.wolf.config.BooleanOrDontCare val2 = record.showResultScreen;
-if(val2 != global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE) {
-	global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+if(val2 != global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare) {
+	global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 	global::com.torvinex.wolf.config.BooleanOrDontCare tmp183 = val2;
 	switch (tmp183) {
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.False:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 		break;
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.True:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 		break;
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 		break;
 	default:
@@ -390,17 +390,17 @@ if(val2 != global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE) {
 
 }
 global::com.torvinex.wolf.config.BooleanOrDontCare val3 = record.winFromCastleDestroy;
-if(val3 != global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE) {
-	global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+if(val3 != global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare) {
+	global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 	global::com.torvinex.wolf.config.BooleanOrDontCare tmp235 = val3;
 	switch (tmp235) {
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.False:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 		break;
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.True:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 		break;
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 		break;
 	default:
@@ -429,14 +429,14 @@ global::com.torvinex.wolf.config.WorldBattleParamsActionTO obj22 = instance;
 // DONT_CARE 2, or a decoded value lands on the wrong member or throws.
 global::com.torvinex.wolf.config.BooleanOrDontCare tmp25 = (global::com.torvinex.wolf.config.BooleanOrDontCare)source.ReadInt32();
 switch (tmp25) {
-case global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.False:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.False;
 	break;
-case global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.True:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.True;
 	break;
-case global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare;
 	break;
 default:
 	source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BooleanOrDontCare), (int)tmp25);
@@ -453,14 +453,14 @@ if(instance == null) {
 global::com.torvinex.wolf.config.WorldBattleParamsActionTO obj47 = instance;
 global::com.torvinex.wolf.config.BooleanOrDontCare tmp50 = (global::com.torvinex.wolf.config.BooleanOrDontCare)source.ReadInt32();
 switch (tmp50) {
-case global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.False:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.False;
 	break;
-case global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.True:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.True;
 	break;
-case global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare;
 	break;
 default:
 	source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BooleanOrDontCare), (int)tmp50);
@@ -477,14 +477,14 @@ if(instance == null) {
 global::com.torvinex.wolf.config.WorldBattleParamsActionTO obj72 = instance;
 global::com.torvinex.wolf.config.BooleanOrDontCare tmp75 = (global::com.torvinex.wolf.config.BooleanOrDontCare)source.ReadInt32();
 switch (tmp75) {
-case global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.False:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.False;
 	break;
-case global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.True:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.True;
 	break;
-case global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
-	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
+	val20 = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare;
 	break;
 default:
 	source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BooleanOrDontCare), (int)tmp75);
@@ -596,17 +596,17 @@ global::com.torvinex.wolf.config.BooleanOrDontCare val1 = record.isSpell;
 // Unlike the battle parameters, isSpell treats FALSE as its default. DONT_CARE is therefore
 // written here as wire value 2, and an absent field means FALSE only if the instance starts at
 // FALSE.
-if(val1 != global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE) {
-	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+if(val1 != global::com.torvinex.wolf.config.BooleanOrDontCare.False) {
+	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 	global::com.torvinex.wolf.config.BooleanOrDontCare tmp = val1;
 	switch (tmp) {
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.False:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 		break;
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.True:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 		break;
-	case global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
+	case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 		break;
 	default:
@@ -624,7 +624,7 @@ if(val2 != null && !val2.Equals("")) {
 }
 bool val3 = record.worldBound;
 if(val3) {
-	global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+	global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 	global::ProtoBuf.ProtoWriter.WriteBoolean(val3, dest);
 }
 global::ProtoBuf.ProtoWriter.AppendExtensionData(record, dest);
@@ -643,14 +643,14 @@ if(instance == null) {
 global::com.torvinex.wolf.config.WorldDeployEventTO obj112 = instance;
 global::com.torvinex.wolf.config.BooleanOrDontCare tmp115 = (global::com.torvinex.wolf.config.BooleanOrDontCare)source.ReadInt32();
 switch (tmp115) {
-case global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE:
-	val110 = global::com.torvinex.wolf.config.BooleanOrDontCare.FALSE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.False:
+	val110 = global::com.torvinex.wolf.config.BooleanOrDontCare.False;
 	break;
-case global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE:
-	val110 = global::com.torvinex.wolf.config.BooleanOrDontCare.TRUE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.True:
+	val110 = global::com.torvinex.wolf.config.BooleanOrDontCare.True;
 	break;
-case global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE:
-	val110 = global::com.torvinex.wolf.config.BooleanOrDontCare.DONT_CARE;
+case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare:
+	val110 = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare;
 	break;
 default:
 	source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BooleanOrDontCare), (int)tmp115);
@@ -704,17 +704,17 @@ if(((object)record).GetType() != typeof(global::com.torvinex.wolf.config.WorldEn
 	global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.WorldEntityEventTO), ((object)record).GetType());
 global::com.torvinex.wolf.config.EntityEventType val1 = record.type;
 // DAMAGE (wire 0) is the default and is omitted. HEAL and HEAL_FULLY are written as 1 and 2.
-if(val1 != global::com.torvinex.wolf.config.EntityEventType.DAMAGE) {
-	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+if(val1 != global::com.torvinex.wolf.config.EntityEventType.Killed) {
+	global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 	global::com.torvinex.wolf.config.EntityEventType tmp = val1;
 	switch (tmp) {
-	case global::com.torvinex.wolf.config.EntityEventType.DAMAGE:
+	case global::com.torvinex.wolf.config.EntityEventType.Killed:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 		break;
-	case global::com.torvinex.wolf.config.EntityEventType.HEAL:
+	case global::com.torvinex.wolf.config.EntityEventType.Selected:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 		break;
-	case global::com.torvinex.wolf.config.EntityEventType.HEAL_FULLY:
+	case global::com.torvinex.wolf.config.EntityEventType.SpawnedFromOutpost:
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 		break;
 	default:

@@ -215,22 +215,22 @@ public sealed partial class PersistenceSerializer : TypeModel
         global::com.torvinex.wolf.config.WorldType worldType = value;
         switch (worldType)
         {
-            case global::com.torvinex.wolf.config.WorldType.worldArray:
+            case global::com.torvinex.wolf.config.WorldType.UnknownWorldType:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.couchDb:
+            case global::com.torvinex.wolf.config.WorldType.CanvasWorldType:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.localMobile:
+            case global::com.torvinex.wolf.config.WorldType.BattleWorldType:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.productionWeb:
+            case global::com.torvinex.wolf.config.WorldType.ReplayWorldType:
                 // Wire numbers skip 3: productionWeb is 4 and angularDart is 5. These numbers are
                 // the wire contract and must stay fixed even if the enum members are reordered or
                 // renumbered.
                 ProtoWriter.WriteInt32(4, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.angularDart:
+            case global::com.torvinex.wolf.config.WorldType.VisitWorldType:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
             default:
@@ -249,21 +249,21 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (raw)
         {
             case 0:
-                result = global::com.torvinex.wolf.config.WorldType.worldArray;
+                result = global::com.torvinex.wolf.config.WorldType.UnknownWorldType;
                 break;
             case 1:
-                result = global::com.torvinex.wolf.config.WorldType.couchDb;
+                result = global::com.torvinex.wolf.config.WorldType.CanvasWorldType;
                 break;
             case 2:
-                result = global::com.torvinex.wolf.config.WorldType.localMobile;
+                result = global::com.torvinex.wolf.config.WorldType.BattleWorldType;
                 break;
             // Raw 3 has no member, so it lands in the default branch like any other unlisted
             // number.
             case 4:
-                result = global::com.torvinex.wolf.config.WorldType.productionWeb;
+                result = global::com.torvinex.wolf.config.WorldType.ReplayWorldType;
                 break;
             case 5:
-                result = global::com.torvinex.wolf.config.WorldType.angularDart;
+                result = global::com.torvinex.wolf.config.WorldType.VisitWorldType;
                 break;
             default:
                 // Unlisted numbers throw instead of mapping to the default member, so they are
@@ -300,13 +300,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                 global::com.torvinex.wolf.config.WorldVariableMode modeValue = mode;
                 switch (modeValue)
                 {
-                    case global::com.torvinex.wolf.config.WorldVariableMode.READ:
+                    case global::com.torvinex.wolf.config.WorldVariableMode.Add:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldVariableMode.WRITE:
+                    case global::com.torvinex.wolf.config.WorldVariableMode.Set:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldVariableMode.RANDOM_NORMALIZED:
+                    case global::com.torvinex.wolf.config.WorldVariableMode.Max:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
@@ -362,13 +362,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                         switch (raw)
                         {
                             case 0:
-                                mode = global::com.torvinex.wolf.config.WorldVariableMode.READ;
+                                mode = global::com.torvinex.wolf.config.WorldVariableMode.Add;
                                 break;
                             case 1:
-                                mode = global::com.torvinex.wolf.config.WorldVariableMode.WRITE;
+                                mode = global::com.torvinex.wolf.config.WorldVariableMode.Set;
                                 break;
                             case 2:
-                                mode = global::com.torvinex.wolf.config.WorldVariableMode.RANDOM_NORMALIZED;
+                                mode = global::com.torvinex.wolf.config.WorldVariableMode.Max;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof (global::com.torvinex.wolf.config.WorldVariableMode), raw);
@@ -412,13 +412,13 @@ public sealed partial class PersistenceSerializer : TypeModel
         global::com.torvinex.wolf.config.WorldVariableMode mode = value;
         switch (mode)
         {
-            case global::com.torvinex.wolf.config.WorldVariableMode.READ:
+            case global::com.torvinex.wolf.config.WorldVariableMode.Add:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldVariableMode.WRITE:
+            case global::com.torvinex.wolf.config.WorldVariableMode.Set:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldVariableMode.RANDOM_NORMALIZED:
+            case global::com.torvinex.wolf.config.WorldVariableMode.Max:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
@@ -438,13 +438,13 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (raw)
         {
             case 0:
-                result = global::com.torvinex.wolf.config.WorldVariableMode.READ;
+                result = global::com.torvinex.wolf.config.WorldVariableMode.Add;
                 break;
             case 1:
-                result = global::com.torvinex.wolf.config.WorldVariableMode.WRITE;
+                result = global::com.torvinex.wolf.config.WorldVariableMode.Set;
                 break;
             case 2:
-                result = global::com.torvinex.wolf.config.WorldVariableMode.RANDOM_NORMALIZED;
+                result = global::com.torvinex.wolf.config.WorldVariableMode.Max;
                 break;
             default:
                 source.ThrowEnumException(typeof (global::com.torvinex.wolf.config.WorldVariableMode), raw);

@@ -409,19 +409,19 @@ public sealed partial class PersistenceSerializer : TypeModel
             // switch, so a throw leaves a dangling header in dest.
             switch ((int)actualValue)
             {
-                case (int)com.torvinex.wolf.model.AdsIdType.Advertising:
+                case (int)com.torvinex.wolf.model.AdsIdType.IDFA:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.Advertising, dest);
+                        ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.IDFA, dest);
                         break;
                     }
-                case (int)com.torvinex.wolf.model.AdsIdType.VendorIdForVendor:
+                case (int)com.torvinex.wolf.model.AdsIdType.ADID:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.VendorIdForVendor, dest);
+                        ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.ADID, dest);
                         break;
                     }
-                case (int)com.torvinex.wolf.model.AdsIdType.VendorIdGlobal:
+                case (int)com.torvinex.wolf.model.AdsIdType.Undefined:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.VendorIdGlobal, dest);
+                        ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.Undefined, dest);
                         break;
                     }
                 default:
@@ -442,19 +442,19 @@ public sealed partial class PersistenceSerializer : TypeModel
         int readValue = source.ReadInt32();
         switch (readValue)
         {
-            case (int)com.torvinex.wolf.model.AdsIdType.Advertising:
+            case (int)com.torvinex.wolf.model.AdsIdType.IDFA:
                 {
-                    result = com.torvinex.wolf.model.AdsIdType.Advertising;
+                    result = com.torvinex.wolf.model.AdsIdType.IDFA;
                     break;
                 }
-            case (int)com.torvinex.wolf.model.AdsIdType.VendorIdForVendor:
+            case (int)com.torvinex.wolf.model.AdsIdType.ADID:
                 {
-                    result = com.torvinex.wolf.model.AdsIdType.VendorIdForVendor;
+                    result = com.torvinex.wolf.model.AdsIdType.ADID;
                     break;
                 }
-            case (int)com.torvinex.wolf.model.AdsIdType.VendorIdGlobal:
+            case (int)com.torvinex.wolf.model.AdsIdType.Undefined:
                 {
-                    result = com.torvinex.wolf.model.AdsIdType.VendorIdGlobal;
+                    result = com.torvinex.wolf.model.AdsIdType.Undefined;
                     break;
                 }
             default:
@@ -481,19 +481,19 @@ public sealed partial class PersistenceSerializer : TypeModel
             { var wt = (ProtoBuf.WireType.Variant); ProtoBuf.ProtoWriter.WriteFieldHeader(2, wt, dest); {
                 switch ((int)__field_value)
                 {
-                    case (int)com.torvinex.wolf.model.AdsIdType.Advertising:
+                    case (int)com.torvinex.wolf.model.AdsIdType.IDFA:
                         {
-                            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.Advertising, dest);
+                            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.IDFA, dest);
                             break;
                         }
-                    case (int)com.torvinex.wolf.model.AdsIdType.VendorIdForVendor:
+                    case (int)com.torvinex.wolf.model.AdsIdType.ADID:
                         {
-                            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.VendorIdForVendor, dest);
+                            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.ADID, dest);
                             break;
                         }
-                    case (int)com.torvinex.wolf.model.AdsIdType.VendorIdGlobal:
+                    case (int)com.torvinex.wolf.model.AdsIdType.Undefined:
                         {
-                            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.VendorIdGlobal, dest);
+                            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.model.AdsIdType.Undefined, dest);
                             break;
                         }
                     default:
@@ -536,19 +536,19 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int __read_value = source.ReadInt32();
                         switch (__read_value)
                         {
-                            case (int)com.torvinex.wolf.model.AdsIdType.Advertising:
+                            case (int)com.torvinex.wolf.model.AdsIdType.IDFA:
                                 {
-                                    __field_value = com.torvinex.wolf.model.AdsIdType.Advertising;
+                                    __field_value = com.torvinex.wolf.model.AdsIdType.IDFA;
                                     break;
                                 }
-                            case (int)com.torvinex.wolf.model.AdsIdType.VendorIdForVendor:
+                            case (int)com.torvinex.wolf.model.AdsIdType.ADID:
                                 {
-                                    __field_value = com.torvinex.wolf.model.AdsIdType.VendorIdForVendor;
+                                    __field_value = com.torvinex.wolf.model.AdsIdType.ADID;
                                     break;
                                 }
-                            case (int)com.torvinex.wolf.model.AdsIdType.VendorIdGlobal:
+                            case (int)com.torvinex.wolf.model.AdsIdType.Undefined:
                                 {
-                                    __field_value = com.torvinex.wolf.model.AdsIdType.VendorIdGlobal;
+                                    __field_value = com.torvinex.wolf.model.AdsIdType.Undefined;
                                     break;
                                 }
                             default:

@@ -43,41 +43,41 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           default:
             global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, local_status);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationSent:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationAccepted:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationRefused:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationDeleted:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationExpired:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined:
             // There is no wire number 4: InvitationExpired is written as 5, so every number after
             // InvitationDeleted sits one above its position in the list. The reader at the status
             // case and the standalone enum reader rely on the same gap, and a stored 4 is rejected
             // there.
             global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestSent:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestAccepted:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestRefused:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestDeleted:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestExpired:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
             break;
-          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestRetracted:
+          case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged:
             global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
             break;
         }
@@ -194,37 +194,37 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                   source.ThrowEnumException(typeof(com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus), read_status);
                   break;
                 case 0:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationSent;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown;
                   break;
                 case 1:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationAccepted;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested;
                   break;
                 case 2:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationRefused;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved;
                   break;
                 case 3:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationDeleted;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined;
                   break;
                 case 5:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationExpired;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined;
                   break;
                 case 6:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestSent;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled;
                   break;
                 case 7:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestAccepted;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left;
                   break;
                 case 8:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestRefused;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited;
                   break;
                 case 9:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestDeleted;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull;
                   break;
                 case 10:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestExpired;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked;
                   break;
                 case 11:
-                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestRetracted;
+                  obj.status = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged;
                   break;
               }
               break;
@@ -320,37 +320,37 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         default:
           global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationSent:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationAccepted:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationRefused:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationDeleted:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationExpired:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestSent:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestAccepted:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestRefused:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestDeleted:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestExpired:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
           break;
-        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestRetracted:
+        case com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
           break;
       }
@@ -367,27 +367,27 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             source.ThrowEnumException(typeof(com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus), read_value);
             break;
           case 0:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationSent;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown;
           case 1:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationAccepted;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested;
           case 2:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationRefused;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved;
           case 3:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationDeleted;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined;
           case 5:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.InvitationExpired;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined;
           case 6:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestSent;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled;
           case 7:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestAccepted;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left;
           case 8:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestRefused;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited;
           case 9:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestDeleted;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull;
           case 10:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestExpired;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked;
           case 11:
-            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RequestRetracted;
+            return com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged;
         }
         // Reached only after ThrowEnumException, which throws. C# cannot see that, so a return is
         // still required.

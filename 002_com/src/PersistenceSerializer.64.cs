@@ -472,13 +472,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             default:
             ProtoWriter.ThrowEnumException(writer, type);
             break;
-            case com.torvinex.wolf.model.AllianceTO.AllianceType.CLOSED:
+            case com.torvinex.wolf.model.AllianceTO.AllianceType.Open:
             ProtoWriter.WriteInt32((int) 0, writer);
             break;
-            case com.torvinex.wolf.model.AllianceTO.AllianceType.OPEN:
+            case com.torvinex.wolf.model.AllianceTO.AllianceType.Closed:
             ProtoWriter.WriteInt32((int) 1, writer);
             break;
-            case com.torvinex.wolf.model.AllianceTO.AllianceType.APPLICATION:
+            case com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest:
             ProtoWriter.WriteInt32((int) 2, writer);
             break;
         }
@@ -633,13 +633,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             default:
             ProtoWriter.ThrowEnumException(writer, verification);
             break;
-            case com.torvinex.wolf.model.VerificationType.NOT_VERIFIED:
+            case com.torvinex.wolf.model.VerificationType.NotVerified:
             ProtoWriter.WriteInt32((int) 0, writer);
             break;
-            case com.torvinex.wolf.model.VerificationType.COMMUNITY_UNVERIFIED:
+            case com.torvinex.wolf.model.VerificationType.Verified:
             ProtoWriter.WriteInt32((int) 1, writer);
             break;
-            case com.torvinex.wolf.model.VerificationType.VERIFIED:
+            case com.torvinex.wolf.model.VerificationType.TorviNex:
             ProtoWriter.WriteInt32((int) 2, writer);
             break;
         }
@@ -728,13 +728,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					switch (enumValue = reader.ReadInt32())
 					{
 						case (int) 0:
-						(obj).type = com.torvinex.wolf.model.AllianceTO.AllianceType.CLOSED;
+						(obj).type = com.torvinex.wolf.model.AllianceTO.AllianceType.Open;
 						break;
 						case (int) 1:
-						(obj).type = com.torvinex.wolf.model.AllianceTO.AllianceType.OPEN;
+						(obj).type = com.torvinex.wolf.model.AllianceTO.AllianceType.Closed;
 						break;
 						case (int) 2:
-						(obj).type = com.torvinex.wolf.model.AllianceTO.AllianceType.APPLICATION;
+						(obj).type = com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest;
 						break;
 						default:
 						reader.ThrowEnumException(typeof(com.torvinex.wolf.model.AllianceTO.AllianceType), enumValue);
@@ -929,13 +929,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					switch (enumValue = reader.ReadInt32())
 					{
 						case (int) 0:
-						(obj).verification = com.torvinex.wolf.model.VerificationType.NOT_VERIFIED;
+						(obj).verification = com.torvinex.wolf.model.VerificationType.NotVerified;
 						break;
 						case (int) 1:
-						(obj).verification = com.torvinex.wolf.model.VerificationType.COMMUNITY_UNVERIFIED;
+						(obj).verification = com.torvinex.wolf.model.VerificationType.Verified;
 						break;
 						case (int) 2:
-						(obj).verification = com.torvinex.wolf.model.VerificationType.VERIFIED;
+						(obj).verification = com.torvinex.wolf.model.VerificationType.TorviNex;
 						break;
 						default:
 						reader.ThrowEnumException(typeof(com.torvinex.wolf.model.VerificationType), enumValue);

@@ -18,9 +18,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // The wire numbers 0, 1 and 2 must stay in step with the cases in Read below. Renumbering
         // one side alone would change the alliance type of stored data on load.
-        if(value == global::com.torvinex.wolf.model.AllianceTO.AllianceType.UNDEFINED) global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-        else if(value == global::com.torvinex.wolf.model.AllianceTO.AllianceType.INVITE_ONLY) global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-        else if(value == global::com.torvinex.wolf.model.AllianceTO.AllianceType.INVITE_AND_REQUEST) global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+        if(value == global::com.torvinex.wolf.model.AllianceTO.AllianceType.Open) global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+        else if(value == global::com.torvinex.wolf.model.AllianceTO.AllianceType.Closed) global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+        else if(value == global::com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest) global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
         else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
     }
     /// <summary>
@@ -33,9 +33,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         int wireValue = source.ReadInt32();
         switch (wireValue)
         {
-            case 0: value = global::com.torvinex.wolf.model.AllianceTO.AllianceType.UNDEFINED; break;
-            case 1: value = global::com.torvinex.wolf.model.AllianceTO.AllianceType.INVITE_ONLY; break;
-            case 2: value = global::com.torvinex.wolf.model.AllianceTO.AllianceType.INVITE_AND_REQUEST; break;
+            case 0: value = global::com.torvinex.wolf.model.AllianceTO.AllianceType.Open; break;
+            case 1: value = global::com.torvinex.wolf.model.AllianceTO.AllianceType.Closed; break;
+            case 2: value = global::com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest; break;
             default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.AllianceTO.AllianceType), wireValue); break;
         }
         // The incoming value is returned only if the switch throws nothing, and every case

@@ -189,7 +189,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // 35 keeps whatever type the object already had, so BATTLE_REAL only round-trips if a new
         // BattleResultTO starts out as BATTLE_REAL. BATTLE_UNKNOWN is not skipped and is written
         // as 0.
-        if (obj.type != com.torvinex.wolf.config.BattleType.BATTLE_REAL)
+        if (obj.type != com.torvinex.wolf.config.BattleType.BTPvP)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Variant, writer);
             // The wire numbers 0 to 5 are spelled out per member rather than taken from the enum's
@@ -198,22 +198,22 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             // throws here, and the record is not written.
             switch (obj.type)
             {
-                case com.torvinex.wolf.config.BattleType.BATTLE_UNKNOWN:
+                case com.torvinex.wolf.config.BattleType.BTUnknown:
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case com.torvinex.wolf.config.BattleType.BATTLE_REAL:
+                case com.torvinex.wolf.config.BattleType.BTPvP:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case com.torvinex.wolf.config.BattleType.BATTLE_SIMULATED:
+                case com.torvinex.wolf.config.BattleType.BTCampaign:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case com.torvinex.wolf.config.BattleType.BATTLE_MOCKED:
+                case com.torvinex.wolf.config.BattleType.BTWar:
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case com.torvinex.wolf.config.BattleType.BATTLE_SIMULATED_ARMY:
+                case com.torvinex.wolf.config.BattleType.BTUnused4:
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case com.torvinex.wolf.config.BattleType.BATTLE_JOB_UNIT:
+                case com.torvinex.wolf.config.BattleType.BTUnused5:
                     ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
                 default:
@@ -558,22 +558,22 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     switch (num1)
                     {
                         case 0:
-                            obj.type = com.torvinex.wolf.config.BattleType.BATTLE_UNKNOWN;
+                            obj.type = com.torvinex.wolf.config.BattleType.BTUnknown;
                             break;
                         case 1:
-                            obj.type = com.torvinex.wolf.config.BattleType.BATTLE_REAL;
+                            obj.type = com.torvinex.wolf.config.BattleType.BTPvP;
                             break;
                         case 2:
-                            obj.type = com.torvinex.wolf.config.BattleType.BATTLE_SIMULATED;
+                            obj.type = com.torvinex.wolf.config.BattleType.BTCampaign;
                             break;
                         case 3:
-                            obj.type = com.torvinex.wolf.config.BattleType.BATTLE_MOCKED;
+                            obj.type = com.torvinex.wolf.config.BattleType.BTWar;
                             break;
                         case 4:
-                            obj.type = com.torvinex.wolf.config.BattleType.BATTLE_SIMULATED_ARMY;
+                            obj.type = com.torvinex.wolf.config.BattleType.BTUnused4;
                             break;
                         case 5:
-                            obj.type = com.torvinex.wolf.config.BattleType.BATTLE_JOB_UNIT;
+                            obj.type = com.torvinex.wolf.config.BattleType.BTUnused5;
                             break;
                         default:
                             // A number outside 0 to 5 throws here and is not kept as extension

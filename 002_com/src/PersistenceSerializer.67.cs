@@ -109,7 +109,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         int techniqueLevel = obj.techniqueLevel;
         if (techniqueLevel != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             // WriteInt32 sign-extends a negative level to a ten-byte varint. Levels from 1 to 127
             // take one byte.
             ProtoWriter.WriteInt32(techniqueLevel, dest);
@@ -371,58 +371,58 @@ public sealed partial class PersistenceSerializer : TypeModel
         // Scope is always written, with no default-value skip, so Corporation still appears on the
         // wire as 0. The header goes out before the switch, so an undefined Scope value throws
         // with the header for field 2 already in dest.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         switch (scope)
         {
             // Wire numbers are fixed by this switch, e.g. Private is 5 and ZEdit_System2 is 11.
             // The ChatTO reader and the standalone Scope Write and Read hold the same table. All
             // four must change together, or stored chats read back with a different scope or
             // throw.
-            case com.torvinex.wolf.model.ChatTO.Scope.Corporation:
+            case com.torvinex.wolf.model.ChatTO.Scope.Unknown:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.General:
+            case com.torvinex.wolf.model.ChatTO.Scope.Global:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.Global:
+            case com.torvinex.wolf.model.ChatTO.Scope.Alliance:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_Continent:
+            case com.torvinex.wolf.model.ChatTO.Scope.KingdomRaid:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.Planet:
+            case com.torvinex.wolf.model.ChatTO.Scope.PersonalTournament:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.Private:
+            case com.torvinex.wolf.model.ChatTO.Scope.Whisper:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_LocalSpeaker:
+            case com.torvinex.wolf.model.ChatTO.Scope.Lords:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_Global:
+            case com.torvinex.wolf.model.ChatTO.Scope.KingdomLeague:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_PlanetLeader:
+            case com.torvinex.wolf.model.ChatTO.Scope.Autobot:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_System:
+            case com.torvinex.wolf.model.ChatTO.Scope.Decepticon:
                 ProtoWriter.WriteInt32(9, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_SystemLeader:
+            case com.torvinex.wolf.model.ChatTO.Scope.Unused9:
                 ProtoWriter.WriteInt32(10, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_System2:
+            case com.torvinex.wolf.model.ChatTO.Scope.Unused10:
                 ProtoWriter.WriteInt32(11, dest);
                 break;
 
@@ -446,7 +446,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // A zero timestamp is omitted. A negative one is sign-extended to ten bytes.
         if (timestamp != 0L)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt64(timestamp, dest);
         }
         string contestTemplateId = obj.contestTemplateId;
@@ -539,51 +539,51 @@ public sealed partial class PersistenceSerializer : TypeModel
                         switch (value)
                         {
                             case 0:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.Corporation;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.Unknown;
                                 break;
 
                             case 1:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.General;
-                                break;
-
-                            case 2:
                                 scope = com.torvinex.wolf.model.ChatTO.Scope.Global;
                                 break;
 
+                            case 2:
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.Alliance;
+                                break;
+
                             case 3:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.ZEdit_Continent;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.KingdomRaid;
                                 break;
 
                             case 4:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.Planet;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.PersonalTournament;
                                 break;
 
                             case 5:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.Private;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.Whisper;
                                 break;
 
                             case 6:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.ZEdit_LocalSpeaker;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.Lords;
                                 break;
 
                             case 7:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.ZEdit_Global;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.KingdomLeague;
                                 break;
 
                             case 8:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.ZEdit_PlanetLeader;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.Autobot;
                                 break;
 
                             case 9:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.ZEdit_System;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.Decepticon;
                                 break;
 
                             case 10:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.ZEdit_SystemLeader;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.Unused9;
                                 break;
 
                             case 11:
-                                scope = com.torvinex.wolf.model.ChatTO.Scope.ZEdit_System2;
+                                scope = com.torvinex.wolf.model.ChatTO.Scope.Unused10;
                                 break;
 
                             default:
@@ -769,54 +769,54 @@ public sealed partial class PersistenceSerializer : TypeModel
     /// </summary>
     private static void Write(com.torvinex.wolf.model.ChatTO.Scope obj, ProtoWriter dest)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (obj)
         {
-            case com.torvinex.wolf.model.ChatTO.Scope.Corporation:
+            case com.torvinex.wolf.model.ChatTO.Scope.Unknown:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.General:
+            case com.torvinex.wolf.model.ChatTO.Scope.Global:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.Global:
+            case com.torvinex.wolf.model.ChatTO.Scope.Alliance:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_Continent:
+            case com.torvinex.wolf.model.ChatTO.Scope.KingdomRaid:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.Planet:
+            case com.torvinex.wolf.model.ChatTO.Scope.PersonalTournament:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.Private:
+            case com.torvinex.wolf.model.ChatTO.Scope.Whisper:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_LocalSpeaker:
+            case com.torvinex.wolf.model.ChatTO.Scope.Lords:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_Global:
+            case com.torvinex.wolf.model.ChatTO.Scope.KingdomLeague:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_PlanetLeader:
+            case com.torvinex.wolf.model.ChatTO.Scope.Autobot:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_System:
+            case com.torvinex.wolf.model.ChatTO.Scope.Decepticon:
                 ProtoWriter.WriteInt32(9, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_SystemLeader:
+            case com.torvinex.wolf.model.ChatTO.Scope.Unused9:
                 ProtoWriter.WriteInt32(10, dest);
                 break;
 
-            case com.torvinex.wolf.model.ChatTO.Scope.ZEdit_System2:
+            case com.torvinex.wolf.model.ChatTO.Scope.Unused10:
                 ProtoWriter.WriteInt32(11, dest);
                 break;
 
@@ -837,40 +837,40 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (value)
         {
             case 0:
-                return com.torvinex.wolf.model.ChatTO.Scope.Corporation;
+                return com.torvinex.wolf.model.ChatTO.Scope.Unknown;
 
             case 1:
-                return com.torvinex.wolf.model.ChatTO.Scope.General;
-
-            case 2:
                 return com.torvinex.wolf.model.ChatTO.Scope.Global;
 
+            case 2:
+                return com.torvinex.wolf.model.ChatTO.Scope.Alliance;
+
             case 3:
-                return com.torvinex.wolf.model.ChatTO.Scope.ZEdit_Continent;
+                return com.torvinex.wolf.model.ChatTO.Scope.KingdomRaid;
 
             case 4:
-                return com.torvinex.wolf.model.ChatTO.Scope.Planet;
+                return com.torvinex.wolf.model.ChatTO.Scope.PersonalTournament;
 
             case 5:
-                return com.torvinex.wolf.model.ChatTO.Scope.Private;
+                return com.torvinex.wolf.model.ChatTO.Scope.Whisper;
 
             case 6:
-                return com.torvinex.wolf.model.ChatTO.Scope.ZEdit_LocalSpeaker;
+                return com.torvinex.wolf.model.ChatTO.Scope.Lords;
 
             case 7:
-                return com.torvinex.wolf.model.ChatTO.Scope.ZEdit_Global;
+                return com.torvinex.wolf.model.ChatTO.Scope.KingdomLeague;
 
             case 8:
-                return com.torvinex.wolf.model.ChatTO.Scope.ZEdit_PlanetLeader;
+                return com.torvinex.wolf.model.ChatTO.Scope.Autobot;
 
             case 9:
-                return com.torvinex.wolf.model.ChatTO.Scope.ZEdit_System;
+                return com.torvinex.wolf.model.ChatTO.Scope.Decepticon;
 
             case 10:
-                return com.torvinex.wolf.model.ChatTO.Scope.ZEdit_SystemLeader;
+                return com.torvinex.wolf.model.ChatTO.Scope.Unused9;
 
             case 11:
-                return com.torvinex.wolf.model.ChatTO.Scope.ZEdit_System2;
+                return com.torvinex.wolf.model.ChatTO.Scope.Unused10;
 
             default:
                 source.ThrowEnumException(typeof(com.torvinex.wolf.model.ChatTO.Scope), value);

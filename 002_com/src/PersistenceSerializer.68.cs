@@ -1,5 +1,4 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.finance;
 using com.torvinex.wolf.model;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -479,28 +478,28 @@ public sealed partial class PersistenceSerializer : TypeModel
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, WireType.Variant, b);
 			ContestType typed_value = x15;switch(typed_value){
-			case ContestType.SEASONAL:
+			case ContestType.ContestTypeUnknown:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case ContestType.FLASH:
+			case ContestType.War:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case ContestType.PLEASURE_TREASURE:
+			case ContestType.PersonalTournament:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
-			case ContestType.KINGS_LEAGUE:
+			case ContestType.KingdomLeague:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				break;
-			case ContestType.ELITE_PLAYOFFS:
+			case ContestType.EliteMode:
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
 				break;
-			case ContestType.CARD_DEFENDER:
+			case ContestType.Unused3:
 				global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
 				break;
-			case ContestType.TRIO_MADNESS:
+			case ContestType.Unused4:
 				global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
 				break;
-			case ContestType.FLIGHT_OF_THE_WOLF:
+			case ContestType.Unused5:
 				global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
 				break;
 			default:
@@ -648,14 +647,14 @@ public sealed partial class PersistenceSerializer : TypeModel
 				int x15 = b.ReadInt32();
 				// An unknown number from the stream throws rather than leaving contestType as it
 				// was.
-				if (x15 == (int)(ContestType.SEASONAL)) obj19.contestType = ContestType.SEASONAL;
-				else if (x15 == (int)(ContestType.FLASH)) obj19.contestType = ContestType.FLASH;
-				else if (x15 == (int)(ContestType.PLEASURE_TREASURE)) obj19.contestType = ContestType.PLEASURE_TREASURE;
-				else if (x15 == (int)(ContestType.KINGS_LEAGUE)) obj19.contestType = ContestType.KINGS_LEAGUE;
-				else if (x15 == (int)(ContestType.ELITE_PLAYOFFS)) obj19.contestType = ContestType.ELITE_PLAYOFFS;
-				else if (x15 == (int)(ContestType.CARD_DEFENDER)) obj19.contestType = ContestType.CARD_DEFENDER;
-				else if (x15 == (int)(ContestType.TRIO_MADNESS)) obj19.contestType = ContestType.TRIO_MADNESS;
-				else if (x15 == (int)(ContestType.FLIGHT_OF_THE_WOLF)) obj19.contestType = ContestType.FLIGHT_OF_THE_WOLF;
+				if (x15 == (int)(ContestType.ContestTypeUnknown)) obj19.contestType = ContestType.ContestTypeUnknown;
+				else if (x15 == (int)(ContestType.War)) obj19.contestType = ContestType.War;
+				else if (x15 == (int)(ContestType.PersonalTournament)) obj19.contestType = ContestType.PersonalTournament;
+				else if (x15 == (int)(ContestType.KingdomLeague)) obj19.contestType = ContestType.KingdomLeague;
+				else if (x15 == (int)(ContestType.EliteMode)) obj19.contestType = ContestType.EliteMode;
+				else if (x15 == (int)(ContestType.Unused3)) obj19.contestType = ContestType.Unused3;
+				else if (x15 == (int)(ContestType.Unused4)) obj19.contestType = ContestType.Unused4;
+				else if (x15 == (int)(ContestType.Unused5)) obj19.contestType = ContestType.Unused5;
 				else b.ThrowEnumException(typeof(ContestType), x15);
 				continue;
 			case 16:

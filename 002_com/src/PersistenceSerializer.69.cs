@@ -441,66 +441,66 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (num2)
 				{
 				case 0:
-					type = com.torvinex.wolf.config.LeaderboardType.OVERALL;
+					type = com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard;
 					break;
 				case 1:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON0;
+					type = com.torvinex.wolf.config.LeaderboardType.PlayerHonour;
 					break;
 				case 2:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON1;
+					type = com.torvinex.wolf.config.LeaderboardType.AllianceRank;
 					break;
 				case 3:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON2;
+					type = com.torvinex.wolf.config.LeaderboardType.DailyPlatinum;
 					break;
 				case 4:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON3;
+					type = com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday;
 					break;
 				case 5:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON4;
+					type = com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon;
 					break;
 				case 6:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON5;
+					type = com.torvinex.wolf.config.LeaderboardType.PlayerTitanMastery;
 					break;
 				case 7:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON6;
+					type = com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard;
 					break;
 				case 8:
-					type = com.torvinex.wolf.config.LeaderboardType.LINEUP;
+					type = com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak;
 					break;
 				case 9:
-					type = com.torvinex.wolf.config.LeaderboardType.PARTNERSHIP;
+					type = com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime;
 					break;
 				case 10:
-					type = com.torvinex.wolf.config.LeaderboardType.REWARD;
+					type = com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime;
 					break;
 				// There is no wire value 11. Values run 0 to 10 and then jump to 12 for SEASON7,
 				// so an 11 in the stream falls through to the default case and throws.
 				case 12:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON7;
+					type = com.torvinex.wolf.config.LeaderboardType.AllianceTitanMastery;
 					break;
 				case 13:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON8;
+					type = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard13;
 					break;
 				case 14:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON9;
+					type = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard14;
 					break;
 				case 15:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON10;
+					type = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard15;
 					break;
 				case 16:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON11;
+					type = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard16;
 					break;
 				case 17:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON12;
+					type = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard17;
 					break;
 				case 18:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON13;
+					type = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard18;
 					break;
 				case 19:
-					type = com.torvinex.wolf.config.LeaderboardType.SEASON14;
+					type = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19;
 					break;
 				case 20:
-					type = com.torvinex.wolf.config.LeaderboardType.WEEK;
+					type = com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20;
 					break;
 				default:
 					// Any unmapped number, such as 11, 21 or a negative value, throws instead of
@@ -652,65 +652,65 @@ public sealed partial class PersistenceSerializer : TypeModel
 		default:
 			ProtoWriter.ThrowEnumException(dest, type);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.OVERALL:
+		case com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON0:
+		case com.torvinex.wolf.config.LeaderboardType.PlayerHonour:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON1:
+		case com.torvinex.wolf.config.LeaderboardType.AllianceRank:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON2:
+		case com.torvinex.wolf.config.LeaderboardType.DailyPlatinum:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON3:
+		case com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday:
 			ProtoWriter.WriteInt32(4, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON4:
+		case com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon:
 			ProtoWriter.WriteInt32(5, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON5:
+		case com.torvinex.wolf.config.LeaderboardType.PlayerTitanMastery:
 			ProtoWriter.WriteInt32(6, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON6:
+		case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard:
 			ProtoWriter.WriteInt32(7, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.LINEUP:
+		case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak:
 			ProtoWriter.WriteInt32(8, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.PARTNERSHIP:
+		case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime:
 			ProtoWriter.WriteInt32(9, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.REWARD:
+		case com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime:
 			ProtoWriter.WriteInt32(10, dest);
 			break;
 		// SEASON7 is written as 12, not 11, to match the gap in the read table.
-		case com.torvinex.wolf.config.LeaderboardType.SEASON7:
+		case com.torvinex.wolf.config.LeaderboardType.AllianceTitanMastery:
 			ProtoWriter.WriteInt32(12, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON8:
+		case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard13:
 			ProtoWriter.WriteInt32(13, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON9:
+		case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard14:
 			ProtoWriter.WriteInt32(14, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON10:
+		case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard15:
 			ProtoWriter.WriteInt32(15, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON11:
+		case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard16:
 			ProtoWriter.WriteInt32(16, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON12:
+		case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard17:
 			ProtoWriter.WriteInt32(17, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON13:
+		case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard18:
 			ProtoWriter.WriteInt32(18, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.SEASON14:
+		case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19:
 			ProtoWriter.WriteInt32(19, dest);
 			break;
-		case com.torvinex.wolf.config.LeaderboardType.WEEK:
+		case com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20:
 			ProtoWriter.WriteInt32(20, dest);
 			break;
 		}
@@ -777,10 +777,10 @@ public sealed partial class PersistenceSerializer : TypeModel
 		default:
 			ProtoWriter.ThrowEnumException(dest, obj);
 			break;
-		case com.torvinex.wolf.model.LogLevel.VERBOSE:
+		case com.torvinex.wolf.model.LogLevel.Log_None:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case com.torvinex.wolf.model.LogLevel.DEFAULT:
+		case com.torvinex.wolf.model.LogLevel.Log_Debug:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
 		}

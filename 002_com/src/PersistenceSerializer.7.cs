@@ -37,33 +37,33 @@ private static void Write(com.torvinex.wolf.commands.NotificationTO obj, ProtoBu
 		// own case here, or writing it will fail.
 		switch(obj.type)
 		{
-		case com.torvinex.wolf.commands.NotificationType.MEMBERSHIP_REQUEST: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.MEMBERSHIP_REQUEST, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.MEMBERSHIP_ACCEPTED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.MEMBERSHIP_ACCEPTED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.MEMBERSHIP_REJECTED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.MEMBERSHIP_REJECTED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_CREATED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_CREATED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_UPDATED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_UPDATED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_STOPPED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_STOPPED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.DONATION_RECEIVED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.DONATION_RECEIVED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.BATTLE_RESULT: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.BATTLE_RESULT, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.PERSONAL_CHAT: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.PERSONAL_CHAT, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.MEMBERSHIP_REQUEST_CLOSED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.MEMBERSHIP_REQUEST_CLOSED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.MESSAGE_REWARD: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.MESSAGE_REWARD, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_FINISHED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_FINISHED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_DEPLETED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.PROJECT_STATUS_DEPLETED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.WAR_PROGRESS_UPDATE: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.WAR_PROGRESS_UPDATE, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.WAR_TIME_EXTENDED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.WAR_TIME_EXTENDED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.WAR_STARTED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.WAR_STARTED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.WAR_ENDED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.WAR_ENDED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.WAR_PROGRESS: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.WAR_PROGRESS, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.ALLIANCE_INFO_UPDATE: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.ALLIANCE_INFO_UPDATE, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.WAR_PARTICIPANT_UPDATE: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.WAR_PARTICIPANT_UPDATE, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.ALLIANCE_LEAGUE_CHANGE: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.ALLIANCE_LEAGUE_CHANGE, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.ELITE_CHANGE: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.ELITE_CHANGE, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.TROOP_DONATION_REQUEST: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.TROOP_DONATION_REQUEST, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.TROOP_DONATION: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.TROOP_DONATION, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.SYSTEM_MESSAGE: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.SYSTEM_MESSAGE, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.SHIELD_CHANGED: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.SHIELD_CHANGED, writeStack); break;
-		case com.torvinex.wolf.commands.NotificationType.NEW_DISPATCH_MISSION: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.NEW_DISPATCH_MISSION, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unknown: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unknown, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.BattleResult: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.BattleResult, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Chat: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Chat, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Reward: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Reward, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.AllianceMembership: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.AllianceMembership, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.ProjectStatus: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.ProjectStatus, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.ProjectDonation: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.ProjectDonation, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.WarProgressUpdate: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.WarProgressUpdate, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.ContestStageChange: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.ContestStageChange, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.WarProgress: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.WarProgress, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.AllianceInfoUpdated: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.AllianceInfoUpdated, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.ContestParticipantUpdate: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.ContestParticipantUpdate, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.AllianceLeagueChange: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.AllianceLeagueChange, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.EliteChange: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.EliteChange, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.TroopDonationRequest: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.TroopDonationRequest, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.TroopDonation: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.TroopDonation, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.SystemMessage: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.SystemMessage, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.ShieldChanged: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.ShieldChanged, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused18: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused18, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused19: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused19, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused20: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused20, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused21: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused21, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused22: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused22, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused23: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused23, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused24: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused24, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused25: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused25, writeStack); break;
+		case com.torvinex.wolf.commands.NotificationType.Unused26: ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.NotificationType.Unused26, writeStack); break;
 		default: ProtoBuf.ProtoWriter.ThrowEnumException(writeStack, obj.type); break;
 		}
 	}

@@ -30,12 +30,12 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		long _snapshotTimestamp = obj.snapshotTimestamp;
 		// A zero timestamp is omitted; any other value is written as a varint.
 		if(_snapshotTimestamp != default(long)) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(_snapshotTimestamp,writer);
 		}
 		int _rewardPoints = obj.rewardPoints;
 		if(_rewardPoints != default(int)) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_rewardPoints,writer);
 		}
 		// Each perk id gets its own field-7 header, with no packing. A null list and an empty list
@@ -51,7 +51,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		int _defenderPower = obj.defenderPower;
 		if(_defenderPower != default(int)) {
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_defenderPower,writer);
 		}
 		string _participantId = obj.participantId;
@@ -66,7 +66,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		int _castleLevel = obj.castleLevel;
 		if(_castleLevel != default(int)) {
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_castleLevel,writer);
 		}
 		// Unknown fields captured on read are written back last, so fields this model does not map
@@ -182,23 +182,23 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		int _wins = obj.wins;
 		if(_wins != default(int)) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_wins,writer);
 		}
 		int _losses = obj.losses;
 		if(_losses != default(int)) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_losses,writer);
 		}
 		int _points = obj.points;
 		if(_points != default(int)) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_points,writer);
 		}
 		int _morale = obj.morale;
 		// A negative Int32 written as a varint is sign-extended to ten bytes.
 		if(_morale != default(int)) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_morale,writer);
 		}
 		string _name = obj.name;
@@ -311,7 +311,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		int _pointsTotal = obj.pointsTotal;
 		if(_pointsTotal != default(int)) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_pointsTotal,writer);
 		}
 		string _participantId = obj.participantId;
@@ -394,14 +394,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// when zero, so a reader sees an explicit 0 field rather than an absent one.
 		int _points = obj.points;
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(_points,writer);
 		}
 		// A zero lastScoreChangeTS is omitted. On read, the field then keeps the target's current
 		// value.
 		long _lastScoreChangeTS = obj.lastScoreChangeTS;
 		if(_lastScoreChangeTS != default(long)) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(_lastScoreChangeTS,writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);

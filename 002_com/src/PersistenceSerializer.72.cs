@@ -36,7 +36,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.SubItemToken __child_token = ProtoBuf.ProtoReader.StartSubItem(source);
                     // Passing null makes the item reader build a fresh object for each entry, so
                     // entries never share an instance.
-                    com.torvinex.wolf.model.WarProgressItemTO __typed_tmp_item = Read(null, source);
+                    com.torvinex.wolf.model.WarProgressItemTO __typed_tmp_item = Read((com.torvinex.wolf.model.WarProgressItemTO)null, source);
                     ProtoBuf.ProtoReader.EndSubItem(__child_token, source);
                     __typed_tmp_val.Add(__typed_tmp_item);
                 }
@@ -154,7 +154,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 do
                 {
                     ProtoBuf.SubItemToken __child_token = ProtoBuf.ProtoReader.StartSubItem(source);
-                    com.torvinex.wolf.newsconfig.NewsFeedStoryTO __typed_tmp_item = Read(null, source);
+                    com.torvinex.wolf.newsconfig.NewsFeedStoryTO __typed_tmp_item = Read((com.torvinex.wolf.newsconfig.NewsFeedStoryTO)null, source);
                     ProtoBuf.ProtoReader.EndSubItem(__child_token, source);
                     __typed_tmp_val.Add(__typed_tmp_item);
                 }
@@ -332,7 +332,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 do
                 {
                     ProtoBuf.SubItemToken __child_token = ProtoBuf.ProtoReader.StartSubItem(source);
-                    com.torvinex.wolf.config.BaseActionTO __typed_tmp_item = Read(null, source);
+                    com.torvinex.wolf.config.BaseActionTO __typed_tmp_item = Read((com.torvinex.wolf.config.BaseActionTO)null, source);
                     ProtoBuf.ProtoReader.EndSubItem(__child_token, source);
                     __typed_tmp_val.Add(__typed_tmp_item);
                 }
@@ -377,12 +377,12 @@ switch(value)
     // Wire values run 1 to 6 in declaration order and are fixed here, not taken from the enum's
     // numeric values. The reader below must keep the same table, and a new enum member needs a
     // case in both or it throws.
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.NONE: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.PUBLISHED: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.DRAFT: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.ARCHIVED: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.DELETED: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.CTA_LIMIT: ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Preview: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Live: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Stopped: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Trashed: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Hidden: ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
     // Any value outside the six named members, such as an integer cast to the enum, throws instead
     // of being written.
     default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
@@ -395,12 +395,12 @@ switch(value)
 int num = source.ReadInt32();
 switch (num)
 {
-    case 1: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.NONE; break;
-    case 2: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.PUBLISHED; break;
-    case 3: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.DRAFT; break;
-    case 4: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.ARCHIVED; break;
-    case 5: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.DELETED; break;
-    case 6: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.CTA_LIMIT; break;
+    case 1: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft; break;
+    case 2: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Preview; break;
+    case 3: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Live; break;
+    case 4: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Stopped; break;
+    case 5: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Trashed; break;
+    case 6: value = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Hidden; break;
     default: source.ThrowEnumException(typeof(com.torvinex.wolf.newsconfig.NewsFeedStoryStatus), num); break;
 }
 return value;
@@ -423,18 +423,18 @@ return value;
             com.torvinex.wolf.newsconfig.NewsFeedStoryStatus __value = instance.status;
             // NONE counts as the default and is never written, so its case below is never reached
             // from this path. A story with status NONE carries no field 2 at all.
-            if (__value != com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.NONE) // not the default enum value
+            if (__value != com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft) // not the default enum value
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 com.torvinex.wolf.newsconfig.NewsFeedStoryStatus __value1 = __value;
 switch(__value1)
 {
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.NONE: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.PUBLISHED: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.DRAFT: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.ARCHIVED: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.DELETED: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.CTA_LIMIT: ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Preview: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Live: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Stopped: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Trashed: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+    case com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Hidden: ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
     default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, __value1); break;
 }
             }

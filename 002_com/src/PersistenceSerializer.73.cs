@@ -40,22 +40,22 @@
                         switch (rawStatus) 
                         {
                             case 1:
-                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.DRAFT;
+                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft;
                                 break;
                             case 2:
-                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.NEW;
+                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Preview;
                                 break;
                             case 3:
-                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.EXPIRED;
+                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Live;
                                 break;
                             case 4:
-                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.POPPED;
+                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Stopped;
                                 break;
                             case 5:
-                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.ISSUE;
+                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Trashed;
                                 break;
                             case 6:
-                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.DELETED;
+                                identified = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Hidden;
                                 break;
                             default:
                                 // ThrowEnumException reports the raw number and the enum type.

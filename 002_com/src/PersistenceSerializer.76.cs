@@ -91,7 +91,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// when it is absent, so 0 round-trips only if that initial value is 0.
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		List<com.torvinex.wolf.serverconfig.StringKeyStringValuePairTO> extensions = instance.extensions;
@@ -193,7 +193,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		uint num = instance.crmRoleId;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		com.torvinex.wolf.config.ResourceType resourceType = instance.resourceType;
@@ -201,7 +201,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// it.
 		if (resourceType != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			// Only the listed values can be written. Any other value, 9 included, makes
 			// ThrowEnumException fail the whole write instead of emitting an unknown number.
 			switch (resourceType)
@@ -253,7 +253,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		uint num2 = instance.limit;
 		if (num2 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(num2, writer);
 		}
 		List<com.torvinex.wolf.serverconfig.StringKeyStringValuePairTO> extensions = instance.extensions;
@@ -440,7 +440,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// reader's default being false.
 		if (value)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(value, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -643,25 +643,25 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		bool globalChatDisabled = instance.GlobalChatDisabled;
 		if (globalChatDisabled)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(globalChatDisabled, writer);
 		}
 		bool matchMakingDisabled = instance.MatchMakingDisabled;
 		if (matchMakingDisabled)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(matchMakingDisabled, writer);
 		}
 		bool onlineStatusDisabled = instance.OnlineStatusDisabled;
 		if (onlineStatusDisabled)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(onlineStatusDisabled, writer);
 		}
 		bool pushNotificationsDisabled = instance.PushNotificationsDisabled;
 		if (pushNotificationsDisabled)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(pushNotificationsDisabled, writer);
 		}
 		string text = instance.barracksAndBlacksmithMinClientVersion;
@@ -677,7 +677,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// same on the wire.
 		if (!rotateStartVillage)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(rotateStartVillage, writer);
 		}
 		// Each EnvironmentBoolTO is a nested message on field 7. An entry whose value is false and
@@ -700,13 +700,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		{
 			// Field 9 follows 7. Wire order does not have to match field numbers, but readers rely
 			// only on the numbers, never on position.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(newRoomTimes, writer);
 		}
 		bool eowynDataMigration = instance.eowynDataMigration;
 		if (eowynDataMigration)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(eowynDataMigration, writer);
 		}
 		List<com.torvinex.wolf.serverconfig.StringKeyStringValuePairTO> extensions = instance.extensions;

@@ -314,23 +314,23 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // Values outside the six listed members throw rather than writing an arbitrary number.
         switch (value)
         {
-            case MatchMakingType.REGULAR_MATCH:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.REGULAR_MATCH, dest);
+            case MatchMakingType.NA:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.NA, dest);
                 break;
-            case MatchMakingType.OFFPOWER_MATCH:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.OFFPOWER_MATCH, dest);
+            case MatchMakingType.PowerPoolMatch:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.PowerPoolMatch, dest);
                 break;
-            case MatchMakingType.REVENGE_MATCH:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.REVENGE_MATCH, dest);
+            case MatchMakingType.CampaignMatch:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.CampaignMatch, dest);
                 break;
-            case MatchMakingType.LEAGUE_REGULAR_MATCH:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.LEAGUE_REGULAR_MATCH, dest);
+            case MatchMakingType.NotUsed1:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.NotUsed1, dest);
                 break;
-            case MatchMakingType.GLADIATOR_REGULAR_MATCH:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.GLADIATOR_REGULAR_MATCH, dest);
+            case MatchMakingType.NotUsed2:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.NotUsed2, dest);
                 break;
-            case MatchMakingType.REVENGE_REGULAR_MATCH:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.REVENGE_REGULAR_MATCH, dest);
+            case MatchMakingType.NotUsed3:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) MatchMakingType.NotUsed3, dest);
                 break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
@@ -346,17 +346,17 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         switch (wireValue)
         {
             case 0:
-                return MatchMakingType.REGULAR_MATCH;
+                return MatchMakingType.NA;
             case 1:
-                return MatchMakingType.OFFPOWER_MATCH;
+                return MatchMakingType.PowerPoolMatch;
             case 2:
-                return MatchMakingType.REVENGE_MATCH;
+                return MatchMakingType.CampaignMatch;
             case 3:
-                return MatchMakingType.LEAGUE_REGULAR_MATCH;
+                return MatchMakingType.NotUsed1;
             case 4:
-                return MatchMakingType.GLADIATOR_REGULAR_MATCH;
+                return MatchMakingType.NotUsed2;
             case 5:
-                return MatchMakingType.REVENGE_REGULAR_MATCH;
+                return MatchMakingType.NotUsed3;
             default:
                 source.ThrowEnumException(typeof(MatchMakingType), wireValue);
                 // ThrowEnumException does not return. This return only satisfies the language's

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace OTPersistence
-{
 
     public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
     {
@@ -74,7 +72,7 @@ namespace OTPersistence
                         }
                         // Any tag other than 5 is kept as extension data, not discarded, so it can
                         // be written back out unchanged.
-                        b.AppendExtensionData<global::com.torvinex.wolf.config.GotoCampaignActionTO>(a);
+                        b.AppendExtensionData(a);
                     }
                 }
             }
@@ -120,7 +118,7 @@ namespace OTPersistence
                     }
 
                     ;
-                    b.AppendExtensionData<global::com.torvinex.wolf.config.GotoHomeworldActionTO>(a);
+                    b.AppendExtensionData(a);
                 }
             }
 
@@ -193,7 +191,7 @@ namespace OTPersistence
                             global::ProtoBuf.ProtoReader.NoteObject(f, b);
                             a = f;
                         }
-                        b.AppendExtensionData<global::com.torvinex.wolf.config.GotoShopActionTO>(a);
+                        b.AppendExtensionData(a);
                     }
                 }
             }
@@ -285,7 +283,7 @@ namespace OTPersistence
                             global::ProtoBuf.ProtoReader.NoteObject(h, b);
                             a = h;
                         }
-                        b.AppendExtensionData<global::com.torvinex.wolf.config.GotoURLActionTO>(a);
+                        b.AppendExtensionData(a);
                     }
                 }
             }
@@ -328,7 +326,7 @@ namespace OTPersistence
                     }
 
                     ;
-                    b.AppendExtensionData<global::com.torvinex.wolf.config.GotoWorldMapActionTO>(a);
+                    b.AppendExtensionData(a);
                 }
             }
 
@@ -405,7 +403,7 @@ namespace OTPersistence
                             global::ProtoBuf.ProtoReader.NoteObject(h, b);
                             a = h;
                         }
-                        b.AppendExtensionData<global::com.torvinex.wolf.config.HighlightBuildingActionTO>(a);
+                        b.AppendExtensionData(a);
                     }
                 }
             }
@@ -476,7 +474,7 @@ namespace OTPersistence
                             global::ProtoBuf.ProtoReader.NoteObject(f, b);
                             a = f;
                         }
-                        b.AppendExtensionData<global::com.torvinex.wolf.config.HighlightUiActionTO>(a);
+                        b.AppendExtensionData(a);
                     }
                 }
             }
@@ -570,7 +568,7 @@ namespace OTPersistence
                                 a = e;
                             }
 
-                            b.AppendExtensionData<global::com.torvinex.wolf.config.HighlightWorldActionTO>(a);
+                            b.AppendExtensionData(a);
                         }
                     }
                 }
@@ -598,16 +596,16 @@ namespace OTPersistence
             // throws instead of writing an unknown number.
             switch (a)
             {
-                case global::com.torvinex.wolf.config.HudType.CAMPAIGN:
+                case global::com.torvinex.wolf.config.HudType.NoHud:
                     // The enum's own integer value goes on the wire, so renumbering a member
                     // changes the format.
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.HudType.CAMPAIGN, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.HudType.NoHud, b);
                     break;
-                case global::com.torvinex.wolf.config.HudType.HOMEWORLD:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.HudType.HOMEWORLD, b);
+                case global::com.torvinex.wolf.config.HudType.Battle:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.HudType.Battle, b);
                     break;
-                case global::com.torvinex.wolf.config.HudType.WORLD_MAP:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.HudType.WORLD_MAP, b);
+                case global::com.torvinex.wolf.config.HudType.Selectable:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.HudType.Selectable, b);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)a);
@@ -629,14 +627,14 @@ namespace OTPersistence
             int num = b.ReadInt32();
             switch (num)
             {
-                case (int)global::com.torvinex.wolf.config.HudType.CAMPAIGN:
-                    result = global::com.torvinex.wolf.config.HudType.CAMPAIGN;
+                case (int)global::com.torvinex.wolf.config.HudType.NoHud:
+                    result = global::com.torvinex.wolf.config.HudType.NoHud;
                     break;
-                case (int)global::com.torvinex.wolf.config.HudType.HOMEWORLD:
-                    result = global::com.torvinex.wolf.config.HudType.HOMEWORLD;
+                case (int)global::com.torvinex.wolf.config.HudType.Battle:
+                    result = global::com.torvinex.wolf.config.HudType.Battle;
                     break;
-                case (int)global::com.torvinex.wolf.config.HudType.WORLD_MAP:
-                    result = global::com.torvinex.wolf.config.HudType.WORLD_MAP;
+                case (int)global::com.torvinex.wolf.config.HudType.Selectable:
+                    result = global::com.torvinex.wolf.config.HudType.Selectable;
                     break;
                 // An unrecognised number throws instead of falling back to the default member.
                 default:
@@ -791,7 +789,7 @@ namespace OTPersistence
                                     global::ProtoBuf.ProtoReader.NoteObject(p, b);
                                     a = p;
                                 }
-                                b.AppendExtensionData<global::com.torvinex.wolf.config.InAppPurchaseBundleItemTO>(a);
+                                b.AppendExtensionData(a);
                             }
                         }
                     }
@@ -1001,7 +999,6 @@ namespace OTPersistence
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
     }
-}
 
 
 

@@ -1,5 +1,3 @@
-namespace TrexPersistenceModel
-{
     /// <summary>
     /// Class PersistenceSerializer.
     /// </summary>
@@ -823,4 +821,3 @@ namespace TrexPersistenceModel
             return a;
         }
     }
-}

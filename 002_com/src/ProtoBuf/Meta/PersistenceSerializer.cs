@@ -1,6 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
     /// <summary>Holds the custom runtime type model for the trex ecosystem</summary>
     public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
     {
@@ -58,35 +57,35 @@ namespace ProtoBuf.Meta
 					// peer sees.
 					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.OK, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.CREATED:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.CREATED, dest);
+				case com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.UNAUTHORIZED:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.UNAUTHORIZED, dest);
+				case com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.CONFLICT:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.CONFLICT, dest);
+				case com.torvinex.wolf.commands.RespStatus.RELOAD:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.RELOAD, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.INTERNAL_SERVER_ERROR:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.INTERNAL_SERVER_ERROR, dest);
+				case com.torvinex.wolf.commands.RespStatus.SERVER_ERROR:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.SERVER_ERROR, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.BAD_GATEWAY:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.BAD_GATEWAY, dest);
+				case com.torvinex.wolf.commands.RespStatus.SERVER_BUSY:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.SERVER_BUSY, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.SERVICE_UNAVAILABLE:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.SERVICE_UNAVAILABLE, dest);
+				case com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.GATEWAY_TIMEOUT:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.GATEWAY_TIMEOUT, dest);
+				case com.torvinex.wolf.commands.RespStatus.UNUSED1:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.UNUSED1, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.HTTP_VERSION_NOT_SUPPORTED:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.HTTP_VERSION_NOT_SUPPORTED, dest);
+				case com.torvinex.wolf.commands.RespStatus.UNUSED2:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.UNUSED2, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.VARIANT_ALSO_NEGOTIATES:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.VARIANT_ALSO_NEGOTIATES, dest);
+				case com.torvinex.wolf.commands.RespStatus.UNUSED3:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.UNUSED3, dest);
 					break;
-				case com.torvinex.wolf.commands.RespStatus.INSUFFICIENT_STORAGE:
-					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.INSUFFICIENT_STORAGE, dest);
+				case com.torvinex.wolf.commands.RespStatus.UNUSED4:
+					ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.RespStatus.UNUSED4, dest);
 					break;
 				// Any value outside the listed members throws instead of being written, including
 				// a value made by casting an arbitrary int.
@@ -105,16 +104,16 @@ namespace ProtoBuf.Meta
 			switch (val)
 			{
 				case (int)com.torvinex.wolf.commands.RespStatus.OK: return com.torvinex.wolf.commands.RespStatus.OK;
-				case (int)com.torvinex.wolf.commands.RespStatus.CREATED: return com.torvinex.wolf.commands.RespStatus.CREATED;
-				case (int)com.torvinex.wolf.commands.RespStatus.UNAUTHORIZED: return com.torvinex.wolf.commands.RespStatus.UNAUTHORIZED;
-				case (int)com.torvinex.wolf.commands.RespStatus.CONFLICT: return com.torvinex.wolf.commands.RespStatus.CONFLICT;
-				case (int)com.torvinex.wolf.commands.RespStatus.INTERNAL_SERVER_ERROR: return com.torvinex.wolf.commands.RespStatus.INTERNAL_SERVER_ERROR;
-				case (int)com.torvinex.wolf.commands.RespStatus.BAD_GATEWAY: return com.torvinex.wolf.commands.RespStatus.BAD_GATEWAY;
-				case (int)com.torvinex.wolf.commands.RespStatus.SERVICE_UNAVAILABLE: return com.torvinex.wolf.commands.RespStatus.SERVICE_UNAVAILABLE;
-				case (int)com.torvinex.wolf.commands.RespStatus.GATEWAY_TIMEOUT: return com.torvinex.wolf.commands.RespStatus.GATEWAY_TIMEOUT;
-				case (int)com.torvinex.wolf.commands.RespStatus.HTTP_VERSION_NOT_SUPPORTED: return com.torvinex.wolf.commands.RespStatus.HTTP_VERSION_NOT_SUPPORTED;
-				case (int)com.torvinex.wolf.commands.RespStatus.VARIANT_ALSO_NEGOTIATES: return com.torvinex.wolf.commands.RespStatus.VARIANT_ALSO_NEGOTIATES;
-				case (int)com.torvinex.wolf.commands.RespStatus.INSUFFICIENT_STORAGE: return com.torvinex.wolf.commands.RespStatus.INSUFFICIENT_STORAGE;
+				case (int)com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP: return com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP;
+				case (int)com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED: return com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED;
+				case (int)com.torvinex.wolf.commands.RespStatus.RELOAD: return com.torvinex.wolf.commands.RespStatus.RELOAD;
+				case (int)com.torvinex.wolf.commands.RespStatus.SERVER_ERROR: return com.torvinex.wolf.commands.RespStatus.SERVER_ERROR;
+				case (int)com.torvinex.wolf.commands.RespStatus.SERVER_BUSY: return com.torvinex.wolf.commands.RespStatus.SERVER_BUSY;
+				case (int)com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE: return com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE;
+				case (int)com.torvinex.wolf.commands.RespStatus.UNUSED1: return com.torvinex.wolf.commands.RespStatus.UNUSED1;
+				case (int)com.torvinex.wolf.commands.RespStatus.UNUSED2: return com.torvinex.wolf.commands.RespStatus.UNUSED2;
+				case (int)com.torvinex.wolf.commands.RespStatus.UNUSED3: return com.torvinex.wolf.commands.RespStatus.UNUSED3;
+				case (int)com.torvinex.wolf.commands.RespStatus.UNUSED4: return com.torvinex.wolf.commands.RespStatus.UNUSED4;
 				// An unknown number from the wire throws, so any status a peer adds must also be
 				// listed here before it can be read.
 				default: source.ThrowEnumException(typeof(com.torvinex.wolf.commands.RespStatus), val); break;
@@ -643,5 +642,4 @@ namespace ProtoBuf.Meta
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, CS8981, IDE1006

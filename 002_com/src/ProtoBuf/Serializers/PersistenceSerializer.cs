@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Serializers
-{
     public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -55,301 +53,301 @@ namespace ProtoBuf.Serializers
                         switch (typeRaw)
                         {
                             case 0:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.NONE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UnknownReqRepType;
                                 break;
                             case 1:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.HANDSHAKE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.Batch;
                                 break;
                             case 2:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GETCMS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.Sync;
                                 break;
                             case 3:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SYNC;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FindPlayerToAttack;
                                 break;
                             case 4:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FIND_PLAYER_TO_ATTACK;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GetCMS;
                                 break;
                             case 5:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.EDIT_VILLAGE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.EditVillage;
                                 break;
                             case 7:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SAVE_BATTLE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SaveBattle;
                                 break;
                             case 9:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.BUY_BUILDING;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.BuyBuilding;
                                 break;
                             case 10:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPGRADE_BUILDING;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding;
                                 break;
                             case 11:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FINISH_BUILDING;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FinishBuilding;
                                 break;
                             case 14:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_BUILDING;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PayToSkipBuilding;
                                 break;
                             case 15:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.BUY_RESOURCE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.BuyResource;
                                 break;
                             case 16:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.HARVEST_RESOURCE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.HarvestResource;
                                 break;
                             case 17:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SEND_CHAT;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SendChat;
                                 break;
                             case 18:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GET_CHAT;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GetChat;
                                 break;
                             case 19:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.POLL;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.Poll;
                                 break;
                             case 22:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.HARVEST_STONES;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.HarvestStones;
                                 break;
                             case 24:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.RECONCILE_ATTACKS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ReconcileAttacks;
                                 break;
                             case 26:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CLAIM_REWARD;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ClaimReward;
                                 break;
                             case 27:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CREATE_ALLIANCE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CreateAlliance;
                                 break;
                             case 29:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.LEAVE_ALLIANCE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.LeaveAlliance;
                                 break;
                             case 30:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GET_ALLIANCE_MEMBERS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GetAllianceMembers;
                                 break;
                             case 31:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FIND_ALLIANCE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FindAlliance;
                                 break;
                             case 33:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CHANGE_ROLE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ChangeRole;
                                 break;
                             case 34:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.KICK_MEMBER;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.KickMember;
                                 break;
                             case 36:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CONTRIBUTE_TO_ALLIANCE_PROJECT;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ContributeToAllianceProject;
                                 break;
                             case 37:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GET_ALLIANCE_PROJECTS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GetAllianceProjects;
                                 break;
                             case 38:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.START_CONTEST;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.StartContest;
                                 break;
                             case 39:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.NUDGE_CONTEST;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.NudgeContest;
                                 break;
                             case 40:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GET_WAR_PROGRESS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GetWarProgress;
                                 break;
                             case 41:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ATTACK_CONTEST_NODE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.AttackContestNode;
                                 break;
                             case 44:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CLAIM_CHEST;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ClaimChest;
                                 break;
                             case 45:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.LEADERBOARD_DASHBOARD;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.LeaderboardDashboard;
                                 break;
                             case 46:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.REPLAY;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.Replay;
                                 break;
                             case 47:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.LEADERBOARD;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.Leaderboard;
                                 break;
                             case 48:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SET_PERSONAL_FLAG;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SetPersonalFlag;
                                 break;
                             case 49:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SET_ALLIANCE_FLAG;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag;
                                 break;
                             case 50:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.VISIT_PLAYER;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.VisitPlayer;
                                 break;
                             case 51:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GET_ALLIANCE_CONTEST_HISTORY;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GetAllianceContestHistory;
                                 break;
                             case 52:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.NAME_VILLAGE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.NameVillage;
                                 break;
                             case 53:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_CONTEST;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PayToSkipContest;
                                 break;
                             case 55:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ONLINE_STATUS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.OnlineStatus;
                                 break;
                             case 56:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.COMPLETE_QUEST;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CompleteQuest;
                                 break;
                             case 57:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.REGISTER_DEVICE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.RegisterDevice;
                                 break;
                             case 58:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPDATE_ALLIANCE_SETTINGS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpdateAllianceSettings;
                                 break;
                             case 59:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.REQUEST_MEMBERSHIP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.RequestMembership;
                                 break;
                             case 60:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CLAIM_MEMBERSHIP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ClaimMembership;
                                 break;
                             case 61:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.APPROVE_MEMBERSHIP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ApproveMembership;
                                 break;
                             case 67:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.BUY_CHEST;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.BuyChest;
                                 break;
                             case 68:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PAY_FOR_BATTLE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PayForBattle;
                                 break;
                             case 69:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CANCEL_WAITING_CONTEST;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CancelWaitingContest;
                                 break;
                             case 70:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CHARGE_BUILDING;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ChargeBuilding;
                                 break;
                             case 71:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SET_ALLIANCE_NAME;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SetAllianceName;
                                 break;
                             case 72:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.RECONCILE_ELITE_STAGE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ReconcileEliteStage;
                                 break;
                             case 73:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CHANGE_BUILDING;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ChangeBuilding;
                                 break;
                             case 75:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.START_PURCHASE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.StartPurchase;
                                 break;
                             case 76:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CONSUME_PURCHASE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ConsumePurchase;
                                 break;
                             case 77:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FREE_TOPUP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FreeTopup;
                                 break;
                             case 80:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.START_CAMPAIGN_BATTLE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.StartCampaignBattle;
                                 break;
                             case 81:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SAVE_CAMPAIGN_BATTLE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle;
                                 break;
                             case 82:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SET_IN_APP_PURCHASE_TIMELINES;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SetInAppPurchaseTimelines;
                                 break;
                             case 83:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.STASH_REWARD;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.StashReward;
                                 break;
                             case 84:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CONSUME_INVENTORY;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ConsumeInventory;
                                 break;
                             case 85:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_PROJECT_DONATION;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PayToSkipProjectDonation;
                                 break;
                             case 87:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPDATE_ROOSTERS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpdateRoosters;
                                 break;
                             case 88:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.REPORT_OFFENCE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ReportOffence;
                                 break;
                             case 89:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GET_ALLIANCE_RECOMMENDATIONS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.GetAllianceRecommendations;
                                 break;
                             case 90:
                                 // The member names for 90 and 91 are mixed-case, unlike the rest
                                 // of the enum. They are used here exactly as the enum declares
                                 // them.
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.recordOngoingBattleStart;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleStart;
                                 break;
                             case 91:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.recordOngoingBattleInput;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleInput;
                                 break;
                             case 92:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.REQUEST_TROOP_DONATION;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.RequestTroopDonation;
                                 break;
                             case 93:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.DONATE_TROOP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.DonateTroop;
                                 break;
                             case 94:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.REDEEM_PROMO_CODE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.RedeemPromoCode;
                                 break;
                             case 96:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPDATE_PREVIOUS_BATTLE_SETUP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpdatePreviousBattleSetup;
                                 break;
                             case 97:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPDATE_DISABLED_NOTIFICATIONS;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpdateDisabledNotifications;
                                 break;
                             case 98:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPDATE_SWITCHES;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpdateSwitches;
                                 break;
                             case 99:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPDATE_PUSH_NOTIFICATION_TIMES;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpdatePushNotificationTimes;
                                 break;
                             case 100:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPDATE_RATE_GAME;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpdateRateGame;
                                 break;
                             case 101:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.START_KINGDOM_LEAGUE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.StartKingdomLeague;
                                 break;
                             case 102:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.START_PERSONAL_TOURNAMENT;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.StartPersonalTournament;
                                 break;
                             case 103:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.START_ELITE_MODE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.StartEliteMode;
                                 break;
                             case 104:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SELECT_FACTION;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SelectFaction;
                                 break;
                             case 105:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CONFIRM_FACTION;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ConfirmFaction;
                                 break;
                             case 106:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPGRADE_TROOP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpgradeTroop;
                                 break;
                             case 107:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPGRADE_TROOP_STAGE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpgradeTroopStage;
                                 break;
                             case 108:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FINISH_TROOP_STAGE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FinishTroopStage;
                                 break;
                             case 109:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_TROOP_STAGE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PayToSkipTroopStage;
                                 break;
                             // The values jump from 109 to 200. These are ReqRepType values, not
                             // field numbers. Field 200 of this message is payToSkipTroopStage, not
                             // the payload for UNLOCK_TROOP.
                             case 200:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UNLOCK_TROOP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UnlockTroop;
                                 break;
                             case 201:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UNLOCK_WORKSHOP_SLOT;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UnlockWorkshopSlot;
                                 break;
                             case 202:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PLAYER_LEVEL_UP;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PlayerLevelUp;
                                 break;
                             case 203:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ASSIGN_TROOP_TO_BUILDING;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.AssignTroopToBuilding;
                                 break;
                             case 204:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SWITCH_BUILDING_VARIANT;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.SwitchBuildingVariant;
                                 break;
                             case 206:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_MISSION_SLOT_COOL_DOWN;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.PayToSkipMissionSlotCoolDown;
                                 break;
                             case 207:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.START_DISPATCH_MISSION;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.StartDispatchMission;
                                 break;
                             case 208:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FINISH_AND_CLAIM_DISPATCH_MISSION;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.FinishAndClaimDispatchMission;
                                 break;
                             case 209:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.EXPIRE_DISPATCH_MISSION;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ExpireDispatchMission;
                                 break;
                             case 210:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.CLEAR_DISPATCH_MISSION;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.ClearDispatchMission;
                                 break;
                             case 211:
-                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UPGRADE_TECHNIQUE;
+                                tmpTypeValue = com.torvinex.wolf.commands.ReqRepType.UpgradeTechnique;
                                 break;
                             // Unknown request types throw rather than fall back to NONE. The
                             // assignment below is never reached with a stale value from an earlier
@@ -378,37 +376,37 @@ namespace ProtoBuf.Serializers
                         switch (statusRaw)
                         {
                             case 0:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.OK;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP;
                                 break;
                             case 200:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_OK;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.OK;
                                 break;
                             case 401:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_COMMUNICATION;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED;
                                 break;
                             case 409:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_WOLF_SERVICE_ERROR;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.RELOAD;
                                 break;
                             case 500:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_SYSTEM_ERROR;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.SERVER_ERROR;
                                 break;
                             case 502:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_SIGNATURE;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.SERVER_BUSY;
                                 break;
                             case 503:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_SESSION_EXPIRED;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE;
                                 break;
                             case 504:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_USER_ID_NOT_AVAILABLE;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.UNUSED1;
                                 break;
                             case 505:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_COMMUNICATION_UNAUTHORIZED;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.UNUSED2;
                                 break;
                             case 506:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_INVALID_TIMESTEP;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.UNUSED3;
                                 break;
                             case 507:
-                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.ERROR_INSUFFICIENT_STONES;
+                                tmpStatusValue = com.torvinex.wolf.commands.RespStatus.UNUSED4;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(com.torvinex.wolf.commands.RespStatus), statusRaw);
@@ -1913,4 +1911,3 @@ namespace ProtoBuf.Serializers
             return instance;
         }
     }
-}

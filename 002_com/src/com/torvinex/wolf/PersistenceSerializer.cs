@@ -3,19 +3,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.config.producers;
-using com.torvinex.wolf.config.receivers;
-using com.torvinex.wolf.config.requirements;
-using com.torvinex.wolf.data;
-using com.torvinex.wolf.place;
-using com.torvinex.wolf.place.power;
-using com.torvinex.wolf.place.power.modifier;
-using com.torvinex.wolf.place.power.modifier.factor;
-using com.torvinex.wolf.place.requirements;
-using com.torvinex.wolf.universe.galaxy;
-using com.torvinex.wolf.universe.galaxy.star;
-using com.torvinex.wolf.universe.system.planet;
-namespace com.torvinex.wolf {
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(com.torvinex.wolf.config.GlobalRequirementTO instance, ProtoBuf.ProtoWriter dest) {
 		// Only the exact type is accepted, since a subtype's extra members would otherwise be
@@ -92,5 +79,4 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		return instance;
 	}
-}
 }

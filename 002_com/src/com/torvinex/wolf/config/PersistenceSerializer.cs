@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 
 
-namespace com.torvinex.wolf.config
-{
     public sealed partial class PersistenceSerializer : TypeModel
     {
 #pragma warning disable CS0169, CS0649, CS1572, CS1573, CS1591, IDE0025, IDE0034, IDE0060
@@ -116,7 +114,7 @@ namespace com.torvinex.wolf.config
 						SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
 						// Each element is decoded into a new object (null target), so elements
 						// never share state with one another.
-						global::com.torvinex.wolf.config.BaseRewardTO baseRewardTO = global::com.torvinex.wolf.config.PersistenceSerializer.Read((com.torvinex.wolf.config.BaseRewardTO)null, b);
+						global::com.torvinex.wolf.config.BaseRewardTO baseRewardTO = Read((com.torvinex.wolf.config.BaseRewardTO)null, b);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, b);
 						list2.Add(baseRewardTO);
 					}
@@ -169,7 +167,7 @@ namespace com.torvinex.wolf.config
 					{
 						System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> list4 = list3;
 						SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-						global::com.torvinex.wolf.config.BaseActionTO baseActionTO = global::com.torvinex.wolf.config.PersistenceSerializer.Read((com.torvinex.wolf.config.BaseActionTO)null, b);
+						global::com.torvinex.wolf.config.BaseActionTO baseActionTO = Read((com.torvinex.wolf.config.BaseActionTO)null, b);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, b);
 						list4.Add(baseActionTO);
 					}
@@ -206,7 +204,7 @@ namespace com.torvinex.wolf.config
 					// RequirementQuest is decoded into the instance already held, so a second
 					// occurrence of field 10 merges into it rather than replacing it. The result
 					// is assigned back only when non-null.
-					global::com.torvinex.wolf.config.RequirementQuestTO requirementQuestTO = global::com.torvinex.wolf.config.PersistenceSerializer.Read(requirementQuest, b);
+					global::com.torvinex.wolf.config.RequirementQuestTO requirementQuestTO = Read(requirementQuest, b);
 					global::ProtoBuf.ProtoReader.EndSubItem(token, b);
 					if (requirementQuestTO != null)
 					{
@@ -248,7 +246,7 @@ namespace com.torvinex.wolf.config
 					{
 						System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> list6 = list5;
 						SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-						global::com.torvinex.wolf.config.EnvironmentStringTO environmentStringTO = global::com.torvinex.wolf.config.PersistenceSerializer.Read((com.torvinex.wolf.config.EnvironmentStringTO)null, b);
+						global::com.torvinex.wolf.config.EnvironmentStringTO environmentStringTO = Read((com.torvinex.wolf.config.EnvironmentStringTO)null, b);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, b);
 						list6.Add(environmentStringTO);
 					}
@@ -273,7 +271,7 @@ namespace com.torvinex.wolf.config
 					{
 						System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> list8 = list7;
 						SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-						global::com.torvinex.wolf.config.EnvironmentStringTO environmentStringTO2 = global::com.torvinex.wolf.config.PersistenceSerializer.Read((com.torvinex.wolf.config.EnvironmentStringTO)null, b);
+						global::com.torvinex.wolf.config.EnvironmentStringTO environmentStringTO2 = Read((com.torvinex.wolf.config.EnvironmentStringTO)null, b);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, b);
 						list8.Add(environmentStringTO2);
 					}
@@ -372,7 +370,7 @@ namespace com.torvinex.wolf.config
 					{
 						System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePairTO> list11 = list10;
 						SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-						global::com.torvinex.wolf.config.StringKeyStringValuePairTO stringKeyStringValuePairTO = global::com.torvinex.wolf.config.PersistenceSerializer.Read((com.torvinex.wolf.config.StringKeyStringValuePairTO)null, b);
+						global::com.torvinex.wolf.config.StringKeyStringValuePairTO stringKeyStringValuePairTO = Read((com.torvinex.wolf.config.StringKeyStringValuePairTO)null, b);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, b);
 						list11.Add(stringKeyStringValuePairTO);
 					}
@@ -482,7 +480,7 @@ namespace com.torvinex.wolf.config
 					// Read collects consecutive field-100 entries into one list.
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.String, b);
 					SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(stringKeyStringValuePairTO, b);
-					global::com.torvinex.wolf.config.PersistenceSerializer.Write(stringKeyStringValuePairTO, b);
+					Write(stringKeyStringValuePairTO, b);
 					global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
 				}
 			}
@@ -566,7 +564,7 @@ namespace com.torvinex.wolf.config
 					{
 						System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePairTO> list2 = list;
 						SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-						global::com.torvinex.wolf.config.StringKeyStringValuePairTO stringKeyStringValuePairTO = global::com.torvinex.wolf.config.PersistenceSerializer.Read((com.torvinex.wolf.config.StringKeyStringValuePairTO)null, b);
+						global::com.torvinex.wolf.config.StringKeyStringValuePairTO stringKeyStringValuePairTO = Read((com.torvinex.wolf.config.StringKeyStringValuePairTO)null, b);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, b);
 						list2.Add(stringKeyStringValuePairTO);
 					}
@@ -810,13 +808,13 @@ namespace com.torvinex.wolf.config
 			// switch must be kept in step.
 			switch (@operator)
 			{
-			case global::com.torvinex.wolf.config.RequirementOperator.OP_AND:
+			case global::com.torvinex.wolf.config.RequirementOperator.And:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case global::com.torvinex.wolf.config.RequirementOperator.OP_OR:
+			case global::com.torvinex.wolf.config.RequirementOperator.Or:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case global::com.torvinex.wolf.config.RequirementOperator.OP_XOR:
+			case global::com.torvinex.wolf.config.RequirementOperator.Not:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
 			default:
@@ -872,13 +870,13 @@ namespace com.torvinex.wolf.config
 					switch (num2)
 					{
 					case 0:
-						operator2 = global::com.torvinex.wolf.config.RequirementOperator.OP_AND;
+						operator2 = global::com.torvinex.wolf.config.RequirementOperator.And;
 						break;
 					case 1:
-						operator2 = global::com.torvinex.wolf.config.RequirementOperator.OP_OR;
+						operator2 = global::com.torvinex.wolf.config.RequirementOperator.Or;
 						break;
 					case 2:
-						operator2 = global::com.torvinex.wolf.config.RequirementOperator.OP_XOR;
+						operator2 = global::com.torvinex.wolf.config.RequirementOperator.Not;
 						break;
 					default:
 						// An unknown operator number throws instead of being kept as extension
@@ -946,4 +944,3 @@ namespace com.torvinex.wolf.config
 		}
 #pragma warning restore CS0169, CS0649, CS1572, CS1573, CS1591, IDE0025, IDE0034, IDE0060
     }
-}

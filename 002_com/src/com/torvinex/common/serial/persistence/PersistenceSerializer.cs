@@ -1,26 +1,14 @@
 using System;
-using com.torvinex.common.serial.persistence;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using com.torvinex.wolf;
 using com.torvinex.wolf.commands;
-using com.torvinex.wolf.commands.response;
-using com.torvinex.wolf.service;
 
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.model.globalmap;
-using com.torvinex.wolf.model.board;
 
-using com.torvinex.wolf.demiGods;
 
-using com.torvinex.wolf.resources;
-using com.torvinex.common.security;
-using com.torvinex.common.utils;
-using com.torvinex.common.serial;
 
-using com.torvinex.queryexp;
 
-namespace com.torvinex.common.serial.persistence {
   public sealed partial class PersistenceSerializer : TypeModel {
     /// <summary>
     /// Writes one response in protobuf wire format. The id is field 1, the request kind 2, the
@@ -39,309 +27,309 @@ namespace com.torvinex.common.serial.persistence {
       // The id is written even when it is 0, unlike the status and error code. Id 300 encodes as
       // 0xAC 0x02, and a negative id takes ten bytes on the wire.
       int id = resp.id;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(id, writer);
       ReqRepType type = resp.type;
       // The header for field 2 goes out before the value is chosen. So an unmapped kind throws
       // after the bytes for fields 1 and 2 are already in the writer, and on failure the whole
       // output must be thrown away rather than sent. Unlike status, this field is always written,
       // even for EMPTY, which costs two bytes: 0x10 0x00.
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       // These literals are what devices read for field 2, so editing a number here breaks every
       // reader that decodes it. The numbers skip values such as 6, 8, 12 and 13. A new kind needs
       // a number not used here and the same number in the reader.
       switch(type) {
-        case ReqRepType.EMPTY:
+        case ReqRepType.UnknownReqRepType:
           ProtoWriter.WriteInt32(0, writer);
           break;
-        case ReqRepType.GET_CMS:
+        case ReqRepType.Batch:
           ProtoWriter.WriteInt32(1, writer);
           break;
-        case ReqRepType.SYNC:
+        case ReqRepType.Sync:
           ProtoWriter.WriteInt32(2, writer);
           break;
-        case ReqRepType.FIND_PLAYER_TO_ATTACK:
+        case ReqRepType.FindPlayerToAttack:
           ProtoWriter.WriteInt32(3, writer);
           break;
-        case ReqRepType.EDIT_VILLAGE:
+        case ReqRepType.GetCMS:
           ProtoWriter.WriteInt32(4, writer);
           break;
-        case ReqRepType.SAVE_BATTLE:
+        case ReqRepType.EditVillage:
           ProtoWriter.WriteInt32(5, writer);
           break;
-        case ReqRepType.BUY_BUILDING:
+        case ReqRepType.SaveBattle:
           ProtoWriter.WriteInt32(7, writer);
           break;
-        case ReqRepType.UPGRADE_BUILDING:
+        case ReqRepType.BuyBuilding:
           ProtoWriter.WriteInt32(9, writer);
           break;
-        case ReqRepType.FINISH_BUILDING:
+        case ReqRepType.UpgradeBuilding:
           ProtoWriter.WriteInt32(10, writer);
           break;
-        case ReqRepType.PAY_TO_SKIP_BUILDING:
+        case ReqRepType.FinishBuilding:
           ProtoWriter.WriteInt32(11, writer);
           break;
-        case ReqRepType.BUY_RESOURCE:
+        case ReqRepType.PayToSkipBuilding:
           ProtoWriter.WriteInt32(14, writer);
           break;
-        case ReqRepType.HARVEST_RESOURCE:
+        case ReqRepType.BuyResource:
           ProtoWriter.WriteInt32(15, writer);
           break;
-        case ReqRepType.SEND_CHAT:
+        case ReqRepType.HarvestResource:
           ProtoWriter.WriteInt32(16, writer);
           break;
-        case ReqRepType.GET_CHAT:
+        case ReqRepType.SendChat:
           ProtoWriter.WriteInt32(17, writer);
           break;
-        case ReqRepType.POLL:
+        case ReqRepType.GetChat:
           ProtoWriter.WriteInt32(18, writer);
           break;
-        case ReqRepType.HARVEST_STONES:
+        case ReqRepType.Poll:
           ProtoWriter.WriteInt32(19, writer);
           break;
-        case ReqRepType.RECONCILE_ATTACKS:
+        case ReqRepType.HarvestStones:
           ProtoWriter.WriteInt32(22, writer);
           break;
-        case ReqRepType.CLAIM_REWARD:
+        case ReqRepType.ReconcileAttacks:
           ProtoWriter.WriteInt32(24, writer);
           break;
-        case ReqRepType.CREATE_ALLIANCE:
+        case ReqRepType.ClaimReward:
           ProtoWriter.WriteInt32(26, writer);
           break;
-        case ReqRepType.LEAVE_ALLIANCE:
+        case ReqRepType.CreateAlliance:
           ProtoWriter.WriteInt32(27, writer);
           break;
-        case ReqRepType.GET_ALLIANCE_MEMBERS:
+        case ReqRepType.LeaveAlliance:
           ProtoWriter.WriteInt32(29, writer);
           break;
-        case ReqRepType.FIND_ALLIANCE:
+        case ReqRepType.GetAllianceMembers:
           ProtoWriter.WriteInt32(30, writer);
           break;
-        case ReqRepType.CHANGE_ROLE:
+        case ReqRepType.FindAlliance:
           ProtoWriter.WriteInt32(31, writer);
           break;
-        case ReqRepType.KICK_MEMBER:
+        case ReqRepType.ChangeRole:
           ProtoWriter.WriteInt32(33, writer);
           break;
-        case ReqRepType.CONTRIBUTE_TO_ALLIANCE_PROJECT:
+        case ReqRepType.KickMember:
           ProtoWriter.WriteInt32(34, writer);
           break;
-        case ReqRepType.GET_ALLIANCE_PROJECTS:
+        case ReqRepType.ContributeToAllianceProject:
           ProtoWriter.WriteInt32(36, writer);
           break;
-        case ReqRepType.START_CONTEST:
+        case ReqRepType.GetAllianceProjects:
           ProtoWriter.WriteInt32(37, writer);
           break;
-        case ReqRepType.NUDGE_CONTEST:
+        case ReqRepType.StartContest:
           ProtoWriter.WriteInt32(38, writer);
           break;
-        case ReqRepType.GET_WAR_PROGRESS:
+        case ReqRepType.NudgeContest:
           ProtoWriter.WriteInt32(39, writer);
           break;
-        case ReqRepType.ATTACK_CONTEST_NODE:
+        case ReqRepType.GetWarProgress:
           ProtoWriter.WriteInt32(40, writer);
           break;
-        case ReqRepType.CLAIM_CHEST:
+        case ReqRepType.AttackContestNode:
           ProtoWriter.WriteInt32(41, writer);
           break;
-        case ReqRepType.LEADERBOARD_DASHBOARD:
+        case ReqRepType.ClaimChest:
           ProtoWriter.WriteInt32(44, writer);
           break;
-        case ReqRepType.REPLAY:
+        case ReqRepType.LeaderboardDashboard:
           ProtoWriter.WriteInt32(45, writer);
           break;
-        case ReqRepType.LEADERBOARD:
+        case ReqRepType.Replay:
           ProtoWriter.WriteInt32(46, writer);
           break;
-        case ReqRepType.SET_PERSONAL_FLAG:
+        case ReqRepType.Leaderboard:
           ProtoWriter.WriteInt32(47, writer);
           break;
-        case ReqRepType.SET_ALLIANCE_FLAG:
+        case ReqRepType.SetPersonalFlag:
           ProtoWriter.WriteInt32(48, writer);
           break;
-        case ReqRepType.VISIT_PLAYER:
+        case ReqRepType.SetAllianceFlag:
           ProtoWriter.WriteInt32(49, writer);
           break;
-        case ReqRepType.ALLIANCE_CONTEST_HISTORY:
+        case ReqRepType.VisitPlayer:
           ProtoWriter.WriteInt32(50, writer);
           break;
-        case ReqRepType.NAME_VILLAGE:
+        case ReqRepType.GetAllianceContestHistory:
           ProtoWriter.WriteInt32(51, writer);
           break;
-        case ReqRepType.PAY_TO_SKIP_CONTEST:
+        case ReqRepType.NameVillage:
           ProtoWriter.WriteInt32(52, writer);
           break;
-        case ReqRepType.ONLINE_STATUS:
+        case ReqRepType.PayToSkipContest:
           ProtoWriter.WriteInt32(53, writer);
           break;
-        case ReqRepType.COMPLETE_QUEST:
+        case ReqRepType.OnlineStatus:
           ProtoWriter.WriteInt32(55, writer);
           break;
-        case ReqRepType.REGISTER_DEVICE:
+        case ReqRepType.CompleteQuest:
           ProtoWriter.WriteInt32(56, writer);
           break;
-        case ReqRepType.UPDATE_ALLIANCE_SETTINGS:
+        case ReqRepType.RegisterDevice:
           ProtoWriter.WriteInt32(57, writer);
           break;
-        case ReqRepType.REQUEST_MEMBERSHIP:
+        case ReqRepType.UpdateAllianceSettings:
           ProtoWriter.WriteInt32(58, writer);
           break;
-        case ReqRepType.CLAIM_MEMBERSHIP:
+        case ReqRepType.RequestMembership:
           ProtoWriter.WriteInt32(59, writer);
           break;
-        case ReqRepType.APPROVE_MEMBERSHIP:
+        case ReqRepType.ClaimMembership:
           ProtoWriter.WriteInt32(60, writer);
           break;
-        case ReqRepType.BUY_CHEST:
+        case ReqRepType.ApproveMembership:
           ProtoWriter.WriteInt32(61, writer);
           break;
-        case ReqRepType.PAY_FOR_BATTLE:
+        case ReqRepType.BuyChest:
           ProtoWriter.WriteInt32(67, writer);
           break;
-        case ReqRepType.CANCEL_WAITING_CONTEST:
+        case ReqRepType.PayForBattle:
           ProtoWriter.WriteInt32(68, writer);
           break;
-        case ReqRepType.CHARGE_BUILDING:
+        case ReqRepType.CancelWaitingContest:
           ProtoWriter.WriteInt32(69, writer);
           break;
-        case ReqRepType.SET_ALLIANCE_NAME:
+        case ReqRepType.ChargeBuilding:
           ProtoWriter.WriteInt32(70, writer);
           break;
-        case ReqRepType.RECONCILE_ELITE_STAGE:
+        case ReqRepType.SetAllianceName:
           ProtoWriter.WriteInt32(71, writer);
           break;
-        case ReqRepType.CHANGE_BUILDING:
+        case ReqRepType.ReconcileEliteStage:
           ProtoWriter.WriteInt32(72, writer);
           break;
-        case ReqRepType.START_PURCHASE:
+        case ReqRepType.ChangeBuilding:
           ProtoWriter.WriteInt32(73, writer);
           break;
-        case ReqRepType.CONSUME_PURCHASE:
+        case ReqRepType.StartPurchase:
           ProtoWriter.WriteInt32(75, writer);
           break;
-        case ReqRepType.FREE_TOPUP:
+        case ReqRepType.ConsumePurchase:
           ProtoWriter.WriteInt32(76, writer);
           break;
-        case ReqRepType.START_CAMPAIGN_BATTLE:
+        case ReqRepType.FreeTopup:
           ProtoWriter.WriteInt32(77, writer);
           break;
-        case ReqRepType.SAVE_CAMPAIGN_BATTLE:
+        case ReqRepType.StartCampaignBattle:
           ProtoWriter.WriteInt32(80, writer);
           break;
-        case ReqRepType.SET_IN_APP_PURCHASE_TIMELINES:
+        case ReqRepType.SaveCampaignBattle:
           ProtoWriter.WriteInt32(81, writer);
           break;
-        case ReqRepType.STASH_REWARD:
+        case ReqRepType.SetInAppPurchaseTimelines:
           ProtoWriter.WriteInt32(82, writer);
           break;
-        case ReqRepType.CONSUME_INVENTORY:
+        case ReqRepType.StashReward:
           ProtoWriter.WriteInt32(83, writer);
           break;
-        case ReqRepType.PAY_TO_SKIP_PROJECT_DONATION:
+        case ReqRepType.ConsumeInventory:
           ProtoWriter.WriteInt32(84, writer);
           break;
-        case ReqRepType.UPDATE_ROOSTERS:
+        case ReqRepType.PayToSkipProjectDonation:
           ProtoWriter.WriteInt32(85, writer);
           break;
-        case ReqRepType.REPORT_OFFENCE:
+        case ReqRepType.UpdateRoosters:
           ProtoWriter.WriteInt32(87, writer);
           break;
-        case ReqRepType.GET_ALLIANCE_RECOMMENDATIONS:
+        case ReqRepType.ReportOffence:
           ProtoWriter.WriteInt32(88, writer);
           break;
-        case ReqRepType.RECORD_ONGOING_BATTLE_START:
+        case ReqRepType.GetAllianceRecommendations:
           ProtoWriter.WriteInt32(89, writer);
           break;
-        case ReqRepType.RECORD_ONGOING_BATTLE_INPUT:
+        case ReqRepType.RecordOngoingBattleStart:
           ProtoWriter.WriteInt32(90, writer);
           break;
-        case ReqRepType.REQUEST_TROOP_DONATION:
+        case ReqRepType.RecordOngoingBattleInput:
           ProtoWriter.WriteInt32(91, writer);
           break;
-        case ReqRepType.DONATE_TROOP:
+        case ReqRepType.RequestTroopDonation:
           ProtoWriter.WriteInt32(92, writer);
           break;
-        case ReqRepType.REDEEM_PROMO_CODE:
+        case ReqRepType.DonateTroop:
           ProtoWriter.WriteInt32(93, writer);
           break;
-        case ReqRepType.UPDATE_PREVIOUS_BATTLE_SETUP:
+        case ReqRepType.RedeemPromoCode:
           ProtoWriter.WriteInt32(94, writer);
           break;
-        case ReqRepType.UPDATE_DISABLED_NOTIFICATIONS:
+        case ReqRepType.UpdatePreviousBattleSetup:
           ProtoWriter.WriteInt32(96, writer);
           break;
-        case ReqRepType.UPDATE_SWITCHES:
+        case ReqRepType.UpdateDisabledNotifications:
           ProtoWriter.WriteInt32(97, writer);
           break;
-        case ReqRepType.UPDATE_PUSH_NOTIFICATION_TIMES:
+        case ReqRepType.UpdateSwitches:
           ProtoWriter.WriteInt32(98, writer);
           break;
-        case ReqRepType.UPDATE_RATE_GAME:
+        case ReqRepType.UpdatePushNotificationTimes:
           ProtoWriter.WriteInt32(99, writer);
           break;
-        case ReqRepType.START_KINGDOM_LEAGUE:
+        case ReqRepType.UpdateRateGame:
           ProtoWriter.WriteInt32(100, writer);
           break;
-        case ReqRepType.START_PERSONAL_TOURNAMENT:
+        case ReqRepType.StartKingdomLeague:
           ProtoWriter.WriteInt32(101, writer);
           break;
-        case ReqRepType.START_ELITE_MODE:
+        case ReqRepType.StartPersonalTournament:
           ProtoWriter.WriteInt32(102, writer);
           break;
-        case ReqRepType.SELECT_FACTION:
+        case ReqRepType.StartEliteMode:
           ProtoWriter.WriteInt32(103, writer);
           break;
-        case ReqRepType.CONFIRM_FACTION:
+        case ReqRepType.SelectFaction:
           ProtoWriter.WriteInt32(104, writer);
           break;
-        case ReqRepType.UPGRADE_TROOP:
+        case ReqRepType.ConfirmFaction:
           ProtoWriter.WriteInt32(105, writer);
           break;
-        case ReqRepType.UPGRADE_TROOP_STAGE:
+        case ReqRepType.UpgradeTroop:
           ProtoWriter.WriteInt32(106, writer);
           break;
-        case ReqRepType.FINISH_TROOP_STAGE:
+        case ReqRepType.UpgradeTroopStage:
           ProtoWriter.WriteInt32(107, writer);
           break;
-        case ReqRepType.PAY_TO_SKIP_TROOP_STAGE:
+        case ReqRepType.FinishTroopStage:
           ProtoWriter.WriteInt32(108, writer);
           break;
-        case ReqRepType.UNLOCK_TROOP:
+        case ReqRepType.PayToSkipTroopStage:
           ProtoWriter.WriteInt32(109, writer);
           break;
         // The sequence jumps from 109 to 200 here. These are values of field 2 and are unrelated
         // to field numbers 200 to 211, which are used for result messages further down.
-        case ReqRepType.UNLOCK_WORKSHOP_SLOT:
+        case ReqRepType.UnlockTroop:
           ProtoWriter.WriteInt32(200, writer);
           break;
-        case ReqRepType.PLAYER_LEVEL_UP:
+        case ReqRepType.UnlockWorkshopSlot:
           ProtoWriter.WriteInt32(201, writer);
           break;
-        case ReqRepType.ASSIGN_TROOP_TO_BUILDING:
+        case ReqRepType.PlayerLevelUp:
           ProtoWriter.WriteInt32(202, writer);
           break;
-        case ReqRepType.SWITCH_BUILDING_VARIANT:
+        case ReqRepType.AssignTroopToBuilding:
           ProtoWriter.WriteInt32(203, writer);
           break;
-        case ReqRepType.PAY_TO_SKIP_MISSION_SLOT_COOLDOWN:
+        case ReqRepType.SwitchBuildingVariant:
           ProtoWriter.WriteInt32(204, writer);
           break;
-        case ReqRepType.START_DISPATCH_MISSION:
+        case ReqRepType.PayToSkipMissionSlotCoolDown:
           ProtoWriter.WriteInt32(206, writer);
           break;
-        case ReqRepType.FINISH_AND_CLAIM_DISPATCH_MISSION:
+        case ReqRepType.StartDispatchMission:
           ProtoWriter.WriteInt32(207, writer);
           break;
-        case ReqRepType.EXPIRE_DISPATCH_MISSION:
+        case ReqRepType.FinishAndClaimDispatchMission:
           ProtoWriter.WriteInt32(208, writer);
           break;
-        case ReqRepType.CLEAR_DISPATCH_MISSION:
+        case ReqRepType.ExpireDispatchMission:
           ProtoWriter.WriteInt32(209, writer);
           break;
-        case ReqRepType.UPGRADE_TECHNIQUE:
+        case ReqRepType.ClearDispatchMission:
           ProtoWriter.WriteInt32(210, writer);
           break;
-        case ReqRepType.EDIT_VILLAGE_LAYOUT:
+        case ReqRepType.UpgradeTechnique:
           ProtoWriter.WriteInt32(211, writer);
           break;
         // Any ReqRepType value without a case here throws from the writer instead of being written
@@ -355,41 +343,41 @@ namespace com.torvinex.common.serial.persistence {
       // its own default for field 3. C# rejects duplicate case labels, so that zero value differs
       // from every named status listed below. Any other unmapped value still throws.
       if(status != default(RespStatus)) {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         switch(status) {
           case default(RespStatus):
             ProtoWriter.WriteInt32(0, writer);
             break;
           // SUCCESS maps to 200 rather than 0, so a successful response always carries field 3.
           // That costs three bytes: 0x18 0xC8 0x01.
-          case RespStatus.SUCCESS:
+          case RespStatus.OK:
             ProtoWriter.WriteInt32(200, writer);
             break;
-          case RespStatus.AUTHENTICATION_FAILED:
+          case RespStatus.NOT_AUTHORIZED:
             ProtoWriter.WriteInt32(401, writer);
             break;
-          case RespStatus.ALIAS_EXISTS:
+          case RespStatus.RELOAD:
             ProtoWriter.WriteInt32(409, writer);
             break;
-          case RespStatus.FATAL_ERROR:
+          case RespStatus.SERVER_ERROR:
             ProtoWriter.WriteInt32(500, writer);
             break;
-          case RespStatus.INVALID_POLL_TIME:
+          case RespStatus.SERVER_BUSY:
             ProtoWriter.WriteInt32(502, writer);
             break;
-          case RespStatus.PLAYER_NOT_FOUND:
+          case RespStatus.PLAYING_ON_ANOTHER_DEVICE:
             ProtoWriter.WriteInt32(503, writer);
             break;
-          case RespStatus.OTHER_DEVICE_LOGGED_IN:
+          case RespStatus.UNUSED1:
             ProtoWriter.WriteInt32(504, writer);
             break;
-          case RespStatus.CMS_OUTDATED:
+          case RespStatus.UNUSED2:
             ProtoWriter.WriteInt32(505, writer);
             break;
-          case RespStatus.MASTER_DATA_OUTDATED:
+          case RespStatus.UNUSED3:
             ProtoWriter.WriteInt32(506, writer);
             break;
-          case RespStatus.APP_OUTDATED:
+          case RespStatus.UNUSED4:
             ProtoWriter.WriteInt32(507, writer);
             break;
           default:
@@ -403,7 +391,7 @@ namespace com.torvinex.common.serial.persistence {
       // Zero is omitted, so a reader can't tell an error code of 0 from no code at all. A negative
       // code is sign-extended to 64 bits under the protobuf varint rules and takes ten bytes.
       if(errorCode != 0) {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(errorCode, writer);
       }
       string errorMessage = resp.errorMessage;
@@ -1098,4 +1086,3 @@ namespace com.torvinex.common.serial.persistence {
       ProtoWriter.AppendExtensionData(resp, writer);
     }
   }
-}
