@@ -194,7 +194,7 @@ public class AbilityCaster : TileWorldComponent
 			tileEntity.TickRate = producer.TickRate;
 			producer.SpawnedEntity(tileEntity);
 		}
-		if (ability.tags.Contains(AbilityTag.AGGRO_ON_CAST) && castData.Target != null && castData.Producer != null && (castData.Target.Technique == null || !castData.Target.Technique.TechniqueIsInProgress()))
+		if (ability.tags.Contains(AbilityTag.DistractsTarget) && castData.Target != null && castData.Producer != null && (castData.Target.Technique == null || !castData.Target.Technique.TechniqueIsInProgress()))
 		{
 			EntityNavigation navigation = castData.Target.Navigation;
 			if (navigation != null)
@@ -283,8 +283,8 @@ public class AbilityCaster : TileWorldComponent
 	{
 		TileEntity producer = castData.Producer;
 		float num = ability.spawnDistance;
-		Vector3 centerPosition = ((!ability.tags.Contains(AbilityTag.USE_TARGET_POSITION)) ? producer.CenterPosition : castData.TargetPosition);
-		if (producer.TargetEntity != null && !ability.tags.Contains(AbilityTag.IGNORE_TARGET_DIRECTION))
+		Vector3 centerPosition = ((!ability.tags.Contains(AbilityTag.SpawnOnTarget)) ? producer.CenterPosition : castData.TargetPosition);
+		if (producer.TargetEntity != null && !ability.tags.Contains(AbilityTag.SpawnAnyDir))
 		{
 			Vector3 vector = Vector3.ClampMagnitude(producer.TargetEntity.CenterPosition - producer.CenterPosition, num);
 			centerPosition.x += vector.x;

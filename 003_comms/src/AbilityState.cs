@@ -32,7 +32,7 @@ public class AbilityState : EntityComponent, ManaDisplayable
 	public AbilityState(AbilityTemplate ability)
 	{
 		Ability = ability;
-		CanAutoCast = !ability.tags.Contains(AbilityTag.NON_AUTO_CAST);
+		CanAutoCast = !ability.tags.Contains(AbilityTag.ManualCast);
 	}
 	
 	public override void SetParent(TileEntity parent)

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using com.torvinex.foundation;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 
@@ -94,7 +93,7 @@ public class AbilityViewBeam
 
 							if( vfxNodes != null )
 							{
-								GameObject fxNode = VFXUtils.GetNodeOfType(vfxNodes, VFXNodeType.BEAM_CASTSITE, 0);
+								GameObject fxNode = VFXUtils.GetNodeOfType(vfxNodes, VFXNodeType.ProjectileSpawn, 0);
 								if( fxNode != null )
 								{
 									trackedVfxNode = fxNode;

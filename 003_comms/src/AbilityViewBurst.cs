@@ -1,5 +1,4 @@
 using System;
-using com.torvinex.foundation;
 using com.torvinex.wolf.config;
 
 

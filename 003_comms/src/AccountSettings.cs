@@ -1,4 +1,3 @@
-using Torvinex.Routing;
 using UnityEngine;
 
 /// <summary>
@@ -18,16 +17,16 @@ public class AccountSettings : MonoBehaviour
             bool activate = true;
             switch (row.LoginType)
             {
-                case com.torvinex.rpc.userservice.LoginBy.Facebook:
+                case com.torvinex.rpc.userservice.LoginBy.WOLF_FACEBOOK:
                     activate = ConfigUtils.Resolve(Config.Shared.feature.facebookLoginAndroid);
                     break;
 
-                case com.torvinex.rpc.userservice.LoginBy.GPlus:
+                case com.torvinex.rpc.userservice.LoginBy.WOLF_GOOGLEPLAY:
                     activate = ConfigUtils.Resolve(Config.Shared.feature.googlePlayLoginAndroid);
                     break;
 
                 // Game Center rows are always hidden here, whatever the row's own state.
-                case com.torvinex.rpc.userservice.LoginBy.GameCenter:
+                case com.torvinex.rpc.userservice.LoginBy.WOLF_GAMECENTER:
                     activate = false;
                     break;
             }

@@ -15,13 +15,13 @@ public class AccountSettingsLogin : MonoBehaviour {
         bool isLogedIn = false;
         switch (LoginType)
         {
-            case LoginBy.GameCenter:
+            case LoginBy.WOLF_GAMECENTER:
                 isLogedIn = string.IsNullOrEmpty(WolfSocial.GetGameCenterId()) == false;
                 break;
-            case LoginBy.GPlus:
+            case LoginBy.WOLF_GOOGLEPLAY:
                 isLogedIn = string.IsNullOrEmpty(WolfSocial.GetGooglePlayId()) == false;
                 break;
-            case LoginBy.Facebook:
+            case LoginBy.WOLF_FACEBOOK:
                 isLogedIn = string.IsNullOrEmpty(WolfSocial.GetFacebookId()) == false;
                 break;
         }
@@ -44,13 +44,13 @@ public class AccountSettingsLogin : MonoBehaviour {
     {
         switch (LoginType)
         {
-            case LoginBy.GameCenter:
+            case LoginBy.WOLF_GAMECENTER:
                 WolfSocial.InGameGameCenterLogin(SetupLogin);
                 break;
-            case LoginBy.GPlus:
+            case LoginBy.WOLF_GOOGLEPLAY:
                 WolfSocial.InGameGoogleLogin(SetupLogin);
                 break;
-            case LoginBy.Facebook:
+            case LoginBy.WOLF_FACEBOOK:
                 WolfSocial.InGameFacebookLogin(SetupLogin);
                 break;
         }
@@ -60,13 +60,13 @@ public class AccountSettingsLogin : MonoBehaviour {
     {
         switch (LoginType)
         {
-            case LoginBy.GameCenter:
+            case LoginBy.WOLF_GAMECENTER:
                 WolfSocial.InGameGameCenterLogout();
                 break;
-            case LoginBy.GPlus:
+            case LoginBy.WOLF_GOOGLEPLAY:
                 WolfSocial.InGameGoogleLogout();
                 break;
-            case LoginBy.Facebook:
+            case LoginBy.WOLF_FACEBOOK:
                 WolfSocial.InGameFacebookLogout();
                 break;
         }

@@ -344,7 +344,7 @@ public class ActionPromptOverlay : MonoBehaviour, IActionPrompt
 
 				if (childSource != null) {
 					UnityEngine.GameObject childInstance = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (childSource);
-					cameraWidget.Setup (childInstance);
+					cameraWidget.Setup (childInstance, 1f);
 					cameraWidget.TextureRenderMode = true;
 					childInstance.transform.Translate (promptAction.childOffsetX, promptAction.childOffsetY, 0f);
 

@@ -45,7 +45,7 @@ public class AllianceInfo : AllianceComponent
 		: base(alliance)
 	{
 		Level = 1;
-		Type = AllianceTO.AllianceType.CLOSED;
+		Type = AllianceTO.AllianceType.Closed;
 	}
 
 	public override void PopulateFromTO(AllianceTO to)
@@ -107,9 +107,9 @@ public class AllianceInfo : AllianceComponent
 	{
 		switch (Type)
 		{
-		case AllianceTO.AllianceType.OPEN:
+		case AllianceTO.AllianceType.Open:
 			return Lang.Tran("alliance-setting-open", "Open");
-		case AllianceTO.AllianceType.REQUEST_TO_JOIN:
+		case AllianceTO.AllianceType.ByRequest:
 			return Lang.Tran("alliance-setting-byrequest", "By Request");
 		default:
 			return Lang.Tran("alliance-setting-closed", "Closed");

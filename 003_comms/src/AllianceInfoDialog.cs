@@ -3,7 +3,6 @@ using com.torvinex.wolf.config;
 using Holoville.HOTween;
 using System;
 using System.Collections.Generic;
-using com.torvinex.wolf.exceptions;
 using com.torvinex.wolf.model;
 using UnityEngine;
 
@@ -332,7 +331,7 @@ public class AllianceInfoDialog : BaseDialog
                 "Do you really want to leave [currentAlliance] to join [alliance]?");
             BasicDialog.Show(joinAllianceDialogData);
         }
-        else if (ShowingAlliance.Info.Type == AllianceTO.AllianceType.OPEN)
+        else if (ShowingAlliance.Info.Type == AllianceTO.AllianceType.Open)
         {
             joinAllianceDialogData.Body = Lang.Tran("joinalliance-confirm", replaceDict,
                 "Do you really want to join [alliance]?");

@@ -1,5 +1,5 @@
 using com.torvinex.wolf.commands;
-using com.torvinex.wolf.console;
+using com.torvinex.wolf.model;
 using UnityEngine;
 
 /// <summary>
@@ -31,7 +31,7 @@ public class AllianceInfoUpdatedNotification
             Profile.Alliance.PopulateFromTO(updatedAlliance);
             // The message of the day is only re-inserted while the alliance chat channel is
             // active.
-            if (Session.Instance.Chat.ActiveChannel != null && Session.Instance.Chat.ActiveChannel.Scope == ChatTO.Scope.ALLIANCE)
+            if (Session.Instance.Chat.ActiveChannel != null && Session.Instance.Chat.ActiveChannel.Scope == ChatTO.Scope.Alliance)
             {
                 UserProfile.Current.Records.InsertAllianceMotDIfRequired();
             }

@@ -77,7 +77,7 @@ public class AllianceLeaderboardDialog : BaseDialog
 
         comms.GetLeaderboardCommand cmd = new comms.GetLeaderboardCommand()
         {
-            Type = LeaderboardType.ALLIANCE_POINTS,
+            Type = LeaderboardType.AllianceRank,
             Offset = Table.NumberOfCells,
             Count = RequestCount
         };

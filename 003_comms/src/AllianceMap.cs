@@ -5,8 +5,6 @@ using com.torvinex.wolf;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.persistence;
-using com.torvinex.wolf.service;
 using UnityEngine;
 
 /// <summary>

@@ -223,7 +223,7 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI
                         }
 
                         //size type has no role config
-                        if (perkType == PerkModifierType.ALLIANCE_MAX_MEMBERS_BONUS)
+                        if (perkType == PerkModifierType.AllianceMemberCapAdd)
                         {
                             numInRole = allianceMembers.Members.Count;
                             cap = allianceMembers.GetMaxMemberCount();
@@ -232,7 +232,7 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI
                         }
 
                         //hard-codes
-                        else if (perkType == PerkModifierType.CASTLE_DONATION_CAP_BONUS)
+                        else if (perkType == PerkModifierType.AllianceMaxPortalLevel)
                         {
                             roleName = Lang.Tran("alliance-maxportal", "Donations");
                         }

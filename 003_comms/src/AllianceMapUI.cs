@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.torvinex.wolf.config;
-using Session;
 using UnityEngine;
 using ResourceType = com.torvinex.wolf.config.ResourceType;
 
@@ -33,7 +32,7 @@ public class AllianceMapUI : BaseHudUi
 	/// </summary>
 	Dictionary<string, AllianceMapRoleNodeOverlayUI> topLevelNodesByRoleId = new Dictionary<string, AllianceMapRoleNodeOverlayUI>();
 
-	private ContestType lastContestType = ContestType.ContestType_None;
+	private ContestType lastContestType = ContestType.ContestTypeUnknown;
 
 	public static AllianceMapUI Current { get; private set; }
 
@@ -57,7 +56,7 @@ public class AllianceMapUI : BaseHudUi
 		profile.Contests.StageChanged += HandleContestStageChanged;
 		// Runs once with no contest type so the contest display area is filled before any stage
 		// change arrives.
-		HandleContestStageChanged(ContestType.ContestType_None);
+		HandleContestStageChanged(ContestType.ContestTypeUnknown);
 	}
 	
 	void Start()

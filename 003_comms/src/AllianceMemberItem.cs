@@ -1,5 +1,4 @@
 using UnityEngine;
-using Session;
 using com.torvinex.wolf.config;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using Session;
 using UnityEngine;
 
 public class AllianceMemberPortrait : MonoBehaviour 
@@ -87,7 +86,7 @@ public class AllianceMemberPortrait : MonoBehaviour
 
 		if(playerHonour != null)
 		{
-			playerHonour.Type = ResourceType.Honor;
+			playerHonour.Type = ResourceType.Honour;
 			playerHonour.SetAmount(honour, false);
 		}
 

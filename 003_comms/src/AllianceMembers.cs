@@ -120,19 +120,19 @@ public class AllianceMembers : AllianceComponent
 	public void Update(AllianceMembershipRequestTO membership)
 	{
 		AllianceMembershipRequestTO.AllianceMembershipStatus status = membership.status;
-		if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.ACCEPTED)
+		if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Approved)
 		{
 			// ACCEPTED dispatches a member change when the role moved; DELETED and BLOCKED update
 			// data silently; both then raise the list change.
 			UpdateData(membership, true);
 			OnChanged();
 		}
-		else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.DELETED || status == AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED)
+		else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked || status == AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull)
 		{
 			UpdateData(membership, false);
 			OnChanged();
 		}
-		else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.DECLINED || status == AllianceMembershipRequestTO.AllianceMembershipStatus.LEFT)
+		else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Declined || status == AllianceMembershipRequestTO.AllianceMembershipStatus.Left)
 		{
 			AllianceMember allianceMember = Find(membership.clide);
 			if (allianceMember != null)
@@ -253,7 +253,7 @@ public class AllianceMembers : AllianceComponent
 		return (ServerTime.Instance.GetCurrentTime() - LastOnlineStatusFetch).TotalSeconds < 180.0;
 	}
 
-	public void LoadOnlineStatus(Action callback, Action onOffline = null)
+	public void LoadOnlineStatus(Action callback = null, Action onOffline = null)
 	{
 		// The fetch time is stamped before the request, so a failed or offline request still
 		// counts as recent.

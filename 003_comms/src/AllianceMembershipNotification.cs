@@ -36,7 +36,7 @@ public class AllianceMembershipNotification
         if (forThisUser && period != NotificationPeriod.Historic)
         {
             Profile.MembershipRequest = membership;
-            if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.ACCEPTED)
+            if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Approved)
             {
                 if (Profile.Alliance == null)
                 {
@@ -55,7 +55,7 @@ public class AllianceMembershipNotification
                     comms.ClaimMembershipCommand.CreateAndEnqueue(membership.allianceId);  
                 }
             }
-            else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.JOINED)
+            else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Joined)
             {
                 if(Profile.Alliance == null)
                 {
@@ -90,7 +90,7 @@ public class AllianceMembershipNotification
                 Analytics.AdjustTrackEvent ("YOUR_ADJUST_EVENT_TOKEN");
                 Analytics.TrackFBEvent ("JoinedAlliance", eventArguments);
             }
-            else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.ROLE_CHANGED)
+            else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged)
             {
                 var role = AllianceUtils.GetRole(membership.role);
                 // An unknown role id is skipped entirely, so no membership is added and no dialog
@@ -106,8 +106,8 @@ public class AllianceMembershipNotification
                     QueueRoleChangedDialog();
                 }
             }
-            else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED
-                     || membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED_FULL)
+            else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Declined
+                     || membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull)
             {
                 Session.Instance.Queues.QueueNonBattle(delegate
                     {
@@ -120,7 +120,7 @@ public class AllianceMembershipNotification
                             });
                     });
             }
-            else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.KICKED)
+            else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked)
             {
                 QueueKickedDialog();
             }
@@ -130,14 +130,14 @@ public class AllianceMembershipNotification
         AllianceMembershipRequestTO.AllianceMembershipStatus status = membership.status;
         if (!forThisUser)
         {
-            if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.REQUESTED)
+            if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Requested)
             {
                 AddRequestToChat();
                 // A new request is only registered, so a later answer from the same player can
                 // hide it.
                 Manager.RegisterSupersedable(this);
             }
-            else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.ACCEPTED)
+            else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Approved)
             {
                 // An answer hides every earlier registered row for the same player, then registers
                 // itself so a later event can hide it too.
@@ -146,14 +146,14 @@ public class AllianceMembershipNotification
                 UserResponded = true;
                 AddRequestToChat();
             }
-            else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED)
+            else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Declined)
             {
                 Manager.SupersedPastNotificationsOf(this, SupersedableTest);
                 Manager.RegisterSupersedable(this);
                 UserResponded = true;
                 AddRequestToChat();
             }
-            else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELLED)
+            else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled)
             {
                 Manager.SupersedPastNotificationsOf(this, SupersedableTest);
                 Manager.RegisterSupersedable(this);
@@ -221,13 +221,13 @@ public class AllianceMembershipNotification
 
         switch(membership.status)
         {
-            case AllianceMembershipRequestTO.AllianceMembershipStatus.ROLE_CHANGED:
+            case AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged:
                 allianceMessage = Lang.Tran("chat-role-change", langDict, "[playerName] is now a [role]");
                 break;
-            case AllianceMembershipRequestTO.AllianceMembershipStatus.KICKED:         
+            case AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked:         
                 allianceMessage = Lang.Tran("chat-alliance-kicked", langDict, "[playerName] was removed by [alliancePlayerName]. \n\"[comment]\"");
                 break;
-            case AllianceMembershipRequestTO.AllianceMembershipStatus.LEFT:
+            case AllianceMembershipRequestTO.AllianceMembershipStatus.Left:
                 allianceMessage = Lang.Tran("chat-alliance-left", langDict, "[playerName] left");
                 break;
         }
@@ -241,7 +241,7 @@ public class AllianceMembershipNotification
     void AddRequestToChat()
     {
         // The second argument is true for historic events and for this player's own requests.
-        Session.Instance.Chat.FindScopeChannel(ChatTO.Scope.ALLIANCE).Add(this, (Period == NotificationPeriod.Historic) || (membership.clide == Profile.Clide));
+        Session.Instance.Chat.FindScopeChannel(ChatTO.Scope.Alliance).Add(this, (Period == NotificationPeriod.Historic) || (membership.clide == Profile.Clide));
     }
 
     public Dictionary<string, string> CreateLangDict()
@@ -292,7 +292,7 @@ public class AllianceMembershipNotification
     {
         string result;
         var langDict = CreateLangDict();
-        if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.REQUESTED)
+        if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Requested)
         {
             if (string.IsNullOrEmpty(membership.comment))
             {
@@ -303,7 +303,7 @@ public class AllianceMembershipNotification
                 result = Lang.Tran("chat-alliance-requested-wcomment", langDict, "[playerName] requested to join.\n\"[comment]\"");
             }
         }
-        else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.ACCEPTED)
+        else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Approved)
         {
             // An approval with no approver name, or only whitespace, is shown as a plain join.
             if (langDict.ContainsKey("alliancePlayerName") && langDict["alliancePlayerName"].Trim().Length > 0)
@@ -315,15 +315,15 @@ public class AllianceMembershipNotification
                 result = Lang.Tran("chat-alliance-joined", langDict, "[playerName] joined the Kingdom.");
             }
         }
-        else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED)
+        else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Declined)
         {
             result = Lang.Tran("chat-alliance-declined", langDict, "[playerName] was declined to join by [alliancePlayerName]. \"[comment]\"");
         }
-        else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED_FULL)
+        else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull)
         {
             result = Lang.Tran("chat-alliance-declined-full", langDict, "[playerName] was declined to join as it was full.");
         }
-        else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELLED)
+        else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled)
         {
             result = Lang.Tran("chat-alliance-cancelled-join", langDict, "[playerName] cancelled join request");
         }
@@ -338,7 +338,7 @@ public class AllianceMembershipNotification
 
     public bool CanUseBbCode()
     {
-        return Config.Globals.chatBBCodeChannels.Contains(ChatTO.Scope.ALLIANCE.ToString());
+        return Config.Globals.chatBBCodeChannels.Contains(ChatTO.Scope.Alliance.ToString());
     }
 
     DateTime IChatItem.Timestamp

@@ -18,6 +18,6 @@ public class AlliancePerks : PerksCollection, IAllianceComponent
     public uint GetMaxMembers()
     {
         // Perk values add to the global base; the float sum is truncated and cast to uint.
-        return GetAddedValue(PerkModifierType.ALLIANCE_MAX_MEMBERS, Config.Shared.globals.allianceMaxMembers);
+        return GetAddedValue(PerkModifierType.AllianceMemberCapAdd, Config.Shared.globals.allianceMaxMembers);
     }
 }

@@ -5,7 +5,6 @@ using com.torvinex.wolf;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 
-using Config = com.torvinex.wolf.Config;
 
 using UnityEngine;
 

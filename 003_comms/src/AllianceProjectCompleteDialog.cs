@@ -2,10 +2,8 @@ using System.Linq;
 using System.Collections.Generic;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.extensions;
 using com.torvinex.wolf.model;
 using comms;
-using Session;
 using UnityEngine;
 
 /// <summary>

@@ -131,7 +131,7 @@ public class AllianceProjectContextMenu : AllianceContextMenu
 	{
 		if(inCooldown)
 		{
-			skipCooldownAmount.Set(ResourceType.Gems, TimeCost.GetCostForTime((DateTime)donationEnabledAt - ServerTime.Instance.GetCurrentTime()));
+			skipCooldownAmount.Set(ResourceType.Premium, TimeCost.GetCostForTime((DateTime)donationEnabledAt - ServerTime.Instance.GetCurrentTime()));
 		}
 	}
 	

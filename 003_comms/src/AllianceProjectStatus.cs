@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
+using com.torvinex.wolf.commands;
 
 /// <summary>
 /// Client copy of one alliance project: donations, total, completion and a one-time auto-complete

@@ -54,8 +54,8 @@ public sealed class AllianceRecommendedItem : MonoBehaviour
         if(verifiedIcon) {
             // The verified icon shows only when the alliance has a verification type and the UI
             // config names an icon.
-            if(alliance.verification != VerificationType.None && Config.UIConfig.verifiedAllianceIcon != null) {
-                ResourceLoader.Instance.LoadInto(verifiedIcon, Config.UIConfig.verifiedAllianceIcon, resizeAndPosition: true);
+            if(alliance.verification != VerificationType.NotVerified && Config.UIConfig.verifiedAllianceIcon != null) {
+                ResourceLoader.Instance.LoadInto(verifiedIcon, Config.UIConfig.verifiedAllianceIcon);
                 verifiedIcon.enabled = true;
             } else {
                 verifiedIcon.enabled = false;
@@ -69,7 +69,7 @@ public sealed class AllianceRecommendedItem : MonoBehaviour
             }
         }
         if (honour != null) {
-            honour.Set(ResourceType.HONOR, alliance.honor, false);
+            honour.Set(ResourceType.Honour, alliance.honor, false);
         }
         if (membersCountLabel != null) {
             // Shows e.g. "12/50 Members", where 50 is the perk-derived maximum.

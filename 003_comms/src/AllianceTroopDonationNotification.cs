@@ -1,5 +1,6 @@
 using System;
 using com.torvinex.wolf.commands;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Handles a troop donation to an alliance member: credits any open request from that member and,

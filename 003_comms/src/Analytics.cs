@@ -4,10 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Linq;
-using com.torvinex.wolf.comms;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
-using com.torvinex.device;
 using com.adjust.sdk;
 
 /// <summary>
@@ -562,21 +560,21 @@ public class Analytics : MonoBehaviour {
 			addParam(Params.PLAYER_AB_NAME2, () => globals.abTestTrackerName2);
 			addParam(Params.PLAYER_AB_NAME3, () => globals.abTestTrackerName3);
 			addParam(Params.PLAYER_AB_NAME4, () => globals.abTestTrackerName4);
-			addParam(Params.PLAYER_HONOUR, () => profile.Resources.Get(ResourceType.HONOUR));
-			addParam(Params.IG_GOLD_BALANCE, () => profile.Resources.Get(ResourceType.GOLD));
-			addParam(Params.IG_GOLD_CAP, () => profile.Resources.GetCap(ResourceType.GOLD));
-			addParam(Params.IG_PREMIUM_BALANCE, () => profile.Resources.Get(ResourceType.PREMIUM));
-			addParam(Params.IG_TOKEN_BALANCE, () => profile.Resources.Get(ResourceType.TOKENS));	
-			addParam(Params.IG_PLATINUM_BALANCE, () => profile.Resources.Get(ResourceType.PLATINUM));
-			addParam(Params.IG_ONYX_BALANCE, () => profile.Resources.Get(ResourceType.ONYX));
+			addParam(Params.PLAYER_HONOUR, () => profile.Resources.Get(ResourceType.Honour));
+			addParam(Params.IG_GOLD_BALANCE, () => profile.Resources.Get(ResourceType.Gold));
+			addParam(Params.IG_GOLD_CAP, () => profile.Resources.GetCap(ResourceType.Gold));
+			addParam(Params.IG_PREMIUM_BALANCE, () => profile.Resources.Get(ResourceType.Premium));
+			addParam(Params.IG_TOKEN_BALANCE, () => profile.Resources.Get(ResourceType.Stones));	
+			addParam(Params.IG_PLATINUM_BALANCE, () => profile.Resources.Get(ResourceType.Platinum));
+			addParam(Params.IG_ONYX_BALANCE, () => profile.Resources.Get(ResourceType.Onyx));
 			addParam(Params.CASTLE_LEVEL, () => profile.World.DefensiveOwner.CastleLevel);
 			addParam(Params.PLAYER_LEVEL, () => profile.Info.GetLevel());
 			// Free over total builders, e.g. 3 builders with 1 in use gives "2/3".
 			addParam(Params.IG_BUILDERS_AVAILABLE, () => (profile.EntitiesOwner.NumBuilders - profile.EntitiesOwner.NumBuildersInUse) + "/" + profile.EntitiesOwner.NumBuilders);
-			addParam(Params.IG_ALLOY_BALANCE, () => profile.Resources.Get(ResourceType.ALLOY));
-			addParam(Params.IG_ALLOY_CAP, () => profile.Resources.GetCap(ResourceType.ALLOY));
-			addParam(Params.IG_SPARK_BALANCE, () => profile.Resources.Get(ResourceType.SPARK));
-			addParam(Params.IG_SPARK_CAP, () => profile.Resources.GetCap(ResourceType.SPARK));
+			addParam(Params.IG_ALLOY_BALANCE, () => profile.Resources.Get(ResourceType.Alloy));
+			addParam(Params.IG_ALLOY_CAP, () => profile.Resources.GetCap(ResourceType.Alloy));
+			addParam(Params.IG_SPARK_BALANCE, () => profile.Resources.Get(ResourceType.Spark));
+			addParam(Params.IG_SPARK_CAP, () => profile.Resources.GetCap(ResourceType.Spark));
 
 			addParam(Params.OFFENSIVE_SCORE, () => profile.Troops.OffensivePower);
 			addParam(Params.DEFENSIVE_SCORE, () => profile.Troops.DefensivePower);

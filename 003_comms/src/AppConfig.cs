@@ -75,6 +75,7 @@ public static class AppConfig {
 		local.networkConfig.host = "localhost";
 		local.networkConfig.port = 8000;
 		local.networkConfig.useSsl = false;
+		local.logstashHost = "localhost";
 		local.logEnv = "int";
 		local.group = "test";
 
@@ -152,12 +153,19 @@ public static class AppConfig {
 		public NetworkConfiguration networkConfig;
 		public string group;
 		public string logEnv;
+		/// <summary>
+		/// Where LogstashLogger sends its reports.
+		/// </summary>
+		public string logstashHost;
+		public int logstashPort;
 
 		public EnvConfig() {
 			this.networkConfig = new NetworkConfiguration();
 			this.networkConfig.logger = new NetworkLogger();
 			this.group = "live";
 			this.logEnv = "int";
+			this.logstashHost = "client-logstash.example";
+			this.logstashPort = 9999;
 			// Retry values are copied when the entry is built; later config reloads do not reach
 			// an existing EnvConfig.
 			networkConfig.retryCount = Config.Shared.globals.networkRetryCount;

@@ -4,9 +4,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using Component = UnityEngine.Component;
 using System.Security;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.net;
 
 public static class AppUtils
 {
@@ -111,7 +111,7 @@ public static class AppUtils
     /// <summary>
     /// From a binary seeking predicate and list, return the element that was the last element that still met the predicate.
     /// </summary>
-    public static T GetElementAtLastPassedPredicate<T>(T[] elements, Predicate<T> predicate)
+    public static T GetElementAtLastPassedPredicate<T>(T[] elements, System.Predicate<T> predicate)
     {
         // start at zero, won't defer to null
         T curVal = elements[0];

@@ -259,7 +259,7 @@ public class ArmouryDialog : BaseDialog {
         base.MovedDialogToTop();
 
         if (DialogBackgroundSceneView<TroopLeftAndCentralBackgroundView>.Instance) {
-            DialogBackgroundSceneView<TroopLeftAndCentralBackgroundView>.Instance.SetupTroopLeftPosition();
+            DialogBackgroundSceneView<TroopLeftAndCentralBackgroundView>.Instance.SetupTroopLeftPosition(true);
         }
     }
 
@@ -296,7 +296,7 @@ public class ArmouryDialog : BaseDialog {
         TimeSpan remainingTime = TroopUtils.GetUpgradingFinishTime(troopLevel) - ServerTime.Instance.GetCurrentTime();
         int cost = TimeCost.GetCostForTime(remainingTime);
         StoredResources res = Session.Instance.Profile.Resources;
-        if (res != null && res.CanAfford(ResourceType.RESOURCE_TYPE_PREMIUM, cost)) {
+        if (res != null && res.CanAfford(ResourceType.Premium, cost)) {
             comms.PayToSkipUpgradeTroopStageCommand.StartSequence(troopLevel);
             SetTroop(this.troop.upgradePath);
         }

@@ -35,7 +35,7 @@ public class AuditInputRecorder : BaseInputRecorder
     private void HandleStageChanged(BattleDirectorStage stage)
     {
         // Only send as-new battle for new battle.
-        if (stage == BattleDirectorStage.Battle && !director.IsRestoring && World.BattleSetup != null && World.BattleSetup.PreviousProgress == null)
+        if (stage == BattleDirectorStage.Started && !director.IsRestoring && World.BattleSetup != null && World.BattleSetup.PreviousProgress == null)
         {
             BattleReplayTO setupTo = new BattleReplayTO();
             World.AttackerState.PopulateToSetupTo(setupTo);
@@ -52,8 +52,8 @@ public class AuditInputRecorder : BaseInputRecorder
         switch (input.type)
         {
             // Cheat and camera inputs are kept local.
-            case PlayerInputTO.Type.CHEAT:
-            case PlayerInputTO.Type.CAMERA:
+            case PlayerInputTO.Type.Unknown:
+            case PlayerInputTO.Type.Camera:
                 return false;
             default:
                 return true;
@@ -67,7 +67,7 @@ public class AuditInputRecorder : BaseInputRecorder
     public override void InputsPostApply(IEnumerable<PlayerInputTO> inputs)
     {
         // If losing/winning...
-        if (battleId != null && inputs != null && !director.IsRestoring && director.Stage != BattleDirectorStage.Result && director.Stage != BattleDirectorStage.Setup)
+        if (battleId != null && inputs != null && !director.IsRestoring && director.Stage != BattleDirectorStage.Finished && director.Stage != BattleDirectorStage.NotStarted)
         {
             inputs = inputs.Where(ShouldSendInput);
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using com.torvinex.rpc.userservice;
 using com.torvinex.network;
-using SocialPlatforms;
 
 /// <summary>
 /// Persisted login credentials, kept as a process-wide singleton that loads on first access.

@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 
 using com.torvinex.wolf;
-using com.torvinex.wolf.comms;
+using comms;
 using com.torvinex.wolf.config;
 
 public class AvatarDialog : BaseDialog

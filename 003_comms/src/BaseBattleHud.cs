@@ -44,8 +44,8 @@ public abstract class BaseBattleHud : BaseHudUi {
         Director.StolenResources.Changed += HandleResourceChanged;
 
         // Only gold and alloy are tracked, so only those bars can show "remaining to raid".
-        totalRaidable[com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_GOLD] = Director.Setup.FindTotalResourceGivenToRaid(com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_GOLD);
-        totalRaidable[com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_ALLOY] = Director.Setup.FindTotalResourceGivenToRaid(com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_ALLOY);
+        totalRaidable[com.torvinex.wolf.config.ResourceType.Gold] = Director.Setup.FindTotalResourceGivenToRaid(com.torvinex.wolf.config.ResourceType.Gold);
+        totalRaidable[com.torvinex.wolf.config.ResourceType.Alloy] = Director.Setup.FindTotalResourceGivenToRaid(com.torvinex.wolf.config.ResourceType.Alloy);
 
 
         // First fill is not animated so bars don't tween up from zero on open.
@@ -107,7 +107,7 @@ public abstract class BaseBattleHud : BaseHudUi {
 
     protected virtual void HandleBattleStageChanged(com.torvinex.wolf.config.BattleDirectorStage stage)
     {
-        if (stage == com.torvinex.wolf.config.BattleDirectorStage.STAGE_FINISHED) {
+        if (stage == com.torvinex.wolf.config.BattleDirectorStage.Finished) {
 
             // World.Setup is used here before the null checks below run.
             if (World.Setup.ShowResultScreen)
@@ -178,15 +178,15 @@ public abstract class BaseBattleHud : BaseHudUi {
     {
         resourceChanged = false;
 
-        UpdateResourceBar(GoldTotalBar, com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_GOLD, animate);
-        UpdateResourceBar(AlloyTotalBar, com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_ALLOY, animate);
+        UpdateResourceBar(GoldTotalBar, com.torvinex.wolf.config.ResourceType.Gold, animate);
+        UpdateResourceBar(AlloyTotalBar, com.torvinex.wolf.config.ResourceType.Alloy, animate);
         if (GoldReceivingBar) {
 			UserProfile user = Session.Instance.Profile;
-			int resV = user.Resources.Get(com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_GOLD);
+			int resV = user.Resources.Get(com.torvinex.wolf.config.ResourceType.Gold);
 			if (Director != null) {
-                resV = resV + Director.StolenResources.Get(com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_GOLD);
+                resV = resV + Director.StolenResources.Get(com.torvinex.wolf.config.ResourceType.Gold);
 			}
-            GoldReceivingBar.SetAmount(resV, user.Resources.GetCap(com.torvinex.wolf.config.ResourceType.RESOURCE_TYPE_GOLD), animate);
+            GoldReceivingBar.SetAmount(resV, user.Resources.GetCap(com.torvinex.wolf.config.ResourceType.Gold), animate);
         }
     }
 

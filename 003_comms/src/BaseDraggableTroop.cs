@@ -1,9 +1,7 @@
 using comms;
 using System;
-using com.torvinex.wolf.asset;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.proto;
 using UnityEngine;
 
 /// <summary>

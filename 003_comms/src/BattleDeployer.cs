@@ -251,10 +251,10 @@ public class BattleDeployer : WorldDependent
 		if(BattleInProgressSwitcher)
 		{
 			// The switcher is on for any stage other than None.
-			BattleInProgressSwitcher.SetSwitch(stage != BattleDirectorStage.None);
+			BattleInProgressSwitcher.SetSwitch(stage != BattleDirectorStage.NotStarted);
 		}
 
-		if(stage == BattleDirectorStage.None) {
+		if(stage == BattleDirectorStage.NotStarted) {
 			if(reinforcements != null) {
 				reinforcements.gameObject.SetActive(false);
 			}
@@ -266,7 +266,7 @@ public class BattleDeployer : WorldDependent
 			}
 		}
 
-		if(stage == BattleDirectorStage.Waiting)
+		if(stage == BattleDirectorStage.Started)
 		{		
 			if(reinforcements != null) {
 				reinforcements.gameObject.SetActive(director.HasReinforcements());
@@ -281,7 +281,7 @@ public class BattleDeployer : WorldDependent
 			}
 			
 			// The squad is saved once combat reaches Waiting, so the last chosen setup is kept.
-			SaveTroopSetupTO setupTO = World.Setup.PopulateToTO();
+			com.torvinex.wolf.model.BattleSetupTO setupTO = World.Setup.PopulateToTO();
 			Session.Instance.Profile.Troops.SaveBattleSetup(setupTO, false);
 		}
 	}
@@ -515,12 +515,12 @@ public class BattleDeployer : WorldDependent
 
 			if(inBattleContext != null)
 			{
-				inBattleContext.draggingDeploy = btn is DeployTroopButton ? BattleDraggingState.Troops : BattleDraggingState.Boost;
+				inBattleContext.draggingDeploy = btn is DeployTroopButton ? BattleDraggingState.DraggingTroop : BattleDraggingState.DraggingSpell;
 			}
 		}
 		else if(inBattleContext != null)
 		{
-			inBattleContext.draggingDeploy = BattleDraggingState.None;
+			inBattleContext.draggingDeploy = BattleDraggingState.NotDragging;
 		}
 		// The context is invalidated after every drag-state change so dependent UI re-reads
 		// draggingDeploy.

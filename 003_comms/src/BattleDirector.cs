@@ -97,7 +97,7 @@ public class BattleDirector : TileWorldComponent
         // The BATTLE_STARTED input only counts before the start. Later copies are ignored.
         if (Stage == BattleDirectorStage.NotStarted)
         {
-            if(input.type == com.torvinex.wolf.model.PlayerInputTO.Type.BATTLE_STARTED)
+            if(input.type == com.torvinex.wolf.model.PlayerInputTO.Type.DeployTroop)
             {
                 SetStage(BattleDirectorStage.Started);
             }
@@ -112,7 +112,7 @@ public class BattleDirector : TileWorldComponent
         {
             Context = InBattleContext.CreateAndPopulate(Config.Shared, new ClientContextTO {
                 InBattleContext = new com.torvinex.wolf.config.InBattleContextTO {
-                    inBattleStage = Stage, draggingDeploy = BattleDraggingState.NOTDRAGGING
+                    inBattleStage = Stage, draggingDeploy = BattleDraggingState.NotDragging
                 }
             });
         }
@@ -122,7 +122,7 @@ public class BattleDirector : TileWorldComponent
 
     public void DraggingSpellChange(bool draggingSpell)
     {
-        Context.draggingDeploy = draggingSpell ? BattleDraggingState.DRAGGINGSPELL : BattleDraggingState.NOTDRAGGING;
+        Context.draggingDeploy = draggingSpell ? BattleDraggingState.DraggingSpell : BattleDraggingState.NotDragging;
         Session.Instance.Context.PushContext(Context);
     }
 
@@ -319,7 +319,7 @@ public class BattleDirector : TileWorldComponent
             case BattleDirectorStage.Started:
                 TickStarted(deltaTime);
                 break;
-            case BattleDirectorStage.Ended:
+            case BattleDirectorStage.Finished:
                 break;
         }
     }
@@ -469,12 +469,12 @@ public class BattleDirector : TileWorldComponent
     /// </summary>
     public void OnEndedInput()
     {
-        if (Stage != BattleDirectorStage.Ended)
+        if (Stage != BattleDirectorStage.Finished)
         {
             if (UserRetreated && OnRetreat != null)
                 OnRetreat();
 
-            SetStage(BattleDirectorStage.Ended);
+            SetStage(BattleDirectorStage.Finished);
             World.Paused = true;
         }
     }
@@ -501,13 +501,13 @@ public class BattleDirector : TileWorldComponent
 
             if (targetStage == BattleDirectorStage.Started)
             {
-                World.Triggers.TriggerGameEvent(WorldGameEventType.BATTLE_STARTED);
+                World.Triggers.TriggerGameEvent(WorldGameEventType.BattleInProgress);
             }
-            else if(targetStage == BattleDirectorStage.Ended)
+            else if(targetStage == BattleDirectorStage.Finished)
             {
                 if (Session.HasProfile)
                     Session.Instance.SetReturningFromBattleMap();
-                World.Triggers.TriggerGameEvent(WorldGameEventType.BATTLE_ENDED);
+                World.Triggers.TriggerGameEvent(WorldGameEventType.BattleFinished);
             }
 
             if (StageChanged != null)

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using UnityEngine;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.persistence;
 
 /// <summary>
 /// Adds battle components to new entities according to their template type.
@@ -66,7 +65,7 @@ public class BattleEntityFactory : EntityFactory
                     entity.AddComponent(new EntityNavObstacle(r));
                 }
             }
-            if (EntityConfigUtils.GetBuildingType(template) == BuildingType.TROOP_ASSIGNABLE)
+            if (EntityConfigUtils.GetBuildingType(template) == BuildingType.TroopOutpost)
             {
                 entity.AddComponent(new TroopAssignableBuilding());
             }
@@ -132,6 +131,6 @@ public class BattleEntityFactory : EntityFactory
     /// </summary>
     protected override bool ShouldIgnoreBuilding(BuildingTemplate template)
     {
-        return EntityConfigUtils.GetBuildingType(template) == BuildingType.BUILDZONE;
+        return EntityConfigUtils.GetBuildingType(template) == BuildingType.UndefinedBuildingType;
     }
 }

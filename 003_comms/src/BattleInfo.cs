@@ -52,7 +52,7 @@ public class BattleInfoReplay : BaseBattleLogInfo
                 {
                     AttackClide = battleResult.attackerClide,
                     ReplayId = battleResult.battleId,
-                    battleType = BattleType.PVP
+                    battleType = BattleType.BTPvP
                 }, null);
         }
         else

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.services.user.persistence;
 using UnityEngine;
 
 public class BattleLogDialog : BaseDialog

@@ -43,7 +43,7 @@ public class BattleResultInfoResources : BattleResultInfo
                 {
                     resourceRewards.Add(replaySetup.DefenceRewards);
                     if (replaySetup.resultTo.defenderHonourChange != 0)
-                        resourceRewards.Add(ResourceType.HONOR, replaySetup.resultTo.defenderHonourChange);
+                        resourceRewards.Add(ResourceType.Honour, replaySetup.resultTo.defenderHonourChange);
                 }
             }
         }

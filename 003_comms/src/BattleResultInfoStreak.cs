@@ -49,7 +49,7 @@ public class BattleResultInfoStreak : BattleResultInfo
                 }
                 if (TotalHonorSymbol != null)
                 {
-                    TotalHonorSymbol.SetType(ResourceType.HONOR);
+                    TotalHonorSymbol.SetType(ResourceType.Honour);
                     TotalHonorSymbol.SetAmount(profile.profileExtraTo.streakTotalHonor);
                 }
             }

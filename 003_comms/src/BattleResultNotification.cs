@@ -1,4 +1,5 @@
 using com.torvinex.wolf.commands;
+using com.torvinex.wolf.model;
 
 
 /// <summary>

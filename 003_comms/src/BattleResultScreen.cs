@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using com.torvinex.unity;
-using com.torvinex.wolf.bread;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using JsonFx.Json;
-using SharedCode;
 using UnityEngine;
 
 /// <summary>

@@ -24,11 +24,11 @@ public class BattleResultSection : MonoBehaviour
         }
         switch (director.Setup.GetBattleType())
         {
-            case com.torvinex.wolf.config.BattleType.CAMPAIGN:
+            case com.torvinex.wolf.config.BattleType.BTCampaign:
                 return EBattleType.PVE;
-            case com.torvinex.wolf.config.BattleType.WAR:
+            case com.torvinex.wolf.config.BattleType.BTWar:
                 return EBattleType.War;
-            case com.torvinex.wolf.config.BattleType.PVP:
+            case com.torvinex.wolf.config.BattleType.BTPvP:
                 return EBattleType.PVP;
             default:
                 return EBattleType.Unknown;

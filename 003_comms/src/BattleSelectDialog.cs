@@ -90,7 +90,7 @@ using UnityEngine;
 					Session.Instance.Scenes.GoToAllianceMap();
 				}
 				else if (Session.Instance.Profile.MembershipRequest != null
-					&& Session.Instance.Profile.MembershipRequest.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Open)
+					&& Session.Instance.Profile.MembershipRequest.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Requested)
 				{
 					// show the waiting dialog
 					WaitingJoinAllianceDialog.Show();

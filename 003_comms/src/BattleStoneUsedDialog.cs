@@ -73,7 +73,7 @@ public class BattleStoneUsedDialog : BaseDialog {
 	}
 
 	private int GetStones() {
-		return Session.Instance.Profile.Resources.Get(ResourceType.BATTLE_BONUS);
+		return Session.Instance.Profile.Resources.Get(ResourceType.Stones);
 	}
 
 	public override void CloseFromBackground() {

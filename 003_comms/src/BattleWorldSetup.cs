@@ -58,7 +58,7 @@ public class BattleWorldSetup : WorldSetup {
     }
 
     public override WorldType GetWorldType() {
-        return WorldType.BATTLE;
+        return WorldType.BattleWorldType;
     }
 
     public void PopulateRewardsForBattleZone() {

@@ -218,7 +218,7 @@ public class BattleZoneItem : MonoBehaviour
         
         if (maxHonorSprite != null)
         {
-            var resourceIcon = ConfigUtils.GetResourceTemplateByType(ResourceType.HONOR);
+            var resourceIcon = ConfigUtils.GetResourceTemplateByType(ResourceType.Honour);
             ResourceLoader.Instance.LoadInto(maxHonorSprite, resourceIcon.icon);
         }
         
@@ -229,7 +229,7 @@ public class BattleZoneItem : MonoBehaviour
         
         // Picks the resource with the largest cap max to show; ties keep the earlier entry, and
         // when nothing is above 0 it shows 0 CREDITS.
-        ResourceType maxType = ResourceType.CREDITS;
+        ResourceType maxType = ResourceType.Gold;
         var maxCap = 0;
         foreach (var resourceRange in template.resourceCaps)
         {

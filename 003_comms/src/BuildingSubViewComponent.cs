@@ -73,7 +73,7 @@ public class BuildingSubViewComponent : MonoBehaviour
         return false;
     }
 
-    public bool PlayAnimation(string animationId, WrapMode wrapMode, bool randomTime, AbilityTemplate ability)
+    public bool PlayAnimation(string animationId, WrapMode wrapMode, bool randomTime, AbilityTemplate ability = null)
     {
         if (Entity != null && Entity.Building != null)
         {

@@ -58,7 +58,7 @@ public class CameraTracker : TileWorldComponent
 
     public void TrackCamera()
     {
-        if (director == null || director.Stage != BattleDirectorStage.Battle)
+        if (director == null || director.Stage != BattleDirectorStage.Started)
         {
             return;
         }
@@ -79,7 +79,7 @@ public class CameraTracker : TileWorldComponent
         // The first call records the current view straight away with tickCount 1.
         if( !started)
         {
-            input.type = PlayerInputTO.Type.CAMERA;
+            input.type = PlayerInputTO.Type.Camera;
             input.camera = new PlayerInputCameraTO(){
                 fov = fov,
                 x = cam.x,
@@ -105,7 +105,7 @@ public class CameraTracker : TileWorldComponent
             if (tickNumber - trackingTick > COMMIT_INTERVAL)
             {
                 commitCount +=1;
-                input.type = PlayerInputTO.Type.CAMERA;
+                input.type = PlayerInputTO.Type.Camera;
                 input.camera = new PlayerInputCameraTO(){
                     fov = fov,
                     x = cam.x,
@@ -131,7 +131,7 @@ public class CameraTracker : TileWorldComponent
         trackingTick = tickNumber;
 
         input = new PlayerInputTO();
-        input.type = PlayerInputTO.Type.CAMERA;
+        input.type = PlayerInputTO.Type.Camera;
         // The input is handed to the provider while still empty, then filled in when the move is
         // committed.
         World.InputProvider.TrackCamera(input);

@@ -78,14 +78,14 @@ public class CampaignWorldSetup : BattleWorldSetup {
 
 		if (PlayerNode != null) {
 			world.FindComponent<BattleDirector>().StageChanged += (stage) => {
-				if (stage == BattleDirectorStage.STARTED) {
+				if (stage == BattleDirectorStage.Started) {
 					// Payment is made once per setup, even if STARTED is signalled again. It is
 					// skipped when the caller has already paid.
 					if (!alreadyPaid) {
 						comms.PayForBattleCommand.EnqueueForCampaign(PlayerNode);
 						alreadyPaid = true;
 					}
-				} else if (stage == BattleDirectorStage.FINISHED) {
+				} else if (stage == BattleDirectorStage.Finished) {
 					comms.SaveCampaignCommand.CreateAndEnqueue(PlayerNode, world);
 				}
 			};
@@ -99,7 +99,7 @@ public class CampaignWorldSetup : BattleWorldSetup {
     }
 
     public override BattleType GetBattleType() {
-        return BattleType.CAMPAIGN;
+        return BattleType.BTCampaign;
     }
 
     public override bool ShouldViewRegisterModels() {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.torvinex.foundation;
+using Bounds = UnityEngine.Bounds;
 using com.torvinex.wolf.config;
 
 public class CanvasBackgroundSettings : MonoBehaviour

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Mallard;
-using com.torvinex.wolf.comms;
 using com.torvinex.wolf.config;
 using System.Collections.Generic;
 

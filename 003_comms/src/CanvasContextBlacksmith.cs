@@ -86,7 +86,7 @@ public class CanvasContextBlacksmith : CanvasContextUpgrade
         }
         else
         {
-            WorkshopBuildingDialog.Show();
+            WorkshopDialog.Show();
         }
     }
 

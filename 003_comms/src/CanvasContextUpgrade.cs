@@ -148,19 +148,19 @@ public class CanvasContextUpgrade : CanvasContextBase
                         if (upgrade != null)
                         {
                             RequirementContext context = new RequirementContext(Session.Instance.Profile, upgrade, null);
-                            BasePredicate buildCondition = Requirements.GetBuildingPredicate(upgrade, context.Profile, requirementReasonsAsHtml: true);
-                            requirement.SetRequirements(buildCondition, showMsg: true);
+                            BasePredicate buildCondition = Requirements.GetBuildingPredicate(upgrade, context.Profile, includeResourceCosts: true);
+                            requirement.SetRequirements(buildCondition);
                         }
                         else if (building.IsRemovableObstacle())
                         {
                             RequirementContext context = new RequirementContext(Session.Instance.Profile, buildingTemplate, null);
-                            BasePredicate buildCondition = Requirements.GetBuildingPredicate(buildingTemplate, context.Profile, requirementReasonsAsHtml: true);
-                            requirement.SetRequirements(buildCondition, showMsg: true);
+                            BasePredicate buildCondition = Requirements.GetBuildingPredicate(buildingTemplate, context.Profile, includeResourceCosts: true);
+                            requirement.SetRequirements(buildCondition);
                         }
                         else
                         {
                             FalseDummyPredicate buildCondition = new FalseDummyPredicate(Lang.Tran("upgrade-maxlevel", "Max level"));
-                            requirement.SetRequirements(buildCondition, showMsg: true);
+                            requirement.SetRequirements(buildCondition);
                         }
                     }
                     else
@@ -260,7 +260,7 @@ public class CanvasContextUpgrade : CanvasContextBase
             if (timeRemaining.TotalSeconds > 0)
             {
                 // Determine the Pearl price to speed up the Building.
-                Resource cost = ConfigUtils.CreateResource(ResourceTypes.PEARLS, building.GetSkipWorkCost());
+                Resource cost = ConfigUtils.CreateResource(ResourceType.Premium, building.GetSkipWorkCost());
 
                 // Charge the player for the Pearls.
                 Requirements.Act(cost, delegate(RequirementActionResult result)
@@ -314,7 +314,7 @@ public class CanvasContextUpgrade : CanvasContextBase
                     {
                         End();
                     }
-                }, requirementReasonsAsHtml: true);
+                });
             }
             else if (building.IsRemovableObstacle())
             {
@@ -329,7 +329,7 @@ public class CanvasContextUpgrade : CanvasContextBase
                     {
                         End();
                     }
-                }, requirementReasonsAsHtml: true);
+                });
             }
         }
     }

@@ -100,7 +100,7 @@ public class CanvasDirector : TileWorldComponent
             // building. Multiple or non-building selections clear the selector.
             var selectable = editor.Selections != null && editor.Selections.Count == 1 && editor.Selections[0].TemplateAsBuilding != null ? editor.Selections[0] : null;
             if (selectable != null) {
-                context.selected = BooleanOrDontCare.TRUE;
+                context.selected = BooleanOrDontCare.True;
                 context.buildingSelectedTest = BuildingSelector.CreateAndPopulate(Config.Shared, new BuildingSelectorTO {
                     levelRange = new IntRangeTO {
                         min = selectable.Building.EffectiveLevel, 
@@ -108,13 +108,13 @@ public class CanvasDirector : TileWorldComponent
                     },
 
                     underConstruction = selectable.Building.WorkInProgress 
-                                      ? BooleanOrDontCare.TRUE
-                                      : BooleanOrDontCare.FALSE,
+                                      ? BooleanOrDontCare.True
+                                      : BooleanOrDontCare.False,
 
                     upgradePath = selectable.Template.entityTemplateTO.upgradePath
                 });
             } else {
-                context.selected = BooleanOrDontCare.FALSE;
+                context.selected = BooleanOrDontCare.False;
                 context.buildingSelectedTest = null;
             }
 

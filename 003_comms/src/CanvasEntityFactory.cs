@@ -24,15 +24,15 @@ public class CanvasEntityFactory : BattleEntityFactory
             {
                 entity.AddComponent(new ResourceHarvestEntity());
             }
-            if (template.type == BuildingType.BLACKSMITH)
+            if (template.type == BuildingType.TroopUpgrade)
             {
                 entity.AddComponent(new EntityBlacksmith());
             }
-            else if (template.type == BuildingType.ALLIANCE_PORTAL)
+            else if (template.type == BuildingType.AlliancePortal)
             {
                 entity.AddComponent(new EntityAlliancePortal());
             }
-            else if (template.type == BuildingType.SPACE_BRIDGE)
+            else if (template.type == BuildingType.SpaceBridge)
             {
                 entity.AddComponent(new SpaceBridgeEntity());
             }

@@ -2,13 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using torvinex.comms;
-using torvinex.model;
+using comms;
 using UnityEngine;
-using com.torvinex.fabric6;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using WorldService = com.torvinex.wolf.service.WorldService;
 
 
 /// <summary>
@@ -458,7 +455,7 @@ public class CanvasHud : BaseHudUi
             StartCoroutine(DelayButton(() => Session.Instance.Scenes.GoToAllianceMap()));
         }
         else if (Session.Instance.Profile.MembershipRequest != null &&
-                 Session.Instance.Profile.MembershipRequest.status == AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING)
+                 Session.Instance.Profile.MembershipRequest.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Requested)
         {
             StartCoroutine(DelayButton(() => WaitingJoinAllianceDialog.Show()));
         }
@@ -544,7 +541,7 @@ public class CanvasHud : BaseHudUi
         long lastVisitTimestamp = DateUtils.DateTimeToUnixMSTimestamp(lastVisit);
         foreach (BattleResultTO defense in defenses)
         {
-            if (defense.timestamp > lastVisitTimestamp) 
+            if ((long)defense.timestamp > lastVisitTimestamp) 
             { 
                 count++; 
             }

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using torvinex.world;
-using torvinex.world.boards;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.model.markup;
 using System;
 
 public class CanvasTroopNav : EntityNavigation

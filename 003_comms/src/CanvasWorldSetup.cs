@@ -17,7 +17,7 @@ public class CanvasWorldSetup : WorldSetup {
     }
 
     public override WorldType GetWorldType() {
-        return WorldType.CANVAS;
+        return WorldType.CanvasWorldType;
     }
 
     public override void AttachWorldComponents(TileWorld world) {

@@ -80,7 +80,7 @@ public class CastleLevelPredicate : Predicate<CastleLevelRequirement>
 						{ "BuildingName", Lang.Tran(context.Target.name) }
 				}, "You need to upgrade your castle to level [Level] to upgrade this building.");
 			}
-			else if (context.Target is BuildingTemplate && (context.Target as BuildingTemplate).type == BuildingType.REMOVE_BUILDING)
+			else if (context.Target is BuildingTemplate && (context.Target as BuildingTemplate).type == BuildingType.Obstacle)
 			{
 				req.Desc = Lang.Tran("you-need-to-upgrade-your-castle-to-level-n-to-remove", new Dictionary<string, string>() {
 						{ "Level", template.minCastleLevel.ToString() },

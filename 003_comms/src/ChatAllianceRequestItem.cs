@@ -203,7 +203,7 @@ public class ChatAllianceRequestItem : MonoBehaviour
     /// </summary>
     void UpdateButtons()
     {
-        if (notification.membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.SUBMITTED)
+        if (notification.membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Requested)
         {
             if (notification.UserResponded)
             {

@@ -73,7 +73,7 @@ public class ChatMessageItem : MonoBehaviour
                 emblem.Setup(chatNotification.SenderFlag,chatNotification.SenderClide);
                 emblem.gameObject.SetActive(true);
             }
-            else if (Session.Instance.Chat.ActiveChannel != null && Session.Instance.Chat.ActiveChannel.Scope == ChatTO.Scope.AN && UserProfile.Current.InAlliance)
+            else if (Session.Instance.Chat.ActiveChannel != null && Session.Instance.Chat.ActiveChannel.Scope == ChatTO.Scope.Alliance && UserProfile.Current.InAlliance)
             {
                 emblem.Setup(UserProfile.Current.Alliance.Info.Flag);
                 emblem.gameObject.SetActive(true);

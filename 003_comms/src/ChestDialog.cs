@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.persistence;
 using JsonFx.Json;
 
 /// <summary>
@@ -88,7 +87,7 @@ public sealed class ChestDialog : BasicDialog
 
         // The loop sound is not stopped on destroy; OpenStarted posts the stop event explicitly,
         // so the sound keeps playing if the dialog closes before opening starts.
-        Sound.PostEvent("chest_loop", this.gameObject, isStoppedOnDestroy: false);
+        Sound.PostEvent("chest_loop", this.gameObject);
 
         openButton.OnClick += (obj) =>
             {

@@ -287,11 +287,11 @@ public class ChestItem : MonoBehaviour, Symbolic
 		{
 			switch (clientChestConfig.chestFrequency)
 			{
-				case ChestFrequency.COMMON:
+				case ChestFrequency.Common:
 					return "chestopen_common";
-				case ChestFrequency.RARE:
+				case ChestFrequency.Uncommon:
 					return "chestopen_rare";
-				case ChestFrequency.EPIC:
+				case ChestFrequency.Rare:
 					return "chestopen_epic";
 			}
 		}

@@ -3,7 +3,6 @@ using System;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.langconfig;
-using com.torvinex.unitycore;
 
 using File = System.IO.File;
 using ClassToDeserialize = com.torvinex.wolf.config.GameConfig;

@@ -23,7 +23,7 @@ public static class ConfigUtils
 		}
 	}
 	
-    public static string GetId(EntityTemplate template)
+    public static string GetId(this EntityTemplate template)
     {
         if (template is BuildingTemplate)
         {
@@ -43,9 +43,9 @@ public static class ConfigUtils
         }
     }
 
-    public static bool HasCost(Resource res)
+    public static bool HasCost(this Resource res)
     {
-        return res != null && res.amount > 0 && res.type != ResourceType.NONE;
+        return res != null && res.amount > 0 && res.type != ResourceType.NA;
     }
 
     public static bool HasCap(ResourceType type)
@@ -83,17 +83,17 @@ public static class ConfigUtils
 
     public static bool MatchesBooleanOrDontCare(bool value, BooleanOrDontCare requirement)
     {
-        return requirement == BooleanOrDontCare.DONT_CARE
-            || ((requirement == BooleanOrDontCare.TRUE && value) || (requirement == BooleanOrDontCare.FALSE && !value));
+        return requirement == BooleanOrDontCare.DontCare
+            || ((requirement == BooleanOrDontCare.True && value) || (requirement == BooleanOrDontCare.False && !value));
     }
 	
 	public static bool NewValueIfWeCare(bool currentValue, BooleanOrDontCare newValue)
     {
 		switch (newValue)
 		{
-			case BooleanOrDontCare.DONT_CARE:
+			case BooleanOrDontCare.DontCare:
 				return currentValue;
-			case BooleanOrDontCare.TRUE:
+			case BooleanOrDontCare.True:
 				return true;
 			default:
 				return false;
@@ -176,7 +176,7 @@ public static class ConfigUtils
         return list;
     }
 
-    public static AlliancePortalTemplate GetAlliancePortalLevel(int level)
+    public static AlliancePortalTemplate GetAlliancePortalLevel(this int level)
     {
         return Config.Shared.alliancePortals.FirstOrDefault(p => p.portalLevel == level);
     }
@@ -377,8 +377,8 @@ public static class ConfigUtils
 			(selector == null) ||
 			(
 				(selector.upgradePath == null || selector.buildingSelectorTO.upgradePath == clientContextSelector.buildingSelectorTO.upgradePath) &&
-				(selector.underConstruction == clientContextSelector.underConstruction || selector.underConstruction == BooleanOrDontCare.DONT_CARE) &&
-				(selector.readyToFinish == clientContextSelector.readyToFinish || selector.readyToFinish == BooleanOrDontCare.DONT_CARE) &&
+				(selector.underConstruction == clientContextSelector.underConstruction || selector.underConstruction == BooleanOrDontCare.DontCare) &&
+				(selector.readyToFinish == clientContextSelector.readyToFinish || selector.readyToFinish == BooleanOrDontCare.DontCare) &&
 				(selector.levelRange == null || (clientContextSelector.levelRange.min >= selector.levelRange.min && clientContextSelector.levelRange.max <= selector.levelRange.max))
 			)
 		);
@@ -477,11 +477,11 @@ public static class ConfigUtils
 			return 0;
 		}
 		
-		if (platform != DevicePlatform.ALL)
+		if (platform != DevicePlatform.UnknownPlatform)
 		{
 			// The client platform is always taken to be DEVICE, so entries for any other specific
 			// platform never match.
-			DevicePlatform clientPlatform = DevicePlatform.DEVICE;
+			DevicePlatform clientPlatform = DevicePlatform.Android;
 			if (platform == clientPlatform)
 			{
 				++score;
@@ -634,7 +634,7 @@ public static class ConfigUtils
             if (building != null && !building.tags.Contains("hidden"))
             {
                 // Second filter out buildings costing roosters.
-                if (!building.costs.Exists(cost => cost.type == ResourceType.ROOSTER))
+                if (!building.costs.Exists(cost => cost.type == ResourceType.Custom))
                 {
                     context.Target = building;
                     var result = Requirements.EvalBuilding(context);

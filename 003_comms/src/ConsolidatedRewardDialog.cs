@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.persistence;
+using com.torvinex.wolf.commands;
 
 using UnityEngine;
 

@@ -100,7 +100,7 @@ public class ContactUsCategoryDialog : BaseDialog
 		}
 	}
 
-	private static IEnumerator LoadNewsTask(NewsFeedStory story)
+	private static IEnumerator LoadNewsTask(com.torvinex.wolf.newsconfig.NewsFeedStory story)
 	{
 		// The quick-load transition stays up while the news feed prepares and is released once the
 		// alert coroutine has started.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Torvinex.Routing;
 using UnityEngine;
 using com.torvinex.wolf.config;
 

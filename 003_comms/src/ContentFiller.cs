@@ -9,7 +9,7 @@ public static class ContentFiller
     /// under parent for leftover contents. Afterwards componentHandles holds exactly one filled
     /// item per content.
     /// </summary>
-    public static void ContentFill<ComponentType, FillType>(GameObject parent, ComponentType childPrefab, IList<ComponentType> componentHandles, IEnumerable<FillType> contents, Action<ComponentType, FillType> action)
+    public static void ContentFill<ComponentType, FillType>(this GameObject parent, ComponentType childPrefab, IList<ComponentType> componentHandles, IEnumerable<FillType> contents, Action<ComponentType, FillType> action)
         where ComponentType : Component
     {
         var contentEnum = contents.GetEnumerator();

@@ -4,9 +4,7 @@ using UnityEngine;
 
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using GalnoZa.Requests;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.config.verification;
 
 public class ContestFinishedDialog : BaseDialog {
 

@@ -1,16 +1,6 @@
-using SA.Foundation.Time;
-using SA.Foundation.Utility;
-using com.torvinex.analytics.sdk;
-using com.torvinex.protobuf;
-using com.torvinex.unity;
-using com.torvinex.wolf.comms;
+using comms;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.domain;
-using com.torvinex.wolf.memory;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.sa.config.domaindefinitions;
-using com.torvinex.wolf.sa.config.domainmodel;
-using Com.TorviNex.BaseGame;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -217,13 +207,13 @@ public abstract class ContestStageBase
 	}
 
 	public virtual bool IsWaitingActiveOrPost () {
-		return StageTemplate != null && StageTemplate.type != ContestStageType.NONE && StageTemplate.type != ContestStageType.TERMINATED;
+		return StageTemplate != null && StageTemplate.type != ContestStageType.ContestStageNone && StageTemplate.type != ContestStageType.ContestStageFinished;
 	}
 
 	public virtual bool IsInProgress() 
 	{
 		return StageTemplate != null && 
-			StageTemplate.type == ContestStageType.ACTIVE;
+			StageTemplate.type == ContestStageType.ContestStageInProgress;
 	}
 
 	/// <summary>
@@ -339,7 +329,7 @@ public abstract class ContestStageBase
 		// matches a reward with minRank 1 and maxRank 1.
 		int rank = positionIndex + 1;
 		// Throws if the contest has no SUCCESSFUL stage, since FindStage then returns null.
-		return FindStage(ContestStageType.SUCCESSFUL).stageSuccessfulRewards.FindAll(r => rank >= r.minRank && rank <= r.maxRank);
+		return FindStage(ContestStageType.ContestStageInProgress).stageSuccessfulRewards.FindAll(r => rank >= r.minRank && rank <= r.maxRank);
 	}
 
 	public virtual bool CanHandleStage(ContestStage targetStage)
@@ -400,7 +390,7 @@ public abstract class ContestStageBase
 			dict["pv_contest_phase_time_remaining"] = secondsRemaining.ToString();
 		}
 		
-		if(this.StageTemplate.type == ContestStageType.ACTIVE)
+		if(this.StageTemplate.type == ContestStageType.ContestStageInProgress)
 		{
 			dict["pv_contest_start_ts"] = this.StartTime.ToString();
 			dict["pv_contest_end_ts"] = this.ExpireTime.ToString();

@@ -1,8 +1,4 @@
-using com.torvinex.unity;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.memory;
-using com.torvinex.wolf.sa.config.domaindefinitions;
-using com.torvinex.wolf.sa.config.domainmodel;
 using System.Collections.Generic;
 using System.Linq;
 using System;

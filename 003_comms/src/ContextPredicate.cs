@@ -72,19 +72,19 @@ public class ContextPredicate : Predicate<ContextRequirement>
 			return false;
 		}
 		bool match = false;
-		if (template.selected == BooleanOrDontCare.DONT_CARE)
+		if (template.selected == BooleanOrDontCare.DontCare)
 		{
 			match = true;
 		}
-		else if (template.selected == BooleanOrDontCare.TRUE)
+		else if (template.selected == BooleanOrDontCare.True)
 		{
 			// A selected building is tested only when the template gives a building test, and a
 			// null test accepts any selection.
-			match = client.selected == BooleanOrDontCare.TRUE && (template.buildingSelectedTest == null || ConfigUtils.MatchesClientContext(template.buildingSelectedTest, client.buildingSelectedTest));
+			match = client.selected == BooleanOrDontCare.True && (template.buildingSelectedTest == null || ConfigUtils.MatchesClientContext(template.buildingSelectedTest, client.buildingSelectedTest));
 		}
 		else
 		{
-			match = client.selected == BooleanOrDontCare.FALSE;	
+			match = client.selected == BooleanOrDontCare.False;	
 		}
 		
 		// A contextTab of zero or less means any tab.
@@ -98,8 +98,8 @@ public class ContextPredicate : Predicate<ContextRequirement>
 
     private static bool Eval(com.torvinex.wolf.config.InBattleContext client, com.torvinex.wolf.config.InBattleContext template)
     {
-        return (template.inBattleStage == BattleDirectorStage.DONT_CARE || client.inBattleStage == template.inBattleStage) 
-            && (template.draggingDeploy == BattleDraggingState.DONT_CARE || client.draggingDeploy == template.draggingDeploy);
+        return (template.inBattleStage == BattleDirectorStage.Any || client.inBattleStage == template.inBattleStage) 
+            && (template.draggingDeploy == BattleDraggingState.AnyDraggingState || client.draggingDeploy == template.draggingDeploy);
     }
 
     private static bool Eval(InShopContext client, InShopContext template)
@@ -121,7 +121,7 @@ public class ContextPredicate : Predicate<ContextRequirement>
 
     private static bool Eval(com.torvinex.wolf.config.AllianceMapContext client, com.torvinex.wolf.config.AllianceMapContext template)
     {
-        if (template.throneRoomOpen == BooleanOrDontCare.DONT_CARE)
+        if (template.throneRoomOpen == BooleanOrDontCare.DontCare)
         {
             return true;
         }
@@ -129,7 +129,7 @@ public class ContextPredicate : Predicate<ContextRequirement>
         {
             // The role is compared only when the throne room must be open; TRUE matching TRUE with
             // another role fails.
-            if (template.throneRoomOpen == BooleanOrDontCare.TRUE)
+            if (template.throneRoomOpen == BooleanOrDontCare.True)
             {
                 return template.throneRoomRole == client.throneRoomRole;
             }

@@ -23,7 +23,7 @@ public class DailyLeaderboardLoader : LeaderboardLoader<PlayerLeaderBoardItemTO>
     command.Count = RequestCount;
     // DaysAgo 0 asks for today's live board. Any other value asks for the closed board, and no day
     // offset is sent.
-    command.Type = ((DaysAgo == 0) ? LeaderboardType.Daily : LeaderboardType.ClosedDaily);
+    command.Type = ((DaysAgo == 0) ? LeaderboardType.DailyPlatinum : LeaderboardType.DailyPlatinumYesterday);
     command.Execute(OnResponse, OnOffline);
   }
 

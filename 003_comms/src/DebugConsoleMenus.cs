@@ -205,11 +205,11 @@ public class DebugConsoleMenus {
 			// offer.
 			Session.Instance.ProfileConflicts = new System.Collections.Generic.List<com.torvinex.rpc.userservice.LoginConflict> {
 				new com.torvinex.rpc.userservice.LoginConflict() {
-					type = com.torvinex.rpc.userservice.LoginBy.DEVICE,
+					type = com.torvinex.rpc.userservice.LoginBy.WOLF_CINTA,
 					clide = Session.Instance.Profile.Clide
 				},
 				new com.torvinex.rpc.userservice.LoginConflict() {
-					type = com.torvinex.rpc.userservice.LoginBy.FACEBOOK,
+					type = com.torvinex.rpc.userservice.LoginBy.WOLF_FACEBOOK,
 					clide = "00000000-0000-4000-8000-000000000001"
 				}
 			};

@@ -73,7 +73,7 @@ public class DefenceResultDialog : BaseDialog
 
         if (this.Honour != null)
         {
-            this.Honour.SetType(ResourceType.HONOUR);
+            this.Honour.SetType(ResourceType.Honour);
             this.Honour.SetAmount(this.battleResult.defenderHonourChange, false);
         }
         

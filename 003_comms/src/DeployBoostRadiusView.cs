@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using System.Collections.Generic;
-using com.torvinex.foundation;
 
 public class DeployBoostRadiusView : DeployRadiusView
 {

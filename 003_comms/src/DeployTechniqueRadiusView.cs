@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.utils;
 
 /// <summary>
 /// Drag overlay for a troop's technique: tracks the casting troop, previews where its ability would
@@ -65,7 +64,7 @@ public class DeployTechniqueRadiusView : DeployRadiusView
             // ends the deploy.
             if (troop.IsRemoved && Button != null)
             {
-                Button.HandleOnPress(null);
+                Button.HandleOnPress(null, false);
             }
         }
 
@@ -104,7 +103,7 @@ public class DeployTechniqueRadiusView : DeployRadiusView
                     targetPosition = worldPoint;
                 }
 
-                var target = troop.Navigation.FindTargetForAbility(tech.abilityToCast, explicitTargetMapPos : targetPosition);
+                var target = troop.Navigation.FindTargetForAbility(tech.abilityToCast, focusPosition : targetPosition);
                 if (target != null)
                 {
                     return target.CenterPosition;
@@ -120,7 +119,7 @@ public class DeployTechniqueRadiusView : DeployRadiusView
     /// </summary>
     private bool AbilityFocusesOnTargetEntity(AbilityTemplate ability)
     {
-        if (ability.targets.Contains(AbilityTargets.PLOT) == true)
+        if (ability.targets.Contains(AbilityTargets.Self) == true)
         {
             return false;
         }
@@ -217,7 +216,7 @@ public class DeployTechniqueRadiusView : DeployRadiusView
     {
         if (Button != null)
         {
-            return Button.DeployBlockedByUI() == false; //DeployBlockedByUI tests if it IS blocked
+            return Button.DeployBlockedByUI(true) == false; //DeployBlockedByUI tests if it IS blocked
         }
         else
         {

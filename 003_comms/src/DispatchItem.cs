@@ -137,13 +137,13 @@ public class DispatchItem : MonoBehaviour
 				int cost = UserDispatchMissions.GetDispatchAdjustedCost(timeLeft);
 				if (cost > 0)
 				{
-					actionCost.Set(com.torvinex.wolf.config.ResourceType.CASH, cost);
+					actionCost.Set(com.torvinex.wolf.config.ResourceType.Premium, cost);
 					actionCost.InternalFullLabel.text = SALang.Tran("button-skip");
 					GameObjectUtils.SetActiveIfExists(actionCost.InternalFullLabel, true);
 				}
 				else
 				{
-					actionCost.Set(com.torvinex.wolf.config.ResourceType.NONE, 0);
+					actionCost.Set(com.torvinex.wolf.config.ResourceType.NA, 0);
 					var dict = new System.Collections.Generic.Dictionary<string, string>()
 					{
 						{ "time", DateUtils.CreateFullTimeSpanString(timeLeft, string.Empty) },

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.torvinex.wolf.config;
-using TorviNex.ConfigLocalization;
 using UnityEngine;
 
 /// <summary>

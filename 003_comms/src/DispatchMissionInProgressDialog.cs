@@ -45,7 +45,7 @@ public class DispatchMissionInProgressDialog : BaseDialog
 			// updated while it stays open.
 			var duration = missionFinishTime - ServerTime.Instance.GetCurrentTime();
 			var price = UserDispatchMissions.GetDispatchAdjustedCost(duration);
-			skipAmount.Set(ResourceType.GEMS, price);
+			skipAmount.Set(ResourceType.Premium, price);
 		}
 	}
 

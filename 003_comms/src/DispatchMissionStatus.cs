@@ -139,7 +139,7 @@ public class DispatchMissionStatus
             }
             // The flag and notification are set only when payment succeeds, so a failed payment
             // can be retried.
-            Requirements.Act(ConfigUtils.CreateResource(ResourceType.GEMS, premium), 
+            Requirements.Act(ConfigUtils.CreateResource(ResourceType.Premium, premium), 
                 result => {
                     if (result.Success)
                     {
@@ -163,7 +163,7 @@ public class DispatchMissionStatus
                 TimeSpan remainingTime = GetMissionCompleteTime() - DateUtils.UnixTimeStampToDateTime(skipTime);
                 premium = UserDispatchMissions.GetDispatchAdjustedCost(remainingTime);
             }
-            Requirements.Act(ConfigUtils.CreateResource(ResourceType.GEMS, premium), 
+            Requirements.Act(ConfigUtils.CreateResource(ResourceType.Premium, premium), 
                 result => {
                     if (result.Success)
                     {
@@ -223,7 +223,7 @@ public class DispatchMissionStatus
         {
             TimeSpan remainingTime = GetMissionCompleteTime() - DateUtils.UnixTimeStampToDateTime(skipTime);
             int premium = UserDispatchMissions.GetDispatchAdjustedCost(remainingTime);
-            Requirements.Act(ConfigUtils.CreateResource(ResourceType.GEMS, premium), 
+            Requirements.Act(ConfigUtils.CreateResource(ResourceType.Premium, premium), 
                 result => {
                     if (result.Success)
                     {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using System.Linq;
-using TorviNex.ConfigLocalization;
 using UnityEngine;
 
 /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using torvinex.wolf.model;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using TorvinexSiege.UI.Rewards;
 
 /// <summary>
 /// Holds one stack of a stored chest and spawns the draggable copy; the label tracks how many

@@ -59,7 +59,7 @@ public class DronePadViewComponent : ViewComponent {
 	{
 		var nodes = this.VFXNodeHolder != null ? this.VFXNodeHolder.FxNodes : null;
 		if (nodes != null) {
-			return VFXUtils.GetNodeOfType(nodes, VFXNodeType.DroneSpawn);
+			return VFXUtils.GetNodeOfType(nodes, VFXNodeType.TroopSpawn);
 		}
 		return null;
 	}

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 public class DualWallJunction : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using GalnoZa.Lifecycle;
 using UnityEngine;
 
 public class EliteModeBegunDialog : BaseDialog {
@@ -26,12 +25,12 @@ public class EliteModeBegunDialog : BaseDialog {
 		
 		PopulateUtil.Populate(honorNeededLabel, eliteStage.GetRequiredHonor());
 		// Shows the player's current honour beside the amount required for this day.
-		PopulateUtil.Populate(honorNowLabel, Session.Instance.Profile.Resources.Get(ResourceType.HONOR));
+		PopulateUtil.Populate(honorNowLabel, Session.Instance.Profile.Resources.Get(ResourceType.Honour));
 
 		// Only a ring currency reward is shown; any other reward leaves the label empty.
 		BaseReward reward = eliteStage.StageTemplate.stageSuccessfulRewards.Find(
             delegate(BaseReward reward1) {	
-                return reward1.baseRewardTO.CurrencyReward != null && reward1.baseRewardTO.CurrencyReward.resource.type == ResourceType.RING;
+                return reward1.baseRewardTO.CurrencyReward != null && reward1.baseRewardTO.CurrencyReward.resource.type == ResourceType.Onyx;
             });
         
 		if (reward != null) {

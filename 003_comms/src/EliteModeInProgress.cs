@@ -1,8 +1,5 @@
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.domain;
-using com.torvinex.unity;
-using comms = com.torvinex.wolf.comms;
 using UnityEngine;
 
 public class EliteModeInProgress : EliteModeStage
@@ -27,7 +24,7 @@ public class EliteModeInProgress : EliteModeStage
 			CurrentRound = state.eliteProgress.currentRound;
 
 			// The best streak stat only ever rises.
-			int previousBest = profile.Stats.GetStat("elite-best-streak");
+			int previousBest = (int)profile.Stats.GetStat("elite-best-streak");
 			if (CurrentRound > previousBest)
 			{
 				profile.Stats.SetStat("elite-best-streak", CurrentRound);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using GalnoZa.Lifecycle;
 using UnityEngine;
 
 public class EliteModeInProgressPanel : MonoBehaviour
@@ -22,7 +21,7 @@ public class EliteModeInProgressPanel : MonoBehaviour
 		UserProfile profile = Session.Instance.Profile;
 		EliteModeStage eliteMode = profile.Contests.EliteMode;
 		
-		int currHonor = profile.Resources.Get(ResourceType.HONOR);
+		int currHonor = profile.Resources.Get(ResourceType.Honour);
 		// The bar runs from this threshold to the required honour, e.g. threshold 1000, required
 		// 2000, current 1500 gives 0.5.
 		uint baseHonor = Config.Globals.eliteModeHonourThreshold;

@@ -1,5 +1,4 @@
 using com.torvinex.wolf.config;
-using GalnoZa.Lifecycle;
 using UnityEngine;
 
 public class EliteModeInfo : MonoBehaviour {
@@ -50,7 +49,7 @@ public class EliteModeInfo : MonoBehaviour {
 			{
 				int requiredHonor = eliteMode.GetRequiredHonor();
 				// Equal honour already counts as eligible.
-				bool isEligible = requiredHonor <= profile.Resources.Get(ResourceType.HONOR);
+				bool isEligible = requiredHonor <= profile.Resources.Get(ResourceType.Honour);
 				if (isEligible)
 				{
 					SetEligibleVisuals(profile, eliteMode);
@@ -83,7 +82,7 @@ public class EliteModeInfo : MonoBehaviour {
 		GameObjectUtils.SetActiveIfExists(notEligibleNode, true);
 
 		// Always positive here, since this runs only when honour is below the requirement.
-		int remaining = eliteStage.GetRequiredHonor() - profile.Resources.Get(ResourceType.HONOR);
+		int remaining = eliteStage.GetRequiredHonor() - profile.Resources.Get(ResourceType.Honour);
 
 		TrySetLabel(remainingHonorLabel, Lang.Tran("elite-mode-insufficient-honour", "Honour", remaining.ToString(), "You need [Honour] honour"));
 	}

@@ -1,5 +1,4 @@
 using com.torvinex.wolf.config;
-using GalnoZa.Lifecycle;
 using UnityEngine;
 
 public class EliteModeInviteDialog : BaseDialog {

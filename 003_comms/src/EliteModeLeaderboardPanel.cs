@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using GalnoZa.Lifecycle;
 using UnityEngine;
 
 public class EliteModeLeaderboardPanel : MonoBehaviour
@@ -27,22 +26,22 @@ public class EliteModeLeaderboardPanel : MonoBehaviour
 	
 	public void ShowHonorLeaderboard()
 	{
-		SetLeaderboard(LeaderboardType.ELITE_MODE_GLOBAL_HONOUR);
+		SetLeaderboard(LeaderboardType.EliteLeaderboard);
 	}
 	
 	public void ShowStreakLeaderboard()
 	{
-		SetLeaderboard(LeaderboardType.ELITE_MODE_GLOBAL_SERVICE);
+		SetLeaderboard(LeaderboardType.EliteLeaderboardByStreak);
 	}
 	
 	public void ShowAllTimeHonorLeaderboard()
 	{
-		SetLeaderboard(LeaderboardType.ELITE_MODE_GLOBAL_ALL_TIME_HONOUR);
+		SetLeaderboard(LeaderboardType.EliteLeaderboardAllTime);
 	}
 	
 	public void ShowAllTimeStreakLeaderboard()
 	{
-		SetLeaderboard(LeaderboardType.ELITE_MODE_GLOBAL_ALL_TIME_SERVICE);
+		SetLeaderboard(LeaderboardType.EliteLeaderboardByStreakAllTime);
 	}
 	
 	void Update()

@@ -1,9 +1,5 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.domain;
-using com.torvinex.unity;
 using UnityEngine;
-using SA.Foundation.Time;
-using SA.Foundation.Utility;
 
 
 
@@ -33,8 +29,8 @@ public class EliteModeNone : EliteModeStage
 		if (rewards == null) {
 			return;
 		}
-		var earned = rewards.Get(ResourceType.HONOR);
-		var myHonor = profile.Resources.Get(ResourceType.HONOR);
+		var earned = rewards.Get(ResourceType.Honour);
+		var myHonor = profile.Resources.Get(ResourceType.Honour);
 		var threshold = Config.Globals.eliteModeHonourThreshold;
 		// The join invitation shows only in the battle that takes honor from below the threshold
 		// to at or above it, e.g. threshold 500, honor 520 after earning 30.
@@ -42,7 +38,7 @@ public class EliteModeNone : EliteModeStage
 		{
 			if (ShouldCapHonor()) {
 				// Honor is clamped to the threshold while the subclass asks for the cap.
-				profile.Resources.Set(ResourceType.HONOR, (int) threshold);
+				profile.Resources.Set(ResourceType.Honour, (int) threshold);
 			}
 			if (myHonor - earned < threshold)
 			{

@@ -1,9 +1,5 @@
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
-using com.torvinex.unity;
-using comms = com.torvinex.wolf.comms;
-using SA.Foundation.Time;
-using SA.Foundation.Utility;
 using System.Collections.Generic;
 using UnityEngine;
 

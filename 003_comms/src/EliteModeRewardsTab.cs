@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using GalnoZa.Lifecycle;
 using UnityEngine;
 
 public class EliteModeRewardsTab : MonoBehaviour
@@ -60,7 +59,7 @@ public class EliteModeRewardsTab : MonoBehaviour
 				eliteTemplate = Session.Instance.Contests.EliteMode.FindAvailableContest();
 				if (eliteTemplate != null)
 				{
-					currStageTemplate = eliteTemplate.stages.Find(s => s.type == ContestStageType.ELITE_MODE);
+					currStageTemplate = eliteTemplate.stages.Find(s => s.type == ContestStageType.ContestStageInProgress);
 				}
 			}
 			
@@ -73,7 +72,7 @@ public class EliteModeRewardsTab : MonoBehaviour
 				if (index < eliteTemplate.stages.Count)
 				{
 					nextStageTemplate = eliteTemplate.stages[index];
-					if (nextStageTemplate.type != ContestStageType.ELITE_MODE)
+					if (nextStageTemplate.type != ContestStageType.ContestStageInProgress)
 					{
 						nextStageTemplate = null;
 					}
@@ -111,7 +110,7 @@ public class EliteModeRewardsTab : MonoBehaviour
 		BaseReward reward = stage.stageSuccessfulRewards.Find(
 			delegate(BaseReward reward1)
 			{	
-				return reward1.baseRewardTO.CurrencyReward != null && reward1.baseRewardTO.CurrencyReward.resource.type == ResourceType.RING;
+				return reward1.baseRewardTO.CurrencyReward != null && reward1.baseRewardTO.CurrencyReward.resource.type == ResourceType.Onyx;
 			});
 		
 		if(reward != null) {

@@ -12,7 +12,7 @@ public class EliteModeStage : ContestStageBase
 
     public override ContestType ContestType
     {
-        get { return ContestType.ELITE; }
+        get { return ContestType.EliteMode; }
     }
 
     public EliteModeConfig EliteConfg
@@ -96,7 +96,7 @@ public class EliteModeStage : ContestStageBase
 
     public ContestStage GetContestStageFromRound(int round)
     {
-        var stages = ContestTemplate.stages.FindAll (s => s.type == ContestStageType.IN_PROGRESS);
+        var stages = ContestTemplate.stages.FindAll (s => s.type == ContestStageType.ContestStageInProgress);
         // Rounds are 1-based and clamped to the last in-progress stage. Example: 3 stages and
         // round 5 gives stages[2]. Round 0 or lower gives index -1 and throws.
         return stages.Count > 0 ? stages[Mathf.Min (round, stages.Count) - 1] : null;

@@ -1,5 +1,4 @@
 using System;
-using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
 /// <summary>

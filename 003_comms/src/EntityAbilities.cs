@@ -159,7 +159,7 @@ public class EntityAbilities : EntityComponent
 				continue;
 			}
 			AddAbilityState(ability);
-			if (PrimaryAbility == null || ability.tags.Contains(AbilityTag.TROOP)) {
+			if (PrimaryAbility == null || ability.tags.Contains(AbilityTag.Primary)) {
 				PrimaryAbility = ability;
 			}
 		}
@@ -249,6 +249,16 @@ public class EntityAbilities : EntityComponent
 			inRange = HasLineOfSight(target, out targetOffset);
 		}
 		return inRange;
+	}
+
+	/// <summary>
+	/// True when no wall stands between this entity and the target; the cast then aims at the
+	/// target's centre (no offset).
+	/// </summary>
+	private bool HasLineOfSight(TileEntity target, out Vector3 offset)
+	{
+		offset = Vector3.zero;
+		return target != null && TileWorldUtils.IsPathBlocked(CenterPosition, target.CenterPosition, World, target) == null;
 	}
 
 	/// <summary>
@@ -502,7 +512,7 @@ public class EntityAbilities : EntityComponent
 		bool targetIsEnemy = AssumedOwner.IsEnemy(target);
 		
 		if (targetIsEnemy) {
-			if (targetTypes.Count != 0 && !targetTypes.Contains(AbilityTargets.ENEMY)) {
+			if (targetTypes.Count != 0 && !targetTypes.Contains(AbilityTargets.Enemy)) {
 				canTarget = false;
 			}
 			if (Entity == target) {
@@ -510,14 +520,14 @@ public class EntityAbilities : EntityComponent
 			}
 		}
 		else if (Entity == target) {
-			if (targetTypes.Contains(AbilityTargets.SELF)) {
+			if (targetTypes.Contains(AbilityTargets.Self)) {
 				canTarget = true;
 			}
 			else {
 				canTarget = false;
 			}
 		}
-		else if (!targetTypes.Contains(AbilityTargets.FRIENDLY)) {
+		else if (!targetTypes.Contains(AbilityTargets.Friendly)) {
 			canTarget = false;
 		}
 

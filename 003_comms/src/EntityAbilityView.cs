@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.utils;
 
 /// <summary>
 /// Plays sounds, cast overlays, feedback effects and beams for an entity's abilities, and tracks
@@ -107,7 +106,7 @@ public class EntityAbilityView : ViewComponent
 				    fxNodes = vfxNodeHolder.FxNodes;
 			    }
 
-                GameObject background = VFXUtils.GetNodeOfType(fxNodes, VFXNodeType.Middle);
+                GameObject background = VFXUtils.GetNodeOfType(fxNodes, VFXNodeType.ImpactPhysical);
                 if (background != null)
                 {
                     trackedNode = background;
@@ -186,7 +185,7 @@ public class EntityAbilityView : ViewComponent
                                 }
                             }
 
-                            GameObject node = VFXUtils.GetNodeOfType(fxNodes, VFXNodeType.Projectile);
+                            GameObject node = VFXUtils.GetNodeOfType(fxNodes, VFXNodeType.ProjectileSpawn);
                             if (node != null)
                             {
                                 model.transform.position = node.transform.position;

@@ -345,7 +345,7 @@ public class EntityBuilding : EntityComponent, EntityInteractable
 
 	public bool IsRemovableObstacle()
 	{
-		return TemplateAsBuilding.type == BuildingType.OBSTACLE;
+		return TemplateAsBuilding.type == BuildingType.Obstacle;
 	}
 
 	public bool PressedOnCanvasView()

@@ -1,4 +1,3 @@
-using Mallard;
 using com.torvinex.wolf.config;
 using System;
 using UnityEngine;

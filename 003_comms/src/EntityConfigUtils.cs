@@ -134,7 +134,7 @@ public static class EntityConfigUtils {
         return Lang.Tran("level-n", new Dictionary<string, string> { { "Level", levelString } }, levelString);
     }
 
-    public static bool IsWall(EntityTemplate template) {
+    public static bool IsWall(this EntityTemplate template) {
         return HasTag(template, BuildingTags.Wall);
     }
     
@@ -162,22 +162,22 @@ public static class EntityConfigUtils {
     /// the tags and attributes in the configuration if BuildingType is undefined.
     /// </summary>
     /// <param name="template">Template.</param>
-    public static BuildingType GetBuildingType(BuildingTemplate template) {
+    public static BuildingType GetBuildingType(this BuildingTemplate template) {
         // An explicit type always wins; inference runs only for Undefined, checking castle tag,
         // charges, production, then storage, in that order, so a castle that also stores resources
         // is still MainBuilding.
         BuildingType type = template.type;
-        if (type == BuildingType.Undefined) {
+        if (type == BuildingType.UndefinedBuildingType) {
             if (template.tags.Contains(BuildingTags.Castle)) {
-                type = BuildingType.MainBuilding;
+                type = BuildingType.Castle;
             } else if (template.charges.Count > 0) {
-                type = BuildingType.Supercharger;
-            } else if (template.productionResource != ResourceType.Undefined && template.productionResourcePerSec > 0) {
-                type = BuildingType.ResourceCollector;
+                type = BuildingType.Chargable;
+            } else if (template.productionResource != ResourceType.NA && template.productionResourcePerSec > 0) {
+                type = BuildingType.Production;
             } else if (template.resourceStorageAmount > 0) {
-                type = BuildingType.ResourceStorage;
+                type = BuildingType.Storage;
             } else {
-                type = BuildingType.DefensiveStructure;
+                type = BuildingType.Default;
             }
         }
 
@@ -196,22 +196,22 @@ public static class EntityConfigUtils {
     public static BuildingInfoTemplate FindInfoTemplate(BuildingType type) {
         // Undefined is mapped to DefensiveStructure, matching the last fallback in
         // GetBuildingType.
-        if (type == BuildingType.Undefined) {
-            type = BuildingType.DefensiveStructure;
+        if (type == BuildingType.UndefinedBuildingType) {
+            type = BuildingType.Default;
         }
         BuildingInfoTemplate infoTemplate = Config.Shared.buildingInfoTemplates.FirstOrDefault(
             t => t.type == type);
         // Falls back once to the DefensiveStructure info template; the type check keeps the
         // recursion from looping. The result is null only if that template is absent too.
-        if (infoTemplate == null && type != BuildingType.DefensiveStructure) {
-            infoTemplate = FindInfoTemplate(BuildingType.DefensiveStructure);
+        if (infoTemplate == null && type != BuildingType.Default) {
+            infoTemplate = FindInfoTemplate(BuildingType.Default);
         }
         return infoTemplate;
     }
 
     public static TroopTemplate FindMostBasicTroop() {
         BuildingTemplate template = Config.Shared.buildings.FirstOrDefault(
-            b => b.type == BuildingType.UnitCreator && b.providesTroop != null && b.level == 1);
+            b => b.type == BuildingType.TroopUnlock && b.providesTroop != null && b.level == 1);
         return template != null ? template.providesTroop : null;
     }
 

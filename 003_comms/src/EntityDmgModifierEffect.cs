@@ -43,13 +43,13 @@ public class EntityDmgModifierEffect : EntityEffect
         // received, so each direction only sees its own sign.
         if (attackData.Damage >= 0f)
         {
-            if (modifier.direction == DamageModifierDirection.DMG_RECEIVED)
+            if (modifier.direction == DamageModifierDirection.HealOnly)
             {
                 return;
             }
         } else
         {
-            if (modifier.direction == DamageModifierDirection.DMG_DONE)
+            if (modifier.direction == DamageModifierDirection.DamageOnly)
             {
                 return;
             }

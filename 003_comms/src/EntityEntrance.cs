@@ -81,7 +81,7 @@ public class EntityEntrance : EntityComponent
             if (moveTarget != null && prevNavigation != null)
             {
                 //Start moving to next target location
-                prevNavigation.SetTargetEntity(moveTarget, ignoreMoveToFilter: false, autoResetNavigation: false);
+                prevNavigation.SetTargetEntity(moveTarget);
             }
         }
 

@@ -110,7 +110,7 @@ public abstract class EntityFactory : TileWorldComponent
 
             switch (entityTO.type)
             {
-                case LayoutEntityType.BUILDING:
+                case LayoutEntityType.Building:
                 {
                     BuildingTemplate buildingTemplate = config.GetBuildingById(entityTO.entityId);
                     // Unknown entity ids and ignored building types are skipped quietly; other
@@ -123,7 +123,7 @@ public abstract class EntityFactory : TileWorldComponent
                     }
                     break;
                 }
-                case LayoutEntityType.TROOP:
+                case LayoutEntityType.Troop:
                 {
                     TroopTemplate troopTemplate = config.GetTroopById(entityTO.entityId);
                     if (troopTemplate != null)

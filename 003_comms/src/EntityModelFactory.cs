@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.sa.util;
 
 /// <summary>
 /// Instantiates entity models based on their templates. Maintains object pools of each entity type.
@@ -275,7 +274,7 @@ public sealed class EntityModelFactory : MonoBehaviour
 	/// Keys are collected first and removed after the loop, because removing from a Dictionary
 	/// while enumerating it throws.
 	/// </summary>
-	private void Clear(Predicate<KeyValuePair<string,PoolEntry>> predicate)
+	private void Clear(System.Predicate<KeyValuePair<string,PoolEntry>> predicate)
 	{
 		var go = new List<GameObject>();
 		var names = new List<string>();

@@ -98,13 +98,13 @@ public class EntityOwner : EntityComponent
         PlayerInfo = playerInfo;
 
         // Stones and spark always get keys, whether or not they are marked capped.
-        storageCaps[ResourceType.k_TYPE_STONES] = -1;
+        storageCaps[ResourceType.Stones] = -1;
         CappedResources = Config.Shared.resourceTemplates.Where(t => t != null && t.capped).ToList();
         foreach (var template in CappedResources)
         {
             storageCaps[template.type] = -1;
         }
-        storageCaps[ResourceType.k_TYPE_SPARK] = -1;
+        storageCaps[ResourceType.Spark] = -1;
     }
 
     public bool IsUserPlayer()
@@ -122,37 +122,37 @@ public class EntityOwner : EntityComponent
     {
         // Cached until the building is removed, then searched for again; a missing castle is
         // searched for on every read.
-        get { return castle = castle == null || castle.IsRemoved ? FindBuildingType(BuildingType.k_CASTLE) : castle; }
+        get { return castle = castle == null || castle.IsRemoved ? FindBuildingType(BuildingType.Castle) : castle; }
     }
 
     TileEntity workshop;
     public TileEntity Workshop
     {
-        get { return workshop = workshop == null || workshop.IsRemoved ? FindBuildingType(BuildingType.k_WORKSHOP) : workshop; }
+        get { return workshop = workshop == null || workshop.IsRemoved ? FindBuildingType(BuildingType.TroopUpgrade) : workshop; }
     }
 
     TileEntity titanBattleRoost;
     public TileEntity TitanBattleRoost
     {
-        get { return titanBattleRoost = titanBattleRoost == null || titanBattleRoost.IsRemoved ? FindBuildingType(BuildingType.k_TITAN_BATTLE_ROOST) : titanBattleRoost; }
+        get { return titanBattleRoost = titanBattleRoost == null || titanBattleRoost.IsRemoved ? FindBuildingType(BuildingType.TitanBattleTroop) : titanBattleRoost; }
     }
 
     TileEntity blacksmith;
     public TileEntity Blacksmith
     {
-        get { return blacksmith = blacksmith == null || blacksmith.IsRemoved ? FindBuildingType(BuildingType.k_WORKSHOP) : blacksmith; }
+        get { return blacksmith = blacksmith == null || blacksmith.IsRemoved ? FindBuildingType(BuildingType.TroopUpgrade) : blacksmith; }
     }
 
     TileEntity barrack;
     public TileEntity Barrack
     {
-        get { return barrack = barrack == null || barrack.IsRemoved ? FindBuildingType(BuildingType.k_BARRACK) : barrack; }
+        get { return barrack = barrack == null || barrack.IsRemoved ? FindBuildingType(BuildingType.TroopUnlock) : barrack; }
     }
 
     TileEntity alliancePortal;
     public TileEntity AlliancePortal
     {
-        get { return alliancePortal = alliancePortal == null || alliancePortal.IsRemoved ? FindBuildingType(BuildingType.k_ALLIANCE_PORTAL) : alliancePortal; }
+        get { return alliancePortal = alliancePortal == null || alliancePortal.IsRemoved ? FindBuildingType(BuildingType.AlliancePortal) : alliancePortal; }
     }
 
     /// <summary>
@@ -268,7 +268,7 @@ public class EntityOwner : EntityComponent
             RefreshStorageCap(template.type);    
         }
 
-        if (IsCapInvalid(ResourceType.k_TYPE_STONES))
+        if (IsCapInvalid(ResourceType.Stones))
         {
             RefreshStoneCap();
         }
@@ -276,12 +276,12 @@ public class EntityOwner : EntityComponent
 
     void RefreshStorageCap(ResourceType type)
     {
-        if (type == ResourceType.k_TYPE_STONES)
+        if (type == ResourceType.Stones)
         {
             RefreshStoneCap();
             return;
         }
-        else if (type == ResourceType.k_TYPE_SPARK)
+        else if (type == ResourceType.Spark)
         {
             // Spark has a fixed cap from globals and raises no event.
             storageCaps[type] = Config.Shared.globals.maximumSpark;
@@ -369,7 +369,7 @@ public class EntityOwner : EntityComponent
             }
         }
 
-        storageCaps[ResourceType.k_TYPE_STONES] = cap;
+        storageCaps[ResourceType.Stones] = cap;
 
         if (StoneCapChanged != null)
         {

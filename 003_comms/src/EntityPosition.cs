@@ -64,7 +64,7 @@ public class EntityPosition : EntityComponent {
 			}
 
 			//Adding 1 more tile to the radius for wall goes from center to corner, which occupy more tiles when diagonal
-			if (b.type == BuildingType.WALL) {
+			if (EntityConfigUtils.IsWall(b)) {
 				tileRadius += 1;
 			}
 		} else {

@@ -46,7 +46,7 @@ public class EntityProjectile : EntityNavigation
     {
         base.SetParent(parent);
         projTemplate = Template as ProjectileTemplate;
-        tracking = projTemplate.projectileType == ProjectileType.PRO_Seeking;
+        tracking = projTemplate.projectileType == ProjectileType.Tracking;
 
         // Ticking once with zero time runs the first targetting step as soon as the parent is set.
         Tick(0);

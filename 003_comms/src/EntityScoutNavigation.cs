@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using Assets.Scripts.Model.Services.RTSMessages;
 using UnityEngine;
 
 /// <summary>

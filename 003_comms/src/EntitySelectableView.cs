@@ -89,7 +89,7 @@ public class EntitySelectableView : ViewComponent
 				// selected.
 				bool hasTroopVariant = Entity.Template.variants.Count > 0 &&
 											Entity.World.BattleDirector != null &&
-											Entity.World.BattleDirector.Stage == BattleDirectorStage.Setup;
+											Entity.World.BattleDirector.Stage == BattleDirectorStage.NotStarted;
 
 				if ( (Selectable.Selected ||
 				      ( worldEditor != null && worldEditor.EditMode && worldEditor.ShowEditModeInfo) ) &&

@@ -1,7 +1,6 @@
 using System;
 using com.torvinex.wolf.config;
 using UnityEngine;
-using Assets.Scripts.Views.Entity;
 
 /// <summary>
 /// A spawner casts its ability once at a target and gives every spawned troop from that ability a

@@ -205,7 +205,7 @@ public static class EntityStatDisplayUtils
 
 	private static void PopulateBuildingStats (List<EntityStat> result, BuildingTemplate buildingTemplate, EntityStatSettings settings = null)
 	{
-		if (buildingTemplate.productionResource == ResourceType.GOLD && buildingTemplate.productionResourcePerSec > 0)
+		if (buildingTemplate.productionResource == ResourceType.Gold && buildingTemplate.productionResourcePerSec > 0)
 		{
 			// Per-second production is shown per hour: 0.5 per second gives 1800.
 			result.Add (CreateStat ("stat-gold-generation", (buildingTemplate.productionResourcePerSec * 3600.0f), 0));
@@ -230,7 +230,7 @@ public static class EntityStatDisplayUtils
 			}
 		}
 
-		if (buildingTemplate.type == BuildingType.ALLIANCE_PORTAL) {
+		if (buildingTemplate.type == BuildingType.AlliancePortal) {
 			result.Add (CreateStat ("stat-allianceportal-space", 0));
 			UserProfile up = UserProfile.Current;
 			if (up != null) {
@@ -268,7 +268,7 @@ public static class EntityStatDisplayUtils
 			ability = settings.Entity.Abilities.PrimaryAbility;
 		} else if (template != null && template.abilities != null && template.abilities.Count > 0) {
 			// entity does not exist
-			ability = template.abilities.Find (a => a != null && a.tags.Contains (AbilityTag.ATTACK));
+			ability = template.abilities.Find (a => a != null && a.tags.Contains (AbilityTag.Primary));
 			if (ability == null) {
 				ability = template.abilities [0];
 			}
@@ -459,7 +459,7 @@ public static class EntityStatDisplayUtils
 					if (dmgtypeStat != null) {
 						damageStat.subStats.Add (dmgtypeStat);
 					}
-				} else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.All) {
+				} else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.Unroll) {
 					result.Add (damageStat);
 					result.Add (castSpeed);
 					result.Add (rangeStat);

@@ -394,7 +394,7 @@ public class EntityStatus : EntityComponent {
 
 	public void ReactToAttackStart(CastData castData, AbilityTemplate ability) {
 		List<TroopAnimationTemplate> animations = null;
-		if ( ability != null && ability.troopAttackType != TroopOnTroopAttackType.__EMPTY && this.TemplateAsTroop != null && this.TemplateAsTroop.upgradePath != null ) {
+		if ( ability != null && ability.troopAttackType != TroopOnTroopAttackType.AtkNone && this.TemplateAsTroop != null && this.TemplateAsTroop.upgradePath != null ) {
 			var reaction = this.TemplateAsTroop.upgradePath.troopOnTroopReactionAnimationGroup;
 			if ( reaction != null ) {
 				foreach ( var animReaction in reaction.animations ) {

@@ -115,7 +115,7 @@ public sealed class EntityTechniqueView : ViewComponent
 
 	void BattleStageChanged(BattleDirectorStage stage)
 	{
-		if (stage == BattleDirectorStage.End)
+		if (stage == BattleDirectorStage.Finished)
 		{
 			ClearOverlayUI();
 		}

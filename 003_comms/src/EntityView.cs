@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Binds a tile entity to a model and its view components, and handles their init, kill, removal

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-using CoreNav;
 using com.torvinex.wolf.config;
 
 /// <summary>

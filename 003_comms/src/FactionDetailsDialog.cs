@@ -1,7 +1,7 @@
 using UnityEngine;
 
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.comms;
+using comms;
 
 public class FactionDetailsDialog : BaseDialog
 {

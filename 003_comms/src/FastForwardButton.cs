@@ -79,7 +79,7 @@ public class FastForwardButton : MonoBehaviour, Symbolic
             {
                 // Stop accelerating once the battle has ended or could have finished more than a
                 // second ago, so the result is not rushed.
-                if(director.TimeSincePotentialFinish > 1f || director.Stage == BattleDirectorStage.Ended)
+                if(director.TimeSincePotentialFinish > 1f || director.Stage == BattleDirectorStage.Finished)
                 {
                     speedingUp = false;
                     WorldView.Current.RemoveTickRateMultiplier(TickRateModifier.FastForward);

@@ -83,10 +83,10 @@ public class FeatureFlags
 	/// DONTCARE leaves the LOD choice alone. The panel shows every value of the enum as a button in
 	/// a two-column grid.
 	/// </summary>
-	public BooleanOrDontCare Display_HighGeneralLOD = BooleanOrDontCare.DONTCARE;
-	public BooleanOrDontCare Display_HighLightingLOD = BooleanOrDontCare.DONTCARE;
-	public BooleanOrDontCare Display_HighWaterLOD = BooleanOrDontCare.DONTCARE;
-	public BooleanOrDontCare Display_HighShadowsLOD = BooleanOrDontCare.DONTCARE;
+	public BooleanOrDontCare Display_HighGeneralLOD = BooleanOrDontCare.DontCare;
+	public BooleanOrDontCare Display_HighLightingLOD = BooleanOrDontCare.DontCare;
+	public BooleanOrDontCare Display_HighWaterLOD = BooleanOrDontCare.DontCare;
+	public BooleanOrDontCare Display_HighShadowsLOD = BooleanOrDontCare.DontCare;
 	public bool Display_ViewRegisterModels = true;
 	public bool Display_ViewEntities = true;
 	

@@ -98,7 +98,7 @@ internal class FreeBuilderPredicate : Predicate<FreeBuilderRequirement>
 					callback(new RequirementActionResult{ Cancelled = true });
 				}
 			};
-			req.ResourceCost = ConfigUtils.CreateResource(ResourceType.GEMS, earliestFinishing.Building.GetSkipWorkCost());
+			req.ResourceCost = ConfigUtils.CreateResource(ResourceType.Premium, earliestFinishing.Building.GetSkipWorkCost());
 		}
 		else
 		{

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Torvinex.Routing;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using Torvinex.JSONAsset;
 using JsonFx.Json;
 
 public class FullscreenBundleDialog : BaseDialog

@@ -178,7 +178,7 @@ public class HubDialog : BaseDialog
         {
             // Both sides are Unix milliseconds; a defence at exactly the view time is not counted
             // as new.
-            if (battleResult.timestamp > viewTimeMsTick)
+            if ((long)battleResult.timestamp > viewTimeMsTick)
             {
                 newCount++;
             }

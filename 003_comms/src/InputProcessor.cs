@@ -26,19 +26,19 @@ public class InputProcessor : TileWorldComponent
 
         switch (input.type)
         {
-            case PlayerInputTO.Type.ADMIN_CAMERA_TRACKER:
+            case PlayerInputTO.Type.Camera:
                 ProcessCamera(input.camera);
                 break;
 
-            case PlayerInputTO.Type.DEPLOY_TROOP:
+            case PlayerInputTO.Type.DeployTroop:
                 DeployTroop(input.deployTroop);
                 break;
 
-            case PlayerInputTO.Type.DEPLOY_BATTLE_BOOST:
+            case PlayerInputTO.Type.DeployBoost:
                 DeployBoost(input.deployBoost);
                 break;
 
-            case PlayerInputTO.Type.BATTLE_ENDED:
+            case PlayerInputTO.Type.Ended:
                 // With no BattleDirector present, an end input is not logged and changes nothing.
                 var battleControl = World.FindComponent<BattleDirector>();
 
@@ -50,7 +50,7 @@ public class InputProcessor : TileWorldComponent
 
                 break;
 
-            case PlayerInputTO.Type.UNIT_TECHNIQUE:
+            case PlayerInputTO.Type.UnitTechnique:
                 DeployTechnique(input.unitTechnique);
                 break;
         }

@@ -34,7 +34,7 @@ public abstract class InputProvider : TileWorldComponent
 
         var input = new PlayerInputTO();
         
-        input.type = PlayerInputTO.Type.DEPLOY_TROOP;
+        input.type = PlayerInputTO.Type.DeployTroop;
         input.deployTroop = new PlayerInputDeployTroopTO();
         input.deployTroop.troopId = troop.id;
         input.deployTroop.x = x;
@@ -50,7 +50,7 @@ public abstract class InputProvider : TileWorldComponent
 
         var input = new PlayerInputTO();
 
-        input.type = PlayerInputTO.Type.DEPLOY_BATTLE_BOOST;
+        input.type = PlayerInputTO.Type.DeployBoost;
         input.deployBoost = new PlayerInputDeployBattleBoostTO();
         input.deployBoost.x = x;
         input.deployBoost.y = y;
@@ -65,7 +65,7 @@ public abstract class InputProvider : TileWorldComponent
 
         var input = new PlayerInputTO();
 
-        input.type = PlayerInputTO.Type.UNIT_TECHNIQUE;
+        input.type = PlayerInputTO.Type.UnitTechnique;
         input.unitTechnique = new PlayerInputUnitTechniqueTO();
         input.unitTechnique.x = x;
         input.unitTechnique.y = y;
@@ -78,7 +78,7 @@ public abstract class InputProvider : TileWorldComponent
     {
         var input = new PlayerInputTO();
 
-        input.type = PlayerInputTO.Type.BATTLE_ENDED;
+        input.type = PlayerInputTO.Type.Ended;
 
         AddInput(input);
     }

@@ -70,11 +70,11 @@ public class InputRecorder : BaseInputRecorder
                     result.raided.resources.Add(raidedResource);
                 }
 
-                if (raidedBuilding.type == RaidableBuildingTO.RaidableBuildingType.MINE)
+                if (raidedBuilding.type == RaidableBuildingTO.RaidableBuildingType.Mine)
                 {
                     raidedResource.mineAmount += stolen.amount;
                 }
-                else if (raidedBuilding.type == RaidableBuildingTO.RaidableBuildingType.STORAGE)
+                else if (raidedBuilding.type == RaidableBuildingTO.RaidableBuildingType.Storage)
                 {
                     raidedResource.storageAmount += stolen.amount;
                 }

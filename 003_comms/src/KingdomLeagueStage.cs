@@ -18,7 +18,7 @@ public class KingdomLeagueStage : ContestStageBase
 	
 	public override com.torvinex.wolf.config.ContestType ContestType
 	{ 
-		get { return ContestType.KINGDOM; }
+		get { return ContestType.KingdomLeague; }
 	}
 	
 	public KingdomLeagueConfig KLConifg
@@ -255,16 +255,16 @@ public class KingdomLeagueStage : ContestStageBase
 
         // Inactive, break and missing stages all share the inactive dialog, which is shown only
         // when a contest can be joined.
-        if (StageTemplate == null || StageTemplate.type == ContestStageType.INACTIVE  || StageTemplate.type == ContestStageType.BREAK)
+        if (StageTemplate == null || StageTemplate.type == ContestStageType.ContestStageNone  || StageTemplate.type == ContestStageType.ContestStageFinished)
         {
             if (FindAvailableContest() != null)
                 asset = uiConfig.kingdomLeagueInactiveDialog ?? defaultUIConfig.kingdomLeagueInactiveDialog;
         }
-        else if (StageTemplate.type == ContestStageType.WAITING)
+        else if (StageTemplate.type == ContestStageType.ContestStageWaiting)
             asset = uiConfig.kingdomLeagueWaitingDialog ?? defaultUIConfig.kingdomLeagueWaitingDialog;
-        else if (StageTemplate.type == ContestStageType.IN_PROGRESS)
+        else if (StageTemplate.type == ContestStageType.ContestStageInProgress)
             asset = uiConfig.kingdomLeagueInprogressDialog ?? defaultUIConfig.kingdomLeagueInprogressDialog;
-        else if (StageTemplate.type == ContestStageType.POST)
+        else if (StageTemplate.type == ContestStageType.ContestStagePost)
             asset = uiConfig.kingdomLeaguePostDialog ?? defaultUIConfig.kingdomLeaguePostDialog;
 
         if (asset != null)

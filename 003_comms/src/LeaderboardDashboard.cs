@@ -6,7 +6,6 @@ using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.commands;
 using System;
-using com.spi.assets;
 
 /// <summary>
 /// Lays leaderboard tiles onto a rows-by-columns grid, first fit in config order, then fills them

@@ -78,8 +78,8 @@ public class LeaderboardItem : MonoBehaviour
         int secondaryScore = item.score2;
 
         // reverse values for PVP and fastest legion
-        if (Type == LeaderboardType.LEADERBOARD_PVP ||
-            Type == LeaderboardType.LEADERBOARD_TYPE_WAR_FASTEST_LEGION_SCORE)
+        if (Type == LeaderboardType.EliteLeaderboardByStreak ||
+            Type == LeaderboardType.EliteLeaderboardByStreakAllTime)
         {
             int temp = secondaryScore;
             secondaryScore = scoreValue;
@@ -204,16 +204,16 @@ public class LeaderboardItem : MonoBehaviour
         // Wars-won boards score by wars won; every other type, known or not, scores by honor.
         switch (Type)
         {
-            case LeaderboardType.LEADERBOARD_TYPE_WARS_WON_BY_ALLIANCE:
+            case LeaderboardType.AllianceWarsWon:
                 PopulateUtil.Populate(ScoreLabel, () => alliance.Info.WarsWon.AddCommasToNumber());
                 if (ScoreResource)
                 {
                     ScoreResource.SetAmount(alliance.Info.WarsWon);
                 }
                 break;
-            case LeaderboardType.LEADERBOARD_TYPE_ALLIANCE_HONOR:
-            case LeaderboardType.LEADERBOARD_TYPE_ALLIANCE_HONOR_WEEKLY:
-            case LeaderboardType.LEADERBOARD_TYPE_ALLIANCE_HONOR_MONTHLY:
+            case LeaderboardType.AllianceRank:
+            case LeaderboardType.DailyPlatinum:
+            case LeaderboardType.DailyPlatinumYesterday:
             default:
                 PopulateUtil.Populate(ScoreLabel, () => alliance.Info.Honor.AddCommasToNumber());
                 if (ScoreResource)

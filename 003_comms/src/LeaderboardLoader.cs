@@ -223,15 +223,15 @@ public static class LeaderboardUtil
     {
         switch (type)
         {
-            case LeaderboardType.LEADERBOARD_TYPE_ALLIANCE_HONOR_WEEKLY:
-            case LeaderboardType.LEADERBOARD_TYPE_ALLIANCE_HONOR_MONTHLY:
-                return ResourceType.RESERVE_FUEL;
-            case LeaderboardType.LEADERBOARD_ALLTIME:
-            case LeaderboardType.LEADERBOARD_TYPE_ALLIANCE_HONOR:
-                return ResourceType.XP;
-            case LeaderboardType.LEADERBOARD_TYPE_WARS_WON_BY_ALLIANCE:
+            case LeaderboardType.DailyPlatinum:
+            case LeaderboardType.DailyPlatinumYesterday:
+                return ResourceType.Platinum;
+            case LeaderboardType.PlayerHonour:
+            case LeaderboardType.AllianceRank:
+                return ResourceType.Honour;
+            case LeaderboardType.AllianceWarsWon:
             default:
-                return ResourceType.GOLD;
+                return ResourceType.Gold;
         }
     }
 }

@@ -29,7 +29,7 @@ public class LeagueLevelsDialog : BaseDialog
         // Find out which is the last league based on the config
         foreach (ContestTemplate alliancesContest in Config.Shared.contests)
         {
-            if (alliancesContest.type == ContestType.ALLIANCES)
+            if (alliancesContest.type == ContestType.KingdomLeague)
             {
                 foreach (ContestStage stage in alliancesContest.stages)
                 {

@@ -89,7 +89,7 @@ public class LocalReminders : ISessionManaged
 			return true;
 		}
 
-		if ( template.preference == NotificationPref.none ) // 0 means pref doesn't exist , i.e. always send
+		if ( template.preference == NotificationPref.NotificationPrefUnknown ) // 0 means pref doesn't exist , i.e. always send
 		{
 			return true;
 		}
@@ -122,7 +122,7 @@ public class LocalReminders : ISessionManaged
 
 				// The template group depends on whether this is a new build or an upgrade;
 				// returning true keeps the building iteration going.
-				NotificationTemplate template = FindRandomForType( building.BeingBuilt ? NotificationGroup.buildingCompletion : NotificationGroup.buildingUpgradeCompletion );
+				NotificationTemplate template = FindRandomForType( building.BeingBuilt ? NotificationGroup.LocalBuildingComplete : NotificationGroup.LocalUpgradeComplete );
 
 				if ( template != null && isEnabled( profile, template ) )
 				{
@@ -155,7 +155,7 @@ public class LocalReminders : ISessionManaged
 		int cap = profile.Resources.GetCap( stoneResource.type );
 		if ( stoneResourceValue < cap ) // if we have full, dont notify, they won't be time specific anyway
 		{
-			NotificationTemplate template = FindRandomForType( NotificationGroup.stoneFull );
+			NotificationTemplate template = FindRandomForType( NotificationGroup.LocalStonesFull );
 			if ( template != null && isEnabled( profile, template ) )
 			{
 				// The harvest time is measured against server time, giving a span that can be
@@ -192,7 +192,7 @@ public class LocalReminders : ISessionManaged
 		foreach ( NotificationTemplate template in Config.Shared.notifications )
 		{
 			float period = template.scheduleMinutes;
-			if ( template.type == NotificationGroup.periodicReminder && period > 0 && RequirementsMet( template ) )
+			if ( template.type == NotificationGroup.LocalRemindInMins && period > 0 && RequirementsMet( template ) )
 			{
 				if ( sets.ContainsKey( period ) )
 				{
@@ -226,7 +226,7 @@ public class LocalReminders : ISessionManaged
 		foreach ( NotificationTemplate template in Config.Shared.notifications )
 		{
 			long scheduleTime = template.scheduleTime;
-			if ( template.type == NotificationGroup.timedReminder && scheduleTime > 0 && RequirementsMet( template ) )
+			if ( template.type == NotificationGroup.LocalRemindAtTime && scheduleTime > 0 && RequirementsMet( template ) )
 			{
 				if ( sets.ContainsKey( scheduleTime ) )
 				{

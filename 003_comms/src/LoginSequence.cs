@@ -3,7 +3,6 @@ using System.Collections;
 using UnityEngine;
 using System.Collections.Generic;
 using System.Diagnostics;
-using com.torvinex.net;
 using com.torvinex.wolf.config;
 
 public class LoginSequence
@@ -72,7 +71,7 @@ public class LoginSequence
 		TileWorld world = null;
 		if ( restoreAttack )
 		{
-			if ( activeAttack.battleType != BattleType.campaign )
+			if ( activeAttack.battleType != BattleType.BTCampaign )
 			{
 				world = comms.FindPlayerToAttackPvPCommand.RestorePreviousFindPlayerToAttack( activeAttack );
 			}
@@ -234,7 +233,7 @@ public class LoginSequence
 					    Transition.SetProgress( progress );
 					}, delegate( string errorStr ) 
 					{ 
-					    com.torvinex.wolf.Logger.WarnCh( "asset", "Error downloading auto bundles: ", errorStr );
+					    Logger.WarnCh( "asset", "Error downloading auto bundles: ", errorStr );
 					} );
 
 
@@ -280,7 +279,7 @@ public class LoginSequence
 				yield break;
 			}
 			
-			if ( syncResult.Response.status != 200 )
+			if ( syncResult.Response.status != com.torvinex.wolf.commands.RespStatus.OK )
 			{
 				App.Instance.Errors.Throw( new ErrorIncident(
 					ErrorType.APP_INTEGRITY, 

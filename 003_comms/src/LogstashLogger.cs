@@ -6,7 +6,6 @@ using System.IO;
 
 using UnityEngine;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.service;
 
 using JsonFx.Json;
 using System.Linq;
@@ -36,8 +35,12 @@ public class LogstashLogger : Loggable
     /// </summary>
     private bool locked; // is 'true' while calls are in progress that must not be overlapped
 
-    public int ServerPort = 9999;
-    public String ServerHostname = "client-logstash.example"; 
+    /// <summary>
+    /// Set from the selected environment (AppConfig.EnvConfig.logstashHost/logstashPort) on every
+    /// connect.
+    /// </summary>
+    public int ServerPort;
+    public String ServerHostname;
 
     private Queue<byte[]> queuedMessages = new Queue<byte[]>();
     private string crashlogFile;
@@ -237,8 +240,11 @@ public class LogstashLogger : Loggable
             if (sock == null || sock.Client == null || !sock.Connected)
             {
                 sock = new TcpClient();
-                // The hostname and port are read when connecting, so changes to the public fields
-                // apply to the next connection.
+                // The hostname and port are read when connecting, so a change of environment
+                // applies to the next connection.
+                AppConfig.EnvConfig env = AppConfig.Selected();
+                ServerHostname = env.logstashHost;
+                ServerPort = env.logstashPort;
                 sock.BeginConnect(ServerHostname, ServerPort, OnInited, null /*unused*/);
                 return false;
             }
@@ -262,8 +268,17 @@ public class LogstashLogger : Loggable
         if (sock != null)
         {
             // EndConnect throws if the connect failed; locked is already cleared, so a later
-            // report retries.
-            sock.EndConnect(ar);
+            // report retries. Caught here: on .NET an exception left in this callback ends the
+            // process.
+            try
+            {
+                sock.EndConnect(ar);
+            }
+            catch (System.Exception e)
+            {
+                UnityEngine.Debug.LogWarning("Failed to connect to logstash: " + e.Message);
+                return;
+            }
             if (ar.IsCompleted)
             {
                 stream = sock.GetStream();
@@ -342,7 +357,7 @@ public class LogstashLogger : Loggable
             add("langVersion", () => { return Config.LangConfig.version; });
         }
 
-        add("clientVersion", () => { return Version.VERSION; });
+        add("clientVersion", () => { return GameVersion.VERSION; });
 
 
 

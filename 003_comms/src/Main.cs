@@ -6,8 +6,6 @@ using UnityEngine;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf;
 using comms;
-using com.torvinex.net;
-using UserServicePersistenceSerializer;
 
 public class Main : MonoBehaviour
 {
@@ -109,7 +107,7 @@ public class Main : MonoBehaviour
         {
             // The start transition runs only on the first login attempt in this process; later
             // retries skip it.
-            Session.Instance.StartPlayingOnline(EnvironmentPrefs.environment, startTransition: !triedLogInBefore);
+            Session.Instance.StartPlayingOnline(EnvironmentPrefs.environment, isFirstAppLoad: !triedLogInBefore);
         }
 
         triedLogInBefore = true;

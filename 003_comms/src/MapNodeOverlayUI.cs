@@ -1,6 +1,5 @@
 using com.torvinex.wolf;
 
-using Config = com.torvinex.wolf.Config;
 
 using UnityEngine;
 

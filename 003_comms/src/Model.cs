@@ -1,10 +1,6 @@
 using System;
 using com.torvinex.wolf;
-using com.torvinex.wolf.constant;
-using com.torvinex.wolf.sa.model;
 using UnityEngine;
-using GalacticFortress.Core;
-using Debug=FabricDebug;
 using Object=UnityEngine.Object;
 
 public sealed class Model : MonoBehaviour

@@ -178,7 +178,7 @@ public class NamePlayerDialog : BaseDialog
             this.SetErrorText(Lang.Tran("invalid-name", "That name is not valid"));
             return;
         }
-        this.comms.NamePlayerCommand.CreateAndEnqueue(name, false);
+        comms.NamePlayerCommand.CreateAndEnqueue(name, false);
         Analytics.TrackEvent("name.changed", new Dictionary<string, string>()
         {
             {"ig_progress", numTimesRandomClicked.ToString()},

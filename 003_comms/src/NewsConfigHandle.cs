@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.Events;
 using com.torvinex.wolf.newsconfig;
 using System;
 using System.IO;
@@ -51,11 +49,11 @@ public class NewsConfigHandle : WrappedConfigHandle<NewsConfig, NewsConfigTO>
     /// Keeps Live or Beta stories inside their time window, where a zero start or end time means
     /// unbounded, and drops stories with no item.
     /// </summary>
-    public List<NewsFeedStory> GetStories()
+    public List<com.torvinex.wolf.newsconfig.NewsFeedStory> GetStories()
     {
         long now = ServerTime.Instance.GetCurrentTimeLong();
         var stories = Config.stories
-            .Where(story => (story.status == NewsFeedStoryStatus.Live || story.status == NewsFeedStoryStatus.Beta) &&
+            .Where(story => (story.status == NewsFeedStoryStatus.Live || story.status == NewsFeedStoryStatus.Preview) &&
                 (story.startTime == 0 || now >= story.startTime) &&
                 (story.endTime == 0 || now < story.endTime) &&
                 NewsFeedConfigHelper.GetItem(story) != null)
@@ -66,7 +64,7 @@ public class NewsConfigHandle : WrappedConfigHandle<NewsConfig, NewsConfigTO>
     /// <summary>
     /// Passing null rebuilds the filtered list from the current server time.
     /// </summary>
-    public NewsFeedStory GetFirstStory(List<NewsFeedStory> stories = null)
+    public com.torvinex.wolf.newsconfig.NewsFeedStory GetFirstStory(List<com.torvinex.wolf.newsconfig.NewsFeedStory> stories = null)
     {
         if(stories == null)
         {
@@ -74,7 +72,7 @@ public class NewsConfigHandle : WrappedConfigHandle<NewsConfig, NewsConfigTO>
         }
         // A pinned story wins; otherwise the first one with a thumbnail URL. Returns null when
         // neither exists.
-        NewsFeedStory story = stories.FirstOrDefault(s => NewsFeedConfigHelper.GetItem(s) != null && s.pinned);
+        com.torvinex.wolf.newsconfig.NewsFeedStory story = stories.FirstOrDefault(s => NewsFeedConfigHelper.GetItem(s) != null && s.pinned);
         if(story == null)
         {
             story = stories.FirstOrDefault(s => NewsFeedConfigHelper.GetItem(s) != null && !string.IsNullOrEmpty(NewsFeedConfigHelper.GetItem(s).thumbnailImageUrl));

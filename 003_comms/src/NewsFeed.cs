@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine;
 using com.torvinex.wolf.newsconfig;
 using JsonFx.Json;
-using SA.Common.Base.Validation;
 
 /// <summary>
 /// Dialog showing news stories with a thumbnail carousel, or a single story as a pop-up alert.

@@ -1,5 +1,3 @@
-using SA.Common.Pattern;
-using TrexLib.Tween;
 using UnityEngine;
 using com.torvinex.wolf.newsconfig;
 

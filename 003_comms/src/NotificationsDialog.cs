@@ -40,23 +40,23 @@ public class NotificationsDialog : MonoBehaviour {
         disabledNotifications = Session.Instance.Profile.snsPreferenceTO.disabledNotifications;
         if (buildingsToggle != null)
         {
-            buildingsToggle.SetActiveTab(isEnabled(NotificationPref.BUILDING_OR_UPGRADE_FINISHED) ? 1 : 0);
+            buildingsToggle.SetActiveTab(isEnabled(NotificationPref.BuildingNotification) ? 1 : 0);
         }
         if (stonesToggle != null)
         {
-            stonesToggle.SetActiveTab(isEnabled(NotificationPref.STONES_REACH_MAX) ? 1 : 0);
+            stonesToggle.SetActiveTab(isEnabled(NotificationPref.StonesNotification) ? 1 : 0);
         }
         if (promotionsToggle != null)
         {
-            promotionsToggle.SetActiveTab(isEnabled(NotificationPref.PROMOTION_EXPIRES_SOON) ? 1 : 0);
+            promotionsToggle.SetActiveTab(isEnabled(NotificationPref.PromotionNotification) ? 1 : 0);
         }
         if (defencesToggle != null)
         {
-            defencesToggle.SetActiveTab(isEnabled(NotificationPref.ATTACKED_RETALIATE) ? 1 : 0);
+            defencesToggle.SetActiveTab(isEnabled(NotificationPref.DefenceNotification) ? 1 : 0);
         }
         if (alliancesToggle != null)
         {
-            alliancesToggle.SetActiveTab(isEnabled(NotificationPref.ALLIANCE_SUPPORT_REQUEST) ? 1 : 0);
+            alliancesToggle.SetActiveTab(isEnabled(NotificationPref.AllianceNotification) ? 1 : 0);
         }
         initialized = true;
     }
@@ -90,23 +90,23 @@ public class NotificationsDialog : MonoBehaviour {
         // closing.
         if (buildingsToggle != null && buildingsToggle.ActiveTabIndex == 0)
         {
-            disabledNotifications.Add(NotificationPref.BUILDING_OR_UPGRADE_FINISHED);
+            disabledNotifications.Add(NotificationPref.BuildingNotification);
         }
         if (stonesToggle != null && stonesToggle.ActiveTabIndex == 0)
         {
-            disabledNotifications.Add(NotificationPref.STONES_REACH_MAX);
+            disabledNotifications.Add(NotificationPref.StonesNotification);
         }
         if (promotionsToggle != null && promotionsToggle.ActiveTabIndex == 0)
         {
-            disabledNotifications.Add(NotificationPref.PROMOTION_EXPIRES_SOON);
+            disabledNotifications.Add(NotificationPref.PromotionNotification);
         }
         if (defencesToggle != null && defencesToggle.ActiveTabIndex == 0)
         {
-            disabledNotifications.Add(NotificationPref.ATTACKED_RETALIATE);
+            disabledNotifications.Add(NotificationPref.DefenceNotification);
         }
         if (alliancesToggle != null && alliancesToggle.ActiveTabIndex == 0)
         {
-            disabledNotifications.Add(NotificationPref.ALLIANCE_SUPPORT_REQUEST);
+            disabledNotifications.Add(NotificationPref.AllianceNotification);
         }
 
         // Newly disabled preferences are tracked with quantity 0.

@@ -27,22 +27,22 @@ public class NotificationsManager
 
     public NotificationsManager()
     {
-        Register<ChatNotification>(NotificationType.CHAT);
-        Register<AllianceMembershipNotification>(NotificationType.ALLIANCE_MEMBERSHIP);
-        Register<AllianceInfoUpdatedNotification>(NotificationType.ALLIANCE_INFO_UPDATED);
-        Register<ProjectStatusNotification>(NotificationType.ALLIANCE_PROJECT_STATUS);
-        Register<ProjectDonationNotification>(NotificationType.ALLIANCE_PROJECT_DONATION);
-        Register<BattleResultNotification>(NotificationType.BATTLE_RESULT);
-        Register<ContestStateChangeNotification>(NotificationType.SERVER_EVENT);
-        Register<WarProgressUpdateNotification>(NotificationType.WAR_PROGRESS_UPDATE);
-        Register<WarProgressNotification>(NotificationType.WAR_PROGRESS);
-        Register<RewardNotification>(NotificationType.REWARD);
-        Register<ContestParticipantUpdateNotification>(NotificationType.CONTEST_PARTICIPANT_UPDATE);
-        Register<AllianceLeagueChangeNotification>(NotificationType.ALLIANCE_LEAGUE_CHANGE);
-        Register<AllianceTroopDonationRequestNotification>(NotificationType.ALLIANCE_TROOP_DONATION_REQUEST);
-        Register<AllianceTroopDonationNotification>(NotificationType.ALLIANCE_TROOP_DONATION);
-        Register<SystemMessageNotification>(NotificationType.SYSTEM_MESSAGE);
-        Register<ShieldChangedNotification>(NotificationType.SHIELD_CHANGED);
+        Register<ChatNotification>(NotificationType.Chat);
+        Register<AllianceMembershipNotification>(NotificationType.AllianceMembership);
+        Register<AllianceInfoUpdatedNotification>(NotificationType.AllianceInfoUpdated);
+        Register<ProjectStatusNotification>(NotificationType.ProjectStatus);
+        Register<ProjectDonationNotification>(NotificationType.ProjectDonation);
+        Register<BattleResultNotification>(NotificationType.BattleResult);
+        Register<ContestStateChangeNotification>(NotificationType.ContestStageChange);
+        Register<WarProgressUpdateNotification>(NotificationType.WarProgressUpdate);
+        Register<WarProgressNotification>(NotificationType.WarProgress);
+        Register<RewardNotification>(NotificationType.Reward);
+        Register<ContestParticipantUpdateNotification>(NotificationType.ContestParticipantUpdate);
+        Register<AllianceLeagueChangeNotification>(NotificationType.AllianceLeagueChange);
+        Register<AllianceTroopDonationRequestNotification>(NotificationType.TroopDonationRequest);
+        Register<AllianceTroopDonationNotification>(NotificationType.TroopDonation);
+        Register<SystemMessageNotification>(NotificationType.SystemMessage);
+        Register<ShieldChangedNotification>(NotificationType.ShieldChanged);
     }
 
     void Register<T>(NotificationType key) where T : NotificationBase
@@ -161,7 +161,7 @@ public class NotificationsManager
         }
     }
 
-    public void SupersedPastNotificationsOf(NotificationBase parent, Predicate<NotificationBase> matcher)
+    public void SupersedPastNotificationsOf(NotificationBase parent, System.Predicate<NotificationBase> matcher)
     {
         // The count is read once, so a matcher that registers new items does not extend this pass.
         for (int i = 0, iLen = supersedables.Count; i < iLen; ++i)

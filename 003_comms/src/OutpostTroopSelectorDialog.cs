@@ -1,8 +1,5 @@
 using System;
-using SA.Common.Pattern;
-using SA.Common.Util;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.services.profile;
 using com.torvinex.wolf.model;
 
 /// <summary>
@@ -16,7 +13,7 @@ public class OutpostTroopSelectorDialog : BaseDialog
 
     private Action<TroopTemplate> onTroopSelected;
 
-    private Predicate<TroopTemplate> filter;
+    private System.Predicate<TroopTemplate> filter;
 
     protected override void Start()
     {

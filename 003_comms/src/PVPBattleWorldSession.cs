@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using com.torvinex.wolf.model;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Session for a live player-versus-player battle: reports each deploy, boost, technique and
@@ -32,7 +33,7 @@ public class PVPBattleWorldSession : WorldSessionTyped<PVPWorldSetup>
 		BattleDirector bd = World.BattleDirector;
 		bd.StageChanged += (stage) => {
 				Logger.InfoCh("UI", "stage change", stage);
-				if (stage == BattleDirectorStage.FINISHED) {
+				if (stage == BattleDirectorStage.Finished) {
 					OnBattleFinish();
 				}
 			};
@@ -70,7 +71,7 @@ public class PVPBattleWorldSession : WorldSessionTyped<PVPWorldSetup>
         // All three actions send the same "pvp.deploy" event and differ only in ig_item and
         // ig_item_group. Other input types, such as camera moves, send nothing.
         switch(input.type){
-        case PlayerInputTO.Type.DEPLOY_TROOP:
+        case PlayerInputTO.Type.DeployTroop:
             {
                 string troop = input.deployTroop.troopId;
                 Dictionary<string, string> _params = new Dictionary<string, string>();
@@ -85,7 +86,7 @@ public class PVPBattleWorldSession : WorldSessionTyped<PVPWorldSetup>
                 Analytics.TrackEvent("pvp.deploy", _params);
             }
             break;
-        case PlayerInputTO.Type.DEPLOY_BOOST:
+        case PlayerInputTO.Type.DeployBoost:
             {
                 string boost = input.deployBoost.boostId;
                 Dictionary<string, string> _params = new Dictionary<string, string>();
@@ -100,7 +101,7 @@ public class PVPBattleWorldSession : WorldSessionTyped<PVPWorldSetup>
                 Analytics.TrackEvent("pvp.deploy", _params);
             }
             break;
-        case PlayerInputTO.Type.UNIT_TECHNIQUE:
+        case PlayerInputTO.Type.UnitTechnique:
             {
                 string troop = input.unitTechnique.troopId;
                 Dictionary<string, string> _params = new Dictionary<string, string>();

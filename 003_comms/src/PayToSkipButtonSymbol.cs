@@ -114,7 +114,7 @@ public class PayToSkipButtonSymbol : MonoBehaviour, Symbolic
 
 		if (!finished && !freeSkip)
 		{
-			this.resourceAmount.SetType(ResourceType.COMMANDO_POINT);
+			this.resourceAmount.SetType(ResourceType.Premium);
 			this.resourceAmount.SetAmount(skipCost,false);
 		}
 	}

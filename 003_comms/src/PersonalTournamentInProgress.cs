@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.datamodel.BattleEvent;
-using com.torvinex.wolf.util;
 
 public class PersonalTournamentInProgress : PersonalTournamentStage
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.util;
 
 /// <summary>
 /// Personal tournament stage. It holds player standings sorted by SortProgresses.
@@ -16,7 +15,7 @@ public class PersonalTournamentStage : ContestStageBase
 	
 	public override com.torvinex.wolf.config.ContestType ContestType
 	{ 
-		get { return ContestType.TOURNAMENT; }
+		get { return ContestType.PersonalTournament; }
 	}
 	
 	public PersonalTournamentConfig Confg

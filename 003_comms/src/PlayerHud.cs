@@ -60,7 +60,7 @@ public class PlayerHud : MonoBehaviour
         profile.Contests.StageChanged += HandleContestStageChanged;
         // UNKNOWN is only recorded; the contest area is rebuilt from the session whatever the
         // type.
-        HandleContestStageChanged(ContestType.UNKNOWN);
+        HandleContestStageChanged(ContestType.ContestTypeUnknown);
 
         profile.AllianceMembershipChanged += HandleAllianceMembershipChanged;
         HandleAllianceMembershipChanged();
@@ -166,12 +166,12 @@ public class PlayerHud : MonoBehaviour
 
     void HandleResourceChanged(ResourceType type, int amount, int diff)
     {
-        if (type == ResourceType.XP)
+        if (type == ResourceType.PlayerXp)
         {
             UpdateTooltip();
         }
 
-        if (diff > 0 && type == ResourceType.FUEL)
+        if (diff > 0 && type == ResourceType.Stones)
         {
             FactionUtils.PostSoundEvent("fuel_cells", true);
         }

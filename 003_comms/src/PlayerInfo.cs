@@ -1,7 +1,6 @@
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using comms;
-using ICSharpCode.SharpZipLib.Tar;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -241,7 +240,7 @@ public class PlayerInfo : PlayerComponent
         // SetPlayerLevel.
         if ((NextLevel != null) && !levelUpIsQueued && (NextLevel.level > _level))
         {
-            var cost = ConfigUtils.CreateResource(ResourceType.XP, NextLevel.xpRequired);
+            var cost = ConfigUtils.CreateResource(ResourceType.PlayerXp, NextLevel.xpRequired);
             if (Profile.Resources.CanAfford(cost))
             {
                 levelUpIsQueued = true;
@@ -289,7 +288,7 @@ public class PlayerInfo : PlayerComponent
     {
         if (Profile is UserProfile)
         {
-            if (type == ResourceType.XP)
+            if (type == ResourceType.PlayerXp)
             {
                 // Only XP gains can trigger a level-up; spending or losing XP is ignored.
                 if (diff > 0)
@@ -335,6 +334,6 @@ public class PlayerInfo : PlayerComponent
             nextXP = currentXP + NextLevel.xpRequired;
         }
 
-        currentXP += Session.Instance.Profile.Resources.Get(ResourceType.XP);
+        currentXP += Session.Instance.Profile.Resources.Get(ResourceType.PlayerXp);
     }
 }

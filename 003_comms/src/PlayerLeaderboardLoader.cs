@@ -1,7 +1,5 @@
-using SA.Common.Pattern;
 using UnityEngine;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.http;
 using com.torvinex.wolf.model;
 
 using WolfCommands = com.torvinex.wolf.commands;

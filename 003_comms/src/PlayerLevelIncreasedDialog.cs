@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.persistence;
 using com.torvinex.wolf.config;
 using System.Collections.Generic;
 
@@ -115,7 +114,7 @@ public class PlayerLevelIncreasedDialog : BasicDialog
         // buildings unlocked at earlier levels are not shown again.
         foreach (var building in buildings)
         {
-            if (building.type == BuildingType.PLAYER && building.requirement != null && building.requirement is PlayerLevelRequirement)
+            if (building.type == BuildingType.Default && building.requirement != null && building.requirement is PlayerLevelRequirement)
             {
                 var requirement = building.requirement as PlayerLevelRequirement;
 

@@ -10,6 +10,8 @@ public class PlayerPerks : PerksCollection, IPlayerComponent
     public PlayerPerks() : base() { }
 
     public PlayerProfile Profile { get; private set; }
+    public UserProfile User { get { return Profile as UserProfile; } }
+    public ProfileExtraTO profileExtraTo { get { return Profile.profileExtraTo; } }
 
     public void SetParent(PlayerProfile profile)
     {

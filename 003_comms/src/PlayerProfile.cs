@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using Torvinex.ClientCore;
 
 /// <summary>
 /// Player state aggregate: core fields live here, the rest in components that read and write their
@@ -32,7 +31,7 @@ public class PlayerProfile
     {
         // Gold is registered as soft-capped before any resources are loaded, so every later Set
         // sees it.
-        Resources.SoftCappedResources.Add(ResourceType.GOLD);
+        Resources.SoftCappedResources.Add(ResourceType.Gold);
         AddComponent(Info = new PlayerInfo());
         AddComponent(Perks = new PlayerPerks());
         AddComponent(Troops = new PlayerTroops());

@@ -2,7 +2,6 @@ using System;
 using comms;
 using System.Collections.Generic;
 using System.Linq;
-using Extensions;
 using UnityEngine;
 using com.torvinex.wolf.model;
 
@@ -1263,7 +1262,7 @@ public class PlayerTroops : PlayerComponent
         {
             foreach (var ent in Profile.World.Entities.Entities)
             {
-                if (ent.TemplateAsBuilding != null && ent.Id == buildingId && ent.TemplateAsBuilding.type == BuildingType.Outpost)
+                if (ent.TemplateAsBuilding != null && ent.Id == buildingId && ent.TemplateAsBuilding.type == BuildingType.TroopOutpost)
                 {
                     var taab = ent.FindComponent<TroopAssignableBuilding>();
                     if (taab != null)
@@ -1431,12 +1430,12 @@ public class PlayerTroops : PlayerComponent
                             // so the dialog must not grant them again.
                             Session.Instance.Profile.Records.ApplyReward(r.baseRewardTO, Session.Instance.Profile.Inventory);
                         }
-                        RewardDialog.EnqueueNoClaim(tpl.upgradeRewards, tpl.id, RewardSourceType.LOOT);
+                        RewardDialog.EnqueueNoClaim(tpl.upgradeRewards, tpl.id, RewardSourceType.SrcTroopUnlock);
                         justUnlockedTroop = tpl.upgradePath;
                     }
                 } else {
                     var upgradePath = Config.Shared.GetUpgradePathById(troopUnlockReward.troopUpgradePath);
-                    Profile.Resources.Add(ResourceType.SPARK, upgradePath.sparkOnDuplicateUnlock);    
+                    Profile.Resources.Add(ResourceType.Spark, upgradePath.sparkOnDuplicateUnlock);    
                 }
             }
             return true;

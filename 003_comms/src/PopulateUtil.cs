@@ -9,7 +9,7 @@ public static class PopulateUtil
     /// <summary>
     /// content is not invoked when the label is missing.
     /// </summary>
-    public static void Populate(UILabel label, Func<string> content)
+    public static void Populate(this UILabel label, Func<string> content)
     {
         if (label)
         {
@@ -22,7 +22,7 @@ public static class PopulateUtil
         Populate(label, Lang.Tran(langKey, fallback));
     }
 
-    public static void Populate(UILabel label, string content)
+    public static void Populate(this UILabel label, string content)
     {
         if (label)
         {
@@ -73,7 +73,7 @@ public static class PopulateUtil
     /// Null or empty content hides the label and leaves its old text. Otherwise the text is set and
     /// the label shown.
     /// </summary>
-    public static void Activate(UILabel label, string content)
+    public static void Activate(this UILabel label, string content)
     {
         if (label)
         {

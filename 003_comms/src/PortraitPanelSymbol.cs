@@ -29,6 +29,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic {
     [SymbolInternal] [SerializeField] private UISprite troopClassIcon;
 
     public event Action OnSetup;
+    public event Action<PortraitPanelSymbol> OnClick;
 
     
     public TroopTemplate TroopTemplate { get { return template as TroopTemplate; } }
@@ -42,6 +43,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic {
     private LabelSymbol labels { get { return GetComponent<LabelSymbol>(); } }
 
     void Awake() {
+        if (Button) Button.OnClick += button => { if (OnClick != null) OnClick(this); };
     }
 
     void Update() {
@@ -103,7 +105,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic {
         });
     }
 
-    public void SetTemplateDataTranslated(string id, string nameTran, string descriptionTran, int level, int powerLevel, ScalingSprite scalingSprite, Resource cost, UnityAsset fullscreenTexture = null, Resource cost2 = null) {
+    public void SetTemplateDataTranslated(string id, string nameTran, string descriptionTran, int level, int powerLevel, ScalingSprite scalingSprite, Resource cost = null, UnityAsset fullscreenTexture = null, Resource cost2 = null) {
         SetTemplateData(new TemplateData {
             id = id,
             name = nameTran,
@@ -758,12 +760,12 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic {
             id = "stones-refill",
             nameId = "stones-refill-title",
             descriptionId = "stones-refill-description",
-            scalingSprite = ConfigUtils.GetResourceTemplateByType(ResourceType.STONES).portrait,
+            scalingSprite = ConfigUtils.GetResourceTemplateByType(ResourceType.Stones).portrait,
         });
     }
 
     public void SetTemplate(PlayerXPReward template, int quantity) {
-        SetTemplate(ConfigUtils.CreateResource(ResourceType.PLAYER_XP, template.xp), quantity, true);
+        SetTemplate(ConfigUtils.CreateResource(ResourceType.PlayerXp, template.xp), quantity, true);
     }
 
     public void SetTemplate(Resource template, int quantity, bool forceAmount) {

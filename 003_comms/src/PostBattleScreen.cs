@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.model.json;
 
 public class PostBattleScreen : BaseDialog
 {

@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.command;
-using com.torvinex.wolf.extension;
 using com.torvinex.wolf.model;
 using Holoville.HOTween;
 

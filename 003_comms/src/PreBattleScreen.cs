@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.torvinex.wolf.command;
 using com.torvinex.wolf.config;
 using Holoville.HOTween;
 using Holoville.HOTween.Core;
@@ -148,7 +147,7 @@ public class PreBattleScreen : BaseDialog
                 string statsSuffix = string.Empty;
                 if (player.Perks != null)
                 {
-                    float hpMod = player.Perks.GetModifierValue(PerkModifierType.DEFENSIVE_UNIT_MODIFIER_HP_PERCENTAGE);
+                    float hpMod = player.Perks.GetModifierValue(PerkModifierType.DefensiveHpMultiplier);
                     // Adds the suffix only for a nonzero HP perk, so defenders without a bonus
                     // show no "+0%".
                     if (hpMod != 0f)

@@ -96,7 +96,7 @@ public class ProductionViewComponent : ViewComponent {
 	}
 
     public static bool NeedsProductionVisuals(BuildingTemplate buildingTemplate) {
-        return buildingTemplate != null && EntityConfigUtils.GetBuildingType(buildingTemplate) == BuildingType.Producer;
+        return buildingTemplate != null && EntityConfigUtils.GetBuildingType(buildingTemplate) == BuildingType.Production;
     }
 
     private void OnHarvested(ResourceHarvestEntity entity, int amoutHarvested)
@@ -173,7 +173,7 @@ public class ProductionViewComponent : ViewComponent {
         {
             DateTime harvestTime = ServerTime.Instance.GetCurrentTime();
             // Uses server time so the displayed amount matches the server's accrual.
-            int harvestable = resourceHarvest.GetResourceAmountForTime(harvestTime, estimate: false);
+            int harvestable = resourceHarvest.GetResourceAmountForTime(harvestTime);
             return harvestable;
         }
 

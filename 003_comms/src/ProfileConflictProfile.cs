@@ -53,7 +53,7 @@ public class ProfileConflictProfile : MonoBehaviour {
 			
 			// Every link down to the profile must be present; any missing one is treated the same
 			// as a failed status.
-			if (resp.status == 200 && resp.visitPlayer != null && resp.visitPlayer.player != null && resp.visitPlayer.player.profile != null) {
+			if (resp.status == RespStatus.OK && resp.visitPlayer != null && resp.visitPlayer.player != null && resp.visitPlayer.player.profile != null) {
 				PlayerTO player = resp.visitPlayer.player;
 				ProfileTO p = player.profile;
 
@@ -67,7 +67,7 @@ public class ProfileConflictProfile : MonoBehaviour {
 				if (player.villageLayout != null) {
 					foreach (LayoutEntityTO entity in player.villageLayout.entities) {
 						BuildingTemplate building = Config.Shared.GetBuildingById(entity.entityId);
-						if (building != null && building.type == BuildingType.CASTLE) {
+						if (building != null && building.type == BuildingType.Castle) {
 							castleLevel = building.level;
 							if (castlePortrait) {
 								castlePortrait.SetTemplate(building);

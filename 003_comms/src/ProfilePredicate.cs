@@ -20,11 +20,11 @@ public class ProfilePredicate : Predicate<ProfileRequirement>
     bool IsSuccess(BooleanOrDontCare v, bool client)
     {
         var t = true;
-        if (v == BooleanOrDontCare.TRUE)
+        if (v == BooleanOrDontCare.True)
         {
             return (client == t);
         }
-        else if (v == BooleanOrDontCare.FALSE)
+        else if (v == BooleanOrDontCare.False)
         {
             return !client;
         }

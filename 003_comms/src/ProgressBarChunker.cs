@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.torvinex.api.util;
 
 /// <summary>
 /// Splits one bar into totalChunks equal segments, cloning FirstBar as needed; clones are reused

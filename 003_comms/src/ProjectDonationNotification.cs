@@ -2,6 +2,7 @@ using System;
 using com.torvinex.wolf.commands;
 using System.Collections.Generic;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Applies a project donation to the alliance project state and formats chat and toast text for it.

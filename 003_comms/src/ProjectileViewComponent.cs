@@ -31,7 +31,7 @@ public class ProjectileViewComponent : ViewComponent {
         if (projectile != null) {
             // Only Projectile-type projectiles aim at the target's height; other types aim at
             // ground level.
-            tracking = projectile.projTemplate.projectileType == ProjectileType.Projectile;
+            tracking = projectile.projTemplate.projectileType == ProjectileType.Tracking;
             
 			Vector3 pos = projectile.SpawnPosition;
 
@@ -205,7 +205,7 @@ public class ProjectileViewComponent : ViewComponent {
 
             // ShotCount selects which shoot node is used, so successive shots can alternate
             // muzzles.
-            GameObject vfxObj = VFXUtils.GetNodeOfType(vfxNodes, VFXNodeType.Shoot, projectile.ShotCount);
+            GameObject vfxObj = VFXUtils.GetNodeOfType(vfxNodes, VFXNodeType.ProjectileSpawn, projectile.ShotCount);
             if (vfxObj != null) {
                 Transform vfxTrans = vfxObj.transform;
                 // Node position is in view space; it is converted back to model space for the

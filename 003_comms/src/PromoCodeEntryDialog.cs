@@ -31,7 +31,7 @@ public class PromoCodeEntryDialog : BaseDialog
 			comms.RedeemPromoCode.Send(codeEntry.value, result => {
 				// A null result is treated as a network failure; any non-success value shows the
 				// error dialog and the entry dialog stays open.
-				if (result == null || result.Value != RespRedeemPromoCode.RedeemPromoCodeResult.SUCCESS){
+				if (result == null || result.Value != RespRedeemPromoCode.RedeemPromoCodeResult.Ok){
 					// Loading is cleared before the error dialog appears so the submit button is
 					// available again.
 					SetLoading(false);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using com.maps;
 using UnityEngine;
 
 public class PvPMapVillageSelector : MonoBehaviour

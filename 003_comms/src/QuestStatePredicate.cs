@@ -32,19 +32,19 @@ public class QuestStatePredicate : Predicate<QuestStateRequirement>
         // Completed is checked first, so a completed quest never reports CAN_TURN_IN or ACTIVE.
         if (userQuests.IsQuestCompleted(questId))
         {
-            return QuestStates.COMPLETE;
+            return QuestStates.Claimed;
         }
 
         var status = userQuests.GetQuestStatus(questId);
         if (status.CanComplete())
         {
-            return QuestStates.CAN_TURN_IN;
+            return QuestStates.Completed;
         }
         // Hidden quests and quests not currently suggested report UNKNOWN even while in progress.
         if (false == status.Template.hidden && userQuests.GetSuggestedQuests().Contains(status.Template))
         {
-            return QuestStates.ACTIVE;
+            return QuestStates.Active;
         }
-        return QuestStates.UNKNOWN;
+        return QuestStates.Hidden;
     }
 }

@@ -33,7 +33,7 @@ public class ReplayWorldSession : WorldSessionTyped<ReplayWorldSetup> {
         // Uses only the first CAMERA input, so the view opens where the original player first
         // looked.
         foreach (PlayerInputTO i in TypedSetup.resultTo.replay.inputs) {
-            if (i.type == PlayerInputTO.Type.CAMERA) {
+            if (i.type == PlayerInputTO.Type.Camera) {
                 cameraPosInput = i;
                 break;
             }
@@ -52,7 +52,7 @@ public class ReplayWorldSession : WorldSessionTyped<ReplayWorldSetup> {
         // Only a battle that ran to FINISHED without a retreat is compared, because an early stop
         // cannot match the original destruction.
         if (to != null && bd != null &&
-                bd.Stage == BattleDirectorStage.FINISHED && !bd.UserRetreated) {
+                bd.Stage == BattleDirectorStage.Finished && !bd.UserRetreated) {
             int replayResult = bd.GetDestructionDonePercent();
             string replayLog = World.WorldSession.GetDebugLog();
             // Logs are compared only when both are non-empty, and lines starting with '#' are

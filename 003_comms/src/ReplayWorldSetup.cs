@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 
-using com.torvinex.wolf.authority.service;
-using com.torvinex.wolf.net;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
 
@@ -110,7 +108,7 @@ public class ReplayWorldSetup : WorldSetup {
             }
 
 
-            DefenceRewards.Add(ResourceType.CLAN_HONOUR, resultTo.defenderHonourChange);
+            DefenceRewards.Add(ResourceType.Honour, resultTo.defenderHonourChange);
             Factory = typeof(BattleEntityFactory);
             Raidable = resultTo.raidable;
 
@@ -144,7 +142,7 @@ public class ReplayWorldSetup : WorldSetup {
         }
 
     public override WorldType GetWorldType() {
-        return WorldType.REPLAY;
+        return WorldType.ReplayWorldType;
     }
 
     public override void AttachWorldComponents(TileWorld world) {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using com.torvinex.wolf.component;
 using com.torvinex.wolf.config;
 
 public class RequirementDialogData

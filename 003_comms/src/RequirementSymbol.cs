@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using re.touk.jsonfx;
 
 /// <summary>
 /// Toggles two object lists by whether a predicate passes; with no requirements set it behaves as

@@ -69,7 +69,7 @@ public static class Requirements
 		list.Add(BasePredicate.Create(buildingTemplate.requirement));
 		// Only a fresh level-1 placement of a non-keep building is limited by how many may exist
 		// at the current castle level. A zero from the lookup means no such limit applies.
-		if (buildingTemplate.level == 1 && buildingTemplate.type != BuildingType.KEEP)
+		if (buildingTemplate.level == 1 && buildingTemplate.type != BuildingType.Castle)
 		{
 			int maxLevelToBuildKeepPlus = TileWorldUtils.CanBuildAnotherAtCastleLevel(profile.World, buildingTemplate);
 			if (maxLevelToBuildKeepPlus != 0)
@@ -104,7 +104,7 @@ public static class Requirements
 		// class that cover its level. For example, matching limits with workshop levels 3 and 2
 		// give a minimum of 2. A matching limit without a workshop clears the requirement and
 		// stops the search, so the troop needs no workshop.
-		using (List<TroopUpgradeLimit>.Enumerator enumerator = Config.Shared.troopUpgradeLimits.GetEnumerator())
+		using (IEnumerator<TroopUpgradeLimit> enumerator = Config.Shared.troopUpgradeLimits.GetEnumerator())
 		{
 			while (enumerator.MoveNext())
 			{
@@ -258,7 +258,7 @@ public static class Requirements
 		return new RequirementContext(null, null, null);
 	}
 
-	public static EvalResult Eval(BasePredicate predicate, RequirementContext context = null)
+	public static EvalResult Eval(BasePredicate predicate = null, RequirementContext context = null)
 	{
 		if (context == null)
 		{
@@ -283,7 +283,7 @@ public static class Requirements
 
 		public RequirementContext Context;
 
-		public EvalResult(BasePredicate predicate, bool passed, RequirementContext context)
+		public EvalResult(BasePredicate predicate, bool passed, RequirementContext context = null)
 		{
 			Predicate = predicate;
 			// The predicate also serves as the source of the failure message.
@@ -292,7 +292,7 @@ public static class Requirements
 			Context = context;
 		}
 
-		public EvalResult(IRequirementFailure requirementFailure, bool passed, RequirementContext context)
+		public EvalResult(IRequirementFailure requirementFailure, bool passed, RequirementContext context = null)
 		{
 			Predicate = null;
 			RequirementFailure = requirementFailure;

@@ -38,19 +38,19 @@ public static class ResourceCost
 
 		if (null != resourceTemplate && resourceTemplate.costToBuyBase > 0)
 		{
-		    if (type == ResourceType.COIN || type == ResourceType.MUD)
+		    if (type == ResourceType.Gold || type == ResourceType.Alloy)
 			{
 				// For coin and mud, base^(log10(amount) - 1) * co, so the exponent grows by one
 				// per tenfold amount. For amount 1000 the exponent is 2.
 				return Math.Pow(resourceTemplate.costToBuyBase, Math.Log(amount, 10) - 1)*resourceTemplate.costToBuyCo;
 			}
 
-			if (type == ResourceType.WOOD)
+			if (type == ResourceType.Spark)
 			{
 				return Math.Pow(resourceTemplate.costToBuyBase, Math.Log(amount, 10) + 2)*resourceTemplate.costToBuyCo;
 			}
 
-			if (type == ResourceType.RP)
+			if (type == ResourceType.Stones)
 			{
 				return resourceTemplate.costToBuyBase * amount;
 			}

@@ -76,7 +76,7 @@ public static class ResourceDistributionUtils
         var list = new List<LayoutEntityTO>();
         foreach (var entity in layout.entities)
         {
-            if(entity.type == LayoutEntityType.BUILDING)
+            if(entity.type == LayoutEntityType.Building)
             {
                 var template = Config.Shared.GetBuildingById(entity.entityId);
                 if (template.resourceStorageType == type && template.resourceStorageAmount > 0)

@@ -33,7 +33,7 @@ public static class ResourceExt
 
 		return new ResourceTO()
 		{
-			type = ResourceType.DIAMONDS,
+			type = ResourceType.Premium,
 			amount = ResourceCost.GetCostToBuyResource(buyRes),
 		};
 	}

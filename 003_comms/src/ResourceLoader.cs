@@ -192,7 +192,7 @@ public sealed class ResourceLoader : MonoBehaviour
                         else
                         {
                             // Something wrong.
-                            Logger.ErrorCh(LogChannels.resource, LogErrorType.Default, "Atlas component missing: " + asset.id);
+                            Logger.ErrorCh(LogChannels.Resource, LogErrorType.Default, "Atlas component missing: " + asset.id);
                         }
                         
                         if (haveSprite)
@@ -203,7 +203,7 @@ public sealed class ResourceLoader : MonoBehaviour
                         else
                         {
                             // In that case, most likely CMS did not get updated before updating a resource.
-                            Logger.ErrorCh(LogChannels.resource, LogErrorType.SpriteMissing, "Sprite missing: " + asset.id);
+                            Logger.ErrorCh(LogChannels.Resource, LogErrorType.SpriteMissing, "Sprite missing: " + asset.id);
                         }
                     }
                     else if (resource is Texture2D)
@@ -277,7 +277,7 @@ public sealed class ResourceLoader : MonoBehaviour
             comp = go.GetComponent<T>();
             if (comp == null)
             {
-                Logger.ErrorCh(LogChannels.resource, LogErrorType.Default, "Instantiated a prefab resource, but it does not have the expected component attached: " + typeof(T));
+                Logger.ErrorCh(LogChannels.Resource, LogErrorType.Default, "Instantiated a prefab resource, but it does not have the expected component attached: " + typeof(T));
             }   
         }
         return comp;
@@ -315,7 +315,7 @@ public sealed class ResourceLoader : MonoBehaviour
             }
             else
             {
-                Logger.WarnCh(LogChannels.resource, "Failed to load UI prefab: " + asset);
+                Logger.WarnCh(LogChannels.Resource, "Failed to load UI prefab: " + asset);
             }
         }
         return go;
@@ -330,7 +330,7 @@ public sealed class ResourceLoader : MonoBehaviour
             comp = go.GetComponent<T>();
             if (comp == null)
             {
-                Logger.ErrorCh(LogChannels.resource, LogErrorType.Default, "Instantiated a ui prefab resource, but it does not have the expected component attached: " + typeof(T));
+                Logger.ErrorCh(LogChannels.Resource, LogErrorType.Default, "Instantiated a ui prefab resource, but it does not have the expected component attached: " + typeof(T));
             }   
         }
         return comp;
@@ -381,7 +381,7 @@ public sealed class ResourceLoader : MonoBehaviour
             link = Resources.Load<ResourceLink>(MANAGED_PATH + format + "/" + id);
             if (link != null)
             {
-                Logger.WarnCh(LogChannels.resource, "Could not find UnityAsset id " + id + " in CMS. Most likely due to old CMS. We found a ResourceLink in core bundle's default LOD so we'll just use that.");
+                Logger.WarnCh(LogChannels.Resource, "Could not find UnityAsset id " + id + " in CMS. Most likely due to old CMS. We found a ResourceLink in core bundle's default LOD so we'll just use that.");
             }
             else
             {
@@ -410,7 +410,7 @@ public sealed class ResourceLoader : MonoBehaviour
             // without raising OnLoaded.
             if (!resourceIsSprite && !linkContainsData && result == null)
             {
-                Logger.ErrorCh(LogChannels.resource, LogErrorType.Default, string.Format("Resource link '{0}' contains no data at {1}", id, (asset != null ? asset.path : id)));
+                Logger.ErrorCh(LogChannels.Resource, LogErrorType.Default, string.Format("Resource link '{0}' contains no data at {1}", id, (asset != null ? asset.path : id)));
                 return null;
             }
 
@@ -433,7 +433,7 @@ public sealed class ResourceLoader : MonoBehaviour
                     result = tx2d;
                     if (result == null)
                     {
-                        Logger.ErrorCh(LogChannels.resource, LogErrorType.Default, string.Format("Jpeg data in resource link '{0}' is corrupted", id));
+                        Logger.ErrorCh(LogChannels.Resource, LogErrorType.Default, string.Format("Jpeg data in resource link '{0}' is corrupted", id));
                     }
                 }
 
@@ -511,7 +511,7 @@ public sealed class ResourceLoader : MonoBehaviour
 
             if (!link && IncrementAndCheckLoadFailCount())
             {
-                Logger.ErrorCh(LogChannels.resource, LogErrorType.Default, string.Format("Resource '{0}' is missing from core!", unityAsset.path, unityAsset.unityAssetTO.bundle));
+                Logger.ErrorCh(LogChannels.Resource, LogErrorType.Default, string.Format("Resource '{0}' is missing from core!", unityAsset.path, unityAsset.unityAssetTO.bundle));
             }
         }
         else
@@ -524,7 +524,7 @@ public sealed class ResourceLoader : MonoBehaviour
                 err = string.Format(err, unityAsset.id, unityAsset.bundle);
                 if (IncrementAndCheckLoadFailCount())
                 {
-                    Logger.ErrorCh(LogChannels.resource, LogErrorType.Default, err);
+                    Logger.ErrorCh(LogChannels.Resource, LogErrorType.Default, err);
                 }
             }
         }

@@ -58,7 +58,7 @@ public class ResourcePool
             
             if (Application.isPlaying)
             {
-                Logger.InfoCh(LogChannels.resource, "Pooled " + resource.name + "(" + id + ")");
+                Logger.InfoCh(LogChannels.Resource, "Pooled " + resource.name + "(" + id + ")");
             }
         }
     }
@@ -80,7 +80,7 @@ public class ResourcePool
 
                 if (Application.isPlaying)
                 {
-                    Logger.InfoCh(LogChannels.resource, "Released from pool " + resource.name + "(" + retainedRes.Id + ").");
+                    Logger.InfoCh(LogChannels.Resource, "Released from pool " + resource.name + "(" + retainedRes.Id + ").");
                 }
             }
         }

@@ -82,7 +82,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 	/// </summary>
 	private bool WouldPurchaseResource(ResourceType type, int amount, PlayerProfile profile)
 	{
-		if (ConfigUtils.CanBeTransferedFromPremium(type) && type != ResourceType.battle_stone && type != ResourceType.imperium)
+		if (ConfigUtils.CanBeTransferedFromPremium(type) && type != ResourceType.Stones && type != ResourceType.Premium)
 		{
 			int needed = amount - profile.Resources.Get(type);
 			if (needed > 0)
@@ -196,7 +196,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 			TileEntity storage = null;
 			world.Entities.ForEachTargetableBuilding(delegate (EntityBuilding b)
 			{
-				if (b.Template is BuildingTemplate && b.TemplateAsBuilding.resourceStorageAmount > 0 && b.TemplateAsBuilding.resourceStorageType == res.type && b.TemplateAsBuilding.GetBuildingType() == BuildingType.CAPACITY)
+				if (b.Template is BuildingTemplate && b.TemplateAsBuilding.resourceStorageAmount > 0 && b.TemplateAsBuilding.resourceStorageType == res.type && b.TemplateAsBuilding.GetBuildingType() == BuildingType.Storage)
 				{
 					// Keeps the owned storage building with the smallest capacity, the one most in
 					// need of an upgrade.
@@ -253,13 +253,13 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 				};
 			}
 		}
-		else if (res.type == ResourceType.imperium && needed > 0 && !Config.Shared.feature.disableIAPs.Resolve())
+		else if (res.type == ResourceType.Premium && needed > 0 && !Config.Shared.feature.disableIAPs.Resolve())
 		{
 			SetUpRequirementToBuyPremium(req, needed);
 			// The callback runs right away; the dialog's own callback only opens the shop.
 			callback(result);
 		}
-		else if (res.type == ResourceType.battle_stone)
+		else if (res.type == ResourceType.Stones)
 		{
 			req.Dialog = Config.Shared.uiConfig.battleStoneRequirementDialog;
 			req.Title = Lang.Tran("not-enough-resource", new Dictionary<string, string>
@@ -269,7 +269,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 			// A refill fills battle stones up to the cap, not just the shortfall, e.g. cap 10 and
 			// held 3 buys 7.
 			int amountToBuy = context.Profile.Resources.GetCap(res.type, true) - context.Profile.Resources.Get(res.type);
-			int diamondCost = ResourceCost.GetCostToBuyResource(ResourceType.battle_stone, amountToBuy);
+			int diamondCost = ResourceCost.GetCostToBuyResource(ResourceType.Stones, amountToBuy);
 			int freeTopUps = context.Profile.profileExtraTo.freeBattleStoneTopups;
 			req.FreeTopup = freeTopUps > 0;
 			// With exactly one free refill left the "last free" text is shown; otherwise the count
@@ -287,7 +287,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 				req.Desc = string.Empty;
 			}
 			req.CTA = Lang.Tran("get-more-battlestones", "ResourceAmount", amountToBuy.ToString(), null);
-			req.ResourceCost = ConfigUtils.CreateResource(ResourceType.imperium, diamondCost);
+			req.ResourceCost = ConfigUtils.CreateResource(ResourceType.Premium, diamondCost);
 			req.Callback = delegate (bool actioned) {
 				if (actioned)
 				{
@@ -333,7 +333,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 				}, "Not Enough [ResourceName]");
 				int diamondCost = ResourceCost.GetCostToBuyResource(res.type, needed);
 
-				req.ResourceCost = ConfigUtils.CreateResource(ResourceType.imperium, diamondCost);
+				req.ResourceCost = ConfigUtils.CreateResource(ResourceType.Premium, diamondCost);
 				req.Desc = Lang.Tran("buy-missing-resource-for", new Dictionary<string, string>
 				{
 					{"ResourceName", WolfLang.GetName(res.type)},
@@ -385,7 +385,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 		Resource res = template.resource;
 		// Costs in resources other than premium currency, and amounts below the confirmation
 		// level, go through without asking.
-		if (res.type != ResourceType.imperium || !DiamondConfirmDialog.ShouldShow(res.amount))
+		if (res.type != ResourceType.Premium || !DiamondConfirmDialog.ShouldShow(res.amount))
 		{
 			base.ActSuccess(context, callback);
 			return;
@@ -448,7 +448,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 			TileEntity storage = null;
 			world.Entities.ForEachTargetableBuilding(delegate (EntityBuilding b)
 			{
-				if (b.Template is BuildingTemplate && b.TemplateAsBuilding.resourceStorageAmount > 0 && b.TemplateAsBuilding.resourceStorageType == secondResource.type && b.TemplateAsBuilding.GetBuildingType() == BuildingType.CAPACITY)
+				if (b.Template is BuildingTemplate && b.TemplateAsBuilding.resourceStorageAmount > 0 && b.TemplateAsBuilding.resourceStorageType == secondResource.type && b.TemplateAsBuilding.GetBuildingType() == BuildingType.Storage)
 				{
 					if (storage == null || storage.TemplateAsBuilding.resourceStorageAmount > b.TemplateAsBuilding.resourceStorageAmount)
 					{
@@ -505,7 +505,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 			int diamondCost2 = ResourceCost.GetCostToBuyResource(secondResource.type, secondaryNeeded);
 			int totalDiamondCost = diamondCost1 + diamondCost2;
 
-			req.ResourceCost = ConfigUtils.CreateResource(ResourceType.imperium, totalDiamondCost);
+			req.ResourceCost = ConfigUtils.CreateResource(ResourceType.Premium, totalDiamondCost);
 			req.Desc = Lang.Tran("buy-missing-resource-for-multiple", new Dictionary<string, string>
 			{
 				{"ResourceName1", WolfLang.GetName(firstResource.type)},
@@ -545,7 +545,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 		}
 		// Premium still needed after what the player holds; e.g. costs 30 and 20 with 40 held
 		// leaves 10 to buy.
-		needed -= context.Profile.Resources.Get(ResourceType.imperium);
+		needed -= context.Profile.Resources.Get(ResourceType.Premium);
 		if (needed > 0)
 		{
 			RequirementDialogData req = new RequirementDialogData();
@@ -557,7 +557,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 		{
 			foreach (var item in purchases)
 			{
-				Resource premiumPrice = ConfigUtils.CreateResource(ResourceType.imperium, item.Value);
+				Resource premiumPrice = ConfigUtils.CreateResource(ResourceType.Premium, item.Value);
 				comms.BuyResourceCommand.CreateAndEnqueue(item.Key.resourceTO, premiumPrice.resourceTO, transactionTrackingId, itemId);
 			}
 		}
@@ -567,7 +567,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 	private bool TryExchangeFromPremium(RequirementContext context, Resource nonPremium, int premium, String transactionTrackingId, String itemId)
 	{
 		// Any premium shortfall opens the shop prompt and no purchase is queued.
-		int needed = premium - context.Profile.Resources.Get(ResourceType.imperium);
+		int needed = premium - context.Profile.Resources.Get(ResourceType.Premium);
 		if (needed > 0)
 		{
 			RequirementDialogData req = new RequirementDialogData();
@@ -575,7 +575,7 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 			RequirementDialog.Show(req);
 			return false;
 		}
-		Resource premiumPrice = ConfigUtils.CreateResource(ResourceType.imperium, premium);
+		Resource premiumPrice = ConfigUtils.CreateResource(ResourceType.Premium, premium);
 		comms.BuyResourceCommand.CreateAndEnqueue(nonPremium.resourceTO, premiumPrice.resourceTO, transactionTrackingId, itemId);
 		return true;
 	}
@@ -584,11 +584,11 @@ public class ResourcePredicate : Predicate<ResourceRequirement>
 	{
 		req.Title = Lang.Tran("not-enough-resource", new Dictionary<string, string>
 		{
-			{"ResourceName", WolfLang.GetName(ResourceType.imperium)}
+			{"ResourceName", WolfLang.GetName(ResourceType.Premium)}
 		}, "Not Enough [ResourceName]");
 		req.Desc = Lang.Tran("you-need-number-resource", new Dictionary<string, string>
 		{
-			{"ResourceName", WolfLang.GetName(ResourceType.imperium)},
+			{"ResourceName", WolfLang.GetName(ResourceType.Premium)},
 			{"Amount", needed.ToString()}
 		}, "You need [Amount] [ResourceName].");
 		if (Config.Shared.feature.disableIAPs.Resolve())

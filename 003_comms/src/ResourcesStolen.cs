@@ -15,11 +15,11 @@ public class ResourcesStolen : BaseBattleLogInfo
         // Only the player's own honour change is shown, and only when it is non-zero.
         if (!isAttack && resultTo.defenderHonourChange != 0)
         {
-            resources.Add(ConfigUtils.CreateResource(ResourceType.HONOUR, resultTo.defenderHonourChange).resourceTO);
+            resources.Add(ConfigUtils.CreateResource(ResourceType.Honour, resultTo.defenderHonourChange).resourceTO);
         }
         else if(isAttack && resultTo.attackerHonourChange != 0)
         {
-            resources.Add(ConfigUtils.CreateResource(ResourceType.HONOUR, resultTo.attackerHonourChange).resourceTO);
+            resources.Add(ConfigUtils.CreateResource(ResourceType.Honour, resultTo.attackerHonourChange).resourceTO);
         }
         ContentFiller.ContentActivate(Symbols, resources,
                                       (ResourceAmountSymbol ui, ResourceTO resource) =>

@@ -35,17 +35,17 @@ public partial class RewardDialog
 		/// </summary>
 		private static com.torvinex.wolf.config.ResourceType[] resourceTypeOrder = new com.torvinex.wolf.config.ResourceType[11]
 		{
-			com.torvinex.wolf.config.ResourceType.GOLD,
-			com.torvinex.wolf.config.ResourceType.XP,
-			com.torvinex.wolf.config.ResourceType.AMETHYST,
-			com.torvinex.wolf.config.ResourceType.RUBY,
-			com.torvinex.wolf.config.ResourceType.CASH,
-			com.torvinex.wolf.config.ResourceType.UNION_XP,
-			com.torvinex.wolf.config.ResourceType.CONSUMABLE,
-			com.torvinex.wolf.config.ResourceType.REROLL_TOKENS,
-			com.torvinex.wolf.config.ResourceType.SPARK,
-			com.torvinex.wolf.config.ResourceType.VIP_POINT,
-			com.torvinex.wolf.config.ResourceType.PARTS
+			com.torvinex.wolf.config.ResourceType.Gold,
+			com.torvinex.wolf.config.ResourceType.PlayerXp,
+			com.torvinex.wolf.config.ResourceType.Onyx,
+			com.torvinex.wolf.config.ResourceType.Platinum,
+			com.torvinex.wolf.config.ResourceType.Premium,
+			com.torvinex.wolf.config.ResourceType.Honour,
+			com.torvinex.wolf.config.ResourceType.Custom,
+			com.torvinex.wolf.config.ResourceType.Stones,
+			com.torvinex.wolf.config.ResourceType.Spark,
+			com.torvinex.wolf.config.ResourceType.ContestPoints,
+			com.torvinex.wolf.config.ResourceType.Alloy
 		};
 
 		/// <summary>

@@ -50,9 +50,9 @@ public partial class RewardDialog : BasicDialog
 			{
 				// Consumables are stashed only when they come from the bazaar; from any other
 				// source they are claimed at once.
-				if (template.type == com.torvinex.wolf.config.ResourceType.CONSUMABLE)
+				if (template.type == com.torvinex.wolf.config.ResourceType.Custom)
 				{
-					if (reward.sourceType == com.torvinex.wolf.config.RewardSourceType.BAZAAR)
+					if (reward.sourceType == com.torvinex.wolf.config.RewardSourceType.IAP)
 					{
 						return RewardClaimMode.Stash;
 					}
@@ -209,7 +209,7 @@ public partial class RewardDialog : BasicDialog
 			return false;
 		}
 		com.torvinex.wolf.config.RewardSourceType sourceType = reward.rewardTemplate.sourceType;
-		if (sourceType == com.torvinex.wolf.config.RewardSourceType.BAZAAR || sourceType == com.torvinex.wolf.config.RewardSourceType.NONE || sourceType == com.torvinex.wolf.config.RewardSourceType.TUTORIAL)
+		if (sourceType == com.torvinex.wolf.config.RewardSourceType.IAP || sourceType == com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType || sourceType == com.torvinex.wolf.config.RewardSourceType.Admin)
 		{
 			return true;
 		}
@@ -318,7 +318,7 @@ public partial class RewardDialog : BasicDialog
 			{
 				collection.Run();
 			}
-			if (rewardCount.baseRewardTO.CurrencyReward != null && rewardCount.baseRewardTO.CurrencyReward.resource.type == com.torvinex.wolf.config.ResourceType.GOLD)
+			if (rewardCount.baseRewardTO.CurrencyReward != null && rewardCount.baseRewardTO.CurrencyReward.resource.type == com.torvinex.wolf.config.ResourceType.Gold)
 			{
 				FactionUtils.PostSoundEvent("cyber_coins", true);
 			}

@@ -74,7 +74,7 @@ public class RewardNotification : NotificationBase
 		{
 			return true;
 		}
-		if (rewardTemplate.sourceType == RewardSourceType.ALLIANCE_PROJECT)
+		if (rewardTemplate.sourceType == RewardSourceType.AllianceProjectDonation)
 		{
 			return true;
 		}

@@ -111,7 +111,7 @@ public class RobotNav : EntityNavigation
 
                     if (GameFeatures.Instance.Battle_DefendersStartWithTechnique)
                     {
-                        if(Entity.Technique != null && Entity.TemplateAsTroop != null && Entity.TemplateAsTroop.Technique() != null)
+                        if(Entity.Technique != null && Entity.TemplateAsTroop != null && Entity.TemplateAsTroop.GetTechnique() != null)
                         {
                             Entity.Technique.StartTechnique(Entity.CenterPosition.x, Entity.CenterPosition.y);
                         }

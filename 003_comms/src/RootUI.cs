@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using com.torvinex.wolf.component;
 using com.torvinex.wolf.config;
 using UnityEngine.SocialPlatforms;
 
@@ -183,7 +182,7 @@ public class RootUI : SARootUI
 	{
 		//attempt to preload all charactes we might ever need
 		//config tests will fail if we try to use a font that we didnt preload all the characters for
-		Config config = Config.Shared;
+		GameConfig config = Config.Shared;
 		foreach( FontConfig fontConfig in config.fonts )
 		{
 			// Fonts are matched by name; a config font with no preloaded dynamic match is skipped.

@@ -2,11 +2,8 @@ using System;
 using System.Collections;
 using UnityEngine;
 using comms;
-using Torvinex.Logging;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.logservice;
-using com.torvinex.timeline;
 
 /// <summary>
 /// Drives every scene change. Every trip begins with PrepForTravel, which stops any trip still

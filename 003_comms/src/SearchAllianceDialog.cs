@@ -1,4 +1,3 @@
-using SA.Common.Util;
 using UnityEngine;
 
 /// <summary>

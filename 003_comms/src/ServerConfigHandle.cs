@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.Events;
 using com.torvinex.wolf.serverconfig;
 using System;
 using System.IO;

@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using comms;
-using comms.response;
-using com.torvinex.service;
-using com.torvinex.util;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using com.torvinex.rpc.userservice;
@@ -151,7 +148,7 @@ public class Session : MonoBehaviour
         if (Profile == null)
         {
             Profile = new UserProfile();
-            Profile.Load();
+            Profile.Load(true);
         }
 
         return Profile;

@@ -75,7 +75,7 @@ public class ShopCategoryDialog : BaseDialog {
                 isEnabled =
                     matchingTimeline != null
                     && matchingTimeline.Bundle != null
-                    && matchingTimeline.StepStatus == TimelineStatusTO.Status.RUNNING;
+                    && matchingTimeline.StepStatus == TimelineStatusTO.Status.InProgress;
             }
             return isEnabled;
         });

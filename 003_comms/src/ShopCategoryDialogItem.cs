@@ -122,7 +122,7 @@ public class ShopCategoryDialogItem : MonoBehaviour
                 var buttonReq = Portrait.MultiButton.GetComponent<RequirementSymbol>();
                 if (buttonReq != null && item.building != null)
                 {
-                    var req = Requirements.GetBuildingPredicate(item.building, Session.Instance.Profile);
+                    var req = Requirements.GetBuildingPredicate(item.building, Session.Instance.Profile, true);
                     if (req != null)
                     {
                         buttonReq.SetRequirements(req);
@@ -202,7 +202,7 @@ public class ShopCategoryDialogItem : MonoBehaviour
             UserTimeline timeline = Session.Instance.Profile.Timelines.GetTimelineById(containedItem.inAppPurchaseTimeline.id);
             // Only a CLAIMABLE step with a bundle opens the dialog. Clicks on started or completed
             // steps do nothing.
-            if(timeline != null && timeline.StepStatus == TimelineStatusTO.Status.CLAIMABLE && timeline.Bundle != null)
+            if(timeline != null && timeline.StepStatus == TimelineStatusTO.Status.InProgress && timeline.Bundle != null)
             {
                 FullscreenBundleDialog.ShowInProgress(timeline, timeline.StepTemplate as InAppPurchaseTimelineStepBundle, timeline.Template.id, "shop");
             }
@@ -230,7 +230,7 @@ public class ShopCategoryDialogItem : MonoBehaviour
         bool isAvailable = reqResult.Passed || reqResult.IsCostRelatedRequirementOnly();
 
         SetAvailable(reqResult);
-        Portrait.SetTemplate(item.building, 1, forceOffLayer:!isAvailable);
+        Portrait.SetTemplate(item.building, 1, greyscale:!isAvailable);
 
         if(numberBuiltLabel)
         {
@@ -256,7 +256,7 @@ public class ShopCategoryDialogItem : MonoBehaviour
 			{
 				// All() is true for an empty cost list, so a building with no costs shows 0, just
 				// like one whose costs are all RECIPE.
-				var costOnlyRequirements = item.building.costs.All(c => c.type == ResourceType.RECIPE);
+				var costOnlyRequirements = item.building.costs.All(c => c.type == ResourceType.Custom);
 				if (costOnlyRequirements)
 				{
 					return 0;
@@ -325,7 +325,7 @@ public class ShopCategoryDialogItem : MonoBehaviour
             System.Nullable<DateTime> time = timeline.NextEvent;
             // The countdown needs both a next event and a STARTED or CLAIMABLE step. time.Value is
             // only read under that condition.
-            bool active = time.HasValue && (timeline.StepStatus == TimelineStatusTO.Status.STARTED || timeline.StepStatus == TimelineStatusTO.Status.CLAIMABLE);
+            bool active = time.HasValue && (timeline.StepStatus == TimelineStatusTO.Status.Countdown || timeline.StepStatus == TimelineStatusTO.Status.InProgress);
             countdownContainer.SetActive(active);
 
             if(countdownClock && active)
@@ -338,12 +338,12 @@ public class ShopCategoryDialogItem : MonoBehaviour
         {
             // COMPLETED shows the cooldown overlay and STARTED shows the countdown overlay;
             // CLAIMABLE shows neither.
-            CooldownOverlay.SetActive(timeline.StepStatus == TimelineStatusTO.Status.COMPLETED);
+            CooldownOverlay.SetActive(timeline.StepStatus == TimelineStatusTO.Status.Cooldown);
         }
 
         if(CountdownOverlay)
         {
-            CountdownOverlay.SetActive(timeline.StepStatus == TimelineStatusTO.Status.STARTED);
+            CountdownOverlay.SetActive(timeline.StepStatus == TimelineStatusTO.Status.Countdown);
         }
     }
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using com.torvinex.wolf.config; 
-using torvinex.application.analytics.effect;
-using torvinex.application.analytics;
 
 public class ShopDialog : BaseDialog 
 {

@@ -372,7 +372,7 @@ public class ShuttleNavigation : EntityNavigation
         // once the battle is underway or about to finish, go quiet
         if (Entity != null && Entity.World != null && Entity.World.BattleDirector != null)
         {
-            if (Entity.World.BattleDirector.Stage == BattleDirectorStage.Battle
+            if (Entity.World.BattleDirector.Stage == BattleDirectorStage.Started
                 || Entity.World.BattleDirector.FinishImminent)
             {
                 StopBattleSound();
@@ -405,7 +405,7 @@ public class ShuttleNavigation : EntityNavigation
         float f = StateTime / StateDuration;
         Vector3 p = Evaluate(path, f);
         Vector3 d = EvaluateDeriv(path, f);
-        Entity.Position.FaceVector(d, sticky: true);
+        Entity.Position.FaceVector(d);
         Entity.Position.SetCenterPosition(p.x, p.y, p.z);
     }
 

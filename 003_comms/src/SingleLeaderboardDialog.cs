@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using com.torvinex.wolf.config;
-using parameters = com.torvinex.wolf.parameters;
 
 /// <summary>
 /// Hosts several leaderboard loaders as children and keeps exactly one active at a time.
@@ -52,21 +51,21 @@ public class SingleLeaderboardDialog : BaseDialog
         // An unlisted type leaves the previous loader in place and returns it unchanged.
         switch (config.type)
         {
-            case LeaderboardType.ARENA_ALLIANCES:
-            case LeaderboardType.ALLIANCES:
-            case LeaderboardType.GLOBAL_ALLIANCES:
+            case LeaderboardType.AllianceRank:
+            case LeaderboardType.AllianceWarsWon:
+            case LeaderboardType.AllianceTitanMastery:
                 loader = this.SetLeaderboard<AllianceLeaderboardLoader>(config.type);
                 break;
-            case LeaderboardType.GLOBAL_REFINERY_TODAY:
+            case LeaderboardType.DailyPlatinum:
                 // Both daily boards use the same loader class, told apart by DaysAgo: 0 for today,
                 // 1 for yesterday.
                 loader = this.SetLeaderboard<DailyLeaderboardLoader>(config.type, dll => dll.DaysAgo == 0);
                 break;
-            case LeaderboardType.GLOBAL_REFINERY_YESTERDAY:
+            case LeaderboardType.DailyPlatinumYesterday:
                 loader = this.SetLeaderboard<DailyLeaderboardLoader>(config.type, dll => dll.DaysAgo == 1);
                 break;
-            case LeaderboardType.ARENA_PLAYERS:
-            case LeaderboardType.GLOBAL_PLAYERS:
+            case LeaderboardType.PlayerHonour:
+            case LeaderboardType.PlayerTitanMastery:
                 loader = this.SetLeaderboard<PlayerLeaderboardLoader>(config.type);
                 break;
         }
@@ -112,7 +111,7 @@ public class SingleLeaderboardDialog : BaseDialog
     /// <summary>
     /// Members and callback are set before activation so the loader has them when it starts.
     /// </summary>
-    public void SetMembersLeaderboard(List<AllianceMember> members = null, System.Action<LeaderboardItem> itemCallback = null, LeaderboardType leaderboardType = LeaderboardType.NONE)
+    public void SetMembersLeaderboard(List<AllianceMember> members = null, System.Action<LeaderboardItem> itemCallback = null, LeaderboardType leaderboardType = LeaderboardType.UnknownLeaderboard)
     {
         var leaderboard = FindLeaderboard<MemberLeaderboardLoader>();
         leaderboard.Members = members;

@@ -320,7 +320,7 @@ public class Sound
         return success;
     }
 
-    public static void PostStopEvent(string eventName, GameObject parent)
+    public static void PostStopEvent(string eventName, GameObject parent = null)
     {
         // Checked before EnsureInitialized so stopping sounds during teardown does not try to load
         // the engine again.

@@ -4,7 +4,7 @@ using UnityEngine;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using comms;
-using TorvinexSiege.UI.Rewards;
+using com.torvinex.wolf.model;
 
 /// <summary>
 /// Chest-opening screen: consuming a chest starts the director's cinematic, then one overlay or a
@@ -157,7 +157,7 @@ public class SpaceBridgeDialog : BaseDialog
                             // Shows spark minus the duplicate payout, because the balance already
                             // holds it; the full amount appears once the player confirms. Example:
                             // 500 held and 100 per duplicate shows 400, then 500.
-                            sparkResource.SetAmount(resources.Get(ResourceType.SPARK) - path.sparkOnDuplicateUnlock);
+                            sparkResource.SetAmount(resources.Get(ResourceType.Spark) - path.sparkOnDuplicateUnlock);
                         }
                         convertToSparkOverlay.gameObject.SetActive(true);
                         convertToSparkOverlay.SetUp(last.rewardTemplate.TroopUnlockReward, () =>
@@ -168,7 +168,7 @@ public class SpaceBridgeDialog : BaseDialog
                             {
                                 if (path != null && sparkResource != null)
                                 {
-                                    sparkResource.SetAmount(resources.Get(ResourceType.SPARK));
+                                    sparkResource.SetAmount(resources.Get(ResourceType.Spark));
                                 }
                                 convertedToSparkOverlay.gameObject.SetActive(true);
                                 convertedToSparkOverlay.SetUp(last.rewardTemplate.TroopUnlockReward, OnConvertedToSparkClicked);

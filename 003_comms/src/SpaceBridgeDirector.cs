@@ -7,9 +7,6 @@ using UnityEngine;
 using comms;
 
 using com.torvinex.wolf.config;
-using torvinex.wolf;
-using torvinex.wolf.effects;
-using TorvinexSiege.UI.Rewards;
 
 /// <summary>
 /// Runs a sequence as parallel keyframe coroutines; it finishes when every keyframe has counted

@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Shows a building's stored stock as a row of child objects switched on by fullness, and spawns an

@@ -24,12 +24,12 @@ public class SystemMessageNotification : NotificationBase
 			string str = Lang.Tran(this.systemMessage.langKey, this.systemMessage.fallbackText);
 			if (!string.IsNullOrEmpty(str))
 			{
-				if (this.systemMessage.scope == SystemMessageTO.Scope.MODAL)
+				if (this.systemMessage.scope == SystemMessageTO.Scope.Prompt)
 				{
 					BasicDialog.Show(str, null);
 					return;
 				}
-				if (this.systemMessage.scope == SystemMessageTO.Scope.TOAST)
+				if (this.systemMessage.scope == SystemMessageTO.Scope.Toast)
 				{
 					AlertToast.AddToRootUI(str, 10f);
 				}

@@ -233,10 +233,10 @@ public class TechniqueUpgradeDialog : BaseDialog
 				symbol.ResetRequirements();
 				foreach (var resource in upgradeCost)
 				{
-					if (resource.type == ResourceType.SPARK)
+					if (resource.type == ResourceType.Spark)
 					{
 						// Only set requirements for spark
-						var predicate = ResourcePredicate.Create(ResourceType.SPARK, resource.amount);
+						var predicate = ResourcePredicate.Create(ResourceType.Spark, resource.amount);
 						symbol.SetRequirements(predicate, false);
 					}
 				}
@@ -258,12 +258,12 @@ public class TechniqueUpgradeDialog : BaseDialog
 		{
 			// HACK: Add MAX to the button if the GT is MAX
 			var tro = new ResourceTO();
-			tro.type = ResourceType.ENERGY;
+			tro.type = ResourceType.Gold;
 			tro.amount = 0;
 			upgradeCost.Add(new Resource(null, tro));
 		
 			var ro = new ResourceTO();
-			ro.type = ResourceType.SPARK;
+			ro.type = ResourceType.Spark;
 			ro.amount = 0;
 			upgradeCost.Add(new Resource(null, ro));
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using re.touk.jsonfx;
 using comms;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;

@@ -115,7 +115,7 @@ public class TileContainer
         // Buildings wider and taller than 2 tiles get walkable edge tiles, with the anchor point
         // pushed 0.3 towards the outside. Example: a 3x3 building at (10,10) leaves only (11,11)
         // blocking; (10,10) gets offsets (-0.3,-0.3).
-        if (entity.TemplateAsBuilding != null && entity.TemplateAsBuilding.width > 2 && entity.TemplateAsBuilding.height > 2 && entity.TemplateAsBuilding.type != BuildingType.SCENERY)
+        if (entity.TemplateAsBuilding != null && entity.TemplateAsBuilding.width > 2 && entity.TemplateAsBuilding.height > 2 && entity.TemplateAsBuilding.type != BuildingType.Obstacle)
         {
             // Support building entrances for big buildings
             if (xPos == entity.Position.TopLeft.x)
@@ -162,7 +162,7 @@ public class TileContainer
         bool touchingForBlockRectangle;
         if(building != null)
         {
-            if(building.type == BuildingType.SCENERY)
+            if(building.type == BuildingType.Obstacle)
             {
                 // Scenery marks a ring one tile wider on every side as obstacle, so an NxM scenery
                 // piece touches (N+2)x(M+2) tiles.

@@ -9,6 +9,9 @@ using com.torvinex.wolf.config;
 /// </summary>
 public class TileEntity
 {
+    // Owner indices of the two sides: the defender is player 0, the attacker player 1.
+    public enum Team { Defensive = 0, Offensive = 1 }
+
     public int CommandInputId;
     public readonly EntityTemplate Template;
     public readonly EntityOwner Owner;

@@ -244,7 +244,7 @@ public class TileMap : TileWorldComponent
 
     //============================================================
     // Spiral search out from point
-    public void ForEachEntityInSpiralSearch(Vector3 center, Predicate<TileEntity> callback)
+    public void ForEachEntityInSpiralSearch(Vector3 center, System.Predicate<TileEntity> callback)
     {
         int depth = 0;
         // Truncation, not floor, so negative coordinates round towards zero.
@@ -334,7 +334,7 @@ public class TileMap : TileWorldComponent
     
     //============================================================
     // Search tile
-    private bool ForEachEntityInTile(TileContainer tile, Predicate<TileEntity> callback)
+    private bool ForEachEntityInTile(TileContainer tile, System.Predicate<TileEntity> callback)
     {
         List<TileEntity> entities = tile.EntitiesByBlock;
         for (int i = entities.Count - 1; i >= 0; --i)

@@ -255,10 +255,10 @@ public class TileWorld {
                         ResourceTO resourceTO = building.resource.Find(r => r != null && r.type == resourceType.type);
                         if (resourceTO != null)
                         {
-                            if (building.type == RaidableBuildingTO.RaidableBuildingType.MAIN)
+                            if (building.type == RaidableBuildingTO.RaidableBuildingType.Mine)
                                 main += (int)resourceTO.amount;
 
-                            if (building.type == RaidableBuildingTO.RaidableBuildingType.SECONDARY)
+                            if (building.type == RaidableBuildingTO.RaidableBuildingType.Storage)
                                 secondary += (int)resourceTO.amount;
                         }
                     }

@@ -154,7 +154,7 @@ public class ToastStacker : MonoBehaviour
             RepositionToast();
     }
 
-    public IList<Toast> GetActiveOrQueuedToasts(Predicate<Toast> predicate)
+    public IList<Toast> GetActiveOrQueuedToasts(System.Predicate<Toast> predicate)
     {
         var result = new List<Toast>();
 

@@ -1,6 +1,7 @@
 using System;
 using com.torvinex.wolf.config;
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 
 /// <summary>
 /// Shows a hover hint next to this widget, chosen by TooltipKey or, failing that, by

@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Keeps a trap's model hidden and unselectable during battle until its first ability cast reveals

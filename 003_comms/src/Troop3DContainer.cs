@@ -37,7 +37,7 @@ public class Troop3DContainer : MonoBehaviour, PrefabSymbolic
 		container.DestroyChildren();
 	}
 
-	public void Setup(com.torvinex.wolf.config.TroopTemplate troop, bool isStasisLocked)
+	public void Setup(com.torvinex.wolf.config.TroopTemplate troop, bool isStasisLocked = false)
 	{
 		// Setting the same troop again keeps the model; the lock state is then not updated.
 		if (troop != currentTroop)

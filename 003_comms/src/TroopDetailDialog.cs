@@ -54,11 +54,11 @@ public class TroopDetailDialog : BaseDialog
             // The current item is read back from the panel's troop, so the selector pages relative
             // to whatever is shown now.
             panelSelector.Setup<UpgradePath>(this.troopUpgradePaths,
-                getCurrentFunc: () => 
+                selector: () => 
                 {
                     return this.detailsPanel.Troop.upgradePath;
                 },
-                setNewData: (newIndex, newTroop) => 
+                onSelected: (newIndex, newTroop) => 
                 {
                     this.SetTemplate(newTroop, newIndex);
                 });

@@ -52,7 +52,7 @@ public class TroopDetailPanel : MonoBehaviour
 
     public bool ShowTexts = true;
 
-    public void SetTemplate(TroopTemplate troop, List<UpgradePath> troopUpgradePaths, int index = -1, bool hasJustUpgraded = false)
+    public void SetTemplate(TroopTemplate troop, List<UpgradePath> troopUpgradePaths = null, int index = -1, bool hasJustUpgraded = false)
     {
         this.Troop = troop;
 
@@ -91,11 +91,11 @@ public class TroopDetailPanel : MonoBehaviour
         if (this.troopUIAnimation != null)
         {
             this.troopUIAnimation.Setup(troop, 
-                animEnabled: !TroopUtils.HasState(state, TroopUtils.TroopState.StasisLocked |
+                isPresent: !TroopUtils.HasState(state, TroopUtils.TroopState.StasisLocked |
                     TroopUtils.TroopState.IsOnDispatch | 
                     TroopUtils.TroopState.IsStageUpgrading) &&
                  (state != TroopUtils.TroopState.MissingInAction),
-                hasJustUpgraded: hasJustUpgraded);
+                hasJustLevelledUp: hasJustUpgraded);
         }
 
 

@@ -87,7 +87,7 @@ public class TroopSelectorDraggableTroop : UIDragDropItem
                                 selector = new BuildingSelectorTO()
                                 {
                                     upgradePath = troopBuilding.entityTemplateTO.upgradePath,
-                                    underConstruction = BooleanOrDontCare.FALSE
+                                    underConstruction = BooleanOrDontCare.False
                                 }
                             }
                         };

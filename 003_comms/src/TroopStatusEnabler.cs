@@ -15,7 +15,7 @@ public class TroopStatusEnabler : MonoBehaviour {
 
 	public BooleanOrDontCare isSelected = BooleanOrDontCare.DontCare;
 
-	public void Setup(TroopUtils.TroopState troopState, bool isSelectedIn) {
+	public void Setup(TroopUtils.TroopState troopState, bool isSelectedIn = false) {
 		// Every alternative must hold: the masked bits of the state must equal its flags, and the
 		// selection must match unless isSelected is DontCare.
 		gameObject.SetActive(statuses.All((StatusAlternative sa) => (sa.statusMask & troopState) == sa.statusFlags && (isSelected == BooleanOrDontCare.DontCare || isSelected == BooleanOrDontCare.False == !isSelectedIn)));

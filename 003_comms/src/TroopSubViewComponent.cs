@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.torvinex.wolf.config;
 using System;
-using Wolfnet;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -170,7 +169,7 @@ public class TroopSubViewComponent : MonoBehaviour
 		}
 	}
 
-	public void TranslateShadow(float x, float y, float z, Space s)
+	public void TranslateShadow(float x, float y, float z, Space s = Space.Self)
 	{
 		if (shadow)
 			shadow.transform.Translate(x, y, z, s);
@@ -592,7 +591,7 @@ public class TroopSubViewComponent : MonoBehaviour
 
 			UnityAsset asset = null;
 			GameObject node = null;
-			if (VFXUtils.FindAssetAndNodeByType(vfxSet, fxNodes, VFXNodeType.TROOP_MOVEMENT, info, out asset, out node))
+			if (VFXUtils.FindAssetAndNodeByType(vfxSet, fxNodes, VFXNodeType.VehicleTrail, info, out asset, out node))
 			{
 				trailVFX = EntityModelFactory.Instance.GetModelForAsset(asset);
 
@@ -642,10 +641,10 @@ public class TroopSubViewComponent : MonoBehaviour
 		{
 			foreach (GameObject child in fxNodes)
 			{
-				var type = VFXNodeType.NONE_SPECIFIED;
+				var type = VFXNodeType.NoType;
 				if (VFXUtils.GetNodeTypeFromNodeId(child.name, out type))
 				{
-					if (type == VFXNodeType.TROOP_FOOT)
+					if (type == VFXNodeType.TroopWalk)
 					{
 						if (footsteps == null)
 						{
@@ -682,7 +681,7 @@ public class TroopSubViewComponent : MonoBehaviour
 		UnityAsset asset = null;
 
 		var nodes = this.VFXNodeHolder != null ? this.VFXNodeHolder.FxNodes : null;
-		if (VFXUtils.FindAssetByType(vfxSet, nodes, VFXNodeType.TROOP_FOOT, info, out asset))
+		if (VFXUtils.FindAssetByType(vfxSet, nodes, VFXNodeType.TroopWalk, info, out asset))
 		{
 			var effect = EntityModelFactory.Instance.GetModelForAsset(asset, node.transform.position);
 		}

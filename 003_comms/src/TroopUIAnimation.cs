@@ -61,7 +61,7 @@ public class TroopUIAnimation : MonoBehaviour {
 		}
 	}
 
-	public void Setup(TroopTemplate troop, bool isPresent, bool hasJustLevelledUp,  bool movesForTransform = false) {
+	public void Setup(TroopTemplate troop, bool isPresent = true, bool hasJustLevelledUp = false,  bool movesForTransform = false) {
 		shouldMoveForTransform = movesForTransform;
 		isClicking = false;
 		this.isPresent = isPresent;

@@ -18,6 +18,7 @@ public static class TroopUtils
     [Flags]
     public enum TroopState
     {
+        None = 0,
         StasisLocked = 1,
         Unlockable = 2,
         Unlocked = 4,
@@ -103,7 +104,7 @@ public static class TroopUtils
     #region Troop Template Query
 
 
-    public static TroopTemplate GetTroopLevel(this UpgradePath upgradePath, int level)
+    public static TroopTemplate GetTroopLevel(this UpgradePath upgradePath, int level = 1)
     {
         // A null path yields null instead of throwing, because the check sits inside the
         // predicate.

@@ -261,11 +261,11 @@ public sealed class TroopViewComponent : ViewComponent {
         int index = 0;
         foreach (float threshold in Config.Globals.vfxDamageHealthThresholds) {
             if (status.HealthRatio < threshold) {
-                VFXTemplate vfx = vfxSet.vfx.Find(a => a.vfxType == VFXNodeType.ActionMarkHit);
+                VFXTemplate vfx = vfxSet.vfx.Find(a => a.vfxType == VFXNodeType.Damage);
                 if (vfx != null && vfx.vfxEffect != null) {
                     // Destruction marks
                     ICollection<GameObject> nodes = MainSubView.VFXNodeHolder != null ? MainSubView.VFXNodeHolder.FxNodes : null;
-                    GameObject node = VFXUtils.GetNodeOfType(nodes, VFXNodeType.ActionMarkHit, index);
+                    GameObject node = VFXUtils.GetNodeOfType(nodes, VFXNodeType.Damage, index);
                     if (node != null && !occupiedDamageNodes.Contains(node)) {
                         UnityEngine.Object loaded = ResourceLoader.Instance.Load(vfx.vfxEffect);
                         if (loaded) {

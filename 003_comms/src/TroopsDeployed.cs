@@ -21,7 +21,7 @@ public class TroopsDeployed : BaseBattleLogInfo
             // One portrait per deploy input, so a troop deployed three times shows three times.
             // Ids that are no longer in the config are dropped.
             TroopTemplate[] templates = result.replay.inputs
-                                                .Where(i => i.type == PlayerInputTO.Type.DEPLOY_TROOP)
+                                                .Where(i => i.type == PlayerInputTO.Type.DeployTroop)
                                                 .Select(i =>
                                                             {
                                                                 string troopId = i.deployTroop.troopId;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Turns the active building sub view's turret node towards its target on the horizontal plane, and

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.net;
 
 public class UnderconstructionOverlay : WorldCanvasOverlayUI
 {

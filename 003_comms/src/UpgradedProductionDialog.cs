@@ -12,7 +12,7 @@ public class UpgradedProductionDialog : UpgradedBuildingDialog
         // Starts the label at the old value; marker 1 animates it to the new one.
         UpdatedValue = GetValue(previousTemplate);
 
-        if (thisTemplate != null && thisTemplate.type == BuildingType.WEAPONS) 
+        if (thisTemplate != null && thisTemplate.type == BuildingType.TroopUpgrade) 
         {
             if(TopLabel != null)
             {
@@ -49,7 +49,7 @@ public class UpgradedProductionDialog : UpgradedBuildingDialog
     {
         if (buildingTemplate != null)
         {
-            return buildingTemplate.type == BuildingType.WEAPONS ? buildingTemplate.level * 10 : (int)(buildingTemplate.productionResourcePerSec * 3600);
+            return buildingTemplate.type == BuildingType.TroopUpgrade ? buildingTemplate.level * 10 : (int)(buildingTemplate.productionResourcePerSec * 3600);
         }
         return 0;
     }

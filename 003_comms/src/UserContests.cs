@@ -1,14 +1,8 @@
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.memory;
-using com.torvinex.wolf.domain;
-using comms = com.torvinex.wolf.comms;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using System;
 using System.Linq;
-using com.torvinex.wolf.sa.config.domainmodel;
-using com.torvinex.wolf.sa.config.domaindefinitions;
-using com.torvinex.wolf.comms;
 
 public class UserContests : PlayerComponent
 {
@@ -29,7 +23,7 @@ public class UserContests : PlayerComponent
 		profile.AllianceMembershipChanged += HandleAllianceMembershipChanged;
 
 		// default elite mode to None stage
-		Get(ContestType.ELITE_MODE);
+		Get(ContestType.EliteMode);
 	}
 
 	/// <summary>
@@ -49,7 +43,7 @@ public class UserContests : PlayerComponent
 	{
 		get
 		{
-			return Get(ContestType.WAR) as WarContestStage;
+			return Get(ContestType.War) as WarContestStage;
 		}
 	}
 
@@ -57,7 +51,7 @@ public class UserContests : PlayerComponent
 	{
 		get
 		{
-			return Get(ContestType.PERSONAL_TOURNAMENT) as PersonalTournamentStage;
+			return Get(ContestType.PersonalTournament) as PersonalTournamentStage;
 		}
 	}
 
@@ -65,13 +59,13 @@ public class UserContests : PlayerComponent
 	{
 		get
 		{
-			return Get(ContestType.ALLIANCE_TOURNAMENT) as KingdomLeagueStage;
+			return Get(ContestType.KingdomLeague) as KingdomLeagueStage;
 		}
 	}
 
 	public EliteModeStage EliteMode {
 		get {
-			return Get (ContestType.ELITE_MODE) as EliteModeStage;
+			return Get (ContestType.EliteMode) as EliteModeStage;
 		}
 	}
 
@@ -83,10 +77,10 @@ public class UserContests : PlayerComponent
 	{
 		// When both a war and an alliance tournament are present, the tournament state is applied
 		// first.
-		var expedition = FindContestType(contests, ContestType.ALLIANCE_TOURNAMENT);
+		var expedition = FindContestType(contests, ContestType.KingdomLeague);
 		if (expedition != null)
 		{
-			var war = FindContestType(contests, ContestType.WAR);
+			var war = FindContestType(contests, ContestType.War);
 			if (war != null)
 			{
 				contests.Remove(expedition);
@@ -138,7 +132,7 @@ public class UserContests : PlayerComponent
 		}
 
 		var contestType = contestTemplate.type;
-		if (contestType == ContestType.NONE)
+		if (contestType == ContestType.ContestTypeUnknown)
 		{
 			return;
 		}
@@ -203,7 +197,7 @@ public class UserContests : PlayerComponent
 		if (contestTemplate != null)
 		{
 			var type = contestTemplate.type;
-			if (type == ContestType.NONE)
+			if (type == ContestType.ContestTypeUnknown)
 			{
 				return;
 			}
@@ -231,7 +225,7 @@ public class UserContests : PlayerComponent
 				// One shared NONE stage object per instance, so CanHandleStage reference
 				// comparisons against it succeed.
 				_noneStageTemplate = new ContestStage(Config.Shared,
-					new ContestStageTO { type = ContestStageType.NONE }
+					new ContestStageTO { type = ContestStageType.ContestStageNone }
 				);
 			}
 			return _noneStageTemplate;

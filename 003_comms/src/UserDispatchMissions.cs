@@ -4,7 +4,6 @@ using System.Linq;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using comms;
-using TorviNex.Foundation;
 using UnityEngine;
 
 public class UserDispatchMissions : PlayerComponent, ISessionManaged
@@ -127,7 +126,7 @@ public class UserDispatchMissions : PlayerComponent, ISessionManaged
 				};
 
 				PayToSkipMissionSlotCoolDownCommand.StartCoroutine(DispatchMissionTaskSlotTO
-					, ServerTime.Instance.GetCurrentTimeLong());
+					, ServerTime.Instance.GetCurrentTimeLong(), 0);
 			}
 
 		}

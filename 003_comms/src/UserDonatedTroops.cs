@@ -198,7 +198,7 @@ public class UserDonatedTroops : PlayerComponent
 
     public int GetAlliancePortalLevel()
     {
-        var level = (int)Profile.Perks.GetModifierValue(PerkModifierType.AlliPortalLevel, 0f);
+        var level = (int)Profile.Perks.GetModifierValue(PerkModifierType.AllianceMaxPortalLevel, 0f);
         // With mocked comms a zero level becomes 2 so portal features stay usable offline.
         if (level == 0 && DeviceSettings.MockedComms)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Com.Cymetec.ClientBI;
 using UnityEngine;
 using UE = UnityEngine;
 using com.torvinex.wolf.commands;
@@ -118,7 +117,7 @@ public class UserProfile : PlayerProfile {
             else if (type == ResourceType.Stones && delta < 0 && total - delta >= Resources.GetCap(ResourceType.Stones, true)) {
                 profileExtraTo.stonesHarvestTime = ServerTime.Instance.GetCurrentTimeLong();
             }
-            else if (type == ResourceType.Loyalty && InAlliance) {
+            else if (type == ResourceType.Onyx && InAlliance) {
                 AllianceMember member = Alliance.FindPlayerMembership();
                 if (member != null) {
                     member.IncrementTimeStat("loyalty-earned", delta);
@@ -254,7 +253,7 @@ public class UserProfile : PlayerProfile {
 	
 	void HandleOwnedBuildingFinished (EntityBuilding building)
 	{
-		if(building.TemplateAsBuilding != null && building.TemplateAsBuilding.type == BuildingType.Silo)
+		if(building.TemplateAsBuilding != null && building.TemplateAsBuilding.type == BuildingType.Shuttle)
 		{
 			// A finished silo is the trigger for moving shuttles.
 			Troops.MigrateShuttles();		

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using com.torvinex.wolf.utils;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
 using UnityEngine;

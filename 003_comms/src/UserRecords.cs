@@ -146,7 +146,7 @@ public class UserRecords : PlayerComponent {
         } else if( reward.AdminTroopXpReward != null ) {
             Profile.Troops.AddXpTroopXpReward( reward.AdminTroopXpReward );
         } else if( reward.PlayerXPReward != null ) {
-            Profile.Resources.Add( ResourceType.Xp, reward.PlayerXPReward.xp );
+            Profile.Resources.Add( ResourceType.PlayerXp, reward.PlayerXPReward.xp );
         } else if( reward.RefillStonesReward != null ) {
             int cap = Profile.Resources.GetCap( ResourceType.Stones, true );
             // Refill only raises stones to the cap and never lowers a stock already above it.
@@ -180,7 +180,7 @@ public class UserRecords : PlayerComponent {
                 // Only the newest defence is looked at; older ones are never offered.
                 if ((long)defence.timestamp > previousDefenceCheckTime || GameFeatures.Instance.Test_AlwaysShowLastReplay) {
                     if( String.IsNullOrEmpty(defence.contestNodeId) && Requirements.Eval(Config.WorldConfig.attackedReplayRequirement) ) {
-                        bool battleIsReplayable = defence.replay.inputs.Exists(i => i.type == PlayerInputTO.Type.Deploy);
+                        bool battleIsReplayable = defence.replay.inputs.Exists(i => i.type == PlayerInputTO.Type.DeployTroop);
                         if (battleIsReplayable) {
                             // Usually we will use the current timestamps, since they will be lower than when the client receive
                             // them. However, due to some minor synchros near the 0ms, we can fall barely into the wrong timestamp, 

@@ -4,7 +4,6 @@ using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using comms;
 using JsonFx.Json;
-using Logger = TorviNex.Logger;
 
 
 /// <summary>

@@ -116,16 +116,16 @@ public class UserTimeline {
 		    }
 		}
 	    } else {
-		if (StepStatus != TimelineStatusTO.Status.INITIAL && StepStatus != TimelineStatusTO.Status.INACTIVE) {
+		if (StepStatus != TimelineStatusTO.Status.Inactive && StepStatus != TimelineStatusTO.Status.Finished) {
 		    Logger.WarnCh("timeline", "Timeline with no valid steps", Template.id);
-		    StepStatus = TimelineStatusTO.Status.INITIAL;
+		    StepStatus = TimelineStatusTO.Status.Inactive;
 		}
 		stepStartTime = 0;
 		StepTemplate = null;
 	    }
 	} else {
-	    if (StepStatus != TimelineStatusTO.Status.INITIAL && StepStatus != TimelineStatusTO.Status.INACTIVE) {
-		StepStatus = TimelineStatusTO.Status.INITIAL;
+	    if (StepStatus != TimelineStatusTO.Status.Inactive && StepStatus != TimelineStatusTO.Status.Finished) {
+		StepStatus = TimelineStatusTO.Status.Inactive;
 	    }
 	    stepStartTime = 0;
 	    StepTemplate = null;
@@ -142,7 +142,7 @@ public class UserTimeline {
 			  "to", StepTemplate != null ? StepTemplate.id : "NULL",
 			  StepStatus, DateUtils.UnixTimeStampToDateTime(stepStartTime));
 
-	    if (StepStatus == TimelineStatusTO.Status.ACTIVE) {
+	    if (StepStatus == TimelineStatusTO.Status.InProgress) {
 		var bundleStep = StepTemplate as InAppPurchaseTimelineStepBundle;
 
 		if (bundleStep != null && bundleStep.inProgressDialog != null) {
@@ -168,7 +168,7 @@ public class UserTimeline {
 			}
 			);
 		}
-	    } else if (oldStatus == TimelineStatusTO.Status.ACTIVE) {
+	    } else if (oldStatus == TimelineStatusTO.Status.InProgress) {
 		// Uses the previous step because StepTemplate has already moved past the finished bundle.
 		var bundleStep = oldTemplate as InAppPurchaseTimelineStepBundle;
 		if (bundleStep != null && bundleStep.bundle != null) {
@@ -199,16 +199,16 @@ public class UserTimeline {
 	NextEvent = null;
 
 	switch (StepStatus) {
-	case TimelineStatusTO.Status.INITIAL:
+	case TimelineStatusTO.Status.Inactive:
 	    break;
 
-	case TimelineStatusTO.Status.COUNTDOWN:
+	case TimelineStatusTO.Status.Countdown:
 	    if (StepTemplate != null) {
 		NextEvent = DateUtils.UnixTimeStampToDateTime(stepStartTime + StepTemplate.countdownBefore * 1000L);
 	    }
 	    break;
 
-	case TimelineStatusTO.Status.ACTIVE:
+	case TimelineStatusTO.Status.InProgress:
 	    var waitStep = StepTemplate as InAppPurchaseTimelineStepWait;
 	    // Condition-based wait steps have no known end time.
 	    if (waitStep != null && waitStep.waitUntil != null) {
@@ -218,13 +218,13 @@ public class UserTimeline {
 	    }
 	    break;
 
-	case TimelineStatusTO.Status.INACTIVE_COOLDOWN:
+	case TimelineStatusTO.Status.Cooldown:
 	    if (StepTemplate != null) {
 		NextEvent = DateUtils.UnixTimeStampToDateTime(stepStartTime + StepTemplate.cooldownAfter * 1000L);
 	    }
 	    break;
 
-	case TimelineStatusTO.Status.INACTIVE:
+	case TimelineStatusTO.Status.Finished:
 	    NextEvent = null;
 	    break;
 	}
@@ -246,36 +246,36 @@ public class UserTimeline {
 	    // A bundle step with no bundle or a failing bundle requirement is forced straight to
 	    // INACTIVE, skipping its countdown, activity and cooldown.
 	    if (bundleStep.bundle == null || !Requirements.Eval(bundleStep.bundle.requirement)) {
-		StepStatus = TimelineStatusTO.Status.INACTIVE;
+		StepStatus = TimelineStatusTO.Status.Finished;
 		stepStartTime = now;
 	    }
 	}
 
 	switch (StepStatus) {
-	case TimelineStatusTO.Status.INITIAL:
+	case TimelineStatusTO.Status.Inactive:
 	    if (Requirements.Eval(Template.requirement)) {
 		// Test if requirements can be evaluated
 		StepTemplate = Template.steps.First();
-		StepStatus = TimelineStatusTO.Status.COUNTDOWN;
+		StepStatus = TimelineStatusTO.Status.Countdown;
 		stepStartTime = now;
 	    } else {
 		result = true;
 	    }
 	    break;
 
-	case TimelineStatusTO.Status.COUNTDOWN:
+	case TimelineStatusTO.Status.Countdown:
 	    // Durations are in seconds; e.g. countdownBefore 30 with a start of 1,000,000 ms becomes
 	    // ready at 1,030,000 ms.
 	    var countdownReady = now >= stepStartTime + StepTemplate.countdownBefore * 1000L;
 	    if (countdownReady) {
-		StepStatus = TimelineStatusTO.Status.ACTIVE;
+		StepStatus = TimelineStatusTO.Status.InProgress;
 		stepStartTime = now;
 	    } else {
 		result = true;
 	    }
 	    break;
 
-	case TimelineStatusTO.Status.ACTIVE:
+	case TimelineStatusTO.Status.InProgress:
 	    var activeStepWait = StepTemplate as InAppPurchaseTimelineStepWait;
 
 	    bool activeReady;
@@ -288,37 +288,37 @@ public class UserTimeline {
 	    }
 
 	    if (activeReady) {
-		StepStatus = TimelineStatusTO.Status.INACTIVE_COOLDOWN;
+		StepStatus = TimelineStatusTO.Status.Cooldown;
 		stepStartTime = now;
 	    } else {
 		result = true;
 	    }
 	    break;
 
-	case TimelineStatusTO.Status.INACTIVE_COOLDOWN:
+	case TimelineStatusTO.Status.Cooldown:
 	    var cooldownReady = now >= stepStartTime + StepTemplate.cooldownAfter * 1000L;
 
 	    if (cooldownReady) {
-		StepStatus = TimelineStatusTO.Status.INACTIVE;
+		StepStatus = TimelineStatusTO.Status.Finished;
 		stepStartTime = now;
 	    } else {
 		result = true;
 	    }
 	    break;
 
-	case TimelineStatusTO.Status.INACTIVE:
+	case TimelineStatusTO.Status.Finished:
 	    // If the current step's id is not found, FindIndex gives -1, so this restarts at step 0.
 	    var nextIndex = Template.steps.FindIndex(step => step.id == StepTemplate.id) + 1;
 	    if (nextIndex < Template.steps.Count) {
 		// we have more steps: go to next step
 		StepTemplate = Template.steps[nextIndex];
 		stepStartTime = now;
-		StepStatus = TimelineStatusTO.Status.COUNTDOWN;
+		StepStatus = TimelineStatusTO.Status.Countdown;
 	    } else if (Template.repeatable) {
 		// we can repeat, go to first step
 		StepTemplate = null;
 		stepStartTime = now;
-		StepStatus = TimelineStatusTO.Status.INITIAL;
+		StepStatus = TimelineStatusTO.Status.Inactive;
 	    } else {
 		// no more steps: end
 		StepTemplate = null;

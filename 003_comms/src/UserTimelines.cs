@@ -29,7 +29,7 @@ public class UserTimelines : PlayerComponent {
 
 
     public UserTimeline GetTimelineWithBundleEndingSoonest() {
-	var list = timelines.Where(t => t.Value.StepStatus == TimelineStatusTO.Status.ACTIVE &&
+	var list = timelines.Where(t => t.Value.StepStatus == TimelineStatusTO.Status.InProgress &&
 				   t.Value.Bundle != null)
 	    .Select(t => t.Value)
 	    .ToList();
@@ -128,7 +128,7 @@ public class UserTimelines : PlayerComponent {
 	foreach (var timeline in timelines.Values) {
 	    // Only the active offer whose SKU matches is ended; its state changes on the next Update
 	    // after the throttle window.
-	    if (timeline.Bundle != null && timeline.StepStatus == TimelineStatusTO.Status.ACTIVE &&
+	    if (timeline.Bundle != null && timeline.StepStatus == TimelineStatusTO.Status.InProgress &&
 		timeline.Bundle.inAppPurchaseBundleTO.sku == skuId) {
 		timeline.BumpUpdate(ServerTime.Instance.GetCurrentTimeLong());
 	    }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Moves entrance vehicles from their template. With ignoresBuildings it flies straight over walls;
@@ -46,8 +47,8 @@ public class VehicleSubNavigationCanvas : VehicleSubNavigationPathed
 
     protected override float AddPathSteps(List<Vector2> newPath, Vector2[] pathArray, int index, float carryOver)
     {
-        Vector2 start = Spline.CatmullRom(pathArray, index-1);
-        Vector2 end = Spline.CatmullRom(pathArray, index);
+        Vector2 start = Spline.CatmullRom(pathArray, (float)(index-1));
+        Vector2 end = Spline.CatmullRom(pathArray, (float)index);
         Vector2 segment = end - start;
 
         //float path length in building units (pathArray is in building units, not scaled)

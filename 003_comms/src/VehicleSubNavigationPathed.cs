@@ -584,9 +584,9 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
     {
 
-        var p0 = Spline.CatmullRom(pathArray, index - 1);
+        var p0 = Spline.CatmullRom(pathArray, (float)(index - 1));
 
-        var p1 = Spline.CatmullRom(pathArray, index);
+        var p1 = Spline.CatmullRom(pathArray, (float)index);
 
         var delta = p1 - p0;
 

@@ -26,7 +26,7 @@ public class VisitWorldSetup : WorldSetup {
     }
 
     public override WorldType GetWorldType() {
-        return WorldType.VISIT;
+        return WorldType.VisitWorldType;
     }
 
     public override void AttachWorldComponents(TileWorld world) {

@@ -39,7 +39,7 @@ public class WaitingJoinAllianceDialog : BaseDialog
     {
         AllianceMembershipRequestTO request = Session.Instance.Profile.MembershipRequest;
         if (request == null ||
-            request.status != AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING)
+            request.status != AllianceMembershipRequestTO.AllianceMembershipStatus.Requested)
         {
             Close();
             JoinAllianceDialog.Show();

@@ -1,9 +1,6 @@
-using Fabric.Answers;
-using TRexExtensions;
 
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using contests;
 
 using System;
 using System.Collections.Generic;
@@ -12,6 +9,9 @@ using UnityEngine;
 // Base class for all war contest stages
 public abstract class WarContestStage : ContestStageBase
 {
+    protected KingdomLeagueStage KingdomLeague { get { return contests.KingdomLeague; } }
+    protected WarContestStage War { get { return contests.War; } }
+
     // Updated by current state of contest
     protected List<WarProgressItemTO> WarProgresses;
 
@@ -28,7 +28,7 @@ public abstract class WarContestStage : ContestStageBase
     // Contest type accessor
     public override ContestType ContestType
     {
-        get { return ContestType.CT_AllianceWar; }
+        get { return ContestType.War; }
     }
     
     public override void TransitionLiveFrom(ContestStageBase previousStage, ContestTO state = null)
@@ -354,7 +354,7 @@ public abstract class WarContestStage : ContestStageBase
                         {
                             AttackClide = p.clide,
                             ReplayId = np.lastBattleId,
-                            battleType = BattleType.BT_AllianceWar
+                            battleType = BattleType.BTWar
                         });
                 }
             }

@@ -1,11 +1,8 @@
-using torvinex.user;
 using System;
 using System.Globalization;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using persistence.user;
-using UserServicePersistenceServiceModel;
 
 /// <summary>
 /// Dialog that reports a finished war stage: both alliance names, the score and whether the

@@ -1,5 +1,4 @@
 using com.torvinex.wolf.model;
-using contests;
 using UnityEngine;
 
 // Handles war cleanup tasks, which are straight forward

@@ -1,6 +1,5 @@
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using contests;
 using UnityEngine;
 
 // War is not running, and we have no information about when it will start.

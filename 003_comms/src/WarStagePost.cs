@@ -1,7 +1,5 @@
 using com.torvinex.wolf.model;
-using contests;
 
-using Fabric.Answers;
 
 // Implementation of `war has just completed`
 // - it's the only stage which shows the result dialog

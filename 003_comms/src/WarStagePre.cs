@@ -1,6 +1,5 @@
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using contests;
 using UnityEngine;
 
 // Implementation for war being prepared

@@ -110,11 +110,11 @@ public class WolfDevice
     }
     static ELODLevel ParseLevelSetting(ELODLevel autoLevel, BooleanOrDontCare featureFlag)
     {
-        if (featureFlag == BooleanOrDontCare.DONT_CARE)
+        if (featureFlag == BooleanOrDontCare.DontCare)
         {
             return autoLevel;
         }
-        return featureFlag == BooleanOrDontCare.TRUE ? ELODLevel.High : ELODLevel.Low;
+        return featureFlag == BooleanOrDontCare.True ? ELODLevel.High : ELODLevel.Low;
     }
 
 	/// <summary>

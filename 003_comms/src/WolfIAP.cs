@@ -5,15 +5,7 @@ using System.Collections.Generic;
 using comms;
 using UnityEngine;
 using JsonFx.Json;
-using com.obdatro.json;
-using com.obdatro.game;
-using com.obdatro.app;
-using com.obdatro.net;
-using com.obdatro.session;
-using com.obdatro.user.model;
 
-using UserServicePersistenceModel;
-using UserService = com.torvinex.rpc.userservice.UserServiceCommands;
 
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
@@ -95,7 +87,7 @@ public static class WolfIAP
 
 	public static StoreType GetStoreType()
 	{
-		return StoreType.GOOGLE;
+		return StoreType.GOOGLE_PLAY;
 	}
 
 

@@ -1,7 +1,5 @@
 using System;
 
-using com.torvinex.trex;
-using com.torvinex.wolf.util;
 using UnityEngine;
 
 /// <summary>
@@ -84,7 +82,7 @@ public class WolfLogging
                 info += "Clide: " + Session.Instance.Profile.Clide + "\n";
             }
             info += "Environment: " + EnvironmentPrefs.environment + "\n";
-            info += "App Version: " + Version.VERSION + "\n";
+            info += "App Version: " + GameVersion.VERSION + "\n";
             info += "CMS Version: " + Config.Shared.version + "\n";
             info += "*****";
         } catch (Exception) { // We really don't care if this fails, we still want to try report the error.

@@ -4,16 +4,12 @@ using System.Collections.Generic;
 using UnityEngine;
 using GPG = GooglePlayGames;
 using GooglePlayGames;
-using com.torvinex.helpshift.unity;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.commands;
 using comms;
-using com.obdatro.game;
-using com.obdatro.user.model;
 using com.torvinex.rpc.userservice;
 using Facebook.Unity;
 using JsonFx.Json;
-using PersistenceModel = TrexPersistenceModel.PersistenceModel;
 
 /// <summary>
 /// Reports social IDs and handles sign-in for Google Play, Game Center and Facebook. It also
@@ -377,9 +373,9 @@ public class WolfSocial
 		DeviceSettings.GooglePlayStatus = DeviceSettings.SocialStatus.LoginDisabled;
 		// When Play Services was the login method, it falls back to keychain so the next login
 		// does not depend on Google Play.
-		if ( DeviceSettings.AuthLoginBy == LoginBy.PLAY_SERVICES )
+		if ( DeviceSettings.AuthLoginBy == LoginBy.WOLF_GOOGLEPLAY )
 		{
-			DeviceSettings.AuthLoginBy = LoginBy.KEYCHAIN;
+			DeviceSettings.AuthLoginBy = LoginBy.WOLF_CINTA;
 		}
 
 		if ( GooglePlayGames.PlayGamesPlatform.Instance.localUser.authenticated )
@@ -437,9 +433,9 @@ public class WolfSocial
 		Logger.InfoCh("social", "WolfSocial.InGameGameCenterLogout already authenticated=" + Social.localUser.authenticated);
 
 		DeviceSettings.GameCenterStatus = DeviceSettings.SocialStatus.LoginDisabled;
-		if ( DeviceSettings.AuthLoginBy == LoginBy.GAME_CENTER )
+		if ( DeviceSettings.AuthLoginBy == LoginBy.WOLF_GAMECENTER )
 		{
-			DeviceSettings.AuthLoginBy = LoginBy.KEYCHAIN;
+			DeviceSettings.AuthLoginBy = LoginBy.WOLF_CINTA;
 		}
 
 		if ( Social.localUser.authenticated )

@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
-using com.torvinex.wolf.comms;
+using comms;
 using UnityEngine;
-using comms = com.torvinex.wolf.comms;
 
 /// <summary>
 /// One workshop slot view that is locked, empty or upgrading, and accepts a dragged troop while
@@ -152,7 +151,7 @@ public class WorkshopUpgradeSlot : BaseTroopSlot {
             this.costButton.ResetOnClick(this.HandleUnlockSlot);
             this.costResource.SetCost(unlockCost, false);
         } else {
-            com.torvinex.wolf.Logger.Error("No unlock cost for locked button!");
+            Logger.Error("No unlock cost for locked button!");
         }
         this.droppable = false;
         // A missing or zero cost unlocks the slot at once. It sends the unlock request and
@@ -292,7 +291,7 @@ public class WorkshopUpgradeSlot : BaseTroopSlot {
                     if (this.costResource != null) {
                         // The skip price is always shown in diamonds, whatever type the resource
                         // symbol had before.
-                        this.costResource.Type = com.torvinex.wolf.config.ResourceType.DIAMOND;
+                        this.costResource.Type = com.torvinex.wolf.config.ResourceType.Premium;
                         this.costResource.SetAmount(fastFinishCost, false);
                     }
                 } else {
@@ -327,7 +326,7 @@ public class WorkshopUpgradeSlot : BaseTroopSlot {
         var nextLevel = TroopUtils.GetNextLevel(previousLevel);
         var predicate = Requirements.GetTroopPredicate(nextLevel, Session.Instance.Profile, true);
         predicate.Act(Requirements.CreateDefaultContext(), delegate(RequirementActionResult result) {
-            if (result.Success) { com.torvinex.wolf.comms.StartUpgradeTroopStageCommand.CreateAndEnqueue(previousLevel, slotIndex); }
+            if (result.Success) { comms.StartUpgradeTroopStageCommand.CreateAndEnqueue(previousLevel, slotIndex); }
         });
     }
 

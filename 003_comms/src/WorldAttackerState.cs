@@ -200,7 +200,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
 		}
 		// The squad may only change before the battle runs, or while a tutorial script is active.
 		if( World.BattleDirector == null ||
-		    World.BattleDirector.Stage == com.torvinex.wolf.config.BattleDirectorStage.Setup ||
+		    World.BattleDirector.Stage == com.torvinex.wolf.config.BattleDirectorStage.NotStarted ||
 		    World.Setup.HasTutorialScript() )
 		{
 			_shuttles = null;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.torvinex.foundation;
 using com.torvinex.wolf.config;
 
 public class WorldDisabler : MonoBehaviour

@@ -152,7 +152,7 @@ public class WorldEntities : TileWorldComponent
 	/// </summary>
 	private bool IsValidBuildingPosition(TileEntity entity)
 	{
-		if (entity.TemplateAsBuilding != null && entity.TemplateAsBuilding.type == BuildingType.TileGarbageCollector)
+		if (entity.TemplateAsBuilding != null && entity.TemplateAsBuilding.type == BuildingType.Obstacle)
 		{
 			return true;
 		}

@@ -45,7 +45,7 @@ public class WorldEntityOwners : TileWorldComponent
             // Wall health perks apply only to player 0, and only non-neutral multipliers are
             // logged.
             if (info.Perks != null && info.Index == 0) {
-                float healthMultiplier = info.Perks.GetMultipliedValue(PerkModifierType.DefWallsHealth, owner.MaxHealthMultiplier);
+                float healthMultiplier = info.Perks.GetMultipliedValue(PerkModifierType.DefensiveHpMultiplier, owner.MaxHealthMultiplier);
                 owner.MaxHealthMultiplier = healthMultiplier;
                 if (healthMultiplier != 1f) {
 					world.WorldSession.RecordLog("Def HealthMultiplier:{0}", healthMultiplier.ToString("0.000"));

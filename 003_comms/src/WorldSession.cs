@@ -3,6 +3,7 @@ using System.Text;
 using System.Collections;
 using System.Text.RegularExpressions;
 using com.torvinex.wolf.model;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Base class for sessions. It has view hooks and a battle log used to check that replays match.
@@ -129,13 +130,13 @@ public class WorldSession : TileWorldComponent {
         if (!World.BattleSetup.BattleIntro) {
             // Without an intro, the battle HUD is set with the third flag false. With an intro, it
             // is set true and changes to false after the camera intro.
-            worldView.World.DisplayBridge.SetHud(HudType.BATTLE, true, false);
+            worldView.World.DisplayBridge.SetHud(HudType.Battle, true, false);
 
             yield return new WaitForSeconds(0.1f);
 
             worldView.StartCoroutine(BattleIntroSequence(worldView));
         } else {
-            World.DisplayBridge.SetHud(HudType.BATTLE, true, true);
+            World.DisplayBridge.SetHud(HudType.Battle, true, true);
 
             if (introScreen) {
                 // Wait a minimum amount of time, but earlier if player or
@@ -178,7 +179,7 @@ public class WorldSession : TileWorldComponent {
         }
 
         yield return new WaitForSeconds(1.0f);
-        World.DisplayBridge.SetHud(HudType.BATTLE, true, false);
+        World.DisplayBridge.SetHud(HudType.Battle, true, false);
     }
 
 }

@@ -137,7 +137,7 @@ public abstract class WorldSetup {
     }
     public Dictionary<string, Vector2> SetBuildingPositions { get; private set; }
 
-    public virtual BattleType GetBattleType() { return BattleType.BATTLE; }
+    public virtual BattleType GetBattleType() { return BattleType.BTUnknown; }
     public abstract WorldType GetWorldType();
         
     public virtual void AttachWorldComponents(TileWorld world) {
@@ -146,7 +146,7 @@ public abstract class WorldSetup {
     public bool IsPeaceful {
         get {
             WorldType type = GetWorldType();
-            return type == WorldType.HOMEWORLD || type == WorldType.VISIT;
+            return type == WorldType.CanvasWorldType || type == WorldType.VisitWorldType;
         }
     }
 
@@ -202,8 +202,8 @@ public abstract class WorldSetup {
 
         var playerPerks = Attacker != null ? Attacker.Perks : null;
         if (playerPerks != null) {
-            if (res == ResourceType.MINERALS) {
-                individualBonusMultiplier = playerPerks.GetAddedValue(PerkModifierType.RESOURCE_ATTACK_MINERALS, individualBonusMultiplier);
+            if (res == ResourceType.Gold) {
+                individualBonusMultiplier = playerPerks.GetAddedValue(PerkModifierType.OffensiveGoldBonus, individualBonusMultiplier);
             }
         }
 
@@ -269,7 +269,7 @@ public abstract class WorldSetup {
                 var comboCurrency = list.Find(r => r.type == warStage.ContestTemplate.currency);
                 if (comboCurrency != null && comboCurrency.amount > 0) {
                     list = new List<Resource>(list);
-                    list.Add(ConfigUtils.CreateResource(ResourceType.CONTEST_COMBO, comboCurrency.amount));
+                    list.Add(ConfigUtils.CreateResource(ResourceType.ContestPoints, comboCurrency.amount));
                 }
             }
         }

@@ -68,7 +68,7 @@ public class WorldTriggers : TileWorldComponent
 
 		// START waits for an idle transition and fires once; when a campaign start dialog exists,
 		// START is deferred until that dialog's callback runs instead of firing at once.
-		if (!initTriggered && Transition.State == Transition.StateType.Idle)
+		if (!initTriggered && Transition.State == TranstionState.FadedOut)
 		{
 			bool flag = false;
 			WorldSetup setup = World.Setup;
@@ -77,14 +77,14 @@ public class WorldTriggers : TileWorldComponent
 			{
 				Session.Instance.Prompts.RunDialogDirect(campaignNode.startDialog, delegate
 				{
-					TriggerGameEvent(WorldGameEventType.START);
+					TriggerGameEvent(WorldGameEventType.Init);
 				});
 				flag = true;
 			}
 			initTriggered = true;
 			if (!flag)
 			{
-				TriggerGameEvent(WorldGameEventType.START);
+				TriggerGameEvent(WorldGameEventType.Init);
 			}
 		}
 		
@@ -136,15 +136,15 @@ public class WorldTriggers : TileWorldComponent
 	{
 		float variable = GetVariable(action.key);
 		float num = variable;
-		if (action.mode == WorldVariableMode.ADD)
+		if (action.mode == WorldVariableMode.Add)
 		{
 			variable += action.value;
 		}
-		else if (action.mode == WorldVariableMode.SET)
+		else if (action.mode == WorldVariableMode.Set)
 		{
 			variable = action.value;
 		}
-		else if (action.mode == WorldVariableMode.MAX)
+		else if (action.mode == WorldVariableMode.Max)
 		{
 			variable = Mathf.Max(variable, action.value);
 		}
@@ -215,7 +215,7 @@ public class WorldTriggers : TileWorldComponent
 				if (e is WorldEntityEvent)
 				{
 					WorldEntityEvent worldEntityEvent = (WorldEntityEvent)e;
-					return worldEntityEvent.type == EntityEventType.SELECT && selectable.Entity.Matches(worldEntityEvent.selector);
+					return worldEntityEvent.type == EntityEventType.Selected && selectable.Entity.Matches(worldEntityEvent.selector);
 				}
 				return false;
 			});
@@ -231,7 +231,7 @@ public class WorldTriggers : TileWorldComponent
 				if (e is WorldEntityEvent)
 				{
 					WorldEntityEvent worldEntityEvent = (WorldEntityEvent)e;
-					return worldEntityEvent.type == EntityEventType.DEFENSIVE_SPAWNED && entity.Matches(worldEntityEvent.selector);
+					return worldEntityEvent.type == EntityEventType.SpawnedFromOutpost && entity.Matches(worldEntityEvent.selector);
 				}
 				return false;
 			});
@@ -255,7 +255,7 @@ public class WorldTriggers : TileWorldComponent
 			if (e is WorldEntityEvent)
 			{
 				WorldEntityEvent worldEntityEvent = (WorldEntityEvent)e;
-				return worldEntityEvent.type == EntityEventType.DIE && entity.Matches(worldEntityEvent.selector);
+				return worldEntityEvent.type == EntityEventType.Killed && entity.Matches(worldEntityEvent.selector);
 			}
 			return false;
 		});

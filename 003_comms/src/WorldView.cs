@@ -1,8 +1,8 @@
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using com.torvinex.persistence;
 using com.torvinex.wolf.config;
 
 /// <summary>

@@ -11,7 +11,7 @@ public class XpEarnedOverlay : MonoBehaviour
     {
         if (Resource)
         {
-            Resource.Set(ResourceType.xp, amount);
+            Resource.Set(ResourceType.PlayerXp, amount);
         }
 
         if (startEntity != null && endBar != null)

@@ -147,7 +147,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.HACK_EXECUTE_TASK;
+            return AdminReqRepType.CompleteProject;
         }
 
         protected override void Execute(AdminReq req)
@@ -195,7 +195,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.CREATE_FAKE_PLAYER;
+            return AdminReqRepType.CreateFakePlayer;
         }
         
         protected override void Execute(AdminReq req)

@@ -4,10 +4,7 @@ using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using UnityEngine;
 using System.Collections.Generic;
-using App;
-using TorviNex.UCS.UserProfileService;
 using Resource = com.torvinex.wolf.config.Resource;
-using Transition = App.Transition;
 
 namespace comms
 {
@@ -91,7 +88,7 @@ namespace comms
                 {
                     if (requirementResult.Success)
                     {
-                        App.Sound.PostEvent("button_battle");
+                        Sound.PostEvent("button_battle");
                         resp = BooleanOrDontCare.True;
                     }
                     else
@@ -120,7 +117,7 @@ namespace comms
             }
 
             // From here on there is no early exit, so the lock always reaches Release.
-            App.Transition.Lock transitionLock = App.Transition.Show(TransitionType.Battle);
+            Transition.Lock transitionLock = Transition.Show(TransitionType.Battle);
 
             float waitedSeconds = 0f;
             while (!result.Finished && !result.Offline)
@@ -165,7 +162,7 @@ namespace comms
                     { "pv_defender_id", defender.Clide },
                     { "defender_troops", Analytics.GetDefenderTroopsStringFromPlayerTO(pvpTarget.player) },
                     { "pv_defender_alliance_id", defender.Alliance != null ? defender.Alliance.Id : null },
-                    { "ig_currency_type_spend", ResourceType.Battle.ToString() },
+                    { "ig_currency_type_spend", ResourceType.Stones.ToString() },
                     { "ig_currency_quantity_spend", Config.Shared.battleConfig.battleCost.amount.ToString() },		
                     { "ig_item_group", "battle" },
                 });
@@ -243,7 +240,7 @@ namespace comms
                 myPlayerBlue
             };
 
-            BattleWorldSetup battleWorldSetup = pvp ? new PVPWorldSetup(string.Empty, blueVillage, 0L, list) : new BattleWorldSetup(blueVillage, list);
+            BattleWorldSetup battleWorldSetup = pvp ? new PVPWorldSetup(string.Empty, blueVillage, 0L, list, null) : new BattleWorldSetup(blueVillage, list);
 
             foreach (TroopShuttle shuttle in battleWorldSetup.Shuttles)
             {

@@ -1,4 +1,3 @@
-using App;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using UnityEngine;

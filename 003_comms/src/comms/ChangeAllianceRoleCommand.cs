@@ -1,5 +1,5 @@
 using com.torvinex.wolf.commands;
-using Util;
+using com.torvinex.wolf.config;
 using UnityEngine;
 
 namespace comms

@@ -31,7 +31,7 @@ namespace comms
         
         public void Clear()
         {
-
+            this.queue.Clear();
         }
         
         public void ReloadPersisted()

@@ -64,7 +64,7 @@ namespace comms
             // No dialog is queued when no reward applied.
             if (rewardsList.Count > 0)
             {
-                RewardDialog.EnqueueNoClaim(rewardsList, template.id, RewardSourceType.QUEST, false);
+                RewardDialog.EnqueueNoClaim(rewardsList, template.id, RewardSourceType.Quest, false);
             }
         }
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using DeviceSettings = com.torvinex.unity.DeviceSettings;
 
 namespace comms
 {
@@ -35,7 +34,7 @@ namespace comms
             {
                 reward = reward,
             };
-            req.type = ReqRepType.CONSUME_INVENTORY;
+            req.type = ReqRepType.ConsumeInventory;
                    
             // Consumed while the request is built; the result, when present, is attached as
             // request data.
@@ -48,7 +47,7 @@ namespace comms
             // The chest stat only grows for currency rewards sourced from inventory whose resource
             // template has a chestStatId. It grows by the resource amount.
             if(reward.CurrencyReward != null &&
-               reward.sourceType == RewardSourceType.INVENTORY)
+               reward.sourceType == RewardSourceType.Chest)
             {
                 ResourceTO to = reward.CurrencyReward.resource;
                 ResourceTemplate t = ConfigUtils.GetResourceTemplateByType(to.type);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.commands;
 
-using DeviceSettings = com.torvinex.unity.DeviceSettings;
 
 namespace comms
 {
@@ -57,7 +56,7 @@ namespace comms
             OnePF.OpenIAB.consumeProduct(purchase);
             
             // On failed validation, the only button restarts the app.
-            if (resp.consumePurchase.result == PurchaseResult.SUCCESS)
+            if (resp.consumePurchase.result == PurchaseResult.ACCEPTED)
             {
                 WolfIAP.OnConsumeFinished(purchase.Sku, resp.consumePurchase);
             }

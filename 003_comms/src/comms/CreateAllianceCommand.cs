@@ -81,7 +81,7 @@ namespace comms
                     alliance.Members.Add(profile, AllianceUtils.GetCreatorRole());
                 }
 
-                Analytics.TrackFBEvent("CreatedAlliance", parameters: null);
+                Analytics.TrackFBEvent("CreatedAlliance", eventParams: null);
                 Analytics.TrackEvent("alliance.create", new System.Collections.Generic.Dictionary<string, string>()
                 { 
                     { "alliance_id", alliance.Id},

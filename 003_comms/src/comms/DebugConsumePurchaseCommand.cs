@@ -2,9 +2,6 @@ using System;
 using com.torvinex.wolf.admin;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using TorviNex.UCS.UserProfileService;
-using Util;
-using Transition = App.Transition;
 
 namespace comms
 {
@@ -35,7 +32,7 @@ namespace comms
                 {
                     Session.Instance.Notifications.Add(new NotificationTO
                     {
-                        type = NotificationType.LootNotification,
+                        type = NotificationType.Reward,
                         id = "offline" + idIterator++,
                         reward = new RewardTO
                         {
@@ -47,7 +44,7 @@ namespace comms
                 WolfIAP.OnConsumeFinished(bundle.inAppPurchaseBundleTO.sku, new RespConsumePurchase
                 {
                     bundleId = bundle.id,
-                    result = PurchaseResult.Executed,
+                    result = PurchaseResult.ACCEPTED,
                     bug = false,
                     retry = false
                 });
@@ -58,14 +55,14 @@ namespace comms
                 {
                     // Every response path below releases this lock. A new branch must release it
                     // too, or the quick-load screen stays up.
-                    App.Transition.Lock transitionLock = App.Transition.Show(App.TransitionType.QuickLoad);
+                    Transition.Lock transitionLock = Transition.Show(TransitionType.QuickLoad);
 
                     new DebugConsumePurchaseCommand(bundle).Execute(resp =>
                     {
                         if (resp.debugConsumePurchase != null)
                         {		
                             Logger.InfoCh(LogChannel.Comms, "Consume status=", resp.status, "bug=", resp.debugConsumePurchase.bug, "result=", resp.debugConsumePurchase.result, "retry=", resp.debugConsumePurchase.retry);
-                            if (resp.debugConsumePurchase.result == PurchaseResult.Executed)
+                            if (resp.debugConsumePurchase.result == PurchaseResult.ACCEPTED)
                             {
                                 WolfIAP.OnConsumeFinished(bundle.inAppPurchaseBundleTO.sku, resp.debugConsumePurchase);
 
@@ -107,7 +104,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.debugConsumePurchase;
+            return AdminReqRepType.DebugConsumePurchase;
         }
 
         protected override void Execute(AdminReq req)

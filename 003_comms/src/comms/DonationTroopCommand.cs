@@ -70,10 +70,10 @@ namespace comms
         {
             this.HandleResponse(new WolfServiceResp()
             {
-                type = ReqRepType.DONATE_TROOP,
+                type = ReqRepType.DonateTroop,
                 donateTroop = new RespDonateTroop()
                 {
-                    status = RespDonateTroop.DonateStatus.OK
+                    status = RespDonateTroop.DonateStatus.Ok
                 }
             });
         }
@@ -93,7 +93,7 @@ namespace comms
 
             if (respDonate != null)
             {
-                if (respDonate.status != RespDonateTroop.DonateStatus.OK)
+                if (respDonate.status != RespDonateTroop.DonateStatus.Ok)
                 {
                     // Something went wrong... let's refund
                     Logger.InfoCh("comms", "Donate troop was not ok, refunding.");

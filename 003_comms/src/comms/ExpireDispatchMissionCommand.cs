@@ -67,7 +67,7 @@ namespace comms
                 nextAvailableTimeAfter = nextAvailableTimeAfter
             };
 			
-            req.type = ReqRepType.EXPIRE_DISPATCH_MISSION;
+            req.type = ReqRepType.ExpireDispatchMission;
             Dictionary<string, string> custom = new Dictionary<string, string>()
             {
                 { "slot_id", slotId }

@@ -66,13 +66,13 @@ namespace comms
             if (this.premiumSpent > 0)
             {
                 UserProfile profile = Session.Instance.Profile;
-                profile.Resources.Spend(ResourceType.PREMIUM, this.premiumSpent);
+                profile.Resources.Spend(ResourceType.Premium, this.premiumSpent);
             }
 
             // Despite its name this is the time the slot becomes free again: now plus the
             // mission's cooldown, sent as a Unix millisecond timestamp. A 600 second cooldown puts
             // it ten minutes ahead.
-            long currentTime = ServerTime.Instance.GetCurrentTime().AddSeconds(this.mission.postMissionCoolDownSeconds).ToUnixMSTimestamp();
+            long currentTime = ServerTime.Instance.GetCurrentTime().AddSeconds(this.mission.postMissionCoolDownSeconds).DateTimeToUnixMSTimestamp();
             
             req.finishAndClaimDispatchMission = new ReqFinishAndClaimDispatchMission()
             {
@@ -83,11 +83,11 @@ namespace comms
                 spent = new ResourceTO()
                 {
                     amount = this.premiumSpent,
-                    type = ResourceType.PREMIUM
+                    type = ResourceType.Premium
                 }
             };
             
-            req.type = ReqRepType.FINISH_DISPATCH_MISSION;
+            req.type = ReqRepType.FinishAndClaimDispatchMission;
             List<RewardData> rewardData = new List<RewardData>();
             // Each reward is sent to the server, applied to the local profile and collected for
             // the summary dialog in one pass, so the three lists stay in step.
@@ -97,7 +97,7 @@ namespace comms
                 Session.Instance.Profile.Records.ApplyReward(baseReward.baseRewardTO, Session.Instance.Profile.Inventory);
                 RewardData reward = new RewardData();
                 baseReward.sourceId = this.mission.id;
-                baseReward.sourceType = RewardSourceType.DISPATCH_MISSION;
+                baseReward.sourceType = RewardSourceType.SrcDispatchMission;
                 
                 reward.baseReward = new RewardTO()
                 {

@@ -64,7 +64,7 @@ namespace comms
             if (upgradeTarget != null && upgradeTarget.upgradeRewards.Count  > 0)
             {
                 RewardDialog.EnqueueNoClaim(upgradeTarget.upgradeRewards, 
-                    upgradeTarget.id, RewardSourceType.BUILDING_UPGRADE, false);
+                    upgradeTarget.id, RewardSourceType.SrcBuildingUpgrade, false);
                 
                 foreach (BaseReward baseReward in upgradeTarget.upgradeRewards)
                 {
@@ -105,7 +105,7 @@ namespace comms
         /// </summary>
         public static void AuxilliaryTrackEvents(BuildingTemplate upgradeTarget)
         {
-            if (upgradeTarget != null && upgradeTarget.GetBuildingType() == BuildingType.VILLAGE_CENTER)
+            if (upgradeTarget != null && upgradeTarget.GetBuildingType() == BuildingType.Castle)
             {
                 //facebook analytics
                 if (upgradeTarget.level <= 6)

@@ -44,7 +44,7 @@ namespace comms
                 }
 
                 RewardDialog.EnqueueNoClaim(targetUpgrade.upgradeRewards, 
-                    targetUpgrade.id, RewardSourceType.TROOP_UPGRADE, false);
+                    targetUpgrade.id, RewardSourceType.SrcTroopUpgrade, false);
             }
             // Must run before the next line, which reads the id the upgrade has changed.
             profile.Troops.ApplyFinishUpgradeTroopStage(troopLevel);

@@ -20,7 +20,7 @@ namespace comms
             req.freeTopup = new ReqFreeTopup ();
             // The amount is the full cap, cast from the config value to an int.
             req.freeTopup.amount = (int)Config.Shared.globals.stonesCap;
-            req.freeTopup.resource = ResourceType.REFINEMENT_STONE;
+            req.freeTopup.resource = ResourceType.Stones;
            
             UserProfile profile = Session.Instance.Profile;
             // The counter is decreased without a check, so callers must make sure a free top-up is

@@ -65,7 +65,7 @@ namespace comms
         internal override void HandleMocked()
         {    
             WolfServiceResp resp = new WolfServiceResp();
-            resp.type = ReqRepType.GET_ALLIANCE_PROJECTS;
+            resp.type = ReqRepType.GetAllianceProjects;
             resp.getAllianceProjects = new RespGetAllianceProjects();
 
             // Testing different project states

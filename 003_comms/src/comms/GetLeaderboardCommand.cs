@@ -35,8 +35,8 @@ namespace comms
             // Alliance leaderboards fill a different list, so they need their own mock builder.
             switch (Type)
             {
-                case LeaderboardType.ALLIANCES_HONOR:
-                case LeaderboardType.ALLIANCES_WARS_WON:
+                case LeaderboardType.AllianceRank:
+                case LeaderboardType.AllianceWarsWon:
                     resp.leaderboard.leaderboard = GetLeaderboardDashboardCommand.CreateMockedAllianceData(Type, Count, Offset);
                     break;
                 default:

@@ -97,8 +97,8 @@ namespace comms
             {
                 switch (config.type)
                 {
-                    case LeaderboardType.ALLIANCES_HONOR:
-                    case LeaderboardType.ALLIANCES_WARS_WON:
+                    case LeaderboardType.AllianceRank:
+                    case LeaderboardType.AllianceWarsWon:
                         resp.leaderboardDashboard.leaderboards.Add(CreateMockedAllianceData(config.type, Count, 0));
                         break;
                     default:

@@ -37,7 +37,7 @@ namespace comms
 				return;
 			}
 
-			int amountToGive = prof.Resources.GetCap(ResourceType.stone, true) - prof.Resources.Get(ResourceType.stone);
+			int amountToGive = prof.Resources.GetCap(ResourceType.Stones, true) - prof.Resources.Get(ResourceType.Stones);
 			if (amountToGive <= 0)
 			{
 				return;
@@ -76,15 +76,15 @@ namespace comms
 			UserProfile prof = Session.Instance.Profile;
 			// Updating the local timestamp here means a later harvest counts from this command's
 			// time even before the server answers.
-			prof.Resources.Add(ResourceType.stone, numStones);
+			prof.Resources.Add(ResourceType.Stones, numStones);
 			prof.profileExtraTo.stonesHarvestTime = harvestTime;
 
 			// Analytics
 			Dictionary<string, string> eventData = new Dictionary<string, string>()
 			{
-				{ "ig_item",						ResourceType.stone.ToString() },
+				{ "ig_item",						ResourceType.Stones.ToString() },
 				{ "ig_item_quantity",				numStones.ToString() },
-				{ "ig_item_currency_type",			ResourceType.stone.ToString() },
+				{ "ig_item_currency_type",			ResourceType.Stones.ToString() },
 				{ "ig_item_group",					"resource" }
 			};
 

@@ -95,10 +95,10 @@ namespace comms
 	        NotificationTO ntoAlliance = new NotificationTO
 	        {
 		        id = DateTime.UtcNow.Ticks.ToString(),
-		        type = NotificationType.ALLIANCE_MEMBERSHIP,
+		        type = NotificationType.AllianceMembership,
 		        membership = new AllianceMembershipRequestTO
 		        {
-			        status = AllianceMembershipRequestTO.AllianceMembershipStatus.KICKED,
+			        status = AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked,
 			        allianceId = alliance.Id,
 			        allianceName = alliance.Name,
 			        alliancePlayerName = currentUserProfile.Name,
@@ -118,7 +118,7 @@ namespace comms
 			{
 				// On failure the error is shown and base handling is skipped; the member stays
 				// removed locally.
-				if (resp.kickMember.status == RespKickMember.KickStatus.SUCCESS)
+				if (resp.kickMember.status == RespKickMember.KickStatus.Ok)
 				{
 					// Analytics
 					Dictionary<string, string> analyticsParameters = new Dictionary<string, string>();

@@ -116,7 +116,7 @@ namespace comms
 			// Analytics fire only on success; local membership was already cleared in Execute
 			// regardless.
 			base.HandleResponse(resp);
-			if (resp.status == com.torvinex.wolf.commands.WolfServiceResp.Status.SUCCESS)
+			if (resp.status == com.torvinex.wolf.commands.RespStatus.OK)
 			{
 				// Analytics
 				Dictionary<string, string> analyticsParameters = new Dictionary<string, string>();

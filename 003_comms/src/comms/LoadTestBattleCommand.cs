@@ -16,7 +16,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.loadTestBattle;
+            return AdminReqRepType.LoadTestBattle;
         }
 
         protected override void Execute(AdminReq req)

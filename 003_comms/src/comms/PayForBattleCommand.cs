@@ -24,7 +24,7 @@ namespace comms
 			{
 				payForBattle = new ReqPayForBattle
 				{
-					battleType = BattleType.pvp,
+					battleType = BattleType.BTPvP,
 					battleId = battleId,
 				},
 				cost = cost
@@ -47,7 +47,7 @@ namespace comms
 			{
 				payForBattle = new ReqPayForBattle
 				{
-					battleType = BattleType.campaign,
+					battleType = BattleType.BTCampaign,
 					campaignBattleInfo = new CampaignBattleInfoTO
 					{
 						campaignGroupId = campaignNode.Group.GroupTemplate.id,

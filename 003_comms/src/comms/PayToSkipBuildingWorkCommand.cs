@@ -66,7 +66,7 @@ namespace comms
 			// Cost and remaining time are read before FinishWork changes the building.
 			int skipWorkCost = building.GetSkipWorkCost();
 			TimeSpan timeRemaining = building.GetTimeRemainingToFinish();
-			profile.Resources.Spend(ResourceType.premium, skipWorkCost);
+			profile.Resources.Spend(ResourceType.Premium, skipWorkCost);
 
 			// Removal work has no upgrade target, so no rewards and a null template id are sent.
 			BuildingTemplate upgradeTarget = building.BeingRemoved ? null : building.UpgradeTarget;
@@ -77,7 +77,7 @@ namespace comms
 				spent = new ResourceTO
 				{
 					amount = skipWorkCost,
-					type = ResourceType.premium,
+					type = ResourceType.Premium,
 				},
 				timeRemaining = Convert.ToInt64(timeRemaining.TotalSeconds * 1000)  // Convert to millisecond
 			};
@@ -87,7 +87,7 @@ namespace comms
 			{
 				// Rewards are shown and applied locally and also listed in the request for the
 				// server.
-				RewardDialog.EnqueueNoClaim(upgradeTarget.upgradeRewards, upgradeTarget.id, RewardSourceType.INSTANT_UPGRADE);
+				RewardDialog.EnqueueNoClaim(upgradeTarget.upgradeRewards, upgradeTarget.id, RewardSourceType.SrcBuildingUpgrade);
 				foreach (BaseReward reward in upgradeTarget.upgradeRewards)
 				{
 					req.payToSkipBuilding.rewards.Add(reward.baseRewardTO);
@@ -122,7 +122,7 @@ namespace comms
 			{
 				{ "ig_item",						template.id },
 				{ "ig_item_quantity",				"1"},
-				{ "ig_currency_type_spend",			ResourceType.premium.ToString()},
+				{ "ig_currency_type_spend",			ResourceType.Premium.ToString()},
 				{ "ig_currency_quantity_spend",		skipWorkCost.ToString()},
 				{ "ig_progress",					Convert.ToInt64(timeRemaining.TotalSeconds).ToString() },
                 { "ig_item_group",                  upgradeTarget != null ? "building" : "removeObstacle" }

@@ -17,14 +17,14 @@ namespace comms
 			// Cost is recomputed at execute time from the remaining time, so it can be lower than
 			// the amount checked at queue time.
 			int skipWorkCost = TimeCost.GetCostForTime(contest.GetTimeToExpire());
-			profile.Resources.Spend(ResourceType.premium, skipWorkCost);
+			profile.Resources.Spend(ResourceType.Premium, skipWorkCost);
 			req.payToSkipContest = new ReqPayToSkipContest
 			{
 				contestId = contest.Id,
 				spent = new ResourceTO
 				{
 					amount = skipWorkCost,
-					type = ResourceType.premium,
+					type = ResourceType.Premium,
 				}
 			};
 
@@ -45,7 +45,7 @@ namespace comms
 
 			int skipWorkCost = TimeCost.GetCostForTime(contest.GetTimeToExpire());
 
-			Requirements.Act(ConfigUtils.CreateResource(ResourceType.premium, skipWorkCost), (RequirementActionResult result) =>
+			Requirements.Act(ConfigUtils.CreateResource(ResourceType.Premium, skipWorkCost), (RequirementActionResult result) =>
 			{
 				if (result.Success)
 				{

@@ -53,7 +53,7 @@ namespace comms
 			if (this.premiumSpent > 0)
 			{
 				UserProfile profile = Session.Instance.Profile;
-				profile.Resources.Spend(ResourceType.premium, premiumSpent);
+				profile.Resources.Spend(ResourceType.Premium, premiumSpent);
 			}
 
 			req.payToSkipMissionSlotCoolDown = new ReqPayToSkipMissionSlotCoolDown
@@ -64,7 +64,7 @@ namespace comms
 				spent = new ResourceTO
 				{
 					amount = premiumSpent,
-					type = ResourceType.premium
+					type = ResourceType.Premium
 				}
 			};
 

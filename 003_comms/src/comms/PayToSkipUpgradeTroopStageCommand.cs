@@ -2,6 +2,7 @@ using com.torvinex.wolf.commands;
 using System;
 using com.torvinex.wolf.config;
 using UnityEngine;
+using com.torvinex.wolf.model;
 
 namespace comms
 {
@@ -52,7 +53,7 @@ namespace comms
 			// Premiums to spend
 			TimeSpan timeRemaining = TroopUtils.GetUpgradingFinishTime(troopLevel) - ServerTime.Instance.GetCurrentTime();
 			int skipWorkCost = TimeCost.GetCostForTime(timeRemaining);
-			profile.Resources.Spend(ResourceType.premium, skipWorkCost);
+			profile.Resources.Spend(ResourceType.Premium, skipWorkCost);
 
 			// Rewards
 			if (targetUpgrade != null && targetUpgrade.upgradeRewards.Count > 0)
@@ -63,7 +64,7 @@ namespace comms
 					Session.Instance.Profile.Records.ApplyReward(reward.baseRewardTO, Session.Instance.Profile.Inventory);
 				}
 				
-				RewardDialog.EnqueueNoClaim(targetUpgrade.upgradeRewards, targetUpgrade.id, RewardSourceType.INSTANT_TROOP_UPGRADE);
+				RewardDialog.EnqueueNoClaim(targetUpgrade.upgradeRewards, targetUpgrade.id, RewardSourceType.SrcTroopUpgrade);
 			}
 
 			// After finishing stage, we update data

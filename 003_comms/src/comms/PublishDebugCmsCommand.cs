@@ -1,5 +1,4 @@
 using com.torvinex.wolf.admin;
-using Util;
 
 namespace comms
 {
@@ -14,7 +13,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.publishDebugCMS;
+            return AdminReqRepType.PublishDebugCMS;
         }
 
         protected override void Execute(AdminReq req)

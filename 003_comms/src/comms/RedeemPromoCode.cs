@@ -20,7 +20,7 @@ namespace comms
 				// analytics and onResult.
 				var redeemPromoCodeResult = resp.redeemPromoCode != null ? resp.redeemPromoCode.result : default(RespRedeemPromoCode.RedeemPromoCodeResult);
 				onResult(redeemPromoCodeResult);
-				Analytics.TrackEvent( redeemPromoCodeResult == RespRedeemPromoCode.RedeemPromoCodeResult.success ? "promocode.success" : "promocode.fail" , new Dictionary<string, string>(){{"ig_item", code}});
+				Analytics.TrackEvent( redeemPromoCodeResult == RespRedeemPromoCode.RedeemPromoCodeResult.Ok ? "promocode.success" : "promocode.fail" , new Dictionary<string, string>(){{"ig_item", code}});
 			}, () => onResult(null));
 			return cmd;
 		}

@@ -49,7 +49,7 @@ namespace comms
 			replayId.AttackClide = lastDefence.attackerClide;
 			replayId.ReplayId = lastDefence.battleId;
 			// Defences replayed here are always PvP.
-			replayId.battleType = BattleType.PvP;
+			replayId.battleType = BattleType.BTPvP;
 			
 			replayCmd.replayId = replayId;
 			replayCmd.onFinishedReplay = onFinishedReplay;

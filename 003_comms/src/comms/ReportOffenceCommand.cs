@@ -30,7 +30,7 @@ namespace comms
 			command.reportOffence = new ReqReportOffence()
 			{
 				allianceId = allianceId,
-				reason = ReportReason.AllianceName
+				reason = ReportReason.OffensiveAllianceName
 			};
 			Session.Instance.Network.Enqueue(command);
 		}

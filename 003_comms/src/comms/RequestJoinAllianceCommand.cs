@@ -39,7 +39,7 @@ namespace comms
 		
 			// Open kingdoms skip the dialog and send an empty comment.
 			message = "";
-			if(alliance.Info.Type != AllianceTO.AllianceType.OpenImmediate)
+			if(alliance.Info.Type != AllianceTO.AllianceType.Open)
 			{
 				var dialog = MessageEntryDialog.Show(Lang.Tran("alliance-joinmsg-title", langDict, "Join"),
 				                                     Lang.Tran("alliance-joinmsg-desc", langDict, "Give a message to [alliance]"),
@@ -81,7 +81,7 @@ namespace comms
 				// The null check repeats the one above, so a response without a membership block
 				// falls to the generic failure toast.
 				var allianceResp = result.Response != null ? result.Response.requestMembership : null;
-				if(allianceResp != null && allianceResp.status == RespRequestMembership.RequestMembershipStatus.success)
+				if(allianceResp != null && allianceResp.status == RespRequestMembership.RequestMembershipStatus.Ok)
 				{
 					AlertToast.AddToRootUI(Lang.Tran("alliance-join-sent", langDict, "Request to join kingdom has been sent."), 10);
 					
@@ -91,11 +91,11 @@ namespace comms
 					{
 						allianceId = alliance.Id,
 						allianceName = alliance.Name,
-						status = AllianceMembershipRequestTO.AllianceMembershipStatus.Pending,
+						status = AllianceMembershipRequestTO.AllianceMembershipStatus.Requested,
 						clide = Session.Instance.Profile.Clide
 					};
 				}
-				else if(allianceResp != null && allianceResp.status == RespRequestMembership.RequestMembershipStatus.maxMembers)
+				else if(allianceResp != null && allianceResp.status == RespRequestMembership.RequestMembershipStatus.Full)
 				{
 					AlertToast.AddToRootUI(Lang.Tran("alliance-join-full", langDict, "There was a problem requesting to join this kingdom. Kingdom is at max capacity"), 10);
 				}

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using gsEnums;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.constants;
 using UnityEngine;
 
 namespace comms
@@ -123,7 +121,7 @@ namespace comms
                     }
                 }
 
-                RewardDialog.EnqueueNoClaim(rewards, campaignNode.NodeTemplate.id, RewardSourceType.BATTLE, false);
+                RewardDialog.EnqueueNoClaim(rewards, campaignNode.NodeTemplate.id, RewardSourceType.CampaignReward, false);
             }
         }
 

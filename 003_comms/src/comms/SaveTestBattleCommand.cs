@@ -26,7 +26,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.saveTestBattle;
+            return AdminReqRepType.SaveTestBattle;
         }
 
         protected override void Execute(AdminReq req)

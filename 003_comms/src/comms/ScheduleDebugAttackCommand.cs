@@ -14,7 +14,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.scheduleDebugAttack;
+            return AdminReqRepType.ScheduleDebugAttack;
         }
 
         protected override void Execute(AdminReq req)

@@ -1,6 +1,5 @@
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.constants;
 
 namespace comms
 {

@@ -71,7 +71,7 @@ namespace comms
                         Session.Instance.Network.Enqueue(new SendChatCommand()
                         {
                             message = String.IsNullOrEmpty(dialog.InputValue) ? " " : dialog.InputValue,
-                            channel = Session.Instance.Chat.FindScopeChannel(com.torvinex.wolf.model.ChatTO.Scope.ALLIANCE, true),
+                            channel = Session.Instance.Chat.FindScopeChannel(com.torvinex.wolf.model.ChatTO.Scope.Alliance, true),
                             action = action
                         });
 

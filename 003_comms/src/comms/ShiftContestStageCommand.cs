@@ -1,7 +1,6 @@
 using System;
 using com.torvinex.wolf.admin;
 using com.torvinex.wolf.commands;
-using de.root1.timer;
 using UnityEngine;
 
 namespace comms
@@ -24,7 +23,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         { 
-           return AdminReqRepType.shiftContestStage; 
+           return AdminReqRepType.ShiftContestStage; 
         }
 
         protected override void Execute(AdminReq req)
@@ -60,7 +59,7 @@ namespace comms
 				stage.StartTime = DateUtils.UnixTimeStampToDateTime((long)newStageStartTime);
 				stage.ExpireTime = DateUtils.UnixTimeStampToDateTime((long)newStageStartTime);
 				
-				if (resp.status == 200)
+				if (resp.status == AdminRespStatus.OK)
 				{
 					stage.TryNudgeForNextStage();
 				}

@@ -19,7 +19,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.simulateAttack;
+            return AdminReqRepType.SimulateAttack;
         }
 
         protected override void Execute(AdminReq req)

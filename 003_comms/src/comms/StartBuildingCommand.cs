@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.constants;
 
 namespace comms
 {

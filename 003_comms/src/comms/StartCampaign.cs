@@ -1,7 +1,6 @@
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using gsEnums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -132,7 +131,7 @@ namespace comms
                         { "transaction_id", null }, 
                         { "pv_defender_id", campaignNode.NodeTemplate.id }, 
                         { "pv_defender_alliance_id", null }, 
-                        { "ig_currency_type_spend", com.torvinex.wolf.config.ResourceType.ACTION.ToString() }, 
+                        { "ig_currency_type_spend", com.torvinex.wolf.config.ResourceType.Stones.ToString() }, 
                         { "ig_currency_quantity_spend", Config.Shared.battleConfig.battleCost.amount.ToString() }, 
                         { "ig_item_group", "battle" }, 
                         { "pv_node", campaignNode.NodeTemplate.id }
@@ -373,7 +372,7 @@ namespace comms
                     Session.Instance.Contests.UpdateState(contestResp, ContestStateUpdatePeriod.Live);
                 }
 
-                if (status == StartStatus.STARTED)
+                if (status == StartStatus.Ok)
                 {
                     Analytics.TrackEvent("contest.declare",
                         new Dictionary<string, string>() { 
@@ -381,7 +380,7 @@ namespace comms
                             { "pv_contest_type", contest.type.ToString() }
                         });
                 }
-                else if (status == StartStatus.ALREADY_STARTED)
+                else if (status == StartStatus.AlreadyStarted)
                 {
                     // already running, so do nothing
                     Logger.InfoCh("contests", "Contest already started (by someone else?): " + contest);

@@ -51,7 +51,7 @@ namespace comms
                 missionId = missionId,
                 missionStartTime = startTime
             };
-            req.type = ReqRepType.REQ_START_DISPATCH_MISSION;
+            req.type = ReqRepType.StartDispatchMission;
 
             req.startDispatchMission.assignedTroops.AddRange(troops);
 

@@ -20,10 +20,10 @@ namespace comms
         {
             // Tracking Id
             AdsTrackingId adstrackingid = new AdsTrackingId();
-            adstrackingid.idType = AdsIdType.UnityPlayerCurrentActivity;
+            adstrackingid.idType = AdsIdType.Undefined;
             adstrackingid.id = string.Empty;            
             adstrackingid.id = GetAndroidAdID();
-            adstrackingid.idType = AdsIdType.AndroidId;
+            adstrackingid.idType = AdsIdType.ADID;
 
             // Build Sync request
             req.type = ReqRepType.Sync;

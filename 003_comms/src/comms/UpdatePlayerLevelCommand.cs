@@ -43,7 +43,7 @@ namespace comms
 
             UserProfile profile = Session.Instance.Profile;
             // The level-up uses up the XP required for the new level.
-            profile.Resources.Spend(ResourceType.XP, newPlayerLevel.xpRequired);
+            profile.Resources.Spend(ResourceType.PlayerXp, newPlayerLevel.xpRequired);
 
             req.playerLevelUp = new ReqPlayerLevelUp
             {

@@ -42,7 +42,7 @@ namespace comms
             }
 
             req.updateRoosters = updateRoosterReq;
-            req.type = ReqRepType.UpdateRooster;
+            req.type = ReqRepType.UpdateRoosters;
         }
     }
 }

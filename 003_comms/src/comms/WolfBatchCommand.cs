@@ -92,7 +92,7 @@ namespace comms
             public void OnNetworkResponse(NetworkResponse response)
             {
                 // The header is validated before the payload is parsed.
-                GatewayResponseValidator.Validate(response.header, printStackTrace: false);
+                GatewayResponseValidator.Validate(response.header, nonCritical: false);
                 BatchResp msg = externalizer.Parse<BatchResp>(response.payload);
 
                 // The callback runs before notifications are handled, so it still sees the old

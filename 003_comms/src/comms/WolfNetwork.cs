@@ -310,14 +310,14 @@ namespace comms
                 
 				Logger.InfoCh("comms", "Received (by ", GetHashCode(), "): ", response.status );
 
-                if(response.status != GatewayStatus.OK)
+                if(response.status != com.torvinex.wolf.commands.RespStatus.OK)
                 {
                 	// Error code 1033 is handled the same as an exhausted service pool.
-                	if( response.status == GatewayStatus.SERVICE_POOL_EXHAUSTED || response.errorCode == 1033 )
+                	if( response.status == com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE || response.errorCode == 1033 )
                 	{
                         App.Instance.Errors.ThrowNonCritical( Lang.Tran("logged-in-another", "You have logged in on another device. Please reload."), Lang.Tran("logged-in-another-reload", "Reload") );
                 	}
-                    else if (response.status == GatewayStatus.GAME_OPERATION_NEEDS_UPGRADE)
+                    else if (response.status == com.torvinex.wolf.commands.RespStatus.RELOAD)
                     {
                         App.Instance.Errors.ThrowNonCritical(Lang.Tran("server-reload", "We have improved the game please reload."), Lang.Tran("server-reload", "Reload"));
                     }
@@ -366,7 +366,7 @@ namespace comms
 			// Disconnected and the loop starts connecting.
 			this.status = WolfNetworkStatus.Disconnected;
 			
-			AppConfig selected = AppConfig.Selected();
+			AppConfig.EnvConfig selected = AppConfig.Selected();
 			this.network = SANetwork.Create( selected.networkConfig );
 			this.network.NetworkListener = this;
 			
@@ -477,7 +477,7 @@ namespace comms
 			this.authenticator.DoAuth(this.network, authStatus =>
 			{
 			    Logger.InfoCh("comms", GetHashCode() + " Auth Response", authStatus);
-				if(authStatus == AuthResponseStatus.AuthSuccessful)
+				if(authStatus == AuthResponseStatus.OK)
 				{
 					this.Status = WolfNetworkStatus.Queueing;	
 				}

@@ -6,7 +6,7 @@ using UnityEngine;
 public static class NGUITools
 {
     // A new empty child, on the parent's layer.
-    public static GameObject AddChild(GameObject parent)
+    public static GameObject AddChild(this GameObject parent)
     {
         GameObject go = new GameObject();
         Attach(parent, go);
@@ -14,14 +14,14 @@ public static class NGUITools
     }
 
     // A copy of the prefab as a child, on the parent's layer, at the parent's origin.
-    public static GameObject AddChild(GameObject parent, GameObject prefab)
+    public static GameObject AddChild(this GameObject parent, GameObject prefab)
     {
         GameObject go = (GameObject)Object.Instantiate(prefab);
         Attach(parent, go);
         return go;
     }
 
-    public static T AddChild<T>(GameObject parent) where T : Component
+    public static T AddChild<T>(this GameObject parent) where T : Component
     {
         GameObject go = AddChild(parent);
         go.name = typeof(T).Name;
@@ -42,7 +42,7 @@ public static class NGUITools
         go.layer = parent.layer;
     }
 
-    public static T AddMissingComponent<T>(GameObject go) where T : Component
+    public static T AddMissingComponent<T>(this GameObject go) where T : Component
     {
         T comp = go.GetComponent<T>();
         return comp != null ? comp : go.AddComponent<T>();

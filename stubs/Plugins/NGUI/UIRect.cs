@@ -136,7 +136,7 @@ public abstract class UIRect : MonoBehaviour
         UpdateAnchors();
     }
 
-    protected virtual void Update()
+    public virtual void Update()
     {
         UpdateAnchors();
     }

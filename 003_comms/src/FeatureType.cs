@@ -1,0 +1,7 @@
+/// <summary>
+/// The game feature a logged error belongs to.
+/// </summary>
+public enum FeatureType
+{
+	Unspecified
+}

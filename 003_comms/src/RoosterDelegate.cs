@@ -1,0 +1,4 @@
+/// <summary>
+/// Works out the count a badge (rooster) shows.
+/// </summary>
+public delegate int RoosterDelegate();

@@ -1,0 +1,9 @@
+/// <summary>
+/// The scenes SceneTransitions travels between.
+/// </summary>
+public enum SceneType
+{
+	TileWorld,
+	AllianceMap,
+	WarMap
+}

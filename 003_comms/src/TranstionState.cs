@@ -1,0 +1,10 @@
+/// <summary>
+/// Where the loading screen (Transition) is in its fade cycle.
+/// </summary>
+public enum TranstionState
+{
+	FadedOut,
+	FadingIn,
+	FadedIn,
+	FadingOut
+}
