@@ -57,6 +57,8 @@ public static class Program
 
         PlayerLoop.RegisterScene("Main", () => new GameObject("Main").AddComponent<global::Main>());
         PlayerLoop.RegisterScene("Blank", () => { });
+        // The build's prefab that carries the world view (its art is missing).
+        PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(global::WorldView));
 
         Thread reader = new Thread(ReadLines) { IsBackground = true };
         reader.Start();

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (AndroidJNI, AndroidJavaClass, AndroidJavaObject): there is no
-// Java VM here. Calls reach nothing and answer defaults; nothing throws.
+// Java VM here. Calls reach nothing and answer defaults (a Java object asked for is a blank one,
+// as the device's objects are always there); nothing throws.
 using System;
 
 namespace UnityEngine
@@ -24,12 +25,17 @@ namespace UnityEngine
         internal string ClassName { get; }
 
         public void Call(string methodName, params object[] args) { }
-        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return Answer<ReturnType>(methodName); }
         public void CallStatic(string methodName, params object[] args) { }
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
-        public FieldType Get<FieldType>(string fieldName) { return default(FieldType); }
-        public FieldType GetStatic<FieldType>(string fieldName) { return default(FieldType); }
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return Answer<ReturnType>(methodName); }
+        public FieldType Get<FieldType>(string fieldName) { return Answer<FieldType>(fieldName); }
+        public FieldType GetStatic<FieldType>(string fieldName) { return Answer<FieldType>(fieldName); }
         public void Dispose() { }
+
+        static T Answer<T>(string name)
+        {
+            return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(name) : default(T);
+        }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

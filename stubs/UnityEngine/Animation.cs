@@ -66,8 +66,11 @@ namespace UnityEngine
     {
         List<AnimationState> m_States;
 
+        bool m_PlayAutomatically = true;
+
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
+        /// <summary>Set as in Unity (true at first); with no default clip there is nothing to play automatically.</summary>
+        public bool playAutomatically { get { return m_PlayAutomatically && clip != null; } set { m_PlayAutomatically = value; } }
         public AnimationCullingType cullingType { get; set; }
         public WrapMode wrapMode { get; set; }
 

@@ -67,6 +67,7 @@ namespace UnityEngine
             made.Add(dst);
             dst.m_ActiveSelf = src.m_ActiveSelf;
             dst.m_IsPlaceholder = src.m_IsPlaceholder;
+            dst.m_PlaceholderDepth = src.m_PlaceholderDepth;
             dst.layer = src.layer;
             dst.tag = src.tag;
             dst.isStatic = src.isStatic;

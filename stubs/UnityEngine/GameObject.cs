@@ -19,6 +19,7 @@ namespace UnityEngine
         internal bool m_ActiveSelf = true;
         internal bool m_IsAsset;
         internal bool m_IsPlaceholder;
+        internal int m_PlaceholderDepth;
         internal bool m_DontDestroyOnLoad;
 
         public int layer { get; set; }

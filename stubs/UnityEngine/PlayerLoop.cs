@@ -33,6 +33,12 @@ namespace UnityEngine.StandIn
         /// <summary>A scene Application.LoadLevel(name) can load: the action makes its objects.</summary>
         public static void RegisterScene(string name, Action load) { Engine.RegisterScene(name, load); }
 
+        /// <summary>
+        /// A prefab of the build whose art is missing: Resources.Load(path) gives a blank placeholder
+        /// whose root carries these components (added and filled as a placeholder's GetComponent does).
+        /// </summary>
+        public static void RegisterPrefab(string path, params Type[] components) { Resources.RegisterPrefab(path, components); }
+
         /// <summary>Loads a scene now (the first scene the player starts with).</summary>
         public static void LoadScene(string name) { Engine.LoadLevelNow(name, true); }
 

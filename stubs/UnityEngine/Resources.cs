@@ -30,6 +30,7 @@ namespace UnityEngine
     {
         static readonly string[] s_TextExtensions = { ".bytes", ".txt", ".json", ".xml", ".csv", ".html", ".htm", ".yaml" };
         static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
+        internal static readonly Dictionary<string, Type[]> s_PrefabRoots = new Dictionary<string, Type[]>();
         static string s_Root;
 
         /// <summary>The folder assets are read from; by default Resources/ beside the player.</summary>
@@ -59,6 +60,12 @@ namespace UnityEngine
             return asset;
         }
 
+        internal static void RegisterPrefab(string path, Type[] components)
+        {
+            s_PrefabRoots[path] = components;
+            s_Loaded.Clear();
+        }
+
         static Object FromDisk(string path, Type type)
         {
             if (!type.IsAssignableFrom(typeof(TextAsset))) return null;
@@ -86,7 +93,8 @@ namespace UnityEngine
     /// Blank placeholders for missing art. A placeholder prefab answers GetComponent for a component
     /// it lacks by adding it, with the component's serialized reference fields (GameObject or
     /// component types) filled with blank child objects carrying those components, as Unity's
-    /// loader would from a saved prefab; arrays and lists of them are left empty.
+    /// loader would from a saved prefab; arrays and lists of them are left empty; a mesh filter
+    /// holds a blank mesh.
     /// </summary>
     internal static class Placeholders
     {
@@ -99,11 +107,11 @@ namespace UnityEngine
             if (type == typeof(TextAsset)) return null;
             if (type == typeof(Object) || type == typeof(GameObject))
             {
-                return Prefab(name);
+                return Prefab(path);
             }
             if (typeof(Component).IsAssignableFrom(type))
             {
-                return Prefab(name).GetComponent(type);
+                return Prefab(path).GetComponent(type);
             }
             if (type.IsAbstract) return null;
             Object asset;
@@ -120,10 +128,14 @@ namespace UnityEngine
             return asset;
         }
 
-        static GameObject Prefab(string name)
+        static GameObject Prefab(string path)
         {
-            GameObject go = new GameObject(name, true);
+            GameObject go = new GameObject(Path.GetFileName(path), true);
             go.m_IsPlaceholder = true;
+            if (Resources.s_PrefabRoots.TryGetValue(path, out Type[] components))
+            {
+                foreach (Type type in components) go.GetComponent(type);
+            }
             return go;
         }
 
@@ -134,10 +146,13 @@ namespace UnityEngine
                 && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
         }
 
-        /// <summary>GetComponent on a placeholder that lacks the component: it is added, filled, then woken.</summary>
+        /// <summary>
+        /// GetComponent on a placeholder that lacks the component: it is added, filled, then woken. A
+        /// blank child keeps its depth, so the blank tree stays as deep as MaxDepth allows.
+        /// </summary>
         internal static Component Answer(GameObject go, Type type)
         {
-            return Answer(go, type, 0);
+            return Answer(go, type, go.m_PlaceholderDepth);
         }
 
         static Component Answer(GameObject go, Type type, int depth)
@@ -148,6 +163,8 @@ namespace UnityEngine
 
         static void Fill(Component c, int depth)
         {
+            // A mesh filter of the missing art holds a blank mesh.
+            if (c is MeshFilter filter && filter.sharedMesh == null) filter.sharedMesh = new Mesh();
             foreach (FieldInfo f in Cloner.SerializedFields(c.GetType()))
             {
                 Type ft = f.FieldType;
@@ -165,6 +182,7 @@ namespace UnityEngine
                 if (f.GetValue(c) is Object current && current) continue;
                 GameObject child = new GameObject(f.Name, c.gameObject.m_IsAsset);
                 child.m_IsPlaceholder = true;
+                child.m_PlaceholderDepth = depth + 1;
                 child.transform.SetParent(c.transform, false);
                 if (ft == typeof(GameObject)) f.SetValue(c, child);
                 else if (ft == typeof(Transform)) f.SetValue(c, child.transform);
@@ -172,15 +190,15 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>A placeholder ScriptableObject's object fields point at blank placeholder prefabs.</summary>
+        /// <summary>A placeholder ScriptableObject's object fields point at blank placeholder prefabs named as the asset.</summary>
         static void FillAssetFields(Object asset)
         {
             foreach (FieldInfo f in Cloner.SerializedFields(asset.GetType()))
             {
                 Type ft = f.FieldType;
                 if (f.GetValue(asset) != null) continue;
-                if (ft == typeof(Object) || ft == typeof(GameObject)) f.SetValue(asset, Prefab(f.Name));
-                else if (CanAdd(ft)) f.SetValue(asset, Prefab(f.Name).GetComponent(ft));
+                if (ft == typeof(Object) || ft == typeof(GameObject)) f.SetValue(asset, Prefab(asset.name));
+                else if (CanAdd(ft)) f.SetValue(asset, Prefab(asset.name).GetComponent(ft));
             }
         }
     }

@@ -1,10 +1,15 @@
 // Stand-in for the JBConsole in-game debug console plug-in (JBLogger): the console's log. Each line
-// logged through it is printed to standard output, with its level and channel.
+// logged through it is kept, with its level and channel, for the console's (unseen) log view; the
+// game's ConsoleLogger already prints the same lines through Unity's log.
 using System;
+using System.Collections.Generic;
 
 public class JBLogger
 {
     public static JBLogger instance { get; internal set; }
+
+    const int MaxLines = 500;
+    static readonly Queue<string> s_Lines = new Queue<string>();
 
     public bool RecordStackTrace { get; set; } = true;
 
@@ -22,7 +27,11 @@ public class JBLogger
     private static void Add(string level, string channel, object[] objects)
     {
         string message = objects == null ? string.Empty : string.Join(" ", Array.ConvertAll(objects, o => o == null ? "null" : o.ToString()));
-        Print("[" + level + "]" + (string.IsNullOrEmpty(channel) ? " " : " " + channel + ": ") + message);
+        lock (s_Lines)
+        {
+            s_Lines.Enqueue("[" + level + "]" + (string.IsNullOrEmpty(channel) ? " " : " " + channel + ": ") + message);
+            if (s_Lines.Count > MaxLines) s_Lines.Dequeue();
+        }
     }
 
     // Written straight to standard output: going through Unity's log would bring the line back
