@@ -50,7 +50,6 @@ namespace GameServer
 			/// the alliance.
 			/// </summary>
 			public readonly List<ContestTO> contests = new List<ContestTO>();
-			public readonly List<string> startedPurchases = new List<string>();
 		}
 
 		/// <summary>
@@ -99,6 +98,7 @@ namespace GameServer
 			RegisterVillage();
 			RegisterTroops();
 			RegisterAlliances();
+			RegisterDonations();
 			RegisterChat();
 			RegisterAllianceProjects();
 			RegisterContests();
@@ -266,6 +266,7 @@ namespace GameServer
 			}
 			PlayerTO state = player.state;
 			state.profile.lastLoginTimestamp = Now();
+			state.profile.debug = users.DebugPlayers;
 			if (req.reqSync != null && !string.IsNullOrEmpty(req.reqSync.countryCode))
 			{
 				state.profileExtra.country = req.reqSync.countryCode;
@@ -292,10 +293,6 @@ namespace GameServer
 				{
 					sync.historicNotifications.Add(notification);
 				}
-			}
-			if (state.membershipRequest != null && player.allianceId == null)
-			{
-				sync.recentMembershipNotifications.Add(state.membershipRequest);
 			}
 			resp.respSync = sync;
 		}

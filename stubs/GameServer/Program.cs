@@ -12,6 +12,7 @@ namespace GameServer
 			int port = 8000;
 			int logstashPort = 9999;
 			string config = null;
+			bool debugPlayers = false;
 			for (int i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--port" && i + 1 < args.Length)
@@ -26,14 +27,19 @@ namespace GameServer
 				{
 					config = args[++i];
 				}
+				else if (args[i] == "--debug-players")
+				{
+					debugPlayers = true;
+				}
 				else
 				{
-					Console.Error.WriteLine("usage: GameServer [--port N] [--logstash-port N] [--config PATH/gameconfig.bytes]");
+					Console.Error.WriteLine("usage: GameServer [--port N] [--logstash-port N] [--config PATH/gameconfig.bytes] [--debug-players]");
 					return 2;
 				}
 			}
 
 			Server server = new Server(config);
+			server.Users.DebugPlayers = debugPlayers;
 			server.Start(port);
 			server.StartLogstash(logstashPort);
 			Console.WriteLine("Game server stand-in listening on 127.0.0.1:" + server.Port + ", logstash reports on 127.0.0.1:" + server.LogstashPort);

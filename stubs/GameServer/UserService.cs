@@ -29,6 +29,19 @@ namespace GameServer
 		private static readonly Externalizer externalizer = new ProtobufExternalizer(new UserServicePersistenceSerializer());
 
 		public readonly List<Account> Accounts = new List<Account>();
+
+		/// <summary>
+		/// Every player is a debug player (a developers' server): the game service sets the debug
+		/// flag of their profile, which makes the client start its debug console.
+		/// </summary>
+		public bool DebugPlayers;
+
+		/// <summary>
+		/// A test's setting: when not SUCCESS, every login (all-in-one, basic, recover) is refused
+		/// with this status.
+		/// </summary>
+		public RespStatus LoginErrorStatus = RespStatus.SUCCESS;
+
 		private readonly Dictionary<string, Account> tickets = new Dictionary<string, Account>();
 		private readonly Random random = new Random();
 
@@ -66,6 +79,13 @@ namespace GameServer
 		{
 			UserServiceReq req = externalizer.Parse<UserServiceReq>(payload);
 			UserServiceResp resp = new UserServiceResp { id = req.id, status = RespStatus.SUCCESS };
+			if (LoginErrorStatus != RespStatus.SUCCESS)
+			{
+				resp.status = LoginErrorStatus;
+				resp.errorMessage = "Login refused";
+				line = req.type + " #" + req.id + " -> " + LoginErrorStatus + " (refused by setting)";
+				return externalizer.GetBytes(resp);
+			}
 			switch (req.type)
 			{
 				case ReqRepType.ALL_IN_ONE_LOGIN:

@@ -1,24 +1,29 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
 /// <summary>
-/// The offline start as the player runs it: scene "Main" with the game's Main component, mocked
-/// comms, the engine stand-in's frame loop, the game config from Resources/gameconfig.bytes.
+/// The start as the player runs it: scene "Main" with the game's Main component, the engine
+/// stand-in's frame loop, the game config from Resources/gameconfig.bytes; offline with mocked
+/// comms, or online against the game server stand-in on a free loopback port.
 /// </summary>
 [Collection("Engine")]
 public class StartTests
 {
 	const int MaxFrames = 600;
+	/// <summary>A frame's time at 30 frames a second, so the server's answers come as in play.</summary>
+	const int ServerFrameMs = 33;
 
 	[Fact]
 	public void OfflineStartReachesTheHomeVillageSeededFromTheConfig()
 	{
-		StartMainOffline();
+		StartMain(true);
 
 		RunFramesUntil(() => WorldView.IsReady());
 
@@ -47,14 +52,9 @@ public class StartTests
 		}
 		try
 		{
-			StartMainOffline(new GameConfig(broken));
+			StartMain(true, new GameConfig(broken));
 
-			ErrorIncident incident = null;
-			RunFramesUntil(() =>
-			{
-				incident = incident ?? App.Instance.Errors.Incident;
-				return incident != null && UnityEngine.Object.FindObjectsOfType<BasicDialog>().Length > 0;
-			});
+			ErrorIncident incident = RunFramesUntilTheErrorDialog();
 
 			Assert.Contains("Conflicting entity index", incident.GetLogString());
 			Assert.False(WorldView.IsReady());
@@ -65,25 +65,114 @@ public class StartTests
 		}
 	}
 
-	/// <summary>What the player does for "--mocked": a fresh data folder, then scene "Main".</summary>
-	static void StartMainOffline(GameConfig config = null)
+	[Fact]
+	public void OnlineStartReachesTheHomeVillageWithTheServersPlayer()
+	{
+		using (GameServer.Server server = StartServer())
+		{
+			StartMain(false);
+
+			RunFramesUntil(() => WorldView.IsReady(), ServerFrameMs);
+
+			UserProfile profile = Session.Instance.Profile;
+			Assert.Same(profile.World, TileWorld.Primary);
+			Assert.Same(TileWorld.Primary, WorldView.Current.World);
+			string clide = server.Users.Accounts.Single().clide;
+			Assert.Equal(clide, profile.Clide);
+			PlayerTO kept = server.Game.Players[clide].state;
+			Assert.Equal(kept.villageLayout.entities.Select(e => e.entityId).OrderBy(id => id),
+				profile.World.Entities.Entities.Where(e => e.TemplateAsBuilding != null).Select(e => e.TemplateAsBuilding.id).OrderBy(id => id));
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void SyncAnsweredWithAnErrorEndsInTheErrorIncidentNotTheHomeVillage()
+	{
+		// The server's config lacks the start campaign level: it answers a new player's Sync with
+		// an error.
+		GameConfigTO config = ProtoBuf.Serializer.DeepClone(Config.Shared.gameConfigTO);
+		config.campaignLevels.RemoveAll(l => l.id == Config.GetDefaultVillageId());
+		string path = Path.Combine(Path.GetTempPath(), "wolf-start-test-" + Guid.NewGuid().ToString("N") + ".bytes");
+		using (FileStream file = File.Create(path))
+		{
+			new PersistenceSerializer().Serialize(file, config);
+		}
+		using (StartServer(path))
+		{
+			StartMain(false);
+
+			ErrorIncident incident = RunFramesUntilTheErrorDialog(ServerFrameMs);
+
+			Assert.Contains("Sync.status was not ok", incident.GetLogString());
+			Assert.False(WorldView.IsReady());
+		}
+	}
+
+	[Fact]
+	public void LoginAnsweredWithAnErrorEndsInTheErrorIncidentNotTheHomeVillage()
+	{
+		using (GameServer.Server server = StartServer())
+		{
+			server.Users.LoginErrorStatus = com.torvinex.rpc.userservice.RespStatus.NOT_AUTHORISED;
+			StartMain(false);
+
+			ErrorIncident incident = RunFramesUntilTheErrorDialog(ServerFrameMs);
+
+			Assert.Contains("Could not connect to server", incident.GetLogString());
+			Assert.Empty(server.Game.Players);
+			Assert.False(WorldView.IsReady());
+		}
+	}
+
+	/// <summary>The server stand-in on a free loopback port, which the "local" environment names.</summary>
+	static GameServer.Server StartServer(string configPath = null)
+	{
+		GameServer.Server server = new GameServer.Server(configPath);
+		server.Log = TextWriter.Null;
+		server.Start(0);
+		server.StartLogstash(0);
+		AppConfig.EnvConfig local = AppConfig.envConfigs["local"];
+		local.networkConfig.port = server.Port;
+		local.logstashPort = server.LogstashPort;
+		return server;
+	}
+
+	/// <summary>What the player does: a fresh data folder, then scene "Main"; offline as with
+	/// "--mocked", else online to the "local" environment as with "--env local".</summary>
+	static void StartMain(bool offline, GameConfig config = null)
 	{
 		PlayerLoop.PersistentDataPath = Path.Combine(Path.GetTempPath(), "wolf-start-test-" + Guid.NewGuid().ToString("N"));
 		PlayerLoop.Reset();
 		if (config != null) Config.GameHandle.Set(config);
-		PlayerPrefs.SetInt("OfflineMode", 1);
+		PlayerPrefs.SetInt("OfflineMode", offline ? 1 : 0);
+		if (!offline) EnvironmentPrefs.environment = "local";
 		PlayerLoop.RegisterScene("Main", () => new GameObject("Main").AddComponent<Main>());
 		PlayerLoop.RegisterScene("Blank", () => { });
 		PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(WorldView));
 		PlayerLoop.LoadScene("Main");
 	}
 
-	static void RunFramesUntil(Func<bool> done)
+	/// <param name="msPerFrame">Real time a frame takes, while a server answers on its own threads.</param>
+	static void RunFramesUntil(Func<bool> done, int msPerFrame = 0)
 	{
 		for (int frame = 0; !done(); frame++)
 		{
 			Assert.True(frame < MaxFrames, "not reached within " + MaxFrames + " frames");
 			PlayerLoop.Tick();
+			if (msPerFrame > 0) Thread.Sleep(msPerFrame);
 		}
+	}
+
+	/// <summary>Runs until an error incident is raised and its dialog is shown; returns the incident.</summary>
+	static ErrorIncident RunFramesUntilTheErrorDialog(int msPerFrame = 0)
+	{
+		ErrorIncident incident = null;
+		RunFramesUntil(() =>
+		{
+			incident = incident ?? App.Instance.Errors.Incident;
+			return incident != null && UnityEngine.Object.FindObjectsOfType<BasicDialog>().Length > 0;
+		}, msPerFrame);
+		return incident;
 	}
 }
