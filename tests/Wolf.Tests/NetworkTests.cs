@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using comms;
 using UnityEngine.StandIn;
 using Xunit;
@@ -11,23 +10,17 @@ using Xunit;
 /// game server stand-in on a free loopback port, with the engine stand-in's frame loop delivering
 /// the answers.
 /// </summary>
+[Collection("Engine")]
 public class NetworkTests
 {
 	[Fact]
 	public void AllInOneLoginAndSyncEndWithTheServersPlayerInTheSession()
 	{
-		using (GameServer.Server server = new GameServer.Server())
+		using (GameServer.Server server = StartTests.StartServer())
 		{
-			server.Log = TextWriter.Null;
-			server.Start(0);
-			server.StartLogstash(0);
-
 			PlayerLoop.PersistentDataPath = Path.Combine(Path.GetTempPath(), "wolf-network-test-" + Guid.NewGuid().ToString("N"));
 			PlayerLoop.Reset();
 			EnvironmentPrefs.environment = "local";
-			AppConfig.EnvConfig local = AppConfig.envConfigs["local"];
-			local.networkConfig.port = server.Port;
-			local.logstashPort = server.LogstashPort;
 
 			// The steps of LoginSequence.CommsLoginTask that reach the server.
 			Session session = Session.Instance;
@@ -36,14 +29,14 @@ public class NetworkTests
 			WolfNetwork net = session.Network;
 			net.Purge();
 			net.GoOnline();
-			RunFramesUntil(() => net.Status == WolfNetwork.WolfNetworkStatus.Queueing);
+			StartTests.RunFramesUntil(() => net.Status == WolfNetwork.WolfNetworkStatus.Queueing, StartTests.ServerFrameMs);
 			net.Auth();
-			RunFramesUntil(() => net.Status != WolfNetwork.WolfNetworkStatus.Authenticating);
+			StartTests.RunFramesUntil(() => net.Status != WolfNetwork.WolfNetworkStatus.Authenticating, StartTests.ServerFrameMs);
 			Assert.Equal(WolfNetwork.WolfNetworkStatus.Queueing, net.Status);
 
 			WolfServiceResult result = new WolfServiceResult();
 			session.StartCoroutine(new SyncCommand().Execute(result));
-			RunFramesUntil(() => result.Finished);
+			StartTests.RunFramesUntil(() => result.Finished, StartTests.ServerFrameMs);
 			Assert.NotNull(result.Response);
 			Assert.NotNull(result.Response.respSync);
 
@@ -53,17 +46,6 @@ public class NetworkTests
 			Assert.Equal(clide, session.Profile.Clide);
 			Assert.Equal(clide, net.AuthSettings.Clide);
 			net.Dispose();
-		}
-	}
-
-	private static void RunFramesUntil(Func<bool> done)
-	{
-		DateTime end = DateTime.UtcNow.AddSeconds(20);
-		while (!done())
-		{
-			Assert.True(DateTime.UtcNow < end, "timed out");
-			PlayerLoop.Tick();
-			Thread.Sleep(5);
 		}
 	}
 }

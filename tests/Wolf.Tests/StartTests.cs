@@ -18,7 +18,7 @@ public class StartTests
 {
 	const int MaxFrames = 600;
 	/// <summary>A frame's time at 30 frames a second, so the server's answers come as in play.</summary>
-	const int ServerFrameMs = 33;
+	internal const int ServerFrameMs = 33;
 
 	[Fact]
 	public void OfflineStartReachesTheHomeVillageSeededFromTheConfig()
@@ -126,7 +126,7 @@ public class StartTests
 	}
 
 	/// <summary>The server stand-in on a free loopback port, which the "local" environment names.</summary>
-	static GameServer.Server StartServer(string configPath = null)
+	internal static GameServer.Server StartServer(string configPath = null)
 	{
 		GameServer.Server server = new GameServer.Server(configPath);
 		server.Log = TextWriter.Null;
@@ -154,7 +154,7 @@ public class StartTests
 	}
 
 	/// <param name="msPerFrame">Real time a frame takes, while a server answers on its own threads.</param>
-	static void RunFramesUntil(Func<bool> done, int msPerFrame = 0)
+	internal static void RunFramesUntil(Func<bool> done, int msPerFrame = 0)
 	{
 		for (int frame = 0; !done(); frame++)
 		{
