@@ -11,15 +11,12 @@ using UnityEngine;
 /// </summary>
 public class CanvasContextMenu : MonoBehaviour
 {
-	[Serializable]
-	public class BuildingContext
-	{
-		public BuildingType Type;
-		public CanvasContextBase Prefab;
-	}
-
-	public List<BuildingContext> BuildingContexts = new List<BuildingContext>();
-	public CanvasContextBase DefaultContextPrefab;
+	// The panel for every building, and the panels of the building types that have their own.
+	public CanvasContextUpgrade DefaultContextPrefab;
+	public CanvasContextResource ResourceContextPrefab;
+	public CanvasContextBlacksmith BlacksmithContextPrefab;
+	public CanvasContextAlliancePortal AlliancePortalContextPrefab;
+	public CanvasContextSpaceBridge SpaceBridgeContextPrefab;
 
 	[SerializeField]
 	private GameObject panelHolder;
@@ -82,14 +79,24 @@ public class CanvasContextMenu : MonoBehaviour
 
 	private CanvasContextBase PrefabFor(BuildingTemplate template)
 	{
-		foreach (BuildingContext context in BuildingContexts)
+		CanvasContextBase prefab = null;
+		switch (template.GetBuildingType())
 		{
-			if (context != null && context.Prefab != null && context.Type == template.type)
-			{
-				return context.Prefab;
-			}
+			case BuildingType.Production:
+			case BuildingType.Storage:
+				prefab = ResourceContextPrefab;
+				break;
+			case BuildingType.TroopUpgrade:
+				prefab = BlacksmithContextPrefab;
+				break;
+			case BuildingType.AlliancePortal:
+				prefab = AlliancePortalContextPrefab;
+				break;
+			case BuildingType.SpaceBridge:
+				prefab = SpaceBridgeContextPrefab;
+				break;
 		}
-		return DefaultContextPrefab;
+		return prefab != null ? prefab : DefaultContextPrefab;
 	}
 
 	private void Open(TileEntity entity)

@@ -44,6 +44,13 @@ namespace UnityEngine
                     CopyFields(from, (Component)kv.Value, map);
                 }
             }
+            // A blank child of missing art instantiated as a prefab is filled from its own root again.
+            if (clone.m_IsPlaceholder && clone.m_PlaceholderDepth > 0)
+            {
+                Placeholders.Refill(clone);
+                made.Clear();
+                Placeholders.Collect(clone, made);
+            }
             // The copy is a scene object: registered, then Awake/OnEnable down its active tree.
             foreach (GameObject go in made)
             {

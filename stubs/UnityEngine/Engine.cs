@@ -79,7 +79,10 @@ namespace UnityEngine
             {
                 foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
                 {
-                    if (t != null && !t.IsAbstract && FindOwn(go, t) == null) AddComponent(go, t, null);
+                    if (t == null || t.IsAbstract || FindOwn(go, t) != null) continue;
+                    // Missing art's placeholder fills what it requires as what GetComponent adds.
+                    if (go.m_IsPlaceholder) Placeholders.Answer(go, t);
+                    else AddComponent(go, t, null);
                 }
             }
             Component c;

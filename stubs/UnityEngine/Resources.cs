@@ -2,6 +2,7 @@
 // read from the Resources/ folder beside the player (name.bytes, name.txt ... as TextAsset). An
 // asset that is not on disk is missing art: a blank placeholder stands in for it.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -91,15 +92,18 @@ namespace UnityEngine
 
     /// <summary>
     /// Blank placeholders for missing art. A placeholder prefab answers GetComponent for a component
-    /// it lacks by adding it, with the component's serialized reference fields (GameObject or
-    /// component types) filled with blank child objects carrying those components, as Unity's
-    /// loader would from a saved prefab; arrays and lists of them are left empty; a mesh filter
-    /// holds a blank mesh.
+    /// it lacks by adding it (and what [RequireComponent] adds with it), with the component's
+    /// serialized reference fields (GameObject or component types) filled as Unity's loader would
+    /// from a saved prefab: a component that the object or one of its ancestors in the prefab
+    /// already carries is pointed at, else a blank child object carrying it is made; lists and
+    /// arrays of them hold three blank children; a mesh filter holds a blank mesh.
     /// </summary>
     internal static class Placeholders
     {
         // How many levels of components the blank children carry below the component asked for.
         const int MaxDepth = 2;
+        // How many blank children a list or array of references holds.
+        const int ListLength = 3;
 
         internal static Object ForMissing(string path, Type type)
         {
@@ -161,6 +165,11 @@ namespace UnityEngine
             return Engine.AddComponent(go, type, c => Fill(c, depth));
         }
 
+        static bool Fillable(Type type, int depth)
+        {
+            return type == typeof(GameObject) || type == typeof(Transform) || (depth < MaxDepth && CanAdd(type));
+        }
+
         static void Fill(Component c, int depth)
         {
             // A mesh filter of the missing art holds a blank mesh.
@@ -168,26 +177,79 @@ namespace UnityEngine
             foreach (FieldInfo f in Cloner.SerializedFields(c.GetType()))
             {
                 Type ft = f.FieldType;
-                if (ft.IsArray && typeof(Object).IsAssignableFrom(ft.GetElementType()))
+                Type element = ft.IsArray ? ft.GetElementType()
+                    : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
+                if (element != null)
                 {
-                    if (f.GetValue(c) == null) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                    if (!typeof(Object).IsAssignableFrom(element) || (f.GetValue(c) is IList current && current.Count > 0)) continue;
+                    int n = Fillable(element, depth) ? ListLength : 0;
+                    IList list = ft.IsArray ? Array.CreateInstance(element, n) : (IList)Activator.CreateInstance(ft);
+                    for (int i = 0; i < n; i++)
+                    {
+                        Object part = Part(c, f.Name + i, element, depth);
+                        if (ft.IsArray) list[i] = part;
+                        else list.Add(part);
+                    }
+                    f.SetValue(c, list);
                     continue;
                 }
-                if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && typeof(Object).IsAssignableFrom(ft.GetGenericArguments()[0]))
-                {
-                    if (f.GetValue(c) == null) f.SetValue(c, Activator.CreateInstance(ft));
-                    continue;
-                }
-                if (ft != typeof(GameObject) && ft != typeof(Transform) && !(depth < MaxDepth && CanAdd(ft))) continue;
-                if (f.GetValue(c) is Object current && current) continue;
-                GameObject child = new GameObject(f.Name, c.gameObject.m_IsAsset);
-                child.m_IsPlaceholder = true;
-                child.m_PlaceholderDepth = depth + 1;
-                child.transform.SetParent(c.transform, false);
-                if (ft == typeof(GameObject)) f.SetValue(c, child);
-                else if (ft == typeof(Transform)) f.SetValue(c, child.transform);
-                else f.SetValue(c, Answer(child, ft, depth + 1));
+                if (!Fillable(ft, depth)) continue;
+                if (f.GetValue(c) is Object value && value) continue;
+                f.SetValue(c, Own(c.gameObject, ft) ?? Part(c, f.Name, ft, depth));
             }
+        }
+
+        /// <summary>A component of the type on the object or its ancestors up to the prefab's root, as a prefab's reference to its own part.</summary>
+        static Component Own(GameObject go, Type type)
+        {
+            if (!typeof(Component).IsAssignableFrom(type) || type == typeof(Transform)) return null;
+            for (Transform t = go.transform; t != null; t = t.m_Parent)
+            {
+                foreach (Component c in t.m_GameObject.m_Components)
+                {
+                    if (type.IsInstanceOfType(c)) return c;
+                }
+                if (!t.m_GameObject.m_IsPlaceholder || t.m_GameObject.m_PlaceholderDepth == 0) break;
+            }
+            return null;
+        }
+
+        /// <summary>A blank child object named for the field, carrying what the reference's type asks for.</summary>
+        static Object Part(Component c, string name, Type type, int depth)
+        {
+            GameObject child = new GameObject(name, c.gameObject.m_IsAsset);
+            child.m_IsPlaceholder = true;
+            child.m_PlaceholderDepth = depth + 1;
+            child.transform.SetParent(c.transform, false);
+            if (type == typeof(GameObject)) return child;
+            if (type == typeof(Transform)) return child.transform;
+            return Answer(child, type, depth + 1);
+        }
+
+        /// <summary>
+        /// A blank child instantiated as a prefab (the copy, before it wakes) is filled from its own
+        /// root again: depths count from the copy, and the fields left blank for depth are filled.
+        /// </summary>
+        internal static void Refill(GameObject root)
+        {
+            int from = root.m_PlaceholderDepth;
+            List<GameObject> tree = new List<GameObject>();
+            Collect(root, tree);
+            foreach (GameObject go in tree) go.m_PlaceholderDepth = Math.Max(0, go.m_PlaceholderDepth - from);
+            foreach (GameObject go in tree)
+            {
+                if (!go.m_IsPlaceholder) continue;
+                foreach (Component c in go.m_Components.ToArray())
+                {
+                    if (!(c is Transform)) Fill(c, go.m_PlaceholderDepth);
+                }
+            }
+        }
+
+        internal static void Collect(GameObject go, List<GameObject> list)
+        {
+            list.Add(go);
+            foreach (Transform child in go.transform.m_Children) Collect(child.m_GameObject, list);
         }
 
         /// <summary>A placeholder ScriptableObject's object fields point at blank placeholder prefabs named as the asset.</summary>
