@@ -8,6 +8,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -22,8 +23,12 @@ public static class Program
         "  --env NAME    the server environment the game logs in to (EnvironmentPrefs), e.g. local\n" +
         "  --seconds N   stop after N seconds\n" +
         "lines on standard input, read between frames:\n" +
-        "  screen        print the active object tree with label texts and sprite names\n" +
+        "  screen        print the active object tree with label texts, sprite names and input fields' text\n" +
         "  tap PATH      click the object at PATH (as printed by screen), as NGUI's UICamera would\n" +
+        "  send PATH METHOD [ARG]  SendMessage(METHOD[, ARG]) to the object at PATH, as a button wired to it would\n" +
+        "  touch X Y | touch PATH  a finger down, held and up at screen pixels X Y (origin bottom left) or on the object\n" +
+        "  drag FROM TO  a finger down at FROM, moved to TO, up there (each X,Y or a PATH)\n" +
+        "  type PATH TEXT  type TEXT into the UIInput at PATH\n" +
         "  console MENU  run the debug console (JBConsole) menu of that name\n" +
         "  wait SECONDS  let the game run that many seconds before the next line\n" +
         "  quit          end the player";
@@ -57,8 +62,13 @@ public static class Program
 
         PlayerLoop.RegisterScene("Main", () => new GameObject("Main").AddComponent<global::Main>());
         PlayerLoop.RegisterScene("Blank", () => { });
-        // The build's prefab that carries the world view (its art is missing).
+        // The build's prefab that carries the world view (its art is missing), with its camera as
+        // the prefab places it: the main camera, over the middle of the village, looking down.
         PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(global::WorldView));
+        Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<global::WorldView>().Camera.theCamera;
+        worldCamera.tag = "MainCamera";
+        worldCamera.transform.position = new Vector3(24f, 40f, -20.6f);
+        worldCamera.transform.eulerAngles = new Vector3(42f, 0f, 0f);
 
         Thread reader = new Thread(ReadLines) { IsBackground = true };
         reader.Start();
@@ -122,8 +132,61 @@ public static class Program
         else if (line.StartsWith("tap ", StringComparison.Ordinal))
         {
             string path = line.Substring(4).Trim();
-            GameObject go = GameObject.Find(path.StartsWith("/") ? path : "/" + path);
+            GameObject go = Find(path);
             if (!UICamera.Tap(go)) Console.Out.WriteLine("tap: no active object at " + path);
+        }
+        else if (line.StartsWith("send ", StringComparison.Ordinal))
+        {
+            string[] parts = line.Substring(5).Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            GameObject go = parts.Length > 1 ? Find(parts[0]) : null;
+            if (go == null)
+            {
+                Console.Out.WriteLine(parts.Length > 1 ? "send: no active object at " + parts[0] : Usage);
+                return;
+            }
+            MethodInfo method = Receiver(go, parts[1], parts.Length > 2);
+            if (method == null)
+            {
+                Console.Out.WriteLine("send: nothing at " + parts[0] + " takes " + parts[1]);
+                return;
+            }
+            // ARG is given as the method's parameter type (a number, an enum name, a string ...).
+            ParameterInfo[] ps = method.GetParameters();
+            object arg = null;
+            try
+            {
+                if (ps.Length == 1) arg = ps[0].ParameterType.IsEnum ? Enum.Parse(ps[0].ParameterType, parts[2], true)
+                    : Convert.ChangeType(parts[2], ps[0].ParameterType, CultureInfo.InvariantCulture);
+            }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is ArgumentException || e is OverflowException)
+            {
+                Console.Out.WriteLine("send: " + parts[2] + " is no " + ps[0].ParameterType.Name);
+                return;
+            }
+            go.SendMessage(parts[1], arg, SendMessageOptions.DontRequireReceiver);
+        }
+        else if (line.StartsWith("touch ", StringComparison.Ordinal))
+        {
+            string rest = line.Substring(6).Trim();
+            string[] xy = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            Vector2? at = (xy.Length == 2 ? Point(xy[0] + "," + xy[1]) : null) ?? Point(rest);
+            if (at.HasValue) Touchscreen.Touch(at.Value);
+            else Console.Out.WriteLine("touch: no active object at " + rest);
+        }
+        else if (line.StartsWith("drag ", StringComparison.Ordinal))
+        {
+            string[] ends = line.Substring(5).Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            Vector2? from = Point(ends[0]), to = ends.Length > 1 ? Point(ends[1].Trim()) : null;
+            if (from.HasValue && to.HasValue) Touchscreen.Drag(from.Value, to.Value);
+            else Console.Out.WriteLine("drag: FROM and TO are X,Y or the path of an active object");
+        }
+        else if (line.StartsWith("type ", StringComparison.Ordinal))
+        {
+            string[] parts = line.Substring(5).Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            GameObject go = Find(parts[0]);
+            UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+            if (input != null) input.Type(parts.Length > 1 ? parts[1] : "");
+            else Console.Out.WriteLine("type: no input field at " + parts[0]);
         }
         else if (line.StartsWith("console ", StringComparison.Ordinal))
         {
@@ -133,6 +196,44 @@ public static class Program
         {
             Console.Out.WriteLine(Usage);
         }
+    }
+
+    static GameObject Find(string path)
+    {
+        return GameObject.Find(path.StartsWith("/") ? path : "/" + path);
+    }
+
+    // A screen point: "X,Y" in pixels, or the path of an active object (where it shows on the screen).
+    static Vector2? Point(string text)
+    {
+        string[] xy = text.Split(',');
+        if (xy.Length == 2 && float.TryParse(xy[0], NumberStyles.Float, CultureInfo.InvariantCulture, out float x)
+            && float.TryParse(xy[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float y))
+        {
+            return new Vector2(x, y);
+        }
+        GameObject go = Find(text);
+        return go != null ? Touchscreen.ScreenPoint(go) : (Vector2?)null;
+    }
+
+    // The method a SendMessage of that name reaches on the object's behaviours: one that takes the
+    // argument if one is given, else one that takes none.
+    static MethodInfo Receiver(GameObject go, string name, bool withArg)
+    {
+        MethodInfo noArgs = null;
+        foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+        {
+            for (Type t = mb.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (m.Name != name || m.GetParameters().Length > 1) continue;
+                    if (m.GetParameters().Length == (withArg ? 1 : 0)) return m;
+                    if (m.GetParameters().Length == 0) noArgs = m;
+                }
+            }
+        }
+        return noArgs;
     }
 
     // The renderer's stand-in: each active object's path, with what its NGUI widgets show.
@@ -147,6 +248,10 @@ public static class Program
         foreach (UISprite sprite in go.GetComponents<UISprite>())
         {
             shown.Append("  sprite ").Append(sprite.spriteName);
+        }
+        foreach (UIInput input in go.GetComponents<UIInput>())
+        {
+            shown.Append("  input \"").Append(input.value).Append('"');
         }
         sb.Append(path).Append(shown).Append('\n');
         foreach (Transform child in go.transform)

@@ -5,7 +5,9 @@ using UnityEngine;
 /// <summary>
 /// The home HUD's link to the primary world's editor: reports its edit mode and turns taps on the
 /// village into selections (a tap on a selectable entity selects it, a tap on empty ground clears
-/// the selection). While Selectable is false (e.g. a panel covers the village) taps select nothing.
+/// the selection). In edit mode a drag that starts on a selected building moves it, tile by tile,
+/// instead of the camera. While Selectable is false (e.g. a panel covers the village) taps select
+/// nothing.
 /// </summary>
 public class WorldEditorUI : MonoBehaviour
 {
@@ -13,6 +15,7 @@ public class WorldEditorUI : MonoBehaviour
 
 	private WorldEditor editor;
 	private bool tapping;
+	private bool pressedOnSelection;
 	private Vector3 tapStart;
 
 	public bool Selectable = true;
@@ -63,6 +66,11 @@ public class WorldEditorUI : MonoBehaviour
 
 	private void HandleEditModeChanged(bool editMode)
 	{
+		IsoCamera camera = WorldView.Current != null ? WorldView.Current.Camera : null;
+		if (camera != null)
+		{
+			camera.IsDraggableHandle = editMode ? (IsoCameraDraggable)IsCameraDraggable : null;
+		}
 		if (EditModeChanged != null)
 		{
 			EditModeChanged();
@@ -75,6 +83,7 @@ public class WorldEditorUI : MonoBehaviour
 		if (worldEditor == null || !Selectable || WorldView.Current == null)
 		{
 			tapping = false;
+			pressedOnSelection = false;
 			return;
 		}
 
@@ -82,6 +91,19 @@ public class WorldEditorUI : MonoBehaviour
 		{
 			tapping = !SARootUI.IsTouchHittingUI(false);
 			tapStart = Input.mousePosition;
+			pressedOnSelection = tapping && worldEditor.EditMode && IsSelectedAt(tapStart);
+		}
+		if (pressedOnSelection && Input.GetMouseButton(0)
+			&& (worldEditor.Moving || Vector3.Distance(tapStart, Input.mousePosition) > TapTolerancePixels))
+		{
+			worldEditor.StartMoving();
+			Vector3 delta = WorldView.Current.GetGroundPointFromScreen(Input.mousePosition) - WorldView.Current.GetGroundPointFromScreen(tapStart);
+			worldEditor.UpdateMoving(new Vector3(Mathf.Round(delta.x), Mathf.Round(delta.y), 0f));
+		}
+		if (pressedOnSelection && Input.GetMouseButtonUp(0))
+		{
+			pressedOnSelection = false;
+			worldEditor.FinishMoving();
 		}
 		if (tapping && Input.GetMouseButton(0)
 			&& (Vector3.Distance(tapStart, Input.mousePosition) > TapTolerancePixels || Input.touchCount > 1))
@@ -104,6 +126,20 @@ public class WorldEditorUI : MonoBehaviour
 				}
 			}
 		}
+	}
+
+	private bool IsSelectedAt(Vector3 screenPosition)
+	{
+		TileEntity entity = GetSelectableAt(screenPosition);
+		return entity != null && entity.Selectable.Selected;
+	}
+
+	/// <summary>
+	/// In edit mode the camera is dragged unless the touch is on the UI or on a selected building.
+	/// </summary>
+	private bool IsCameraDraggable()
+	{
+		return !RootUI.IsTouchBlockedByUI(true) && !IsSelectedAt(Input.mousePosition);
 	}
 
 	private TileEntity GetSelectableAt(Vector3 screenPosition)

@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine: the player loop that Unity's player runs and the hooks the
-// player program sets (scenes, data folder, Resources folder). Not part of Unity's API.
+// Stand-in for the Unity engine: the player loop that Unity's player runs, the hooks the player
+// program sets (scenes, data folder, Resources folder) and the touchscreen it feeds (touches and
+// drags that Input reports frame by frame). Not part of Unity's API.
 using System;
 using System.Collections.Generic;
 
@@ -52,6 +53,7 @@ namespace UnityEngine.StandIn
         public static void Tick()
         {
             Time.BeginFrame(FrameTime);
+            Touchscreen.Advance();
             Engine.RunStarts();
 
             s_FixedAccumulator += Time.deltaTime;
@@ -111,8 +113,108 @@ namespace UnityEngine.StandIn
             Engine.Reset();
             Time.Reset();
             s_FixedAccumulator = 0f;
+            Touchscreen.Reset();
             Resources.Root = Resources.Root;
             PlayerPrefs.Reload();
+        }
+    }
+
+    /// <summary>
+    /// The touchscreen: one finger, fed by gestures that Input reports frame by frame (mouse button
+    /// 0, mousePosition, touchCount, touches), so the game's own handlers take them. Gestures are
+    /// queued and played one after another, a step each frame, from the next PlayerLoop.Tick on.
+    /// Positions are screen pixels (1280x720, origin bottom left).
+    /// </summary>
+    public static class Touchscreen
+    {
+        internal enum Phase { None, Down, Held, Up }
+
+        internal struct Frame
+        {
+            public Phase Phase;
+            public Vector3 Position;
+        }
+
+        static readonly Queue<Frame> s_Queue = new Queue<Frame>();
+        internal static Frame s_Frame;
+
+        /// <summary>Frames a drag takes to move from its start to its end.</summary>
+        public const int DragFrames = 10;
+
+        /// <summary>True while a gesture is still being played (or waits to be).</summary>
+        public static bool Busy { get { return s_Queue.Count > 0 || s_Frame.Phase != Phase.None; } }
+
+        /// <summary>A touch: the finger down at the point for a frame, held a frame, up the frame after.</summary>
+        public static void Touch(Vector2 position)
+        {
+            Queue(Phase.Down, position);
+            Queue(Phase.Held, position);
+            Queue(Phase.Up, position);
+        }
+
+        /// <summary>A drag: down at from, moving to to over DragFrames frames, held there a frame, up at to.</summary>
+        public static void Drag(Vector2 from, Vector2 to)
+        {
+            Queue(Phase.Down, from);
+            for (int i = 1; i <= DragFrames; i++) Queue(Phase.Held, Vector2.Lerp(from, to, (float)i / DragFrames));
+            Queue(Phase.Held, to);
+            Queue(Phase.Up, to);
+        }
+
+        /// <summary>
+        /// Where the object is on the screen, through the camera that shows it: of the enabled
+        /// cameras whose culling mask holds its layer, the one that shares most of its ancestors
+        /// (the world's camera for the world's objects, the UI's for the UI's), the main camera
+        /// (tagged "MainCamera") before others that share as many.
+        /// </summary>
+        public static Vector2 ScreenPoint(GameObject go)
+        {
+            Camera best = null;
+            int bestShared = -1;
+            foreach (Camera cam in Object.FindObjectsOfType<Camera>())
+            {
+                if (!cam.isActiveAndEnabled || (cam.cullingMask & (1 << go.layer)) == 0) continue;
+                int shared = SharedAncestors(cam.transform, go.transform);
+                if (shared > bestShared || (shared == bestShared && cam.gameObject.tag == "MainCamera"))
+                {
+                    best = cam;
+                    bestShared = shared;
+                }
+            }
+            Vector3 p = best != null ? best.WorldToScreenPoint(go.transform.position) : go.transform.position;
+            return new Vector2(p.x, p.y);
+        }
+
+        static int SharedAncestors(Transform a, Transform b)
+        {
+            List<Transform> pa = Ancestors(a), pb = Ancestors(b);
+            int n = 0;
+            while (n < pa.Count && n < pb.Count && pa[n] == pb[n]) n++;
+            return n;
+        }
+
+        static List<Transform> Ancestors(Transform t)
+        {
+            List<Transform> list = new List<Transform>();
+            for (; t != null; t = t.parent) list.Insert(0, t);
+            return list;
+        }
+
+        static void Queue(Phase phase, Vector2 position)
+        {
+            s_Queue.Enqueue(new Frame { Phase = phase, Position = new Vector3(position.x, position.y, 0f) });
+        }
+
+        /// <summary>The next step of the gesture being played; between gestures the finger is off the screen where it was lifted.</summary>
+        internal static void Advance()
+        {
+            s_Frame = s_Queue.Count > 0 ? s_Queue.Dequeue() : new Frame { Phase = Phase.None, Position = s_Frame.Position };
+        }
+
+        internal static void Reset()
+        {
+            s_Queue.Clear();
+            s_Frame = new Frame();
         }
     }
 }

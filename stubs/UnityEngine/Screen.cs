@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine.Screen, Input, Touch, KeyCode, SystemInfo,
-// SleepTimeout, TouchScreenKeyboard): a landscape screen of fixed size, no touches, the mouse up
-// (taps come from the player's `tap` line), and plain device values.
+// SleepTimeout, TouchScreenKeyboard): a landscape screen of fixed size, one finger whose touches
+// and drags come from StandIn.Touchscreen (the player's `touch` and `drag` lines) frame by frame,
+// and plain device values.
 using System;
 
 namespace UnityEngine
@@ -45,18 +46,27 @@ namespace UnityEngine
         public Vector2 position { get; set; }
     }
 
+    /// <summary>
+    /// One finger, as a device reports it (mouse button 0 follows the finger): StandIn.Touchscreen
+    /// says where it is this frame. The position stays where the finger was last lifted.
+    /// </summary>
     public static class Input
     {
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static Vector3 mousePosition { get { return StandIn.Touchscreen.s_Frame.Position; } }
         public static bool mousePresent { get { return false; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch[] touches { get { return new Touch[0]; } }
+        public static int touchCount { get { return StandIn.Touchscreen.s_Frame.Phase != StandIn.Touchscreen.Phase.None ? 1 : 0; } }
+        public static Touch[] touches
+        {
+            get { return touchCount == 0 ? new Touch[0] : new[] { new Touch { position = StandIn.Touchscreen.s_Frame.Position } }; }
+        }
         public static Vector3 acceleration { get { return new Vector3(0f, 0f, -1f); } }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return button == 0 && (Is(StandIn.Touchscreen.Phase.Down) || Is(StandIn.Touchscreen.Phase.Held)); }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && Is(StandIn.Touchscreen.Phase.Down); }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && Is(StandIn.Touchscreen.Phase.Up); }
         public static bool GetKeyUp(KeyCode key) { return false; }
         public static float GetAxis(string axisName) { return 0f; }
+
+        static bool Is(StandIn.Touchscreen.Phase phase) { return StandIn.Touchscreen.s_Frame.Phase == phase; }
     }
 
     public class TouchScreenKeyboard

@@ -1,6 +1,6 @@
 // Stand-in for the NGUI plug-in (UIInput, UIProgressBar): an input field keeps its value (cut to the
-// character limit), its default text and its validator, and calls onChange when the value changes;
-// a progress bar keeps its value between 0 and 1.
+// character limit), its default text (empty until set) and its validator, and calls onChange when
+// the value changes; Type is the keyboard. A progress bar keeps its value between 0 and 1.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -33,6 +33,24 @@ public class UIInput : MonoBehaviour
             mValue = v;
             EventDelegate.Execute(onChange);
         }
+    }
+
+    // The keyboard: the field's text is replaced by the typed text, taken a character at a time
+    // as NGUI takes keys (each through onValidate, which may change it or drop it with 0; onChange
+    // on each change), then the keyboard's Done submits it (onSubmit).
+    public void Type(string text)
+    {
+        value = string.Empty;
+        foreach (char ch in text ?? string.Empty)
+        {
+            string current = value;
+            char added = onValidate != null ? onValidate(current, current.Length, ch) : ch;
+            if (added != 0)
+            {
+                value = current + added;
+            }
+        }
+        EventDelegate.Execute(onSubmit);
     }
 }
 
