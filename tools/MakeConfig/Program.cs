@@ -1,10 +1,13 @@
-// Makes the game config the client loads (TextAsset "gameconfig"): reads the readable source, JSON
-// of GameConfigTO's members, and writes it as protobuf with the game's own PersistenceSerializer.
-//   dotnet run --project tools/MakeConfig -- [SOURCE.json] [TARGET.bytes]
-// (defaults: Resources/gameconfig.json and Resources/gameconfig.bytes of the repository)
+// Makes the configs the client loads (TextAssets "gameconfig" and "newsconfig"): reads each readable
+// source, JSON of GameConfigTO's (or NewsConfigTO's) members, and writes it as protobuf with the
+// game's own PersistenceSerializer.
+//   dotnet run --project tools/MakeConfig -- [SOURCE.json TARGET.bytes]
+// (without arguments: Resources/gameconfig.json and Resources/newsconfig.json of the repository, each
+// to the .bytes beside it; a source named newsconfig*.json is a NewsConfigTO)
 using System;
 using System.IO;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.newsconfig;
 using Newtonsoft.Json;
 
 public static class Program
@@ -12,17 +15,28 @@ public static class Program
     public static int Main(string[] args)
     {
         string resources = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../Resources"));
-        string source = args.Length > 0 ? args[0] : Path.Combine(resources, "gameconfig.json");
-        string target = args.Length > 1 ? args[1] : Path.Combine(resources, "gameconfig.bytes");
+        if (args.Length > 1)
+        {
+            Make(args[0], args[1]);
+            return 0;
+        }
+        foreach (string name in new[] { "gameconfig", "newsconfig" })
+        {
+            Make(Path.Combine(resources, name + ".json"), Path.Combine(resources, name + ".bytes"));
+        }
+        return 0;
+    }
 
+    static void Make(string source, string target)
+    {
+        Type type = Path.GetFileName(source).StartsWith("newsconfig", StringComparison.Ordinal) ? typeof(NewsConfigTO) : typeof(GameConfigTO);
         JsonSerializerSettings settings = new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Error };
-        GameConfigTO config = JsonConvert.DeserializeObject<GameConfigTO>(File.ReadAllText(source), settings);
+        object config = JsonConvert.DeserializeObject(File.ReadAllText(source), type, settings);
 
         using (FileStream file = File.Create(target))
         {
             new PersistenceSerializer().Serialize(file, config);
         }
-        Console.WriteLine("wrote " + target + " (" + new FileInfo(target).Length + " bytes, version " + config.version + ")");
-        return 0;
+        Console.WriteLine("wrote " + target + " (" + new FileInfo(target).Length + " bytes)");
     }
 }
