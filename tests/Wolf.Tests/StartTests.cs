@@ -140,7 +140,7 @@ public class StartTests
 
 	/// <summary>What the player does: a fresh data folder, then scene "Main"; offline as with
 	/// "--mocked", else online to the "local" environment as with "--env local".</summary>
-	static void StartMain(bool offline, GameConfig config = null)
+	internal static void StartMain(bool offline, GameConfig config = null)
 	{
 		PlayerLoop.PersistentDataPath = Path.Combine(Path.GetTempPath(), "wolf-start-test-" + Guid.NewGuid().ToString("N"));
 		PlayerLoop.Reset();
