@@ -96,7 +96,8 @@ namespace UnityEngine
     /// serialized reference fields (GameObject or component types) filled as Unity's loader would
     /// from a saved prefab: a component that the object or one of its ancestors in the prefab
     /// already carries is pointed at, else a blank child object carrying it is made; lists and
-    /// arrays of them hold three blank children; a mesh filter holds a blank mesh.
+    /// arrays of them hold three blank children; a mesh filter holds a blank mesh, a shader or
+    /// material field a blank shader or material.
     /// </summary>
     internal static class Placeholders
     {
@@ -191,6 +192,12 @@ namespace UnityEngine
                         else list.Add(part);
                     }
                     f.SetValue(c, list);
+                    continue;
+                }
+                if (ft == typeof(Shader) || ft == typeof(Material))
+                {
+                    // A shader or material the saved prefab names: a blank one of the missing art.
+                    if (!(f.GetValue(c) is Object art && art)) f.SetValue(c, ft == typeof(Shader) ? Shader.Find(f.Name) : new Material(Shader.Find(f.Name)));
                     continue;
                 }
                 if (!Fillable(ft, depth)) continue;

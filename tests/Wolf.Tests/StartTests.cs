@@ -150,6 +150,11 @@ public class StartTests
 		PlayerLoop.RegisterScene("Main", () => new GameObject("Main").AddComponent<Main>());
 		PlayerLoop.RegisterScene("Blank", () => { });
 		PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(WorldView));
+		// The world camera as the player places it (the prefab's art is missing).
+		Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<WorldView>().Camera.theCamera;
+		worldCamera.tag = "MainCamera";
+		worldCamera.transform.position = new Vector3(24f, 40f, -20.6f);
+		worldCamera.transform.eulerAngles = new Vector3(42f, 0f, 0f);
 		PlayerLoop.LoadScene("Main");
 	}
 
