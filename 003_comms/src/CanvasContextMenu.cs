@@ -17,6 +17,7 @@ public class CanvasContextMenu : MonoBehaviour
 	public CanvasContextBlacksmith BlacksmithContextPrefab;
 	public CanvasContextAlliancePortal AlliancePortalContextPrefab;
 	public CanvasContextSpaceBridge SpaceBridgeContextPrefab;
+	public CanvasCtxChargable ChargableContextPrefab;
 
 	[SerializeField]
 	private GameObject panelHolder;
@@ -94,6 +95,9 @@ public class CanvasContextMenu : MonoBehaviour
 				break;
 			case BuildingType.SpaceBridge:
 				prefab = SpaceBridgeContextPrefab;
+				break;
+			case BuildingType.Chargable:
+				prefab = ChargableContextPrefab;
 				break;
 		}
 		return prefab != null ? prefab : DefaultContextPrefab;

@@ -28,6 +28,8 @@ public class EntityBuilding : EntityComponent, EntityInteractable
 
 	public DateTime WorkFinishTime { get; private set; }
 
+	private UnderconstructionOverlay workOverlay;
+
 	public int EffectiveLevel
 	{
 		get
@@ -83,6 +85,7 @@ public class EntityBuilding : EntityComponent, EntityInteractable
 		SetWorkStartTime(UpgradeTarget.upgradeSecs, ServerTime.Instance.GetCurrentTime());
 		Status.AddBusyLocker(this);
 		Owner.InvalidateBuilderCounts();
+		ShowWorkOverlay();
 		if (this.WorkStarted != null)
 		{
 			this.WorkStarted(UpgradeTarget);
@@ -101,6 +104,7 @@ public class EntityBuilding : EntityComponent, EntityInteractable
 		SetWorkStartTime(targetUpgrade.upgradeSecs, ServerTime.Instance.GetCurrentTime());
 		Status.AddBusyLocker(this);
 		Owner.InvalidateBuilderCounts();
+		ShowWorkOverlay();
 		if (this.WorkStarted != null)
 		{
 			this.WorkStarted(targetUpgrade);
@@ -118,6 +122,7 @@ public class EntityBuilding : EntityComponent, EntityInteractable
 		SetWorkStartTime(TemplateAsBuilding.upgradeSecs, ServerTime.Instance.GetCurrentTime());
 		Status.AddBusyLocker(this);
 		Owner.InvalidateBuilderCounts();
+		ShowWorkOverlay();
 		if (this.WorkStarted != null)
 		{
 			this.WorkStarted(null);
@@ -195,12 +200,22 @@ public class EntityBuilding : EntityComponent, EntityInteractable
 			return;
 		}
 		WorkInProgress = false;
+		if (workOverlay)
+		{
+			UnityEngine.Object.Destroy(workOverlay.gameObject);
+		}
 		BuildingTemplate updatedTemplate = UpgradeTarget;
 		if (BeingBuilt)
 		{
 			built = true;
 			Status.RemoveBusyLocker(this);
 			UpgradeTarget = null;
+			// A new building produces from when it is built.
+			ResourceHarvestEntity harvest = Entity.FindComponent<ResourceHarvestEntity>();
+			if (harvest != null)
+			{
+				harvest.lastHarvestTime = ServerTime.Instance.GetCurrentTime();
+			}
 			Owner.OnOwnedBuildingFinishedBuild(this);
 		}
 		else if (UpgradeTarget != null)
@@ -328,6 +343,7 @@ public class EntityBuilding : EntityComponent, EntityInteractable
 	{
 		base.PopulateViewComponents(go);
 		NGUITools.AddMissingComponent<BuildingViewComponent>(go);
+		ShowWorkOverlay();
 		// The upgrade overlay shows when this level or the next one provides shuttles.
 		if (EntityConfigUtils.ProvidesShuttles(Entity.TemplateAsBuilding))
 		{
@@ -340,6 +356,18 @@ public class EntityBuilding : EntityComponent, EntityInteractable
 			{
 				UpgradeBuildingOverlay.Create(Entity);
 			}
+		}
+	}
+
+	/// <summary>
+	/// On the player's home village, work in progress shows its time left and, once due, its
+	/// finish (a removal finishes on its own).
+	/// </summary>
+	private void ShowWorkOverlay()
+	{
+		if (WorkInProgress && !workOverlay && World.Setup.IsUserHomeworld && WorldView.Current != null)
+		{
+			workOverlay = UnderconstructionOverlay.Create(Entity);
 		}
 	}
 

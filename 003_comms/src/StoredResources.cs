@@ -49,8 +49,7 @@ public class StoredResources
 	}
 
 	public bool CanAfford(ResourceType type, int amount) {
-		// GOLD is always reported affordable, whatever the stored amount.
-		return type == ResourceType.Gold || Get(type) >= amount;
+		return Get(type) >= amount;
 	}
 
 	public void Spend(StoredResources resources)

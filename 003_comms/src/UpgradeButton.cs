@@ -6,7 +6,8 @@ using UnityEngine;
 /// <summary>
 /// The upgrade button of a building or troop: the next level's costs while it can be upgraded, the
 /// premium price of skipping the remaining time while an upgrade runs ("Finish", free once the time
-/// is up), and a disabled "Max level" at the top level. Clicks arrive through MultiButton.Clicked.
+/// is up), "Remove" with the removal's costs for an obstacle, and a disabled "Max level" at the top
+/// level. Clicks arrive through MultiButton.Clicked.
 /// </summary>
 public class UpgradeButton : MonoBehaviour, Symbolic
 {
@@ -60,6 +61,12 @@ public class UpgradeButton : MonoBehaviour, Symbolic
 		}
 
 		BuildingTemplate next = ConfigUtils.GetNextLevel(building.TemplateAsBuilding);
+		if (next == null && building.IsRemovableObstacle())
+		{
+			SetUpgradable(building.TemplateAsBuilding.costs, building.TemplateAsBuilding.level, animated);
+			MultiButton.SetText(Lang.Tran("button-remove", "Remove"));
+			return;
+		}
 		if (next == null)
 		{
 			upgradingUntil = null;

@@ -7,7 +7,7 @@ using UnityEngine;
 /// village into selections (a tap on a selectable entity selects it, a tap on empty ground clears
 /// the selection). In edit mode a drag that starts on a selected building moves it, tile by tile,
 /// instead of the camera. While Selectable is false (e.g. a panel covers the village) taps select
-/// nothing.
+/// nothing. The edit-mode HUD's done button leaves edit mode.
 /// </summary>
 public class WorldEditorUI : MonoBehaviour
 {
@@ -48,6 +48,18 @@ public class WorldEditorUI : MonoBehaviour
 			}
 		}
 		return editor;
+	}
+
+	/// <summary>
+	/// The done button of the HUD's edit-mode part (CanvasHud.EditModeUI): leaves edit mode.
+	/// </summary>
+	public void EndEditModeClicked()
+	{
+		WorldEditor worldEditor = GetWorldEditor();
+		if (worldEditor != null)
+		{
+			worldEditor.CancelEditMode();
+		}
 	}
 
 	private void Awake()

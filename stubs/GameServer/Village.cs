@@ -124,6 +124,11 @@ namespace GameServer
 			}
 			else
 			{
+				if (entity.building.upgradeTargetId == entity.entityId)
+				{
+					// A new building produces from when it is built.
+					entity.building.lastHarvestTime = Now();
+				}
 				entity.entityId = entity.building.upgradeTargetId;
 				entity.building.upgradeTargetId = null;
 				entity.building.upgradeStartTime = 0;

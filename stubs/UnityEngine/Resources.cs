@@ -146,7 +146,9 @@ namespace UnityEngine
 
         static bool CanAdd(Type type)
         {
-            return typeof(Component).IsAssignableFrom(type) && type != typeof(Transform) && !type.IsAbstract
+            // The game's pools mark the instances they make with a PooledObject; a saved prefab holds
+            // none, and code asks for it to learn whether an object is pooled (else it is destroyed).
+            return typeof(Component).IsAssignableFrom(type) && type != typeof(Transform) && type.Name != "PooledObject" && !type.IsAbstract
                 && !type.IsInterface && !type.ContainsGenericParameters
                 && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
         }

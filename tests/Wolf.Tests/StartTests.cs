@@ -139,10 +139,11 @@ public class StartTests
 	}
 
 	/// <summary>What the player does: a fresh data folder, then scene "Main"; offline as with
-	/// "--mocked", else online to the "local" environment as with "--env local".</summary>
-	internal static void StartMain(bool offline, GameConfig config = null)
+	/// "--mocked", else online to the "local" environment as with "--env local"; with a data
+	/// folder, the player started again on it.</summary>
+	internal static void StartMain(bool offline, GameConfig config = null, string dataPath = null)
 	{
-		PlayerLoop.PersistentDataPath = Path.Combine(Path.GetTempPath(), "wolf-start-test-" + Guid.NewGuid().ToString("N"));
+		PlayerLoop.PersistentDataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "wolf-start-test-" + Guid.NewGuid().ToString("N"));
 		PlayerLoop.Reset();
 		if (config != null) Config.GameHandle.Set(config);
 		PlayerPrefs.SetInt("OfflineMode", offline ? 1 : 0);
