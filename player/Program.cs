@@ -65,6 +65,10 @@ public static class Program
         // The build's prefab that carries the world view (its art is missing), with its camera as
         // the prefab places it: the main camera, over the middle of the village, looking down.
         PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(global::WorldView));
+        // The dialogs added without naming their type: promo codes (from the settings dialog) and the
+        // faction select (from the actions of the config).
+        PlayerLoop.RegisterPrefab("redeem-promo-code-dialog", typeof(global::PromoCodeEntryDialog));
+        PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(global::FactionSelectDialog));
         Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<global::WorldView>().Camera.theCamera;
         worldCamera.tag = "MainCamera";
         worldCamera.transform.position = new Vector3(24f, 40f, -20.6f);

@@ -270,7 +270,8 @@ public class DebugConsoleMenus {
 			UserProfile.Delete();
 			EnvironmentPrefs.DeleteKey("RegistrationTimestamp");
 			AuthSettings.Instance.Clear();
-			Session.Instance.Destroy();
+			// The restart stops the session and Main drops it; dropped here, the HUD's next frame
+			// would read a new session without a profile.
 			App.Instance.Restart();
 			UserProfile.Delete();
 		});
@@ -314,6 +315,61 @@ public class DebugConsoleMenus {
 			});
 		});
 
+		JBConsole.AddMenu("Server/Simulate Attack", () => {
+			new comms.SimulateAttackCommand().Execute(resp => {
+				Logger.InfoCh(LogChannels.Comms, "Simulate attack complete", resp.status, resp.errorMessage);
+			});
+		});
+
+		JBConsole.AddMenu("Server/Publish Debug CMS", () => {
+			new comms.PublishDebugCmsCommand().Execute(resp => {
+				Logger.InfoCh(LogChannels.Comms, "Publish debug CMS complete", resp.status, resp.publishDebugCMS != null ? resp.publishDebugCMS.version : resp.errorMessage);
+			});
+		});
+
+		// The home village with the newest defence (else attack) of the battle log, under one name.
+		JBConsole.AddMenu("Server/Save Test Battle", () => {
+			UserProfile profile = Session.Instance.Profile;
+			var battles = profile.Records.RecentDefences.Count > 0 ? profile.Records.RecentDefences : profile.Records.RecentAttacks;
+			var battle = battles.Count > 0 ? battles[battles.Count - 1] : null;
+			new comms.SaveTestBattleCommand(TestBattleName, profile.World.Factory.PopulateLayoutTO(null), battle).Execute(resp => {
+				Logger.InfoCh(LogChannels.Comms, "Save test battle complete", TestBattleName, resp.status, resp.errorMessage);
+			});
+		});
+
+		JBConsole.AddMenu("Server/Load Test Battle", () => {
+			new comms.LoadTestBattleCommand(TestBattleName).Execute(resp => {
+				var battle = resp.loadTestBattle;
+				Logger.InfoCh(LogChannels.Comms, "Load test battle complete", TestBattleName, resp.status, battle != null && battle.battleResult != null ? battle.battleResult.battleId : resp.errorMessage,
+					"buildings", battle != null && battle.villageLayout != null ? battle.villageLayout.entities.Count : 0);
+			});
+		});
+
+		// Every contest the player is in moves to the end of its stage.
+		JBConsole.AddMenu("Server/Shift Contest Stage", () => {
+			foreach (com.torvinex.wolf.config.ContestType type in new[] { com.torvinex.wolf.config.ContestType.War, com.torvinex.wolf.config.ContestType.PersonalTournament,
+				com.torvinex.wolf.config.ContestType.KingdomLeague, com.torvinex.wolf.config.ContestType.EliteMode }) {
+				ContestStageBase stage = Session.Instance.Contests.Get(type);
+				if (!string.IsNullOrEmpty(stage.Id)) {
+					Logger.InfoCh(LogChannels.Comms, "Shift contest stage", type, stage.Id, stage.StageTemplate.id);
+					comms.ShiftContestStageCommand.SendShift(stage);
+				}
+			}
+		});
+
+		// The alliance's next project on each upgrade path is completed.
+		JBConsole.AddMenu("Server/Complete Project", () => {
+			Alliance alliance = Session.Instance.MyAlliance;
+			if (alliance != null) {
+				foreach (var pair in alliance.Projects.GetProjectStatusPairs()) {
+					if (pair.Next != null) {
+						Logger.InfoCh(LogChannels.Comms, "Complete project", pair.Next.Template.id);
+						comms.CompleteProjectCommand.SendCompleteProject(pair.Next.Template);
+					}
+				}
+			}
+		});
+
 		JBConsole.AddMenu("Server/+5 mins", () => {			
 			// Time shifting only works against mocked comms; online it just warns.
 			if(DeviceSettings.MockedComms) {
@@ -334,6 +390,8 @@ public class DebugConsoleMenus {
 		});		
 		#endregion
 	}
+
+	const string TestBattleName = "debug-test-battle";
 
 	IEnumerator WaitForRequest(WWW www) {
 		yield return www;

@@ -2,8 +2,8 @@ using com.torvinex.wolf.config;
 using UnityEngine;
 
 /// <summary>
-/// The player's settings: name (rename), avatar, music and sound switches, contact us and promo
-/// codes, with the player id and client version for support. The name follows renames while the
+/// The player's settings: name (rename), avatar, music and sound switches, notifications, contact
+/// us and promo codes, with the player id and client version for support. The name follows renames while the
 /// dialog is open.
 /// </summary>
 public class SettingsDialog : BaseDialog
@@ -17,6 +17,7 @@ public class SettingsDialog : BaseDialog
 	public ButtonSymbol SfxButton;
 	public ButtonSymbol ContactUsButton;
 	public ButtonSymbol PromoCodeButton;
+	public ButtonSymbol NotificationsButton;
 
 	private UserProfile profile;
 
@@ -50,6 +51,10 @@ public class SettingsDialog : BaseDialog
 		if (SfxButton)
 		{
 			SfxButton.ResetOnClick(btn => { Sound.SetAndBroadcastSfxSetting(!Sound.SfxEnabled); ShowSwitches(); });
+		}
+		if (NotificationsButton)
+		{
+			NotificationsButton.ResetOnClick(btn => NotificationsDialog.Show());
 		}
 		if (ContactUsButton)
 		{

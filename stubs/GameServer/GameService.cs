@@ -85,6 +85,12 @@ namespace GameServer
 		private string configPath;
 		private readonly Random random = new Random();
 		private GameConfigTO config;
+		/// <summary>
+		/// The language and news configs beside the game config (langconfig.bytes,
+		/// newsconfig.bytes), handed out at Sync like it; null where the file is missing.
+		/// </summary>
+		public com.torvinex.wolf.langconfig.LangConfigTO LangConfig;
+		public com.torvinex.wolf.newsconfig.NewsConfigTO NewsConfig;
 		private long lastTime;
 		private int nextId;
 
@@ -277,6 +283,8 @@ namespace GameServer
 			{
 				player = state,
 				gameConfig = cfg != null && cfg.version != batch.cmsVersion ? cfg : null,
+				langConfig = LangConfig != null && LangConfig.version != batch.cmsLangVersion ? LangConfig : null,
+				newsConfig = NewsConfig != null && NewsConfig.version != batch.cmsNewsVersion ? NewsConfig : null,
 				activeAttack = player.activeAttack,
 				shieldExpiry = 0
 			};
@@ -336,7 +344,9 @@ namespace GameServer
 				profileExtra = new ProfileExtraTO
 				{
 					tutorialGroup = tutorialGroup,
-					freeBattleStoneTopups = globals.initialFreeBattleStoneTopups
+					freeBattleStoneTopups = globals.initialFreeBattleStoneTopups,
+					// The change the client spends on the player's first name.
+					nameChangesAvailable = 1
 				},
 				troopLevels = new TroopLevelsTO()
 			};
@@ -457,9 +467,17 @@ namespace GameServer
 				{
 					config = externalizer.Parse<GameConfigTO>(File.ReadAllBytes(path));
 					configPath = path;
+					LangConfig = LoadBeside<com.torvinex.wolf.langconfig.LangConfigTO>(path, "langconfig.bytes");
+					NewsConfig = LoadBeside<com.torvinex.wolf.newsconfig.NewsConfigTO>(path, "newsconfig.bytes");
 				}
 			}
 			return config;
+		}
+
+		private static T LoadBeside<T>(string configPath, string name) where T : class
+		{
+			string path = Path.Combine(Path.GetDirectoryName(configPath), name);
+			return File.Exists(path) ? externalizer.Parse<T>(File.ReadAllBytes(path)) : null;
 		}
 
 		/// <summary>

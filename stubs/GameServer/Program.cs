@@ -13,6 +13,7 @@ namespace GameServer
 			int logstashPort = 9999;
 			string config = null;
 			bool debugPlayers = false;
+			Version minClientVersion = null;
 			for (int i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--port" && i + 1 < args.Length)
@@ -27,19 +28,24 @@ namespace GameServer
 				{
 					config = args[++i];
 				}
+				else if (args[i] == "--min-client-version" && i + 1 < args.Length)
+				{
+					minClientVersion = Version.Parse(args[++i]);
+				}
 				else if (args[i] == "--debug-players")
 				{
 					debugPlayers = true;
 				}
 				else
 				{
-					Console.Error.WriteLine("usage: GameServer [--port N] [--logstash-port N] [--config PATH/gameconfig.bytes] [--debug-players]");
+					Console.Error.WriteLine("usage: GameServer [--port N] [--logstash-port N] [--config PATH/gameconfig.bytes] [--debug-players] [--min-client-version V]");
 					return 2;
 				}
 			}
 
 			Server server = new Server(config);
 			server.Users.DebugPlayers = debugPlayers;
+			server.MinClientVersion = minClientVersion;
 			server.Start(port);
 			server.StartLogstash(logstashPort);
 			Console.WriteLine("Game server stand-in listening on 127.0.0.1:" + server.Port + ", logstash reports on 127.0.0.1:" + server.LogstashPort);

@@ -27,6 +27,11 @@ namespace GameServer
 		public readonly GameService Game;
 		public readonly AdminService Admin;
 		public TextWriter Log = Console.Out;
+		/// <summary>
+		/// The lowest client version the gateway takes (e.g. "0.16"); an older client's call is
+		/// answered UPGRADE, with a forced new version and no payload. Null takes every version.
+		/// </summary>
+		public Version MinClientVersion;
 
 		private readonly object handling = new object();
 		private readonly List<TcpClient> clients = new List<TcpClient>();
@@ -171,6 +176,14 @@ namespace GameServer
 				ServerClientMessageHeader answer = new ServerClientMessageHeader { status = GatewayStatus.OK };
 				byte[] body;
 				string line;
+				Version version;
+				if (MinClientVersion != null && (!Version.TryParse(header.version, out version) || version < MinClientVersion))
+				{
+					answer.status = GatewayStatus.UPGRADE;
+					answer.newversion = new VersionInfoTO { forcedUpgrade = true, androidUpgradeUrl = UpgradeUrl, appleUpgradeUrl = UpgradeUrl };
+					WriteLine(header.service + " " + header.tokenid + ": client " + header.version + " older than " + MinClientVersion + " -> UPGRADE");
+					return MessageFrame.Encode(answer, new byte[0]);
+				}
 				switch (header.service)
 				{
 					case "userservice":
@@ -192,6 +205,11 @@ namespace GameServer
 				return MessageFrame.Encode(answer, body);
 			}
 		}
+
+		/// <summary>
+		/// Where an outdated client is sent for the new version.
+		/// </summary>
+		public const string UpgradeUrl = "market://details?id=com.torvinex.wolf";
 
 		private void WriteLine(string line)
 		{

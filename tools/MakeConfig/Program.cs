@@ -1,12 +1,14 @@
-// Makes the configs the client loads (TextAssets "gameconfig" and "newsconfig"): reads each readable
-// source, JSON of GameConfigTO's (or NewsConfigTO's) members, and writes it as protobuf with the
-// game's own PersistenceSerializer.
+// Makes the configs the client loads (TextAssets "gameconfig", "newsconfig" and "langconfig"): reads
+// each readable source, JSON of GameConfigTO's (or NewsConfigTO's, LangConfigTO's) members, and
+// writes it as protobuf with the game's own PersistenceSerializer.
 //   dotnet run --project tools/MakeConfig -- [SOURCE.json TARGET.bytes]
-// (without arguments: Resources/gameconfig.json and Resources/newsconfig.json of the repository, each
-// to the .bytes beside it; a source named newsconfig*.json is a NewsConfigTO)
+// (without arguments: Resources/gameconfig.json, newsconfig.json and langconfig.json of the repository,
+// each to the .bytes beside it; a source named newsconfig*.json is a NewsConfigTO, langconfig*.json a
+// LangConfigTO)
 using System;
 using System.IO;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.langconfig;
 using com.torvinex.wolf.newsconfig;
 using Newtonsoft.Json;
 
@@ -20,7 +22,7 @@ public static class Program
             Make(args[0], args[1]);
             return 0;
         }
-        foreach (string name in new[] { "gameconfig", "newsconfig" })
+        foreach (string name in new[] { "gameconfig", "newsconfig", "langconfig" })
         {
             Make(Path.Combine(resources, name + ".json"), Path.Combine(resources, name + ".bytes"));
         }
@@ -29,7 +31,9 @@ public static class Program
 
     static void Make(string source, string target)
     {
-        Type type = Path.GetFileName(source).StartsWith("newsconfig", StringComparison.Ordinal) ? typeof(NewsConfigTO) : typeof(GameConfigTO);
+        string name = Path.GetFileName(source);
+        Type type = name.StartsWith("newsconfig", StringComparison.Ordinal) ? typeof(NewsConfigTO)
+            : name.StartsWith("langconfig", StringComparison.Ordinal) ? typeof(LangConfigTO) : typeof(GameConfigTO);
         JsonSerializerSettings settings = new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Error };
         object config = JsonConvert.DeserializeObject(File.ReadAllText(source), type, settings);
 
