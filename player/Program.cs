@@ -65,8 +65,11 @@ public static class Program
         // The build's prefab that carries the world view (its art is missing), with its camera as
         // the prefab places it: the main camera, over the middle of the village, looking down.
         PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(global::WorldView));
-        // The dialogs added without naming their type: promo codes (from the settings dialog) and the
-        // faction select (from the actions of the config).
+        // The HUD's prefab carries the news feed button; the settings dialog's the account settings
+        // (sign-ins, recovery code); the dialogs added without naming their type: promo codes (from
+        // the settings dialog) and the faction select (from the actions of the config).
+        PlayerLoop.RegisterPrefab("canvas-hud", typeof(global::CanvasHud), typeof(global::NewsFeedButtonContainer));
+        PlayerLoop.RegisterPrefab("settings-dialog", typeof(global::SettingsDialog), typeof(global::AccountSettings));
         PlayerLoop.RegisterPrefab("redeem-promo-code-dialog", typeof(global::PromoCodeEntryDialog));
         PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(global::FactionSelectDialog));
         Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<global::WorldView>().Camera.theCamera;

@@ -88,6 +88,27 @@ public class AccountTests
 		}
 	}
 
+	[Fact]
+	public void ConflictsTheLoginReportsOpenTheProfileConflictDialog()
+	{
+		using (GameServer.Server server = Online())
+		{
+			GameServer.UserService.Account other = server.Users.CreateAccount("alice");
+			// The device keeps its account's cinta beside another account's username.
+			AuthSettings auth = AuthSettings.Instance;
+			string cinta = auth.Cinta;
+			auth.Username = "alice";
+			auth.Cinta = cinta;
+			auth.Save();
+
+			App.Instance.Restart();
+			StartTests.RunFramesUntil(() => Find<ProfileConflictDialog>() != null, Ms);
+
+			Assert.Equal(other.clide, Session.Instance.ProfileConflicts.Single().clide);
+			Assert.NotEqual(other.clide, Session.Instance.Profile.Clide);
+		}
+	}
+
 	// Job 2: a new player is asked for its name; the generated suggestion comes from the language
 	// config, and the chosen name spends the player's first name change on the server.
 	[Fact]
@@ -147,6 +168,21 @@ public class AccountTests
 			Assert.Equal(rival.seededTroops.Select(t => t.id), Player(server).state.troopLevels.levels.Select(l => l.troopId));
 			Assert.Contains("faction-confirmed", Player(server).state.profileExtra.switches);
 			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void AChosenAvatarBecomesThePlayersFlag()
+	{
+		using (GameServer.Server server = Online())
+		{
+			AvatarDialog dialog = (AvatarDialog)AvatarDialog.ShowAvatarOrLegacyFlagCreator();
+			GameObject item = null;
+			StartTests.RunFramesUntil(() => (item = GameObject.Find("/RootUI/HUD/select-avatar-dialog(Clone)/grid/avatarGroupPrefab(Clone)/AvatarItems1")) != null, Ms);
+
+			UICamera.Tap(item);
+
+			StartTests.RunFramesUntil(() => Player(server).state.profile.flag != null && Player(server).state.profile.flag.avatar == "account-raven", Ms);
 		}
 	}
 
@@ -279,6 +315,25 @@ public class AccountTests
 
 			StartTests.RunFramesUntil(() => Session.Instance.Profile.Records.RecentDefences.Count == 1, Ms);
 			Assert.Single(Player(server).defences);
+		}
+	}
+
+	[Fact]
+	public void ShiftContestStageMenuMovesTheContestToTheEndOfItsStage()
+	{
+		using (GameServer.Server server = Online(debugPlayers: true))
+		{
+			long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+			var contest = new com.torvinex.wolf.model.ContestTO { id = "account-contest", contestTemplateId = "kl-war", contestType = ContestType.War,
+				contestStage = "inprogress", stageStartTime = now, expectedStageEndTime = now + 172800000L };
+			Player(server).contests.Add(contest);
+			App.Instance.Restart();
+			StartTests.RunFramesUntil(() => Session.HasProfile && WorldView.IsReady() && Session.Instance.Contests.War.Id == "account-contest", Ms);
+
+			Assert.True(JBConsole.RunMenu("Server/Shift Contest Stage"));
+
+			StartTests.RunFramesUntil(() => contest.stageStartTime <= now - 172800000L, Ms);
+			Assert.Null(App.Instance.Errors.Incident);
 		}
 	}
 
