@@ -155,19 +155,35 @@ public class AccountTests
 	{
 		using (GameServer.Server server = Online())
 		{
-			FactionConfig rival = Session.Instance.Profile.GetOppositeFactionConfig();
-			FactionDetailsDialog details = RootUI.AddDialogPrefab<FactionDetailsDialog>(ResourceLoader.Instance.Load("UI/dialogs/FactionDetailsDialog"));
-			details.Setup(rival, null);
+			PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(FactionSelectDialog));
+			// The config's actions open the faction select for tutorial group 2.
+			GameFeatures.Instance.Features_OverrideTutorialGroup = 2;
+			try
+			{
+				SettingsDialog.Show().Close();
+				FactionSelectDialog select = null;
+				StartTests.RunFramesUntil(() => (select = Find<FactionSelectDialog>()) != null, Ms);
+				RunFrames(2);
+				FactionConfig rival = Session.Instance.Profile.GetOppositeFactionConfig();
 
-			details.ConfirmClicked();
-			StartTests.RunFramesUntil(() => Player(server).state.profile.faction == rival.id && WorldView.IsReady(), Ms);
-			Session.Instance.Profile.SendSwitches();
-			RunFrames(60);
+				UICamera.Tap(select.transform.Find("factionButtons" + Config.Shared.factionConfigs.ToList().IndexOf(rival)).gameObject);
+				GameObject details = null;
+				StartTests.RunFramesUntil(() => (details = GameObject.Find("/RootUI/HUD/detailsPrefab(Clone)")) != null, Ms);
+				details.GetComponent<FactionDetailsDialog>().ConfirmClicked();
+				StartTests.RunFramesUntil(() => Player(server).state.profile.faction == rival.id && WorldView.IsReady(), Ms);
+				Session.Instance.Profile.SendSwitches();
+				RunFrames(60);
 
-			Assert.Equal(rival.id, Session.Instance.Profile.Faction.Faction.id);
-			Assert.Equal(rival.seededTroops.Select(t => t.id), Player(server).state.troopLevels.levels.Select(l => l.troopId));
-			Assert.Contains("faction-confirmed", Player(server).state.profileExtra.switches);
-			Assert.Null(App.Instance.Errors.Incident);
+				Assert.Equal(rival.id, Session.Instance.Profile.Faction.Faction.id);
+				Assert.Equal(rival.seededTroops.Select(t => t.id), Player(server).state.troopLevels.levels.Select(l => l.troopId));
+				Assert.Contains("faction-confirmed", Player(server).state.profileExtra.switches);
+				Assert.Null(GameObject.Find("/RootUI/HUD/faction-select-dialog(Clone)"));
+				Assert.Null(App.Instance.Errors.Incident);
+			}
+			finally
+			{
+				GameFeatures.Instance.Features_OverrideTutorialGroup = -1;
+			}
 		}
 	}
 
