@@ -151,12 +151,33 @@ public class StartTests
 		PlayerLoop.RegisterScene("Main", () => new GameObject("Main").AddComponent<Main>());
 		PlayerLoop.RegisterScene("Blank", () => { });
 		PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(WorldView));
+		// What the player names the other build prefabs as carrying.
+		PlayerLoop.RegisterPrefab("canvas-hud", typeof(CanvasHud), typeof(NewsFeedButtonContainer));
+		PlayerLoop.RegisterPrefab("settings-dialog", typeof(SettingsDialog), typeof(AccountSettings));
+		PlayerLoop.RegisterPrefab("redeem-promo-code-dialog", typeof(PromoCodeEntryDialog));
+		PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(FactionSelectDialog));
 		// The world camera as the player places it (the prefab's art is missing).
 		Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<WorldView>().Camera.theCamera;
 		worldCamera.tag = "MainCamera";
 		worldCamera.transform.position = new Vector3(24f, 40f, -20.6f);
 		worldCamera.transform.eulerAngles = new Vector3(42f, 0f, 0f);
 		PlayerLoop.LoadScene("Main");
+	}
+
+	/// <summary>Online, a new player is first asked for its name: names it as the player would
+	/// (types it, confirms, closes the dialogs that follow) and runs until the server (if given) keeps it.</summary>
+	internal static void NameTheNewPlayer(GameServer.Server server = null, string name = "Wolfhold")
+	{
+		NamePlayerDialog naming = null;
+		RunFramesUntil(() => (naming = UnityEngine.Object.FindObjectsOfType<NamePlayerDialog>().FirstOrDefault()) != null, ServerFrameMs);
+		naming.input.Type(name);
+		naming.ConfirmClicked();
+		GameObject close = null;
+		RunFramesUntil(() => (close = GameObject.Find("/RootUI/HUD/postNamingDialog(Clone)/Dialog/InternalCloseButton")) != null, ServerFrameMs);
+		for (int frame = 0; frame < 30; frame++) PlayerLoop.Tick(); // the dialog opens before it takes taps
+		UICamera.Tap(close);
+		RunFramesUntil(() => GameObject.Find("/RootUI/HUD/canvas-hud(Clone)") != null && (server == null ? Session.Instance.Profile.Name == name
+			: server.Game.Players[Session.Instance.Profile.Clide].state.profile.name == name), ServerFrameMs);
 	}
 
 	/// <param name="msPerFrame">Real time a frame takes, while a server answers on its own threads.</param>

@@ -339,6 +339,7 @@ public class VillageTests
 	static void StartHome(bool offline, GameConfig config = null, string data = null)
 	{
 		StartTests.StartMain(offline, config, data);
+		if (!offline && data == null) StartTests.NameTheNewPlayer();
 		RunUntil(() => WorldView.IsReady() && WorldView.Current.HudUi != null && Session.Instance.Context.IsContextValid());
 	}
 
