@@ -216,9 +216,9 @@ public class BattleSetupTroopSelector : BaseDialog {
 	public void ConfirmSelectionIfLegal() {
 		if (finishedSetup) {
 			bool hasTroops = false;
-			// Only the last widget's count ends up in hasTroops, since each pass overwrites it.
+			// Legal when any widget holds a troop.
 			foreach (ShuttleWidget shuttleWidget in this.shuttleWidgets) {
-				hasTroops = shuttleWidget.GetBattleTroops().Count > 0;
+				hasTroops |= shuttleWidget.GetBattleTroops().Count > 0;
 			}
 
 			if (hasTroops) {

@@ -10,8 +10,8 @@ public class CampaignNodesDialog : BaseDialog
 	
 	private void Populate(CampaignGroup group)
 	{
-		// Needs a profile; campaign may be null here, which CampaignNodeItem.Setup does not allow.
-		var campaign = Session.Instance.Profile.Campaign.FindGroup(group);
+		// Needs a profile; a group not played yet is made, as CampaignNodeItem.Setup needs one.
+		var campaign = Session.Instance.Profile.Campaign.FindGroup(group, true);
 		
 		Grid.Populate<CampaignNodeItem,CampaignNode>(ItemPrefab, group.campaignNodes, (ui, item) => {
 			ui.Setup(item, group, campaign);

@@ -183,6 +183,11 @@ public class CanvasDirector : TileWorldComponent
     }
 
     private IEnumerator SetupShuttles(TileEntity hangarEntity) {
+        // A task started before the world was shown again finds the list reset: the next Tick
+        // starts a new one.
+        if (shuttles == null) {
+            yield break;
+        }
         var troopShuttles = Session.Instance.Profile.Troops.GetShuttles();
 
         // Only the first profile shuttle is placed. The offset applied at the end of this block is

@@ -90,10 +90,12 @@ public class WorldDisplayBridgeHandler : MonoBehaviour
 	private static BaseHudUi LoadHud(HudType type)
 	{
 		UnityAsset asset = null;
+		System.Type hudType = typeof(BaseHudUi);
 		switch (type)
 		{
 			case HudType.Battle:
 				asset = Config.UIConfig.battleHud ?? Config.SharedBaked.uiConfig.battleHud;
+				hudType = typeof(BattleHud);
 				break;
 			case HudType.Selectable:
 				asset = Config.UIConfig.canvasHud ?? Config.SharedBaked.uiConfig.canvasHud;
@@ -110,7 +112,7 @@ public class WorldDisplayBridgeHandler : MonoBehaviour
 			return null;
 		}
 		GameObject hud = RootUI.AddPrefab(prefab);
-		return hud ? hud.GetComponent<BaseHudUi>() : null;
+		return hud ? (BaseHudUi)hud.GetComponent(hudType) : null;
 	}
 
 	private void HandlePanningChanged(PanCameraAction action)

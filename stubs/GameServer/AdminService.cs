@@ -59,7 +59,7 @@ namespace GameServer
 					result = SimulateAttack(req.simulateAttack, resp);
 					break;
 				case AdminReqRepType.ScheduleDebugAttack:
-					result = ScheduleDebugAttack(clide, req.scheduleDebugAttack, resp);
+					result = ScheduleDebugAttack(req.scheduleDebugAttack, resp);
 					break;
 				case AdminReqRepType.ShiftContestStage:
 					result = ShiftContestStage(req.shiftContestStage, resp);
@@ -140,24 +140,28 @@ namespace GameServer
 			{
 				return Fail(resp, "No defender");
 			}
+			game.CompleteDebugReplay(req.battleResult.replay = req.battleResult.replay ?? new BattleReplayTO(), defender, null);
 			BattleResultTO result = game.RecordDefence(defender, null, req.battleResult);
 			resp.simulateAttack = new RespSimulateAttack();
 			return "-> defence " + result.battleId + " of " + defender.clide;
 		}
 
 		/// <summary>
-		/// Another player (the one asking when there is none) attacks the defender: a defence that
-		/// no troop entered.
+		/// Another player (a debug attacker when there is none) attacks the defender: a defence
+		/// that no troop entered.
 		/// </summary>
-		private string ScheduleDebugAttack(string clide, ReqScheduleDebugAttack req, AdminResp resp)
+		private string ScheduleDebugAttack(ReqScheduleDebugAttack req, AdminResp resp)
 		{
 			GameService.Player defender = req != null ? game.FindPlayer(req.defenderClide) : null;
 			if (defender == null)
 			{
 				return Fail(resp, "No defender");
 			}
-			GameService.Player attacker = game.SyncedPlayers.FirstOrDefault(p => p != defender) ?? game.FindPlayer(clide);
-			BattleResultTO result = game.RecordDefence(defender, attacker, new BattleResultTO { replay = new BattleReplayTO() });
+			GameService.Player attacker = game.SyncedPlayers.FirstOrDefault(p => p != defender);
+			// Made for the client's battle engine (version 5) and the config handed out.
+			BattleReplayTO replay = new BattleReplayTO { engineVersion = 5, configVersion = game.Cfg.battleConfig != null ? game.Cfg.battleConfig.battleConfigVersion : 0 };
+			game.CompleteDebugReplay(replay, defender, attacker);
+			BattleResultTO result = game.RecordDefence(defender, attacker, new BattleResultTO { replay = replay });
 			resp.scheduleDebugAttack = new RespScheduleDebugAttack();
 			return "-> defence " + result.battleId + " of " + defender.clide + " by " + result.attackerClide;
 		}

@@ -32,6 +32,9 @@ namespace GameServer
 			/// Null until saved.
 			/// </summary>
 			public BattleResultTO result;
+			/// <summary>
+			/// The defender's troops, as the replay's defending troops.
+			/// </summary>
 			public TroopLevelsTO troopLevels;
 		}
 
@@ -104,7 +107,8 @@ namespace GameServer
 				attackerClide = attacker.clide,
 				defenderClide = defender.clide,
 				layout = snapshot.villageLayout,
-				pvpConfig = pvp
+				pvpConfig = pvp,
+				troopLevels = snapshot.troopLevels
 			};
 			Battles[offer.battleId] = battle;
 			attacker.activeAttack = offer;
@@ -296,7 +300,6 @@ namespace GameServer
 		{
 			result.timestamp = (ulong)Now();
 			battle.result = result;
-			battle.troopLevels = Copy(attacker.state.troopLevels);
 			attacker.activeAttack = null;
 			foreach (TroopExperienceEarnedTO earned in result.troopsExperienceEarned)
 			{
@@ -429,7 +432,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A saved battle with the village it was fought on and the attacker's troops.
+		/// A saved battle with the village it was fought on and the defender's troops.
 		/// </summary>
 		private void Replay(Call c)
 		{
@@ -463,6 +466,40 @@ namespace GameServer
 		}
 
 		/// <summary>
+		/// For the admin service: a debug attack's replay made one the client plays, as a battle
+		/// it recorded itself: the attacker's troops (a debug attacker's: the seeded troops of the
+		/// defender's rival faction) in the config's first shuttle, a troop for each deploy that
+		/// names none (with no inputs: ten seconds looking at the village, then one deploy at its
+		/// edge), and the battle ended the tick after the last input, before any troop lands:
+		/// nothing is destroyed.
+		/// </summary>
+		internal void CompleteDebugReplay(BattleReplayTO replay, Player defender, Player attacker)
+		{
+			FactionConfigTO mine = Cfg.factionConfigs.Find(f => f.id == defender.state.profile.faction);
+			FactionConfigTO rival = Cfg.factionConfigs.Find(f => mine != null && f.id == mine.rivalFaction) ?? Cfg.factionConfigs.FirstOrDefault();
+			List<string> troops = attacker != null ? attacker.state.troopLevels.levels.Select(l => l.troopId).ToList()
+				: rival != null ? rival.seededTroops : new List<string>();
+			ShuttleTemplateTO shuttle = Cfg.shuttleTemplates.FirstOrDefault();
+			if (troops.Count > 0 && shuttle != null && replay.troops.Count == 0)
+			{
+				replay.troops.AddRange(troops.Select(t => new BattleTroopTO { troopConfigId = t, shuttleId = shuttle.id }));
+			}
+			if (replay.inputs.Count == 0)
+			{
+				replay.inputs.Add(new PlayerInputTO { tickNumber = 2, type = PlayerInputTO.Type.Camera, camera = new PlayerInputCameraTO { x = 24, y = 24, fov = 40 } });
+				replay.inputs.Add(new PlayerInputTO { tickNumber = 152, type = PlayerInputTO.Type.DeployTroop, deployTroop = new PlayerInputDeployTroopTO { x = 24, y = 2 } });
+			}
+			foreach (PlayerInputTO input in replay.inputs.Where(i => i.deployTroop != null && string.IsNullOrEmpty(i.deployTroop.troopId)))
+			{
+				input.deployTroop.troopId = replay.troops.Select(t => t.troopConfigId).FirstOrDefault();
+			}
+			if (!replay.inputs.Exists(i => i.type == PlayerInputTO.Type.Ended))
+			{
+				replay.inputs.Add(new PlayerInputTO { tickNumber = replay.inputs.Max(i => i.tickNumber) + 1, type = PlayerInputTO.Type.Ended });
+			}
+		}
+
+		/// <summary>
 		/// For the admin service: a battle against the defender's village as it is now, by the
 		/// attacker (none: a debug attacker), kept and sent to the defender.
 		/// </summary>
@@ -482,7 +519,7 @@ namespace GameServer
 				defenderClide = defender.clide,
 				layout = Copy(defender.state.villageLayout),
 				result = result,
-				troopLevels = attacker != null ? Copy(attacker.state.troopLevels) : new TroopLevelsTO()
+				troopLevels = Copy(defender.state.troopLevels)
 			};
 			AddDefence(defender, result);
 			return result;

@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 
@@ -183,11 +184,13 @@ namespace UnityEngine
                 if (element != null)
                 {
                     if (!typeof(Object).IsAssignableFrom(element) || (f.GetValue(c) is IList current && current.Count > 0)) continue;
-                    int n = Fillable(element, depth) ? ListLength : 0;
+                    List<Type> kinds = element.IsAbstract && depth < MaxDepth ? Kinds(element) : null;
+                    int n = kinds != null ? kinds.Count : Fillable(element, depth) ? ListLength : 0;
                     IList list = ft.IsArray ? Array.CreateInstance(element, n) : (IList)Activator.CreateInstance(ft);
                     for (int i = 0; i < n; i++)
                     {
-                        Object part = Part(c, f.Name + i, element, depth);
+                        // A panel of an abstract-typed list is a whole one: filled from the depth of the list's owner.
+                        Object part = kinds != null ? Part(c, f.Name + i, kinds[i], depth - 1) : Part(c, f.Name + i, element, depth);
                         if (ft.IsArray) list[i] = part;
                         else list.Add(part);
                     }
@@ -204,6 +207,16 @@ namespace UnityEngine
                 if (f.GetValue(c) is Object value && value) continue;
                 f.SetValue(c, Own(c.gameObject, ft) ?? Part(c, f.Name, ft, depth));
             }
+        }
+
+        /// <summary>
+        /// The parts a list of an abstract component type holds, as a saved prefab lists its
+        /// panels: one of each component type of its assembly that derives from it, by name.
+        /// </summary>
+        static List<Type> Kinds(Type element)
+        {
+            return element.Assembly.GetTypes().Where(t => element.IsAssignableFrom(t) && CanAdd(t))
+                .OrderBy(t => t.Name, StringComparer.Ordinal).ToList();
         }
 
         /// <summary>A component of the type on the object or its ancestors up to the prefab's root, as a prefab's reference to its own part.</summary>

@@ -26,6 +26,8 @@ namespace comms
         { 
             var replay = new BattleReplayTO
             {
+                configVersion = Config.WorldConfig.battleConfigVersion,
+                engineVersion = 5,
                 inputs =
                 {
                     new PlayerInputTO

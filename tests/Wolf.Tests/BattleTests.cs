@@ -1,0 +1,445 @@
+using System;
+using System.Linq;
+using System.Threading;
+using com.torvinex.wolf.commands;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+/// <summary>
+/// The battle jobs as the player runs them from scene "Main": the HUD's battle and battle log
+/// buttons, the dialogs' buttons, a touch on the world to deploy, the game's own simulation run
+/// frame by frame (without sleeping) to the battle's end, the post-battle screens and home; online
+/// against the server stand-in with a second player on it, or offline.
+/// </summary>
+[Collection("Engine")]
+public class BattleTests
+{
+	/// <summary>A battle runs at most its 180 seconds of game time and a little more.</summary>
+	const int BattleFrames = 8000;
+
+	[Fact]
+	public void PlayerBattleAgainstASecondPlayerIsFoughtToItsEndSavedAndLandsHome()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			string defender = SecondPlayer();
+			StartHome(false);
+			UserProfile profile = Session.Instance.Profile;
+			int stones = profile.Resources.Get(ResourceType.Stones);
+
+			BattleDirector director = StartZoneBattle();
+			Assert.IsType<PVPWorldSetup>(director.Setup);
+			Assert.Equal(defender, director.Setup.Defender.Clide);
+			FightToTheEnd(director);
+			GoHome();
+
+			// The attack is saved on the server: the attacker's log and the defender's defence.
+			StartTests.RunFramesUntil(() => server.Game.Players[profile.Clide].attacks.Count == 1, StartTests.ServerFrameMs);
+			BattleResultTO saved = server.Game.Players[profile.Clide].attacks[0];
+			Assert.Equal(defender, saved.defenderClide);
+			Assert.Equal(director.AttackerWon, saved.attackerWon);
+			Assert.Contains(saved.replay.inputs, i => i.type == PlayerInputTO.Type.DeployTroop);
+			Assert.Equal(saved.battleId, server.Game.Players[defender].defences.Single().battleId);
+			// The battle cost its stone, on the client and the server alike.
+			Assert.Equal(stones - Config.Shared.battleConfig.battleCost.amount, profile.Resources.Get(ResourceType.Stones));
+			Assert.Equal(profile.Resources.Get(ResourceType.Stones), Kept(server.Game.Players[profile.Clide].state, ResourceType.Stones));
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void BattleWithNoStonesLeftIsPaidForWithPremiumAndStonesRecharge()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			SecondPlayer();
+			StartHome(false);
+			UserProfile profile = Session.Instance.Profile;
+			profile.Resources.Set(ResourceType.Stones, 0);
+			profile.profileExtraTo.freeBattleStoneTopups = 0;
+			int premium = profile.Resources.Get(ResourceType.Premium);
+
+			OpenTroopSelector();
+			ConfirmTroops();
+			RequirementDialog stoneDialog = null;
+			StartTests.RunFramesUntil(() => (stoneDialog = Find<RequirementDialog>()) != null);
+			stoneDialog.CTAClicked();
+			BattleDirector director = InTheBattle();
+
+			// The refill to the cap was bought with premium, and the battle took one of them.
+			int cap = profile.Resources.GetCap(ResourceType.Stones, true);
+			Assert.Equal(premium - ResourceCost.GetCostToBuyResource(ResourceType.Stones, cap), profile.Resources.Get(ResourceType.Premium));
+			Assert.Equal(cap - 1, profile.Resources.Get(ResourceType.Stones));
+			FightToTheEnd(director);
+			GoHome();
+			StartTests.RunFramesUntil(() => server.Game.Players[profile.Clide].attacks.Count == 1, StartTests.ServerFrameMs);
+			Assert.Equal(profile.Resources.Get(ResourceType.Premium), Kept(server.Game.Players[profile.Clide].state, ResourceType.Premium));
+
+			// A stone's recharge time later the spent stone is harvested back.
+			profile.profileExtraTo.stonesHarvestTime -= Config.Shared.globals.stoneRechargeTimeSeconds * 1000L;
+			StartTests.RunFramesUntil(() => Kept(server.Game.Players[profile.Clide].state, ResourceType.Stones) == cap, StartTests.ServerFrameMs);
+			Assert.Equal(cap, profile.Resources.Get(ResourceType.Stones));
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void CampaignNodeWonIsCompletedWithItsWinRewards()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			StartHome(false);
+			UserProfile profile = Session.Instance.Profile;
+			SendToHud("BattleClicked");
+			StartTests.RunFramesUntil(() => Find<BattleSelectDialog>() != null);
+			Find<BattleSelectDialog>().CampaignClicked();
+			StartTests.RunFramesUntil(() => Find<CampaignGroupItem>(i => i.name == "ItemPrefab(Clone)") != null);
+			Tap(Find<CampaignGroupItem>(i => i.name == "ItemPrefab(Clone)"), "button");
+			StartTests.RunFramesUntil(() => Find<CampaignNodeItem>(i => i.name == "ItemPrefab(Clone)") != null);
+			Tap(Find<CampaignNodeItem>(i => i.name == "ItemPrefab(Clone)"), "button");
+			ConfirmTroops();
+			BattleDirector director = InTheBattle();
+			Assert.IsType<CampaignWorldSetup>(director.Setup);
+			FightToTheEnd(director);
+			Assert.True(director.AttackerWon);
+			GoHome();
+
+			CampaignNode node = Config.Shared.GetCampaignGroupById("campaign-group-1").campaignNodes[0];
+			Assert.True(profile.Campaign.FindGroup("campaign-group-1").FindNode(node.id).Completed);
+			StartTests.RunFramesUntil(() => server.Game.Players[profile.Clide].state.campaignGroups.Any(g => g.playedNodes.Any(n => n.completed)), StartTests.ServerFrameMs);
+			// Its win rewards come from the server as a reward to claim.
+			StartTests.RunFramesUntil(() => server.Game.Players[profile.Clide].notifications.Any(n => n.type == NotificationType.Reward), StartTests.ServerFrameMs);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void DefenceInTheBattleLogIsReplayedToItsEndAndSharedToTheAlliance()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			string attacker = SecondPlayer();
+			StartHome(false);
+			UserProfile profile = Session.Instance.Profile;
+			// The player's alliance, the second player a member of it as well.
+			comms.CreateAllianceCommand.StartCoroutine("Battle Watchers");
+			StartTests.RunFramesUntil(() => profile.Alliance != null, StartTests.ServerFrameMs);
+			GameServer.GameService.Alliance alliance = server.Game.Alliances[profile.Alliance.Id];
+			alliance.members.Add(new GameServer.GameService.Member { clide = attacker, role = alliance.members[0].role });
+			server.Game.Players[attacker].allianceId = alliance.info.id;
+			bool attacked = false;
+			new comms.ScheduleDebugAttackCommand().Execute(resp => attacked = resp.status == com.torvinex.wolf.admin.AdminRespStatus.OK);
+			StartTests.RunFramesUntil(() => attacked && profile.Records.RecentDefences.Count == 1, StartTests.ServerFrameMs);
+			BattleResultTO defence = profile.Records.RecentDefences[0];
+
+			SendToHud("BattleLogClicked");
+			BattleLogDialog log = null;
+			StartTests.RunFramesUntil(() => (log = Find<BattleLogDialog>()) != null);
+			Wait(1);
+			Tap(log.Tabs, "Tabs1");
+			StartTests.RunFramesUntil(() => Find<BattleLogItem>(i => i.name == "LogItemPrefab(Clone)") != null);
+			BattleInfoReplay replay = (BattleInfoReplay)log.Detail.battleLogInfos.Single(i => i is BattleInfoReplay);
+			replay.SendMessage("ShowReplay");
+			StartTests.RunFramesUntil(() => TileWorld.Primary.Setup is ReplayWorldSetup && WorldView.IsReady() && WorldView.Current.HudUi is ReplayHud, StartTests.ServerFrameMs);
+			BattleDirector director = TileWorld.Primary.BattleDirector;
+			Assert.Equal(attacker, director.Setup.Attacker.Clide);
+
+			// Shared from the replay's HUD to the alliance chat: the other member gets it.
+			Wait(1);
+			Tap(WorldView.Current.HudUi, "shareButton");
+			MessageEntryDialog message = null;
+			StartTests.RunFramesUntil(() => (message = Find<MessageEntryDialog>()) != null);
+			Wait(1);
+			message.Input.Type("Watch this");
+			Tap(message, "SubmitButton");
+			StartTests.RunFramesUntil(() => server.Game.Players[attacker].notifications.Any(n => n.chat != null && n.chat.actions.Any(a => a.ShowReplayAction != null
+				&& a.ShowReplayAction.replayId == defence.battleId)), StartTests.ServerFrameMs);
+
+			RunUntil(() => director.Stage == BattleDirectorStage.Finished);
+			GoHome();
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void SelfBattleIsFoughtToItsEndAndLandsHome()
+	{
+		StartHome(true);
+		CanvasHud.BattleSelfStart();
+		BattleDirector director = InTheBattle();
+		Assert.Equal(typeof(BattleWorldSetup), director.Setup.GetType());
+		Assert.Equal(Session.Instance.Profile.Clide, director.Setup.Defender.Clide);
+		FightToTheEnd(director);
+		GoHome();
+		Assert.Null(App.Instance.Errors.Incident);
+	}
+
+	[Fact]
+	public void WorldMapFromTheTeamScreenIsTheBattleSelectAndClosesBackHome()
+	{
+		StartHome(true);
+		SendToHud("ShowSpaceShip");
+		CharacterDialog team = null;
+		StartTests.RunFramesUntil(() => (team = Find<CharacterDialog>()) != null);
+		team.HandleGetXP();
+		BasicDialog battleNow = null;
+		StartTests.RunFramesUntil(() => (battleNow = Find<BasicDialog>()) != null);
+		Wait(1);
+		Tap(battleNow, "Buttons1");
+		BattleSelectDialog worldMap = null;
+		StartTests.RunFramesUntil(() => (worldMap = Find<BattleSelectDialog>()) != null);
+		worldMap.Close();
+		StartTests.RunFramesUntil(() => Find<BattleSelectDialog>() == null && !Session.Instance.Scenes.TravellingOrTransitioning);
+		Assert.Same(Session.Instance.Profile.World, WorldView.Current.World);
+
+		// The war map without a war in progress: the trip lands back home.
+		Session.Instance.Scenes.GoToWarMap();
+		Wait(1);
+		StartTests.RunFramesUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning && WorldView.IsReady());
+		Assert.Null(MapView.CurrentMap);
+		Assert.True(WorldView.Current.gameObject.activeInHierarchy);
+		Assert.Same(Session.Instance.Profile.World, WorldView.Current.World);
+		Assert.Null(App.Instance.Errors.Incident);
+	}
+
+	// --- the rules and error paths the jobs rest on ---
+
+	[Fact]
+	public void BattleIsNotStartedWithAnEmptyShuttleOrStonesNotBought()
+	{
+		StartHome(true);
+		UserProfile profile = Session.Instance.Profile;
+
+		// An empty shuttle: the selection is refused and stays open.
+		BattleSetupTroopSelector selector = OpenTroopSelector();
+		StartTests.RunFramesUntil(() => selector.GetComponentsInChildren<ShuttleTroopSlot>().Any(s => s.TroopTemplate != null));
+		foreach (ShuttleTroopSlot slot in selector.GetComponentsInChildren<ShuttleTroopSlot>().Where(s => s.TroopTemplate != null))
+		{
+			slot.SetTroop(null, true);
+		}
+		selector.ConfirmSelectionIfLegal();
+		Assert.False(selector.Confirmed);
+		Assert.Contains(UnityEngine.Object.FindObjectsOfType<UILabel>(), l => l.text == "troop-empty-shuttle");
+		selector.Close();
+		CloseDialogs();
+
+		// No stones and the refill not bought: no battle, nothing spent.
+		profile.Resources.Set(ResourceType.Stones, 0);
+		int premium = profile.Resources.Get(ResourceType.Premium);
+		OpenTroopSelector();
+		ConfirmTroops();
+		RequirementDialog stoneDialog = null;
+		StartTests.RunFramesUntil(() => (stoneDialog = Find<RequirementDialog>()) != null);
+		stoneDialog.SendMessage("CloseClicked");
+		Wait(3);
+		Assert.Same(profile.World, TileWorld.Primary);
+		Assert.Equal(0, profile.Resources.Get(ResourceType.Stones));
+		Assert.Equal(premium, profile.Resources.Get(ResourceType.Premium));
+		Assert.Null(App.Instance.Errors.Incident);
+	}
+
+	[Fact]
+	public void AloneOnTheServerThereIsNoOneToAttackAndTheDebugAttackerIsNoPlayer()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			StartHome(false);
+			UserProfile profile = Session.Instance.Profile;
+			int stones = profile.Resources.Get(ResourceType.Stones);
+			OpenTroopSelector();
+			ConfirmTroops();
+			StartTests.RunFramesUntil(() => Find<BasicDialog>() != null, StartTests.ServerFrameMs);
+			Assert.Contains(UnityEngine.Object.FindObjectsOfType<UILabel>(), l => l.text == "Sorry there is no one to attack.");
+			Assert.Same(profile.World, TileWorld.Primary);
+			Assert.Equal(stones, profile.Resources.Get(ResourceType.Stones));
+
+			bool attacked = false;
+			new comms.ScheduleDebugAttackCommand().Execute(resp => attacked = true);
+			StartTests.RunFramesUntil(() => attacked && profile.Records.RecentDefences.Count == 1, StartTests.ServerFrameMs);
+			BattleResultTO defence = profile.Records.RecentDefences[0];
+			Assert.NotEqual(profile.Clide, defence.attackerClide);
+			Assert.Contains(defence.replay.inputs, i => i.type == PlayerInputTO.Type.DeployTroop && i.deployTroop.troopId != null);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void ReplayIsShownOnlyForTheConfigAndEngineVersionItWasMadeWith()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			StartHome(false);
+			UserProfile profile = Session.Instance.Profile;
+			bool simulated = false;
+			new comms.SimulateAttackCommand().Execute(resp => simulated = resp.status == com.torvinex.wolf.admin.AdminRespStatus.OK);
+			StartTests.RunFramesUntil(() => simulated && profile.Records.RecentDefences.Count == 1, StartTests.ServerFrameMs);
+			BattleResultTO defence = profile.Records.RecentDefences[0];
+			BattleInfoReplay replay = new GameObject("replay").AddComponent<BattleInfoReplay>();
+			replay.Populate(defence, false);
+			Assert.True(replay.CanShowReplay());
+
+			// The server's copy made with another config, then with another engine: not played.
+			BattleReplayTO kept = server.Game.Battles[defence.battleId].result.replay;
+			foreach (Action other in new Action[] { () => kept.configVersion++, () => { kept.configVersion--; kept.engineVersion++; } })
+			{
+				other();
+				replay.ShowReplay();
+				StartTests.RunFramesUntil(() => Find<BasicDialog>() != null, StartTests.ServerFrameMs);
+				Assert.Contains(UnityEngine.Object.FindObjectsOfType<UILabel>(), l => l.text == "Replay is no longer available.");
+				Assert.Same(profile.World, TileWorld.Primary);
+				CloseDialogs();
+			}
+			// A defence kept with another config version has no replay to show.
+			defence.replay.configVersion++;
+			replay.Populate(defence, false);
+			Assert.False(replay.CanShowReplay());
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	// --- helpers ---
+
+	/// <summary>
+	/// Scene "Main" up to the home village with its HUD. As in a new process, the attack commands'
+	/// two-second throttle has seen no search yet (game time starts again with the scene).
+	/// </summary>
+	static void StartHome(bool offline)
+	{
+		typeof(comms.WolfServiceCommand).Assembly.GetType("comms.AttackPlayerCommand").GetField("lastSearchTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0f);
+		StartTests.StartMain(offline);
+		StartTests.RunFramesUntil(() => WorldView.IsReady() && WorldView.Current.HudUi is CanvasHud, offline ? 0 : StartTests.ServerFrameMs);
+	}
+
+	/// <summary>
+	/// Another player on the server, as from a second device: a new account whose home village
+	/// stays on the server. Returns its clide.
+	/// </summary>
+	static string SecondPlayer()
+	{
+		StartHome(false);
+		string clide = Session.Instance.Profile.Clide;
+		AuthSettings.Instance.Clear();
+		return clide;
+	}
+
+	/// <summary>An amount of a player's resource as the server keeps it.</summary>
+	static int Kept(PlayerTO state, ResourceType type)
+	{
+		ResourceTO kept = state.profile.resources.Find(r => r.type == type);
+		return kept != null ? kept.amount : 0;
+	}
+
+	static void SendToHud(string button)
+	{
+		WorldView.Current.HudUi.SendMessage(button);
+	}
+
+	/// <summary>The battle button, the battle zones, and a zone's battle button: its troop selection.</summary>
+	static BattleSetupTroopSelector OpenTroopSelector()
+	{
+		SendToHud("BattleClicked");
+		BattleSelectDialog select = null;
+		StartTests.RunFramesUntil(() => (select = Find<BattleSelectDialog>()) != null);
+		select.BattlezoneClicked();
+		BattleZoneItem zone = null;
+		StartTests.RunFramesUntil(() => (zone = Find<BattleZoneItem>(i => i.name == "ItemPrefab(Clone)")) != null);
+		Tap(zone, "button");
+		BattleSetupTroopSelector selector = null;
+		StartTests.RunFramesUntil(() => (selector = Find<BattleSetupTroopSelector>()) != null);
+		return selector;
+	}
+
+	static void ConfirmTroops()
+	{
+		BattleSetupTroopSelector selector = null;
+		StartTests.RunFramesUntil(() => (selector = Find<BattleSetupTroopSelector>()) != null);
+		StartTests.RunFramesUntil(() => { selector.ConfirmSelectionIfLegal(); return selector.Confirmed; });
+	}
+
+	static BattleDirector StartZoneBattle()
+	{
+		OpenTroopSelector();
+		ConfirmTroops();
+		return InTheBattle();
+	}
+
+	/// <summary>Until the battle world is shown with its HUD's deploy bar and no dialog over it.</summary>
+	static BattleDirector InTheBattle()
+	{
+		StartTests.RunFramesUntil(() => TileWorld.Primary != null && TileWorld.Primary.BattleDirector != null && WorldView.IsReady()
+			&& WorldView.Current.World == TileWorld.Primary && Find<BattleDeployer>() != null && !RootUI.Instance.HasDialog, StartTests.ServerFrameMs);
+		return TileWorld.Primary.BattleDirector;
+	}
+
+	/// <summary>A finger on the field by the landing pad deploys the selected troop; the battle runs to its end.</summary>
+	static void FightToTheEnd(BattleDirector director)
+	{
+		Touchscreen.Touch(new Vector2(640, 100));
+		RunUntil(() => director.Stage == BattleDirectorStage.Started);
+		RunUntil(() => director.Stage == BattleDirectorStage.Finished);
+	}
+
+	/// <summary>
+	/// The result screens (troop XP first when the battle gave XP) and their way home; a defence
+	/// not seen yet is played on the way, as the attacked player's replay, to its end.
+	/// </summary>
+	static void GoHome()
+	{
+		while (true)
+		{
+			TileWorld battle = TileWorld.Primary;
+			StartTests.RunFramesUntil(() => Find<PostBattleXPDialog>() != null || Find<PostBattleScreen>() != null);
+			PostBattleXPDialog xp = Find<PostBattleXPDialog>();
+			if (xp != null)
+			{
+				StartTests.RunFramesUntil(() => { xp.ConfirmSelectionIfLegal(); return Find<PostBattleScreen>() != null; });
+			}
+			// The result screen started (its first frames run) before its home button is pressed.
+			Wait(1);
+			Find<PostBattleScreen>().SendMessage("HomeClicked");
+			StartTests.RunFramesUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning && WorldView.IsReady() && TileWorld.Primary != battle
+				&& (WorldView.Current.HudUi is CanvasHud || TileWorld.Primary.Setup is ReplayWorldSetup), StartTests.ServerFrameMs);
+			if (WorldView.Current.World == Session.Instance.Profile.World)
+			{
+				return;
+			}
+			BattleDirector replay = TileWorld.Primary.BattleDirector;
+			Assert.True(((ReplayWorldSetup)replay.Setup).IsUserAttackedReplay);
+			RunUntil(() => replay.Stage == BattleDirectorStage.Finished);
+		}
+	}
+
+	static void Tap(Component parent, string child)
+	{
+		Assert.True(UICamera.Tap(parent.transform.Find(child).gameObject), child);
+	}
+
+	static void CloseDialogs()
+	{
+		RootUI.Instance.CloseAllDialogs();
+		Wait(1);
+	}
+
+	/// <summary>Frames with no sleep, as long as a battle takes.</summary>
+	static void RunUntil(Func<bool> done)
+	{
+		for (int frame = 0; !done(); frame++)
+		{
+			Assert.True(frame < BattleFrames, "not reached within " + BattleFrames + " frames");
+			PlayerLoop.Tick();
+		}
+	}
+
+	static void Wait(float seconds)
+	{
+		for (int i = 0; i < seconds * 30; i++) PlayerLoop.Tick();
+	}
+
+	static T Find<T>(Func<T, bool> where = null) where T : UnityEngine.Object
+	{
+		return UnityEngine.Object.FindObjectsOfType<T>().FirstOrDefault(where ?? (t => true));
+	}
+}
