@@ -131,7 +131,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The battle result is a defence of its defender.
+		/// The battle result is a defence of its defender, by a debug attacker, its replay made
+		/// one the client plays.
 		/// </summary>
 		private string SimulateAttack(ReqSimulateAttack req, AdminResp resp)
 		{
@@ -140,7 +141,8 @@ namespace GameServer
 			{
 				return Fail(resp, "No defender");
 			}
-			game.CompleteDebugReplay(req.battleResult.replay = req.battleResult.replay ?? new BattleReplayTO(), defender, null);
+			req.battleResult.replay = req.battleResult.replay ?? new BattleReplayTO();
+			game.CompleteDebugReplay(req.battleResult.replay, defender, null);
 			BattleResultTO result = game.RecordDefence(defender, null, req.battleResult);
 			resp.simulateAttack = new RespSimulateAttack();
 			return "-> defence " + result.battleId + " of " + defender.clide;

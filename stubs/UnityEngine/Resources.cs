@@ -97,8 +97,8 @@ namespace UnityEngine
     /// serialized reference fields (GameObject or component types) filled as Unity's loader would
     /// from a saved prefab: a component that the object or one of its ancestors in the prefab
     /// already carries is pointed at, else a blank child object carrying it is made; lists and
-    /// arrays of them hold three blank children; a mesh filter holds a blank mesh, a shader or
-    /// material field a blank shader or material.
+    /// arrays of them hold three blank children (of an abstract type: a panel of each kind); a mesh
+    /// filter holds a blank mesh, a shader or material field a blank shader or material.
     /// </summary>
     internal static class Placeholders
     {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
@@ -43,6 +42,7 @@ public class BattleTests
 			Assert.Equal(director.AttackerWon, saved.attackerWon);
 			Assert.Contains(saved.replay.inputs, i => i.type == PlayerInputTO.Type.DeployTroop);
 			Assert.Equal(saved.battleId, server.Game.Players[defender].defences.Single().battleId);
+			Assert.Contains(profile.Records.RecentAttacks, a => a.battleId == saved.battleId);
 			// The battle cost its stone, on the client and the server alike.
 			Assert.Equal(stones - Config.Shared.battleConfig.battleCost.amount, profile.Resources.Get(ResourceType.Stones));
 			Assert.Equal(profile.Resources.Get(ResourceType.Stones), Kept(server.Game.Players[profile.Clide].state, ResourceType.Stones));
