@@ -228,7 +228,9 @@ public abstract class ContestStageBase
 			var asset = ResourceLoader.Instance.Load(contest.mainDialogPrefab);
 			if (asset)
 			{
-				return RootUI.AddDialogPrefab(asset);
+				var go = RootUI.AddDialogPrefab(asset);
+				go.GetComponent<ContestDialog>().ContestType = ContestType;
+				return go;
 			}
 		}
 

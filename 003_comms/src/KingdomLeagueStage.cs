@@ -273,6 +273,7 @@ public class KingdomLeagueStage : ContestStageBase
             if (prefab)
             {
                 var go = RootUI.AddDialogPrefab(prefab);
+                go.GetComponent<ContestDialog>().ContestType = ContestType;
                 return go;
             }
         }

@@ -114,6 +114,11 @@ namespace GameServer
 			contest.stageStartTime = now;
 			contest.expectedStageEndTime = millis > 0 ? now + millis : 0;
 			contest.expectedEndTime = now + template.stages.Skip(index).Sum(s => StageMillis(s, environment));
+			if (contest.eliteProgress != null)
+			{
+				// An elite round is one in-progress stage: the round is the count entered so far.
+				contest.eliteProgress.currentRound = template.stages.Take(index + 1).Count(s => s.type == ContestStageType.ContestStageInProgress);
+			}
 		}
 
 		private ContestTO StartContest(Call c, ContestType type, string templateId, out StartStatus status)

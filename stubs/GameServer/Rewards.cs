@@ -1,8 +1,11 @@
 // Part of the stand-in for the game's server (see Server.cs): rewards, quests, chests, inventory
 // and player levels.
+using System.IO;
+using System.Linq;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
+using com.torvinex.wolf.serverconfig;
 
 namespace GameServer
 {
@@ -14,6 +17,25 @@ namespace GameServer
 	/// </summary>
 	public partial class GameService
 	{
+		private ServerConfigTO serverConfig;
+
+		/// <summary>
+		/// The server's own config (its chests and reward sets): serverconfig.bytes beside the game
+		/// config, else an empty one.
+		/// </summary>
+		internal ServerConfigTO ServerCfg
+		{
+			get
+			{
+				if (serverConfig == null && LoadConfig() != null)
+				{
+					string path = Path.Combine(Path.GetDirectoryName(configPath), "serverconfig.bytes");
+					serverConfig = File.Exists(path) ? externalizer.Parse<ServerConfigTO>(File.ReadAllBytes(path)) : new ServerConfigTO();
+				}
+				return serverConfig ?? new ServerConfigTO();
+			}
+		}
+
 		private void RegisterRewards()
 		{
 			On(ReqRepType.ClaimReward, ClaimReward);
@@ -265,7 +287,44 @@ namespace GameServer
 				return;
 			}
 			ApplyReward(c.player, req.reward, req.data);
+			if (req.reward.ChestReward != null)
+			{
+				OpenChest(c.player, req.reward.ChestReward.chestId);
+			}
 			c.resp.consumeInventory = new RespConsumeInventory();
+		}
+
+		/// <summary>
+		/// An opened chest gives the rewards of one of the server chest's reward sets, picked by
+		/// weight, each a reward to claim from that chest (the client chest names the server's).
+		/// </summary>
+		private void OpenChest(Player player, string chestId)
+		{
+			ClientChestTemplateTO client = Cfg.clientChests.Find(k => k.id == chestId);
+			string serverChestId = client != null && !string.IsNullOrEmpty(client.chest) ? client.chest : chestId;
+			ChestConfigTO chest = ServerCfg.chests.Find(k => k.id == serverChestId);
+			if (chest == null || chest.rewardSets.Count == 0)
+			{
+				return;
+			}
+			double pick = random.NextDouble() * chest.rewardSets.Sum(s => s.weight);
+			ChestSetConfigTO chosen = chest.rewardSets.Last();
+			foreach (ChestSetConfigTO set in chest.rewardSets)
+			{
+				if ((pick -= set.weight) < 0)
+				{
+					chosen = set;
+					break;
+				}
+			}
+			RewardSetTO rewards = ServerCfg.rewardSets.Find(s => s.id == chosen.set);
+			foreach (BaseRewardTO reward in rewards != null ? rewards.rewards : Enumerable.Empty<BaseRewardTO>())
+			{
+				BaseRewardTO given = Copy(reward);
+				given.sourceType = RewardSourceType.Chest;
+				given.sourceId = chestId;
+				GiveReward(player, given);
+			}
 		}
 
 		private static bool TakeFromInventory(PlayerTO state, BaseRewardTO reward)

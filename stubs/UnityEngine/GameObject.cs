@@ -231,11 +231,7 @@ namespace UnityEngine
                 {
                     if (rooted && go.m_Transform.m_Parent != null) continue;
                     if (go.name != parts[0] || !go.activeInHierarchy) continue;
-                    Transform t = go.m_Transform;
-                    for (int i = 1; i < parts.Length && t != null; i++)
-                    {
-                        t = t.FindDirectChild(parts[i]);
-                    }
+                    Transform t = go.m_Transform.FindPath(parts, 1);
                     if (t != null && t.m_GameObject.activeInHierarchy) return t.m_GameObject;
                 }
                 return null;

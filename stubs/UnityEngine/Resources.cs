@@ -97,7 +97,7 @@ namespace UnityEngine
     /// from a saved prefab: a component that the object or one of its ancestors in the prefab
     /// already carries is pointed at, else a blank child object carrying it is made; lists and
     /// arrays of them hold three blank children; a mesh filter holds a blank mesh, a shader or
-    /// material field a blank shader or material.
+    /// material field a blank shader or material, an animation a blank state for its clip.
     /// </summary>
     internal static class Placeholders
     {
@@ -175,6 +175,8 @@ namespace UnityEngine
         {
             // A mesh filter of the missing art holds a blank mesh.
             if (c is MeshFilter filter && filter.sharedMesh == null) filter.sharedMesh = new Mesh();
+            // An animation of the missing art holds the state of its clip: a blank one.
+            if (c is Animation animation && !animation.GetEnumerator().MoveNext()) animation.AddClip(null, c.gameObject.name);
             foreach (FieldInfo f in Cloner.SerializedFields(c.GetType()))
             {
                 Type ft = f.FieldType;

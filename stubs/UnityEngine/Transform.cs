@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine.Transform): the hierarchy (parent, children, sibling
 // order) and local/world position, rotation and scale.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -87,21 +88,18 @@ namespace UnityEngine
         /// <summary>A child by name or by path ("a/b"), active or not.</summary>
         public Transform Find(string name)
         {
-            Transform t = this;
-            foreach (string part in name.Split('/'))
-            {
-                if (part.Length == 0) continue;
-                t = t.FindDirectChild(part);
-                if (t == null) return null;
-            }
-            return t;
+            return FindPath(name.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries), 0);
         }
 
-        internal Transform FindDirectChild(string name)
+        /// <summary>The descendant at parts[from..]: as Unity, each child of a matching name is
+        /// tried in turn until the rest of the path is found under one.</summary>
+        internal Transform FindPath(string[] parts, int from)
         {
+            if (from == parts.Length) return this;
             foreach (Transform c in m_Children)
             {
-                if (c.m_GameObject.name == name) return c;
+                Transform found = c.m_GameObject.name == parts[from] ? c.FindPath(parts, from + 1) : null;
+                if (found != null) return found;
             }
             return null;
         }

@@ -1,13 +1,15 @@
-// Makes the configs the client loads (TextAssets "gameconfig" and "newsconfig"): reads each readable
-// source, JSON of GameConfigTO's (or NewsConfigTO's) members, and writes it as protobuf with the
-// game's own PersistenceSerializer.
+// Makes the configs the client loads (TextAssets "gameconfig" and "newsconfig") and the server's
+// ("serverconfig"): reads each readable source, JSON of GameConfigTO's (or NewsConfigTO's,
+// ServerConfigTO's) members, and writes it as protobuf with the game's own PersistenceSerializer.
 //   dotnet run --project tools/MakeConfig -- [SOURCE.json TARGET.bytes]
-// (without arguments: Resources/gameconfig.json and Resources/newsconfig.json of the repository, each
-// to the .bytes beside it; a source named newsconfig*.json is a NewsConfigTO)
+// (without arguments: Resources/gameconfig.json, newsconfig.json and serverconfig.json of the
+// repository, each to the .bytes beside it; a source named newsconfig*.json is a NewsConfigTO,
+// serverconfig*.json a ServerConfigTO)
 using System;
 using System.IO;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.newsconfig;
+using com.torvinex.wolf.serverconfig;
 using Newtonsoft.Json;
 
 public static class Program
@@ -20,7 +22,7 @@ public static class Program
             Make(args[0], args[1]);
             return 0;
         }
-        foreach (string name in new[] { "gameconfig", "newsconfig" })
+        foreach (string name in new[] { "gameconfig", "newsconfig", "serverconfig" })
         {
             Make(Path.Combine(resources, name + ".json"), Path.Combine(resources, name + ".bytes"));
         }
@@ -29,7 +31,9 @@ public static class Program
 
     static void Make(string source, string target)
     {
-        Type type = Path.GetFileName(source).StartsWith("newsconfig", StringComparison.Ordinal) ? typeof(NewsConfigTO) : typeof(GameConfigTO);
+        string name = Path.GetFileName(source);
+        Type type = name.StartsWith("newsconfig", StringComparison.Ordinal) ? typeof(NewsConfigTO)
+            : name.StartsWith("serverconfig", StringComparison.Ordinal) ? typeof(ServerConfigTO) : typeof(GameConfigTO);
         JsonSerializerSettings settings = new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Error };
         object config = JsonConvert.DeserializeObject(File.ReadAllText(source), type, settings);
 
