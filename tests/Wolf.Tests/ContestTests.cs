@@ -69,11 +69,13 @@ public class ContestTests
 		StartTests.RunFramesUntil(done, StartTests.ServerFrameMs);
 	}
 
-	/// <summary>The open one of that component, once a frame has run.</summary>
+	/// <summary>The open one of that component, once it has started (its buttons take taps).</summary>
 	internal static T Opened<T>() where T : Component
 	{
 		T found = null;
 		RunUntil(() => (found = Object.FindObjectsOfType<T>().FirstOrDefault(o => o.gameObject.activeInHierarchy)) != null);
+		int frames = 0;
+		RunUntil(() => frames++ == 2);
 		return found;
 	}
 

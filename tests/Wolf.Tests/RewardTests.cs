@@ -1,0 +1,161 @@
+using System.Linq;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+/// <summary>
+/// Quests, rewards, chests, the inventory and player levels, from the home village as the player
+/// plays them: a quest met by a harvest, a chest bought in the shop and opened, an upgrade's XP
+/// levelling the player up.
+/// </summary>
+[Collection("Engine")]
+public class RewardTests
+{
+	const string GoldMine = "/TileWorldRunner(Clone)/EntityModelFactory/gold-mine(Clone)";
+	const string ContextPanel = "/RootUI/HUD/canvas-hud(Clone)/CanvasUI/ContextMenuPrefab(Clone)/panelHolder/ResourceContextPrefab(Clone)";
+
+	[Fact]
+	public void AnUpgradePastTheLevelsXpLevelsThePlayerUp()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			CanvasHud hud = ContestTests.StartOnline();
+			// The first touch harvests the full mine, the second selects it.
+			Touch(GoldMine);
+			Touch(GoldMine);
+			CanvasContextUpgrade panel = GameObject.Find(ContextPanel).GetComponent<CanvasContextUpgrade>();
+			panel.UpgradeButtonClicked();
+			ContestTests.RunUntil(() => Building("gold-mine").WorkInProgress);
+			panel.UpgradeButtonClicked();
+			ContestTests.RunUntil(() => Session.Instance.Profile.Info.GetLevel() == 2);
+			ContestTests.RunUntil(() => ContestTests.Kept(server).state.profile.level == 2);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void AQuestMetByAHarvestIsClaimedFromTheQuestListForItsReward()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			CanvasHud hud = ContestTests.StartOnline();
+			Touch(GoldMine);
+			// The quest's progress shows as a toast on the HUD.
+			ContestTests.RunUntil(() => hud.PlayerHud.GetComponentsInChildren<QuestItem>().Any(q => q.Quest != null && q.Quest.id == "quest-harvest-gold"));
+			int gold = Session.Instance.Profile.Resources.Get(ResourceType.Gold);
+
+			hud.PlayerHud.SendMessage("QuestClicked");
+			QuestItem item = null;
+			ContestTests.RunUntil(() => (item = Object.FindObjectsOfType<QuestItem>().FirstOrDefault(q => q.Quest != null && q.Quest.id == "quest-harvest-gold" && q.GetComponentInParent<DispatchMissionDialog>() != null)) != null);
+			UICamera.Tap(item.ClaimButton.gameObject);
+
+			ContestTests.RunUntil(() => ContestTests.Kept(server).state.completedQuests.Any(q => q.id == "quest-harvest-gold"));
+			Assert.Equal(gold + 100, Session.Instance.Profile.Resources.Get(ResourceType.Gold));
+			Assert.Equal(gold + 100, ContestTests.Kept(ContestTests.Kept(server).state, ResourceType.Gold));
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void AChestTheServerGivesIsStashedThenUsedFromTheInventoryForTheRewardInIt()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			CanvasHud hud = ContestTests.StartOnline();
+			BuyChest(hud, "chest-shop-wood");
+			int gold = Session.Instance.Profile.Resources.Get(ResourceType.Gold);
+			// The chest comes as a reward to stash; the reward dialog's OK stashes it and opens the
+			// inventory.
+			CloseDialog<SpaceBridgeDialog>();
+			RewardDialog stash = ContestTests.Opened<RewardDialog>();
+			TapOk(stash);
+			ContestTests.RunUntil(() => !stash);
+			InventoryDialog inventory = ContestTests.Opened<InventoryDialog>();
+			ContestTests.RunUntil(() => Kept(server).items.Any(i => i.reward.ChestReward != null && i.reward.ChestReward.chestId == "chest-wood"));
+
+			inventory.UseItem();
+			ContestTests.RunUntil(() => Kept(server).items.Count == 0);
+			// What was in it comes as a reward to claim.
+			CloseDialog<InventoryDialog>();
+			TapOk(ContestTests.Opened<RewardDialog>());
+			ContestTests.RunUntil(() => ContestTests.Kept(ContestTests.Kept(server).state, ResourceType.Gold) == gold + 200);
+			Assert.Equal(gold + 200, Session.Instance.Profile.Resources.Get(ResourceType.Gold));
+			Assert.Empty(Session.Instance.Profile.Inventory.Items);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void AChestBoughtInTheShopIsOpenedInTheSpaceBridge()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			CanvasHud hud = ContestTests.StartOnline();
+			BuyChest(hud, "chest-shop-gold");
+			CloseDialog<SpaceBridgeDialog>();
+			// Stashed, the chest waits in the space bridge's carousel.
+			TapOk(ContestTests.Opened<RewardDialog>());
+			DraggableChestItem chest = null;
+			ContestTests.RunUntil(() => (chest = Object.FindObjectsOfType<DraggableChestItem>().FirstOrDefault(c => c.Item != null && c.gameObject.activeInHierarchy)) != null);
+			int gold = Session.Instance.Profile.Resources.Get(ResourceType.Gold), premium = Session.Instance.Profile.Resources.Get(ResourceType.Premium);
+
+			chest.TriggerTapEvent();
+			ContestTests.RunUntil(() => Kept(server).items.Count == 0);
+			// Its reward is claimed at once and shown when the opening is over.
+			ContestTests.Opened<RewardDialog>();
+			ContestTests.RunUntil(() => Session.Instance.Profile.Resources.Get(ResourceType.Gold) == gold + 500 || Session.Instance.Profile.Resources.Get(ResourceType.Premium) == premium + 25);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	static string Src(RewardDialog d)
+	{
+		object coll = typeof(RewardDialog).GetField("rewardCollection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d);
+		if (coll == null) return "null";
+		var counts = (System.Collections.IList)coll.GetType().GetField("rewardCounts", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(coll);
+		var first = counts[0];
+		var rewards = (System.Collections.Generic.List<com.torvinex.wolf.commands.RewardTO>)first.GetType().GetField("rewards", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(first);
+		return rewards[0].rewardTemplate.sourceId + ":" + rewards[0].claimed;
+	}
+
+	static InventoryCollectionTO Kept(GameServer.Server server)
+	{
+		return ContestTests.Kept(server).state.inventory ?? new InventoryCollectionTO();
+	}
+
+	/// <summary>The shop's chest category, and a tap on the chest.</summary>
+	static void BuyChest(CanvasHud hud, string shopChest)
+	{
+		hud.SendMessage("OpenShop");
+		ContestTests.Opened<ShopDialog>();
+		UICamera.Tap(GameObject.Find("/RootUI/HUD/ShopDialog(Clone)/Grid/CategoryPrefab(Clone)/chests"));
+		ContestTests.Opened<ShopCategoryDialog>();
+		UICamera.Tap(GameObject.Find("/RootUI/HUD/CategoryDialogPrefab(Clone)/Grid/ItemPrefab(Clone)/" + shopChest));
+		ContestTests.Opened<SpaceBridgeDialog>();
+	}
+
+	/// <summary>The reward dialog's OK, as the player taps it.</summary>
+	static void TapOk(RewardDialog dialog)
+	{
+		UICamera.Tap(ContestTests.Find(dialog.transform, "ctaButton").gameObject);
+	}
+
+	static void CloseDialog<T>() where T : BaseDialog
+	{
+		ContestTests.Opened<T>().Close();
+	}
+
+	static EntityBuilding Building(string upgradePath)
+	{
+		return TileWorld.Primary.Entities.Entities.First(e => e.TemplateAsBuilding != null && e.TemplateAsBuilding.entityTemplateTO.upgradePath == upgradePath).Building;
+	}
+
+	static void Touch(string path)
+	{
+		Touchscreen.Touch(Touchscreen.ScreenPoint(GameObject.Find(path)));
+		StartTests.RunFramesUntil(() => !Touchscreen.Busy);
+		StartTests.RunFramesUntil(() => true);
+	}
+}
