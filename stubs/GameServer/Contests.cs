@@ -195,6 +195,10 @@ namespace GameServer
 				{
 					EnterStage(contest, template, index + 1, now, c.batch.environmentClassifier);
 					NotifyContest(players, contest);
+					if (template.stages[index + 1].type == ContestStageType.ContestStagePost)
+					{
+						GiveContestRewards(players, contest, template);
+					}
 				}
 				else
 				{
@@ -202,6 +206,60 @@ namespace GameServer
 				}
 			}
 			c.resp.nudgeContest = new RespNudgeContest();
+		}
+
+		/// <summary>
+		/// With the post stage the result is known: each participant that scored the template's
+		/// minimum is given the in-progress stage's rewards for its rank (the player's in a
+		/// tournament, its alliance's in a league), as rewards to claim.
+		/// </summary>
+		private void GiveContestRewards(IEnumerable<Player> players, ContestTO contest, ContestTemplateTO template)
+		{
+			ContestStageTO inProgress = template.stages.Find(s => s.type == ContestStageType.ContestStageInProgress);
+			RewardSourceType source = contest.contestType == ContestType.KingdomLeague ? RewardSourceType.KingdomLeagueReward
+				: contest.contestType == ContestType.EliteMode ? RewardSourceType.EliteModeReward : RewardSourceType.PersonalTournamentReward;
+			foreach (Player player in players)
+			{
+				int points;
+				int rank = Rank(contest, player, out points);
+				if (inProgress == null || rank == 0 || points < template.minScoreRequired)
+				{
+					continue;
+				}
+				foreach (BaseRewardTO reward in inProgress.stageSuccessfulRewards.Where(r => rank >= r.minRank && rank <= r.maxRank))
+				{
+					BaseRewardTO given = Copy(reward);
+					given.sourceType = source;
+					given.sourceId = template.id;
+					GiveReward(player, given);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The rank (from 1) of the player, or of its alliance, in the contest's standings as the
+		/// client orders them, with its points; 0 when it has none.
+		/// </summary>
+		private static int Rank(ContestTO contest, Player player, out int points)
+		{
+			points = 0;
+			if (contest.ptProgress != null)
+			{
+				List<PTProgressItemTO> items = contest.ptProgress.ptProgressItems.OrderByDescending(i => i.points).ThenByDescending(i => i.fightsRemaining)
+					.ThenBy(i => i.secondsToAchieveScore).ToList();
+				int index = items.FindIndex(i => i.player != null && i.player.profile != null && i.player.profile.clide == player.clide);
+				points = index >= 0 ? items[index].points : 0;
+				return index + 1;
+			}
+			if (contest.klProgress != null)
+			{
+				List<KLProgressItemTO> items = contest.klProgress.klProgressItems.OrderByDescending(i => i.wins).ThenByDescending(i => i.totalRaidPoints)
+					.ThenBy(i => i.secondsToAchieveScore).ToList();
+				int index = items.FindIndex(i => i.alliance != null && i.alliance.id == player.allianceId);
+				points = index >= 0 ? items[index].points : 0;
+				return index + 1;
+			}
+			return 0;
 		}
 
 		/// <summary>

@@ -57,6 +57,109 @@ public class ContestTests
 		}
 	}
 
+	[Fact]
+	public void AKingdomLeagueStartsForThePlayersAllianceFromTheBattleScreen()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			CanvasHud hud = StartOnline();
+			comms.CreateAllianceCommand.StartCoroutine("Wolves");
+			RunUntil(() => Session.Instance.MyAlliance != null);
+			hud.SendMessage("BattleClicked");
+			Opened<BattleSelectDialog>().SendMessage("AllianceWarClicked");
+			Opened<ContestDialog>().StartClicked();
+			RunUntil(() => Session.Instance.Contests.KingdomLeague is KingdomLeagueWaiting);
+
+			GameServer.GameService.Alliance alliance = server.Game.Alliances[Session.Instance.MyAlliance.Id];
+			Assert.Equal("kl-waiting", alliance.contests.Single().contestStage);
+			// Its standings: the player's own kingdom.
+			Session.Instance.Contests.KingdomLeague.ShowLeaderboard();
+			LeaderboardItem row = null;
+			RunUntil(() => (row = Opened<KingdomLeagueLeaderboardDialog>().Table.GetComponentsInChildren<LeaderboardItem>().FirstOrDefault()) != null);
+			Assert.Equal("1", row.PositionLabel.text);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void AContestIsNotStartedWhereItsRulesRefuseIt()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			CanvasHud hud = StartOnline();
+			// No alliance: the league's dialog sends nothing, and the server refuses the league.
+			Session.Instance.Contests.KingdomLeague.ShowMainDialog();
+			Opened<ContestDialog>().StartClicked();
+			comms.StartKingdomLeagueCommand.StartCoroutine(Config.Shared.GetContestById("kl-league"));
+			Assert.Contains("Sorry", Opened<BasicDialog>().Headline.text);
+			Assert.Empty(server.Game.Alliances);
+			Assert.Empty(Kept(server).contests);
+
+			// A tournament already running is not started again.
+			RootUI.Instance.CloseAllDialogs();
+			RunUntil(() => hud.gameObject.activeInHierarchy);
+			hud.SendMessage("HubClicked");
+			Opened<ContestDialog>().StartClicked();
+			RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentInProgress);
+			comms.StartPersonalTournamentCommand.StartCoroutine(Config.Shared.GetContestById("pt-tournament"));
+			RunFrames(60);
+			Assert.Single(Kept(server).contests);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void AStageMovesOnOnceItHasRunOutAndThePostStageGivesTheRankRewards()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			CanvasHud hud = StartOnline();
+			hud.SendMessage("HubClicked");
+			Opened<ContestDialog>().StartClicked();
+			RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentInProgress);
+			ContestTO kept = Kept(server).contests.Single();
+
+			// Shifted past its end, it moves on: the post stage shows the result, and the first
+			// place's reward comes to claim.
+			comms.ShiftContestStageCommand.SendShift(Session.Instance.Contests.PersonalTournament);
+			RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentPost);
+			Assert.Equal("pt-post", kept.contestStage);
+			GameServer.GameService.Player player = Kept(server);
+			RunUntil(() => player.notifications.Any(n => n.reward != null && n.reward.rewardTemplate.sourceType == RewardSourceType.PersonalTournamentReward));
+			Assert.Equal(20, player.notifications.Single(n => n.reward != null).reward.rewardTemplate.CurrencyReward.resource.amount);
+
+			// Nudged before its end on the server (the client's clock ahead), a stage stays.
+			ContestStageBase post = Session.Instance.Contests.PersonalTournament;
+			post.ExpireTime = ServerTime.Instance.GetCurrentTime().AddSeconds(-1);
+			Assert.True(post.TryNudgeForNextStage());
+			RunFrames(60);
+			Assert.Equal("pt-post", kept.contestStage);
+			Assert.Same(kept, Kept(server).contests.Single());
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void PayingToSkipAContestEndsItForPremium()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			CanvasHud hud = StartOnline();
+			hud.SendMessage("HubClicked");
+			ContestDialog dialog = Opened<ContestDialog>();
+			dialog.StartClicked();
+			RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentInProgress);
+			int premium = Session.Instance.Profile.Resources.Get(ResourceType.Premium);
+
+			dialog.PayToSkipClicked();
+			RunUntil(() => Kept(server).contests.Count == 0);
+			Assert.IsType<PersonalTournamentNone>(Session.Instance.Contests.PersonalTournament);
+			Assert.True(Session.Instance.Profile.Resources.Get(ResourceType.Premium) < premium);
+			Assert.Equal(Session.Instance.Profile.Resources.Get(ResourceType.Premium), Kept(Kept(server).state, ResourceType.Premium));
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
 	internal static CanvasHud StartOnline()
 	{
 		StartTests.StartMain(false);
@@ -69,13 +172,18 @@ public class ContestTests
 		StartTests.RunFramesUntil(done, StartTests.ServerFrameMs);
 	}
 
+	/// <summary>Frames as the player runs them (long enough for the network's batches).</summary>
+	internal static void RunFrames(int frames)
+	{
+		RunUntil(() => frames-- == 0);
+	}
+
 	/// <summary>The open one of that component, once it has started (its buttons take taps).</summary>
 	internal static T Opened<T>() where T : Component
 	{
 		T found = null;
 		RunUntil(() => (found = Object.FindObjectsOfType<T>().FirstOrDefault(o => o.gameObject.activeInHierarchy)) != null);
-		int frames = 0;
-		RunUntil(() => frames++ == 2);
+		RunFrames(2);
 		return found;
 	}
 

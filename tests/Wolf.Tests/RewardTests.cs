@@ -110,6 +110,77 @@ public class RewardTests
 		}
 	}
 
+	[Fact]
+	public void TheFreeStoneTopUpFillsTheStonesOnceThenThePaidOneIsOffered()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			ContestTests.StartOnline();
+			UserProfile profile = Session.Instance.Profile;
+			int cap = profile.Resources.GetCap(ResourceType.Stones, true);
+			profile.Resources.Set(ResourceType.Stones, 0);
+			// What a battle's stone cost asks of a player out of stones.
+			bool paid = false;
+			Requirements.Act(ConfigUtils.CreateResource(ResourceType.Stones, 1), result => paid = result.Success);
+			RequirementDialog dialog = ContestTests.Opened<RequirementDialog>();
+			Assert.True(dialog.FreeTopup.activeSelf);
+			dialog.CTAClicked();
+
+			Assert.True(paid);
+			Assert.Equal(cap, profile.Resources.Get(ResourceType.Stones));
+			ContestTests.RunUntil(() => ContestTests.Kept(server).state.profileExtra.freeBattleStoneTopups == 0);
+			Assert.Equal(cap, ContestTests.Kept(ContestTests.Kept(server).state, ResourceType.Stones));
+
+			// None left: the dialog offers the paid top-up.
+			profile.Resources.Set(ResourceType.Stones, 0);
+			Requirements.Act(ConfigUtils.CreateResource(ResourceType.Stones, 1), result => { });
+			RequirementDialog paidDialog = null;
+			ContestTests.RunUntil(() => (paidDialog = Object.FindObjectsOfType<RequirementDialog>().FirstOrDefault(d => d != dialog && d.gameObject.activeInHierarchy)) != null);
+			Assert.False(paidDialog.FreeTopup.activeSelf);
+			Assert.True(paidDialog.PaidTopup.activeSelf);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void AQuestNotYetMetIsNotCompleted()
+	{
+		StartTests.StartMain(true);
+		StartTests.RunFramesUntil(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
+		((CanvasHud)WorldView.Current.HudUi).PlayerHud.SendMessage("QuestClicked");
+		QuestItem item = null;
+		StartTests.RunFramesUntil(() => (item = Object.FindObjectsOfType<QuestItem>().FirstOrDefault(q => q.Quest != null && q.Quest.id == "quest-upgrade-gold-mine")) != null);
+
+		Assert.False(item.ClaimButton.gameObject.activeSelf);
+		Assert.True(item.ShowMeButton.gameObject.activeSelf);
+		// What its claim would do.
+		item.OnClaimClicked(item.Quest);
+		StartTests.RunFramesUntil(() => true);
+		Assert.False(Session.Instance.Quests.IsQuestCompleted("quest-upgrade-gold-mine"));
+		Assert.Null(App.Instance.Errors.Incident);
+	}
+
+	[Fact]
+	public void AChestNotOwnedIsNotOpened()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			ContestTests.StartOnline();
+			int gold = Session.Instance.Profile.Resources.Get(ResourceType.Gold);
+			comms.ConsumeInventoryCommand.CreateAndExecute(Session.Instance.Profile, new BaseRewardTO
+			{
+				sourceType = RewardSourceType.Chest,
+				sourceId = "chest-shop-gold",
+				ChestReward = new ChestRewardTO { chestId = "chest-gold", quantity = 1 }
+			});
+			ContestTests.RunFrames(60);
+
+			Assert.DoesNotContain(ContestTests.Kept(server).notifications, n => n.reward != null);
+			Assert.Equal(gold, ContestTests.Kept(ContestTests.Kept(server).state, ResourceType.Gold));
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
 	static string Src(RewardDialog d)
 	{
 		object coll = typeof(RewardDialog).GetField("rewardCollection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d);
