@@ -14,7 +14,8 @@ namespace GameServer
 	/// league and war belong to the player's alliance, the others to the player. The client nudges
 	/// a contest whose stage has run out; the contest then moves to its next stage (past the last
 	/// it is over and kept in the alliance's history), and its players are told
-	/// (ContestStageChange).
+	/// (ContestStageChange). A league's in-progress stage starts its alliance's war; a post stage
+	/// gives the participants their rank's rewards.
 	/// </summary>
 	public partial class GameService
 	{
@@ -199,6 +200,10 @@ namespace GameServer
 					{
 						GiveContestRewards(players, contest, template);
 					}
+					else if (template.stages[index + 1].type == ContestStageType.ContestStageInProgress && contest.contestType == ContestType.KingdomLeague)
+					{
+						StartLeagueWar(c.player, contest, template, now, c.batch.environmentClassifier);
+					}
 				}
 				else
 				{
@@ -206,6 +211,29 @@ namespace GameServer
 				}
 			}
 			c.resp.nudgeContest = new RespNudgeContest();
+		}
+
+		/// <summary>
+		/// A league's in-progress stage is its day of war: the alliance starts the war its config
+		/// names (its members without scores yet), unless it is in one, and its members are told.
+		/// </summary>
+		private void StartLeagueWar(Player player, ContestTO league, ContestTemplateTO template, long now, string environment)
+		{
+			Alliance alliance = AllianceOf(player);
+			KingdomLeagueConfigTO config = template.contestConfig != null ? template.contestConfig.KingdomLeagueConfig : null;
+			ContestTemplateTO war = config != null ? ContestTemplate(config.allianceWarConfig) : null;
+			if (alliance == null || war == null || war.stages.Count == 0 || alliance.contests.Exists(k => k.contestType == ContestType.War))
+			{
+				return;
+			}
+			ContestTO contest = new ContestTO { id = NewId("contest"), contestTemplateId = war.id, contestType = ContestType.War, declareTime = now };
+			EnterStage(contest, war, 0, now, environment);
+			contest.warProgress = new WarProgressTO { associatedContestId = league.id };
+			WarProgressItemTO item = new WarProgressItemTO { alliance = InfoOf(alliance) };
+			item.playerProgress.AddRange(MembersOf(alliance).Select(m => new WarPlayerProgressTO { clide = m.clide, name = m.state.profile.name }));
+			contest.warProgress.warProgressItems.Add(item);
+			alliance.contests.Add(contest);
+			NotifyContest(MembersOf(alliance), contest);
 		}
 
 		/// <summary>

@@ -13,7 +13,7 @@ namespace GameServer
 	/// A reward the server gives goes out as a Reward notification; the client claims it (applied
 	/// at once) or stashes it (into the inventory). Resources a reward gives come in the resources
 	/// the requests report; the rest of a reward (buildings, troops, boosts, name changes, league,
-	/// switches) is kept here.
+	/// switches) is kept here. A chest's contents are the server config's (its chests' reward sets).
 	/// </summary>
 	public partial class GameService
 	{

@@ -77,6 +77,15 @@ public class ContestTests
 			LeaderboardItem row = null;
 			RunUntil(() => (row = Opened<KingdomLeagueLeaderboardDialog>().Table.GetComponentsInChildren<LeaderboardItem>().FirstOrDefault()) != null);
 			Assert.Equal("1", row.PositionLabel.text);
+
+			// Its day of war: the alliance's war begins, and its players' board lists the player.
+			comms.ShiftContestStageCommand.SendShift(Session.Instance.Contests.KingdomLeague);
+			RunUntil(() => Session.Instance.Contests.War is WarStageInProgress);
+			Assert.Equal("kl-war", alliance.contests.Single(k => k.contestType == ContestType.War).contestTemplateId);
+			Session.Instance.Contests.War.ShowLeaderboard();
+			RunUntil(() => Opened<WarPlayersLeaderboard>().Table.GetComponentsInChildren<LeaderboardItem>().Length == 1);
+			Session.Instance.Scenes.GoToWarMap(0);
+			RunUntil(() => MapView.CurrentMap != null && !Session.Instance.Scenes.TravellingOrTransitioning);
 			Assert.Null(App.Instance.Errors.Incident);
 		}
 	}
@@ -121,9 +130,11 @@ public class ContestTests
 
 			// Shifted past its end, it moves on: the post stage shows the result, and the first
 			// place's reward comes to claim.
+			RootUI.Instance.CloseAllDialogs();
 			comms.ShiftContestStageCommand.SendShift(Session.Instance.Contests.PersonalTournament);
 			RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentPost);
 			Assert.Equal("pt-post", kept.contestStage);
+			Opened<ContestFinishedDialog>();
 			GameServer.GameService.Player player = Kept(server);
 			RunUntil(() => player.notifications.Any(n => n.reward != null && n.reward.rewardTemplate.sourceType == RewardSourceType.PersonalTournamentReward));
 			Assert.Equal(20, player.notifications.Single(n => n.reward != null).reward.rewardTemplate.CurrencyReward.resource.amount);
