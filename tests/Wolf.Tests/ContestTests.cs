@@ -107,9 +107,7 @@ public class ContestTests
 			// A tournament already running is not started again.
 			RootUI.Instance.CloseAllDialogs();
 			RunUntil(() => hud.gameObject.activeInHierarchy);
-			hud.SendMessage("HubClicked");
-			Opened<ContestDialog>().StartClicked();
-			RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentInProgress);
+			StartTournament(hud);
 			comms.StartPersonalTournamentCommand.StartCoroutine(Config.Shared.GetContestById("pt-tournament"));
 			RunFrames(60);
 			Assert.Single(Kept(server).contests);
@@ -122,10 +120,7 @@ public class ContestTests
 	{
 		using (GameServer.Server server = StartTests.StartServer())
 		{
-			CanvasHud hud = StartOnline();
-			hud.SendMessage("HubClicked");
-			Opened<ContestDialog>().StartClicked();
-			RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentInProgress);
+			StartTournament(StartOnline());
 			ContestTO kept = Kept(server).contests.Single();
 
 			// Shifted past its end, it moves on: the post stage shows the result, and the first
@@ -155,11 +150,7 @@ public class ContestTests
 	{
 		using (GameServer.Server server = StartTests.StartServer())
 		{
-			CanvasHud hud = StartOnline();
-			hud.SendMessage("HubClicked");
-			ContestDialog dialog = Opened<ContestDialog>();
-			dialog.StartClicked();
-			RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentInProgress);
+			ContestDialog dialog = StartTournament(StartOnline());
 			int premium = Session.Instance.Profile.Resources.Get(ResourceType.Premium);
 
 			dialog.PayToSkipClicked();
@@ -169,6 +160,16 @@ public class ContestTests
 			Assert.Equal(Session.Instance.Profile.Resources.Get(ResourceType.Premium), Kept(Kept(server).state, ResourceType.Premium));
 			Assert.Null(App.Instance.Errors.Incident);
 		}
+	}
+
+	/// <summary>The hub's tournament button opens its dialog, whose start signs up.</summary>
+	static ContestDialog StartTournament(CanvasHud hud)
+	{
+		hud.SendMessage("HubClicked");
+		ContestDialog dialog = Opened<ContestDialog>();
+		dialog.StartClicked();
+		RunUntil(() => Session.Instance.Contests.PersonalTournament is PersonalTournamentInProgress);
+		return dialog;
 	}
 
 	internal static CanvasHud StartOnline()

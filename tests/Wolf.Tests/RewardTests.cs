@@ -21,7 +21,7 @@ public class RewardTests
 	{
 		using (GameServer.Server server = StartTests.StartServer())
 		{
-			CanvasHud hud = ContestTests.StartOnline();
+			ContestTests.StartOnline();
 			// The first touch harvests the full mine, the second selects it.
 			Touch(GoldMine);
 			Touch(GoldMine);
@@ -63,15 +63,9 @@ public class RewardTests
 	{
 		using (GameServer.Server server = StartTests.StartServer())
 		{
-			CanvasHud hud = ContestTests.StartOnline();
-			BuyChest(hud, "chest-shop-wood");
+			BuyAndStashChest("chest-shop-wood");
 			int gold = Session.Instance.Profile.Resources.Get(ResourceType.Gold);
-			// The chest comes as a reward to stash; the reward dialog's OK stashes it and opens the
-			// inventory.
-			CloseDialog<SpaceBridgeDialog>();
-			RewardDialog stash = ContestTests.Opened<RewardDialog>();
-			TapOk(stash);
-			ContestTests.RunUntil(() => !stash);
+			// Stashed, the chest waits in the inventory.
 			InventoryDialog inventory = ContestTests.Opened<InventoryDialog>();
 			ContestTests.RunUntil(() => Kept(server).items.Any(i => i.reward.ChestReward != null && i.reward.ChestReward.chestId == "chest-wood"));
 
@@ -92,11 +86,8 @@ public class RewardTests
 	{
 		using (GameServer.Server server = StartTests.StartServer())
 		{
-			CanvasHud hud = ContestTests.StartOnline();
-			BuyChest(hud, "chest-shop-gold");
-			CloseDialog<SpaceBridgeDialog>();
+			BuyAndStashChest("chest-shop-gold");
 			// Stashed, the chest waits in the space bridge's carousel.
-			TapOk(ContestTests.Opened<RewardDialog>());
 			DraggableChestItem chest = null;
 			ContestTests.RunUntil(() => (chest = Object.FindObjectsOfType<DraggableChestItem>().FirstOrDefault(c => c.Item != null && c.gameObject.activeInHierarchy)) != null);
 			int gold = Session.Instance.Profile.Resources.Get(ResourceType.Gold), premium = Session.Instance.Profile.Resources.Get(ResourceType.Premium);
@@ -196,15 +187,22 @@ public class RewardTests
 		return ContestTests.Kept(server).state.inventory ?? new InventoryCollectionTO();
 	}
 
-	/// <summary>The shop's chest category, and a tap on the chest.</summary>
-	static void BuyChest(CanvasHud hud, string shopChest)
+	/// <summary>
+	/// Online from the start: the shop's chest category and a tap on the chest buy it; the server
+	/// gives the chest as a reward, whose dialog comes when the space bridge is closed, and its OK
+	/// stashes it.
+	/// </summary>
+	static void BuyAndStashChest(string shopChest)
 	{
-		hud.SendMessage("OpenShop");
+		ContestTests.StartOnline().SendMessage("OpenShop");
 		ContestTests.Opened<ShopDialog>();
 		UICamera.Tap(GameObject.Find("/RootUI/HUD/ShopDialog(Clone)/Grid/CategoryPrefab(Clone)/chests"));
 		ContestTests.Opened<ShopCategoryDialog>();
 		UICamera.Tap(GameObject.Find("/RootUI/HUD/CategoryDialogPrefab(Clone)/Grid/ItemPrefab(Clone)/" + shopChest));
-		ContestTests.Opened<SpaceBridgeDialog>();
+		ContestTests.Opened<SpaceBridgeDialog>().Close();
+		RewardDialog stash = ContestTests.Opened<RewardDialog>();
+		TapOk(stash);
+		ContestTests.RunUntil(() => !stash);
 	}
 
 	/// <summary>The reward dialog's OK, as the player taps it.</summary>
