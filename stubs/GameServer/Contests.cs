@@ -14,7 +14,8 @@ namespace GameServer
 	/// league and war belong to the player's alliance, the others to the player. The client nudges
 	/// a contest whose stage has run out; the contest then moves to its next stage (past the last
 	/// it is over and kept in the alliance's history), and its players are told
-	/// (ContestStageChange).
+	/// (ContestStageChange). A league's in-progress stage starts its alliance's war; a post stage
+	/// gives the participants their rank's rewards.
 	/// </summary>
 	public partial class GameService
 	{
@@ -114,6 +115,11 @@ namespace GameServer
 			contest.stageStartTime = now;
 			contest.expectedStageEndTime = millis > 0 ? now + millis : 0;
 			contest.expectedEndTime = now + template.stages.Skip(index).Sum(s => StageMillis(s, environment));
+			if (contest.eliteProgress != null)
+			{
+				// An elite round is one in-progress stage: the round is the count entered so far.
+				contest.eliteProgress.currentRound = template.stages.Take(index + 1).Count(s => s.type == ContestStageType.ContestStageInProgress);
+			}
 		}
 
 		private ContestTO StartContest(Call c, ContestType type, string templateId, out StartStatus status)
@@ -190,6 +196,14 @@ namespace GameServer
 				{
 					EnterStage(contest, template, index + 1, now, c.batch.environmentClassifier);
 					NotifyContest(players, contest);
+					if (template.stages[index + 1].type == ContestStageType.ContestStagePost)
+					{
+						GiveContestRewards(players, contest, template);
+					}
+					else if (template.stages[index + 1].type == ContestStageType.ContestStageInProgress && contest.contestType == ContestType.KingdomLeague)
+					{
+						StartLeagueWar(c.player, contest, template, now, c.batch.environmentClassifier);
+					}
 				}
 				else
 				{
@@ -197,6 +211,83 @@ namespace GameServer
 				}
 			}
 			c.resp.nudgeContest = new RespNudgeContest();
+		}
+
+		/// <summary>
+		/// A league's in-progress stage is its day of war: the alliance starts the war its config
+		/// names (its members without scores yet), unless it is in one, and its members are told.
+		/// </summary>
+		private void StartLeagueWar(Player player, ContestTO league, ContestTemplateTO template, long now, string environment)
+		{
+			Alliance alliance = AllianceOf(player);
+			KingdomLeagueConfigTO config = template.contestConfig != null ? template.contestConfig.KingdomLeagueConfig : null;
+			ContestTemplateTO war = config != null ? ContestTemplate(config.allianceWarConfig) : null;
+			if (alliance == null || war == null || war.stages.Count == 0 || alliance.contests.Exists(k => k.contestType == ContestType.War))
+			{
+				return;
+			}
+			ContestTO contest = new ContestTO { id = NewId("contest"), contestTemplateId = war.id, contestType = ContestType.War, declareTime = now };
+			EnterStage(contest, war, 0, now, environment);
+			contest.warProgress = new WarProgressTO { associatedContestId = league.id };
+			WarProgressItemTO item = new WarProgressItemTO { alliance = InfoOf(alliance) };
+			item.playerProgress.AddRange(MembersOf(alliance).Select(m => new WarPlayerProgressTO { clide = m.clide, name = m.state.profile.name }));
+			contest.warProgress.warProgressItems.Add(item);
+			alliance.contests.Add(contest);
+			NotifyContest(MembersOf(alliance), contest);
+		}
+
+		/// <summary>
+		/// With the post stage the result is known: each participant that scored the template's
+		/// minimum is given the in-progress stage's rewards for its rank (the player's in a
+		/// tournament, its alliance's in a league), as rewards to claim.
+		/// </summary>
+		private void GiveContestRewards(IEnumerable<Player> players, ContestTO contest, ContestTemplateTO template)
+		{
+			ContestStageTO inProgress = template.stages.Find(s => s.type == ContestStageType.ContestStageInProgress);
+			RewardSourceType source = contest.contestType == ContestType.KingdomLeague ? RewardSourceType.KingdomLeagueReward
+				: contest.contestType == ContestType.EliteMode ? RewardSourceType.EliteModeReward : RewardSourceType.PersonalTournamentReward;
+			foreach (Player player in players)
+			{
+				int points;
+				int rank = Rank(contest, player, out points);
+				if (inProgress == null || rank == 0 || points < template.minScoreRequired)
+				{
+					continue;
+				}
+				foreach (BaseRewardTO reward in inProgress.stageSuccessfulRewards.Where(r => rank >= r.minRank && rank <= r.maxRank))
+				{
+					BaseRewardTO given = Copy(reward);
+					given.sourceType = source;
+					given.sourceId = template.id;
+					GiveReward(player, given);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The rank (from 1) of the player, or of its alliance, in the contest's standings as the
+		/// client orders them, with its points; 0 when it has none.
+		/// </summary>
+		private static int Rank(ContestTO contest, Player player, out int points)
+		{
+			points = 0;
+			if (contest.ptProgress != null)
+			{
+				List<PTProgressItemTO> items = contest.ptProgress.ptProgressItems.OrderByDescending(i => i.points).ThenByDescending(i => i.fightsRemaining)
+					.ThenBy(i => i.secondsToAchieveScore).ToList();
+				int index = items.FindIndex(i => i.player != null && i.player.profile != null && i.player.profile.clide == player.clide);
+				points = index >= 0 ? items[index].points : 0;
+				return index + 1;
+			}
+			if (contest.klProgress != null)
+			{
+				List<KLProgressItemTO> items = contest.klProgress.klProgressItems.OrderByDescending(i => i.wins).ThenByDescending(i => i.totalRaidPoints)
+					.ThenBy(i => i.secondsToAchieveScore).ToList();
+				int index = items.FindIndex(i => i.alliance != null && i.alliance.id == player.allianceId);
+				points = index >= 0 ? items[index].points : 0;
+				return index + 1;
+			}
+			return 0;
 		}
 
 		/// <summary>

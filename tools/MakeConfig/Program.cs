@@ -1,15 +1,18 @@
-// Makes the configs the client loads (TextAssets "gameconfig", "newsconfig" and "langconfig"): reads
-// each readable source, JSON of GameConfigTO's (or NewsConfigTO's, LangConfigTO's) members, and
-// writes it as protobuf with the game's own PersistenceSerializer.
+// Makes the configs the client loads (TextAssets "gameconfig", "newsconfig" and "langconfig") and
+// the server's ("serverconfig"): reads each readable source, JSON of GameConfigTO's (or
+// NewsConfigTO's, LangConfigTO's, ServerConfigTO's) members, and writes it as protobuf with the
+// game's own PersistenceSerializer.
 //   dotnet run --project tools/MakeConfig -- [SOURCE.json TARGET.bytes]
-// (without arguments: Resources/gameconfig.json, newsconfig.json and langconfig.json of the repository,
-// each to the .bytes beside it; a source named newsconfig*.json is a NewsConfigTO, langconfig*.json a
-// LangConfigTO)
+// (without arguments: Resources/gameconfig.json, newsconfig.json, langconfig.json and
+// serverconfig.json of the repository, each to the .bytes beside it; a source named
+// newsconfig*.json is a NewsConfigTO, langconfig*.json a LangConfigTO, serverconfig*.json a
+// ServerConfigTO)
 using System;
 using System.IO;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.langconfig;
 using com.torvinex.wolf.newsconfig;
+using com.torvinex.wolf.serverconfig;
 using Newtonsoft.Json;
 
 public static class Program
@@ -22,7 +25,7 @@ public static class Program
             Make(args[0], args[1]);
             return 0;
         }
-        foreach (string name in new[] { "gameconfig", "newsconfig", "langconfig" })
+        foreach (string name in new[] { "gameconfig", "newsconfig", "langconfig", "serverconfig" })
         {
             Make(Path.Combine(resources, name + ".json"), Path.Combine(resources, name + ".bytes"));
         }
@@ -33,7 +36,8 @@ public static class Program
     {
         string name = Path.GetFileName(source);
         Type type = name.StartsWith("newsconfig", StringComparison.Ordinal) ? typeof(NewsConfigTO)
-            : name.StartsWith("langconfig", StringComparison.Ordinal) ? typeof(LangConfigTO) : typeof(GameConfigTO);
+            : name.StartsWith("langconfig", StringComparison.Ordinal) ? typeof(LangConfigTO)
+            : name.StartsWith("serverconfig", StringComparison.Ordinal) ? typeof(ServerConfigTO) : typeof(GameConfigTO);
         JsonSerializerSettings settings = new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Error };
         object config = JsonConvert.DeserializeObject(File.ReadAllText(source), type, settings);
 
