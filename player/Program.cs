@@ -65,6 +65,11 @@ public static class Program
         // The build's prefab that carries the world view (its art is missing), with its camera as
         // the prefab places it: the main camera, over the middle of the village, looking down.
         PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(global::WorldView));
+        // The HUD's dispatch mission toast (its art is missing) carries the missions widget.
+        PlayerLoop.RegisterPrefab("dispatch-mission-notification", typeof(global::DispatchMissionInfoButton));
+        // The troops the mission dialog lists (each a selector item) are dragged into the mission's slots.
+        PlayerLoop.RegisterPrefab("select-dispatch-mission-troops-dialog/troopSelector/DraggableTroopPrefab",
+            typeof(global::CharacterSelectorItem), typeof(global::DispatchDraggableTroop));
         Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<global::WorldView>().Camera.theCamera;
         worldCamera.tag = "MainCamera";
         worldCamera.transform.position = new Vector3(24f, 40f, -20.6f);

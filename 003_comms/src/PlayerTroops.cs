@@ -1225,7 +1225,7 @@ public class PlayerTroops : PlayerComponent
     /// </summary>
     public void AssignTroopToBuilding(TroopTemplate troop, TroopAssignableBuilding building)
     {
-        if (troop != null && building != null)
+        if (troop != null || building != null)
         {
             foreach (var tl in troopLevels)
             {

@@ -32,6 +32,15 @@ public class TroopAssignableBuilding : EntityComponent
         }
     }
 
+    public override void PopulateViewComponents(UnityEngine.GameObject go)
+    {
+        // The overlay is only created in the canvas world setup.
+        if (World.Setup is CanvasWorldSetup)
+        {
+            TroopOutpostOverlay.Create(Entity);
+        }
+    }
+
     public override void PopulateFromLayoutTO(LayoutEntityTO to)
     {
         if (to.building != null && !string.IsNullOrEmpty(to.building.campaignAssignedTroopId))

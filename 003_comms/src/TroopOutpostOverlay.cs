@@ -105,6 +105,26 @@ public class TroopOutpostOverlay : CanvasBuildingOverlayUI
         }
     }
 
+    /// <summary>
+    /// A tap on an unguarded outpost picks its guard from the troops that can go there; a tap on a
+    /// guarded one takes its troop off.
+    /// </summary>
+    protected override void OnPressAction(bool pressed)
+    {
+        if (pressed || building == null)
+        {
+            return;
+        }
+        if (building.GetAssignedTroop() != null)
+        {
+            comms.AssignTroopToBuildingCommand.Enqueue(building);
+        }
+        else
+        {
+            OutpostTroopSelectorDialog.Show(troop => comms.AssignTroopToBuildingCommand.Enqueue(building, troop));
+        }
+    }
+
     public static TroopOutpostOverlay Create(TileEntity entity)
     {
         UnityEngine.Object prefab = ResourceLoader.Instance.Load(Config.UIConfig.troopOutpostOverlayUI);

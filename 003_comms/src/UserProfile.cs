@@ -201,6 +201,11 @@ public class UserProfile : PlayerProfile {
                     Faction.AssignRandom();
                 }
 
+                // A new install has no saved state: its workshop slots and mission slots start as the
+                // config and the comms give them.
+                Troops.PopulateFromTroopsTO( null );
+                DispatchMissions.PopulateFromTO( new PlayerTO() );
+
                 //Add troops to start configuration.
                 if( proto != null ) {
                     Troops.PopulateFromPrototype( proto );

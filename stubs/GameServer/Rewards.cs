@@ -91,30 +91,36 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The lowest troop of the upgrade path, unless the player has one of that path.
+		/// As the client's troops: the player's troop of the path (or of its rival path), made anew
+		/// at level 0 if there is none, is unlocked to level 1 of its path if it is still locked; a
+		/// troop already unlocked stays (the duplicate's spark comes in the reported resources).
 		/// </summary>
 		private void UnlockTroopPath(PlayerTO state, string upgradePath)
 		{
-			TroopTemplateTO lowest = null;
-			foreach (TroopTemplateTO troop in Cfg.troops)
+			UpgradePathTO path = Cfg.upgradePaths.Find(p => p.id == upgradePath);
+			TroopLevelTO level = state.troopLevels.levels.Find(l =>
 			{
-				if (troop.entity == null || troop.entity.upgradePath != upgradePath)
-				{
-					continue;
-				}
-				if (state.troopLevels.levels.Exists(l => l.troopId == troop.id))
-				{
-					return;
-				}
-				if (lowest == null || troop.entity.level < lowest.entity.level)
-				{
-					lowest = troop;
-				}
-			}
-			if (lowest != null)
+				TroopTemplateTO troop = Cfg.troops.Find(t => t.id == l.troopId);
+				return troop != null && troop.entity != null && (troop.entity.upgradePath == upgradePath || (path != null && troop.entity.upgradePath == path.rivalUpgradePath));
+			});
+			TroopTemplateTO current = level != null ? Cfg.troops.Find(t => t.id == level.troopId) : null;
+			if (current != null && current.entity.level > 0)
 			{
-				state.troopLevels.levels.Add(new TroopLevelTO { troopId = lowest.id, techniqueLevel = 1, unlockedTime = Now() });
+				return;
 			}
+			string unlockedPath = current != null ? current.entity.upgradePath : upgradePath;
+			TroopTemplateTO unlocked = Cfg.troops.Find(t => t.entity != null && t.entity.upgradePath == unlockedPath && t.entity.level == 1);
+			if (unlocked == null)
+			{
+				return;
+			}
+			if (level == null)
+			{
+				level = new TroopLevelTO { techniqueLevel = 1 };
+				state.troopLevels.levels.Add(level);
+			}
+			level.troopId = unlocked.id;
+			level.unlockedTime = Now();
 		}
 
 		/// <summary>

@@ -37,6 +37,8 @@ namespace UnityEngine.StandIn
         /// <summary>
         /// A prefab of the build whose art is missing: Resources.Load(path) gives a blank placeholder
         /// whose root carries these components (added and filled as a placeholder's GetComponent does).
+        /// A path inside a prefab ("prefab/field/field") names the component of a reference of an
+        /// abstract type there, which the blank child for it then carries.
         /// </summary>
         public static void RegisterPrefab(string path, params Type[] components) { Resources.RegisterPrefab(path, components); }
 

@@ -200,10 +200,27 @@ namespace UnityEngine
                     if (!(f.GetValue(c) is Object art && art)) f.SetValue(c, ft == typeof(Shader) ? Shader.Find(f.Name) : new Material(Shader.Find(f.Name)));
                     continue;
                 }
-                if (!Fillable(ft, depth)) continue;
+                // A part the saved prefab names (registered at its path in the prefab) gives a field
+                // of an abstract type its components.
+                Type[] named = ft.IsAbstract && depth < MaxDepth ? Named(c.gameObject, f.Name) : null;
+                Type given = named != null ? Array.Find(named, t => ft.IsAssignableFrom(t) && CanAdd(t)) : null;
+                if (given == null && !Fillable(ft, depth)) continue;
                 if (f.GetValue(c) is Object value && value) continue;
-                f.SetValue(c, Own(c.gameObject, ft) ?? Part(c, f.Name, ft, depth));
+                f.SetValue(c, Own(c.gameObject, given ?? ft) ?? Part(c, f.Name, given ?? ft, depth, named));
             }
+        }
+
+        /// <summary>The components registered for the blank child name under go, by its path from the prefab's root.</summary>
+        static Type[] Named(GameObject go, string name)
+        {
+            string path = name;
+            for (Transform t = go.transform; t != null; t = t.m_Parent)
+            {
+                path = t.m_GameObject.name.Replace("(Clone)", "") + "/" + path;
+                if (!t.m_GameObject.m_IsPlaceholder || t.m_GameObject.m_PlaceholderDepth == 0) break;
+            }
+            Type[] components;
+            return Resources.s_PrefabRoots.TryGetValue(path, out components) ? components : null;
         }
 
         /// <summary>A component of the type on the object or its ancestors up to the prefab's root, as a prefab's reference to its own part.</summary>
@@ -222,7 +239,7 @@ namespace UnityEngine
         }
 
         /// <summary>A blank child object named for the field, carrying what the reference's type asks for.</summary>
-        static Object Part(Component c, string name, Type type, int depth)
+        static Object Part(Component c, string name, Type type, int depth, Type[] named = null)
         {
             GameObject child = new GameObject(name, c.gameObject.m_IsAsset);
             child.m_IsPlaceholder = true;
@@ -230,6 +247,11 @@ namespace UnityEngine
             child.transform.SetParent(c.transform, false);
             if (type == typeof(GameObject)) return child;
             if (type == typeof(Transform)) return child.transform;
+            // The other components the saved prefab names come first, for the asked one to refer to.
+            foreach (Type other in named ?? Type.EmptyTypes)
+            {
+                if (other != type) Answer(child, other, depth + 1);
+            }
             return Answer(child, type, depth + 1);
         }
 
