@@ -72,6 +72,11 @@ public static class Program
         PlayerLoop.RegisterPrefab("settings-dialog", typeof(global::SettingsDialog), typeof(global::AccountSettings));
         PlayerLoop.RegisterPrefab("redeem-promo-code-dialog", typeof(global::PromoCodeEntryDialog));
         PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(global::FactionSelectDialog));
+        // The HUD's dispatch mission toast (its art is missing) carries the missions widget.
+        PlayerLoop.RegisterPrefab("dispatch-mission-notification", typeof(global::DispatchMissionInfoButton));
+        // The troops the mission dialog lists (each a selector item) are dragged into the mission's slots.
+        PlayerLoop.RegisterPrefab("select-dispatch-mission-troops-dialog/troopSelector/DraggableTroopPrefab",
+            typeof(global::CharacterSelectorItem), typeof(global::DispatchDraggableTroop));
         Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<global::WorldView>().Camera.theCamera;
         worldCamera.tag = "MainCamera";
         worldCamera.transform.position = new Vector3(24f, 40f, -20.6f);
