@@ -5,9 +5,11 @@
 // stand in for the screen and the touchscreen (see Usage).
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -62,6 +64,7 @@ public static class Program
 
         PlayerLoop.RegisterScene("Main", () => new GameObject("Main").AddComponent<global::Main>());
         PlayerLoop.RegisterScene("Blank", () => { });
+        PlaceAllianceParts();
         // The build's prefab that carries the world view (its art is missing), with its camera as
         // the prefab places it: the main camera, over the middle of the village, looking down.
         PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(global::WorldView));
@@ -77,6 +80,50 @@ public static class Program
         Run(seconds);
         PlayerLoop.Shutdown();
         return 0;
+    }
+
+    /// <summary>
+    /// What prefabs of the alliance screens hold beyond their roots (their art is missing), set as
+    /// Unity's loader sets a saved prefab's references: the alliance map carries the game's
+    /// AllianceMap, its HUD prefab (the map UI) and, as the map places them, a node for each
+    /// alliance project path of the config (at its first level); the portal dialog's tabs hold the
+    /// list of the members' troop requests and the player's own request panel.
+    /// </summary>
+    public static void PlaceAllianceParts()
+    {
+        const string map = "alliance-map-prefab", hud = "alliance-map-ui", portal = "alliance-portal-dialog";
+        string[] nodes = global::Config.Shared.allianceProjects.GroupBy(p => p.upgradePath).Select(path => path.OrderBy(p => p.level).First().id).ToArray();
+        foreach (string id in nodes)
+        {
+            PlayerLoop.RegisterPrefab(map + "/" + id, typeof(global::AllianceMapProjectNodeView));
+        }
+        PlayerLoop.RegisterPrefab(hud, typeof(global::AllianceMapUI));
+        PlayerLoop.RegisterPrefab(map, typeof(global::AllianceMap));
+        PlayerLoop.RegisterPrefabParts(map, root =>
+        {
+            SetField(root.GetComponent<global::AllianceMap>(), typeof(global::MapView), "hudPrefab", ((GameObject)Resources.Load(hud)).GetComponent<global::AllianceMapUI>());
+            foreach (string id in nodes)
+            {
+                GameObject node = (GameObject)Resources.Load(map + "/" + id);
+                SetField(node.GetComponent<global::AllianceMapProjectNodeView>(), typeof(global::AllianceMapProjectNodeView), "project", new global::AllianceProjectReference { id = id });
+                node.transform.SetParent(root.transform, false);
+            }
+        });
+
+        PlayerLoop.RegisterPrefab(portal + "/donate", typeof(global::AlliPortalDonatePanel));
+        PlayerLoop.RegisterPrefab(portal + "/request", typeof(global::AlliPortalRequestPanel));
+        PlayerLoop.RegisterPrefab(portal, typeof(global::AlliancePortalDialog));
+        PlayerLoop.RegisterPrefabParts(portal, root =>
+        {
+            List<GameObject> tabs = root.GetComponentInChildren<global::SATabbedUI>().TabContents;
+            ((GameObject)Resources.Load(portal + "/donate")).transform.SetParent(tabs[0].transform, false);
+            ((GameObject)Resources.Load(portal + "/request")).transform.SetParent(tabs[1].transform, false);
+        });
+    }
+
+    static void SetField(object target, Type type, string field, object value)
+    {
+        type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
     }
 
     static void ReadLines()

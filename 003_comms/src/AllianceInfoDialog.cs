@@ -64,6 +64,9 @@ public class AllianceInfoDialog : BaseDialog
     private LeaderboardItem memberItemPrefab;
 
     [SerializeField]
+    private AllianceMemberContextOverlay memberOverlayPrefab;
+
+    [SerializeField]
     private GameObject offlineMembersList;
 
     [SerializeField]
@@ -268,6 +271,12 @@ public class AllianceInfoDialog : BaseDialog
     {
         var item = table.GetPooledInstance<LeaderboardItem>(memberItemPrefab);
         item.Populate(member, cellIndex);
+        // A member the player may kick or re-role opens the member overlay instead of the visit.
+        AllianceMember me = Session.Instance.Profile.AllianceMembership;
+        if (memberOverlayPrefab && me != null && me.CanKickOrChangeRole(member))
+        {
+            item.SetOnClickCallback(() => RootUI.AddPrefab<AllianceMemberContextOverlay>(memberOverlayPrefab).Set(member, item.transform, Vector3.zero));
+        }
         GameObject rowGo = item.gameObject;
         return rowGo;
     }

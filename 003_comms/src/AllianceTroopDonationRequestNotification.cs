@@ -21,14 +21,14 @@ public class AllianceTroopDonationRequestNotification : NotificationBase, IChatI
 
 
     /// <summary>
-    /// Always 0, so FreeSlots is never positive.
+    /// The slots of the requester's portal level: one a troop its portal template takes.
     /// </summary>
-    public int TotalSlots { get { return 0; } }
+    public int TotalSlots { get { return UserDonatedTroops.SlotsOf(ConfigUtils.GetAlliancePortalLevel(RequesterPortalLevel)); } }
 
     public List<TroopDonationTO> Donations { get { return reqTo.donations; } }
     public int DonatedSlots { get { return Donations.Count; } }
     /// <summary>
-    /// With TotalSlots at 0, FreeSlots is -DonatedSlots: for example, 3 donations give -3.
+    /// For example 2 slots and 3 donations give -1.
     /// </summary>
     public int FreeSlots { get { return TotalSlots - DonatedSlots; } }
 

@@ -17,6 +17,7 @@ public class ChatNotification : NotificationBase, IChatItem
     public ChatTO.Scope Scope { get; private set; }
     public string SenderName { get; private set; }
     public string SenderClide { get; private set; }
+    public string TargetClide { get; private set; }
     public PersonalFlagTO SenderFlag { get; private set; }
     public string Message { get; private set; }
     public List<BaseAction> Actions;
@@ -39,6 +40,7 @@ public class ChatNotification : NotificationBase, IChatItem
             Scope = chat.scope;
             SenderName = chat.senderName;
             SenderClide = chat.senderClide;
+            TargetClide = chat.targetClide;
             SenderFlag = chat.flag;
             Message = chat.message;
             if (chat.timestamp > 0)
@@ -56,7 +58,10 @@ public class ChatNotification : NotificationBase, IChatItem
     {
         base.OnAdded(period);
         bool own = Profile != null && SenderClide == Profile.Clide;
-        Session.Instance.Chat.FindScopeChannel(Scope, true).Add(this, period == NotificationPeriod.Historic || own);
+        // A whisper goes to the channel with the other player of the two.
+        ChatChannel channel = Scope == ChatTO.Scope.Whisper ? Session.Instance.Chat.FindWhisperChannel(own ? TargetClide : SenderClide)
+            : Session.Instance.Chat.FindScopeChannel(Scope, true);
+        channel.Add(this, period == NotificationPeriod.Historic || own);
     }
 
     protected override void OnAddedLive()

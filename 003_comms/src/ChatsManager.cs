@@ -48,6 +48,20 @@ public class ChatsManager
     }
 
     /// <summary>
+    /// The whisper channel with the other player, made with its first message.
+    /// </summary>
+    public ChatChannel FindWhisperChannel(string clide)
+    {
+        ChatChannel channel = channels.Find(c => c.Scope == ChatTO.Scope.Whisper && c.TargetClide == clide);
+        if (channel == null)
+        {
+            channel = new ChatChannel(ChatTO.Scope.Whisper, null, clide);
+            channels.Add(channel);
+        }
+        return channel;
+    }
+
+    /// <summary>
     /// On leaving or changing alliance the old alliance's chat goes.
     /// </summary>
     public void ClearAllianceChats()

@@ -226,11 +226,19 @@ public class UserDonatedTroops : PlayerComponent
 
     public int GetUserPortalSlotsCount()
     {
-        return 0;
+        return SlotsOf(GetUserPortalTemplate());
     }
 
     /// <summary>
-    /// With the zero slot count returned here, this always reports full.
+    /// A portal level holds one donated troop for each troop its template takes; no level, none.
+    /// </summary>
+    public static int SlotsOf(AlliancePortalTemplate portal)
+    {
+        return portal != null ? portal.troops.Count : 0;
+    }
+
+    /// <summary>
+    /// Full when the unspent received troops fill every slot (always, without a portal).
     /// </summary>
     public bool IsUserPortalFull()
     {

@@ -50,9 +50,13 @@ namespace GameServer
 				return;
 			}
 			long now = Now();
-			foreach (AllianceProjectDonationTO donation in alliance.projects.SelectMany(p => p.donations))
+			foreach (AllianceProjectStatusTO project in alliance.projects)
 			{
-				donation.inCooldown = donation.cooldownTimestamp > now;
+				AllianceProjectTemplateTO template = ProjectTemplate(project.projectTemplateId);
+				foreach (AllianceProjectDonationTO donation in project.donations)
+				{
+					donation.inCooldown = template != null && InCooldown(donation, template, now);
+				}
 			}
 			c.resp.getAllianceProjects = new RespGetAllianceProjects();
 			c.resp.getAllianceProjects.projects.AddRange(alliance.projects
@@ -72,7 +76,7 @@ namespace GameServer
 			AllianceProjectStatusTO status = ProjectStatus(alliance, template.id);
 			AllianceProjectDonationTO donation = status.donations.Find(d => d.clide == c.player.clide);
 			long now = Now();
-			if (status.completed || req.amount < 0 || (req.amount > 0 && donation != null && donation.cooldownTimestamp > now))
+			if (status.completed || req.amount < 0 || (req.amount > 0 && donation != null && InCooldown(donation, template, now)))
 			{
 				c.Fail("Project " + template.id + (status.completed ? " is completed" : " takes no donation from the player now"));
 				return;
@@ -87,7 +91,7 @@ namespace GameServer
 			donation.lastDonationTimestamp = req.contributionTime > 0 ? req.contributionTime : now;
 			if (req.amount > 0 && template.cooldownSeconds > 0)
 			{
-				donation.cooldownTimestamp = now + template.cooldownSeconds * 1000L;
+				donation.cooldownTimestamp = now;
 				donation.inCooldown = true;
 			}
 			status.totalDonated += req.amount;
@@ -111,6 +115,15 @@ namespace GameServer
 			});
 			NotifyProjectStatus(alliance, status);
 			c.resp.contributeToAllianceProject = new RespContributeToAllianceProject();
+		}
+
+		/// <summary>
+		/// A donation's cooldown starts at its cooldownTimestamp (0: none) and lasts the project's
+		/// cooldownSeconds, as the client reads it.
+		/// </summary>
+		private static bool InCooldown(AllianceProjectDonationTO donation, AllianceProjectTemplateTO template, long now)
+		{
+			return donation.cooldownTimestamp > 0 && now < donation.cooldownTimestamp + template.cooldownSeconds * 1000L;
 		}
 
 		/// <summary>

@@ -350,14 +350,8 @@ namespace GameServer
 				open ? AllianceMembershipRequestTO.AllianceMembershipStatus.Approved : AllianceMembershipRequestTO.AllianceMembershipStatus.Requested, req.comment, null);
 			alliance.requests.Add(request);
 			c.State.membershipRequest = request;
-			if (open)
-			{
-				Notify(c.player, new NotificationTO { type = NotificationType.AllianceMembership, membership = Copy(request) });
-			}
-			else
-			{
-				NotifyMembership(MembersOf(alliance), request);
-			}
+			// The members see the request, or (open alliance) its approval as the player does.
+			NotifyMembership(open ? MembersOf(alliance).Concat(new[] { c.player }) : MembersOf(alliance), request);
 		}
 
 		/// <summary>

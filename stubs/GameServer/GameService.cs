@@ -244,9 +244,14 @@ namespace GameServer
 				return resp;
 			}
 
-			// Every request, audit or RPC, reports the state after its change.
+			// Every request, audit or RPC, reports the state after its change; one refused changed
+			// nothing, so the resources are as before it.
 			Apply(player.state, req);
 			handler(call);
+			if (resp.status != RespStatus.OK)
+			{
+				req.preResources.ForEach(r => SetResource(player.state, r.type, r.amount));
+			}
 			return resp;
 		}
 

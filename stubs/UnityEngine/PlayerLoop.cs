@@ -40,6 +40,12 @@ namespace UnityEngine.StandIn
         /// </summary>
         public static void RegisterPrefab(string path, params Type[] components) { Resources.RegisterPrefab(path, components); }
 
+        /// <summary>
+        /// What such a prefab holds beyond its root: the action makes it on each new placeholder of the
+        /// path (e.g. other placeholders loaded and set under the root, their serialized fields set).
+        /// </summary>
+        public static void RegisterPrefabParts(string path, Action<GameObject> parts) { Resources.RegisterPrefabParts(path, parts); }
+
         /// <summary>Loads a scene now (the first scene the player starts with).</summary>
         public static void LoadScene(string name) { Engine.LoadLevelNow(name, true); }
 

@@ -32,6 +32,7 @@ namespace UnityEngine
         static readonly string[] s_TextExtensions = { ".bytes", ".txt", ".json", ".xml", ".csv", ".html", ".htm", ".yaml" };
         static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
         internal static readonly Dictionary<string, Type[]> s_PrefabRoots = new Dictionary<string, Type[]>();
+        internal static readonly Dictionary<string, Action<GameObject>> s_PrefabParts = new Dictionary<string, Action<GameObject>>();
         static string s_Root;
 
         /// <summary>The folder assets are read from; by default Resources/ beside the player.</summary>
@@ -64,6 +65,12 @@ namespace UnityEngine
         internal static void RegisterPrefab(string path, Type[] components)
         {
             s_PrefabRoots[path] = components;
+            s_Loaded.Clear();
+        }
+
+        internal static void RegisterPrefabParts(string path, Action<GameObject> parts)
+        {
+            s_PrefabParts[path] = parts;
             s_Loaded.Clear();
         }
 
@@ -141,6 +148,7 @@ namespace UnityEngine
             {
                 foreach (Type type in components) go.GetComponent(type);
             }
+            if (Resources.s_PrefabParts.TryGetValue(path, out Action<GameObject> parts)) parts(go);
             return go;
         }
 

@@ -17,7 +17,7 @@ public class ScreenTests
 		{ "BattleLogClicked", Opened<BattleLogDialog> },
 		{ "Rankings", Opened<LeaderboardDashboard> },
 		{ "OpenHub", Opened<HubDialog> },
-		{ "OpenAlliance", () => MapView.CurrentMap != null },
+		{ "OpenAlliance", Opened<JoinAllianceDialog> },
 		{ "ShowSpaceShip", Opened<CharacterDialog> },
 		{ "PlayerNameClicked", Opened<SettingsDialog> },
 		{ "OnNewsFeedClicked", Opened<NewsFeed> },
