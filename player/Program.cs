@@ -26,7 +26,7 @@ public static class Program
         "  --seconds N   stop after N seconds\n" +
         "lines on standard input, read between frames:\n" +
         "  screen        print the active object tree with label texts, sprite names and input fields' text\n" +
-        "  tap PATH      click the object at PATH (as printed by screen), as NGUI's UICamera would\n" +
+        "  tap PATH      click the object at PATH (as printed by screen; NAME#N: the N-th of that name), as NGUI's UICamera would\n" +
         "  send PATH METHOD [ARG]  SendMessage(METHOD[, ARG]) to the object at PATH, as a button wired to it would\n" +
         "  touch X Y | touch PATH  a finger down, held and up at screen pixels X Y (origin bottom left) or on the object\n" +
         "  drag FROM TO  a finger down at FROM, moved to TO, up there (each X,Y or a PATH)\n" +
@@ -87,11 +87,12 @@ public static class Program
     /// Unity's loader sets a saved prefab's references: the alliance map carries the game's
     /// AllianceMap, its HUD prefab (the map UI) and, as the map places them, a node for each
     /// alliance project path of the config (at its first level); the portal dialog's tabs hold the
-    /// list of the members' troop requests and the player's own request panel.
+    /// list of the members' troop requests and the player's own request panel; the one-leaderboard
+    /// dialog holds the loader of an alliance's members (a leaving king picks its successor there).
     /// </summary>
     public static void PlaceAllianceParts()
     {
-        const string map = "alliance-map-prefab", hud = "alliance-map-ui", portal = "alliance-portal-dialog";
+        const string map = "alliance-map-prefab", hud = "alliance-map-ui", portal = "alliance-portal-dialog", board = "single-leaderboard-dialog";
         string[] nodes = global::Config.Shared.allianceProjects.GroupBy(p => p.upgradePath).Select(path => path.OrderBy(p => p.level).First().id).ToArray();
         foreach (string id in nodes)
         {
@@ -119,6 +120,9 @@ public static class Program
             ((GameObject)Resources.Load(portal + "/donate")).transform.SetParent(tabs[0].transform, false);
             ((GameObject)Resources.Load(portal + "/request")).transform.SetParent(tabs[1].transform, false);
         });
+
+        PlayerLoop.RegisterPrefab(board + "/members", typeof(global::SingleLeaderboardDialog).Assembly.GetType("MemberLeaderboardLoader"));
+        PlayerLoop.RegisterPrefabParts(board, root => ((GameObject)Resources.Load(board + "/members")).transform.SetParent(root.transform, false));
     }
 
     static void SetField(object target, Type type, string field, object value)
@@ -170,9 +174,12 @@ public static class Program
         if (line == "screen")
         {
             StringBuilder sb = new StringBuilder();
+            Dictionary<string, int> names = new Dictionary<string, int>();
             foreach (GameObject root in PlayerLoop.RootObjects())
             {
-                if (root.activeSelf) Print(root, "", sb);
+                if (!root.activeSelf) continue;
+                names[root.name] = names.TryGetValue(root.name, out int n) ? n + 1 : 1;
+                Print(root, "", sb, names[root.name]);
             }
             Console.Out.Write(sb.ToString());
         }
@@ -245,9 +252,22 @@ public static class Program
         }
     }
 
+    // The active object at the path; "NAME#N" is the N-th active object of that name among its
+    // siblings (as screen prints it when names repeat, e.g. the rows of a list).
     static GameObject Find(string path)
     {
-        return GameObject.Find(path.StartsWith("/") ? path : "/" + path);
+        IEnumerable<GameObject> level = PlayerLoop.RootObjects();
+        GameObject found = null;
+        foreach (string part in path.Trim('/').Split('/'))
+        {
+            int hash = part.LastIndexOf('#');
+            int n = hash > 0 && int.TryParse(part.Substring(hash + 1), out int k) ? k : 1;
+            string name = n > 1 || hash > 0 ? part.Substring(0, hash) : part;
+            found = level.Where(go => go.activeSelf && go.name == name).Skip(n - 1).FirstOrDefault();
+            if (found == null) return null;
+            level = found.transform.Cast<Transform>().Select(t => t.gameObject);
+        }
+        return found;
     }
 
     // A screen point: "X,Y" in pixels, or the path of an active object (where it shows on the screen).
@@ -284,9 +304,9 @@ public static class Program
     }
 
     // The renderer's stand-in: each active object's path, with what its NGUI widgets show.
-    static void Print(GameObject go, string parentPath, StringBuilder sb)
+    static void Print(GameObject go, string parentPath, StringBuilder sb, int n = 1)
     {
-        string path = parentPath + "/" + go.name;
+        string path = parentPath + "/" + go.name + (n > 1 ? "#" + n : "");
         StringBuilder shown = new StringBuilder();
         foreach (UILabel label in go.GetComponents<UILabel>())
         {
@@ -301,9 +321,12 @@ public static class Program
             shown.Append("  input \"").Append(input.value).Append('"');
         }
         sb.Append(path).Append(shown).Append('\n');
+        Dictionary<string, int> names = new Dictionary<string, int>();
         foreach (Transform child in go.transform)
         {
-            if (child.gameObject.activeSelf) Print(child.gameObject, path, sb);
+            if (!child.gameObject.activeSelf) continue;
+            names[child.name] = names.TryGetValue(child.name, out int n2) ? n2 + 1 : 1;
+            Print(child.gameObject, path, sb, names[child.name]);
         }
     }
 }

@@ -127,12 +127,13 @@ public class AllianceMembers : AllianceComponent
 			UpdateData(membership, true);
 			OnChanged();
 		}
-		else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked || status == AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull)
+		else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged || status == AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull)
 		{
 			UpdateData(membership, false);
 			OnChanged();
 		}
-		else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Declined || status == AllianceMembershipRequestTO.AllianceMembershipStatus.Left)
+		else if (status == AllianceMembershipRequestTO.AllianceMembershipStatus.Declined || status == AllianceMembershipRequestTO.AllianceMembershipStatus.Left
+			|| status == AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked)
 		{
 			AllianceMember allianceMember = Find(membership.clide);
 			if (allianceMember != null)

@@ -55,7 +55,7 @@ public class AllianceTests
 			search.SearchInput.Type("rav");
 			Tap(search.SearchButton);
 			Tap(Wait<AllianceRecommendedItem>().gameObject);
-			Wait<AllianceInfoDialog>().SendMessage("JoinClicked");
+			Send(Wait<AllianceInfoDialog>(), "JoinClicked");
 			TapButton("Yes");
 
 			Run(() => Session.Instance.MyAlliance != null && Session.Instance.MyAlliance.Id == id);
@@ -76,21 +76,60 @@ public class AllianceTests
 			member.Join(id);
 			GoToAllianceMap();
 			Run(() => Session.Instance.MyAlliance.Members.AllMembers.Count == 3);
-			AllianceMapUI.Current.SendMessage("OpenLeaderboards");
+			Send(AllianceMapUI.Current, "OpenLeaderboards");
 			Row(lord).ViewPlayer();
-			Wait<AllianceMemberContextOverlay>().SendMessage("ChangeRoleClicked");
+			Send(Wait<AllianceMemberContextOverlay>(), "ChangeRoleClicked");
 			TapButton("lord");
 			Run(() => Kept(server, id, lord).role == "lord");
 
 			Row(member).ViewPlayer();
-			Wait<AllianceMemberContextOverlay>().SendMessage("KickClicked");
+			Send(Wait<AllianceMemberContextOverlay>(), "KickClicked");
 			Tap(Wait<MessageEntryDialog>().SubmitButton);
 			Run(() => server.Game.Alliances[id].members.Count == 2);
 			Assert.Null(server.Game.Players[member.Clide].allianceId);
 			Assert.Contains(member.Membership(), m => m.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked);
-			// The members list shows the new role and no kicked member.
-			Run(() => Session.Instance.MyAlliance.Members.Find(lord.Clide).Role.id == "lord");
+			// Once the server's word of both came, the members list shows the new role and no kicked
+			// member; the map keeps their online status.
+			Delivered(server, n => n.membership != null && n.membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked);
+			Assert.Equal("lord", Session.Instance.MyAlliance.Members.Find(lord.Clide).Role.id);
 			Assert.Null(Session.Instance.MyAlliance.Members.Find(member.Clide));
+			Assert.True(Session.Instance.MyAlliance.Members.Find(lord.Clide).LastActivity > DateTime.MinValue);
+
+			// The flag, from the alliance dialog.
+			Send(Wait<AllianceInfoDialog>(), "OpenFlagEditor");
+			FlagCreatorDialog flag = Wait<FlagCreatorDialog>();
+			Tap(flag.transform.Find("Colour1Palette/grid/red/Button").gameObject);
+			Tap(flag.transform.Find("Colour2Palette/grid/gold/Button").gameObject);
+			Tap(flag.transform.Find("ImagePalette/grid/emblem-wolf/Button").gameObject);
+			Send(flag, "OnConfirm");
+			Run(() => server.Game.Alliances[id].info.flag != null);
+			AllianceFlagTO kept = server.Game.Alliances[id].info.flag;
+			Assert.Equal(new[] { "red", "gold", "emblem-wolf" }, new[] { kept.background, kept.foreground, kept.emblem });
+		}
+	}
+
+	[Fact]
+	public void AKingLeavingNamesItsSuccessor()
+	{
+		using (GameServer.Server server = StartOnline())
+		{
+			string id = CreateOnServer(server, "Wolves");
+			Rival first = new Rival(server, "First"), heir = new Rival(server, "Heir");
+			first.Join(id);
+			heir.Join(id);
+			GoToAllianceMap();
+			Run(() => Session.Instance.MyAlliance.Members.AllMembers.Count == 3);
+
+			Send(AllianceMapUI.Current, "OpenLeaderboards");
+			Send(Wait<AllianceInfoDialog>(), "LeaveClicked");
+			TapButton("Yes");
+			TapButton("Continue");
+			Row(heir).ViewPlayer();
+
+			Run(() => server.Game.Alliances[id].king == heir.Clide);
+			Assert.Equal("king", Kept(server, id, heir).role);
+			Assert.DoesNotContain(server.Game.Alliances[id].members, m => m.clide == Me);
+			Run(() => Session.Instance.MyAlliance == null && !Session.Instance.Scenes.TravellingOrTransitioning);
 		}
 	}
 
@@ -131,7 +170,7 @@ public class AllianceTests
 			// A member's message reported from its context overlay.
 			Show(ChatTO.Scope.Alliance);
 			ChatMessageItem hail = Wait<ChatMessageItem>(i => i.GetComponentsInChildren<UILabel>().Any(l => l.text.Contains("Hail")));
-			hail.SendMessage("OnClicked");
+			Send(hail, "OnClicked");
 			Wait<ChatMessageContextOverlay>().ReportClicked();
 			Tap(Wait<ReportDialog>().ChatButton);
 			Run(() => server.Game.Players[member.Clide].state.profileExtra.offenceReportCount == 1);
@@ -152,7 +191,7 @@ public class AllianceTests
 
 			// Asked from the portal's request panel, answered in the requester's chat message.
 			TouchPortal();
-			Wait<CanvasContextAlliancePortal>().SendMessage("OpenDonationsDialog");
+			Send(Wait<CanvasContextAlliancePortal>(), "OpenDonationsDialog");
 			AlliPortalRequestPanel panel = Wait<AlliancePortalDialog>().GetComponentInChildren<AlliPortalRequestPanel>();
 			Tap(RequestButton(panel));
 			MessageEntryDialog prompt = Wait<MessageEntryDialog>();
@@ -287,7 +326,7 @@ public class AllianceTests
 			Wait<AllianceRoleChangeDialog>().Close();
 			Run(() => AllianceMapUI.Current != null && !Session.Instance.Scenes.TravellingOrTransitioning);
 			Run(() => Session.Instance.MyAlliance.Members.Find(member.Clide) != null);
-			AllianceMapUI.Current.SendMessage("OpenLeaderboards");
+			Send(AllianceMapUI.Current, "OpenLeaderboards");
 			Row(member).ViewPlayer();
 			TapButton("Cancel");
 			Assert.Null(UnityEngine.Object.FindObjectsOfType<AllianceMemberContextOverlay>().FirstOrDefault(o => o.name.EndsWith("(Clone)")));
@@ -354,8 +393,7 @@ public class AllianceTests
 	/// <summary>The HUD's alliance button, once no dialog hides the HUD.</summary>
 	static void OpenAlliance()
 	{
-		Run(() => WorldView.Current.HudUi.gameObject.activeInHierarchy);
-		WorldView.Current.HudUi.SendMessage("OpenAlliance");
+		Send(WorldView.Current.HudUi, "OpenAlliance");
 	}
 
 	static int Gold()
@@ -379,6 +417,13 @@ public class AllianceTests
 		Run(() => (found = UnityEngine.Object.FindObjectsOfType<T>().FirstOrDefault(c => c.name.EndsWith("(Clone)") && (match == null || match(c)))) != null
 			&& ++frames > 2);
 		return found;
+	}
+
+	/// <summary>What a button of the missing art wired to the method does, once its object shows.</summary>
+	static void Send(Component target, string method)
+	{
+		Run(() => target.gameObject.activeInHierarchy);
+		target.SendMessage(method);
 	}
 
 	static void Tap(Component button)
@@ -436,7 +481,7 @@ public class AllianceTests
 		search.SearchInput.Type(name);
 		Tap(search.SearchButton);
 		Tap(Wait<AllianceRecommendedItem>().gameObject);
-		Wait<AllianceInfoDialog>().SendMessage("JoinClicked");
+		Send(Wait<AllianceInfoDialog>(), "JoinClicked");
 		TapButton("Yes");
 	}
 
@@ -456,9 +501,9 @@ public class AllianceTests
 	{
 		AllianceMapProjectNodeView node = AllianceMap.Current.GetComponentsInChildren<AllianceMapProjectNodeView>().Single(n => n.ProjectTemplate.id == projectId);
 		// The first tap moves the camera close; the second opens the project's menu.
-		node.SendMessage("OnOverlayClicked");
+		Send(node, "OnOverlayClicked");
 		Run(() => AllianceMap.Current.Camera.CameraHeight < GameFeatures.Instance.Map_AllianceZoomThreshold_Role);
-		node.SendMessage("OnOverlayClicked");
+		Send(node, "OnOverlayClicked");
 		return Wait<AllianceProjectContextMenu>();
 	}
 
@@ -513,6 +558,16 @@ public class AllianceTests
 	static GameServer.GameService.Member Kept(GameServer.Server server, string id, Rival rival)
 	{
 		return server.Game.Alliances[id].members.Single(m => m.clide == rival.Clide);
+	}
+
+	/// <summary>Until the game's player has been sent the server's notification.</summary>
+	static void Delivered(GameServer.Server server, Func<NotificationTO, bool> match)
+	{
+		GameServer.GameService.Player me = server.Game.Players[Me];
+		Run(() => me.notifications.ToList().Any(n => match(n) && n.timestamp <= me.state.profile.lastPollTime));
+		// The answer's frames: it is read and handled.
+		int frames = 0;
+		Run(() => ++frames > 30);
 	}
 
 	static int Donated(GameServer.Server server, string id, string projectId)
