@@ -260,9 +260,13 @@ public static class Program
         GameObject found = null;
         foreach (string part in path.Trim('/').Split('/'))
         {
-            int hash = part.LastIndexOf('#');
-            int n = hash > 0 && int.TryParse(part.Substring(hash + 1), out int k) ? k : 1;
-            string name = n > 1 || hash > 0 ? part.Substring(0, hash) : part;
+            int hash = part.LastIndexOf('#'), n = 1;
+            string name = part;
+            if (hash > 0 && int.TryParse(part.Substring(hash + 1), out int k) && k > 1)
+            {
+                n = k;
+                name = part.Substring(0, hash);
+            }
             found = level.Where(go => go.activeSelf && go.name == name).Skip(n - 1).FirstOrDefault();
             if (found == null) return null;
             level = found.transform.Cast<Transform>().Select(t => t.gameObject);

@@ -70,13 +70,8 @@ public class AllianceTests
 	{
 		using (GameServer.Server server = StartOnline())
 		{
-			string id = CreateOnServer(server, "Wolves");
-			Rival lord = new Rival(server, "Lord"), member = new Rival(server, "Member");
-			lord.Join(id);
-			member.Join(id);
-			GoToAllianceMap();
-			Run(() => Session.Instance.MyAlliance.Members.AllMembers.Count == 3);
-			Send(AllianceMapUI.Current, "OpenLeaderboards");
+			Rival[] members = MembersList(server, out string id, "Lord", "Member");
+			Rival lord = members[0], member = members[1];
 			Row(lord).ViewPlayer();
 			Send(Wait<AllianceMemberContextOverlay>(), "ChangeRoleClicked");
 			TapButton("lord");
@@ -113,14 +108,8 @@ public class AllianceTests
 	{
 		using (GameServer.Server server = StartOnline())
 		{
-			string id = CreateOnServer(server, "Wolves");
-			Rival first = new Rival(server, "First"), heir = new Rival(server, "Heir");
-			first.Join(id);
-			heir.Join(id);
-			GoToAllianceMap();
-			Run(() => Session.Instance.MyAlliance.Members.AllMembers.Count == 3);
+			Rival heir = MembersList(server, out string id, "First", "Heir")[1];
 
-			Send(AllianceMapUI.Current, "OpenLeaderboards");
 			Send(Wait<AllianceInfoDialog>(), "LeaveClicked");
 			TapButton("Yes");
 			TapButton("Continue");
@@ -374,7 +363,6 @@ public class AllianceTests
 	static GameServer.Server StartOnline(string configPath = null)
 	{
 		GameServer.Server server = StartTests.StartServer(configPath);
-		Program.PlaceAllianceParts();
 		StartTests.StartMain(false);
 		Run(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
 		return server;
@@ -483,6 +471,18 @@ public class AllianceTests
 		Tap(Wait<AllianceRecommendedItem>().gameObject);
 		Send(Wait<AllianceInfoDialog>(), "JoinClicked");
 		TapButton("Yes");
+	}
+
+	/// <summary>The player's alliance with the other players in it, its members listed from the map.</summary>
+	static Rival[] MembersList(GameServer.Server server, out string id, params string[] names)
+	{
+		string alliance = id = CreateOnServer(server, "Wolves");
+		Rival[] members = names.Select(name => new Rival(server, name)).ToArray();
+		Array.ForEach(members, m => m.Join(alliance));
+		GoToAllianceMap();
+		Run(() => Session.Instance.MyAlliance.Members.AllMembers.Count == members.Length + 1);
+		Send(AllianceMapUI.Current, "OpenLeaderboards");
+		return members;
 	}
 
 	static void GoToAllianceMap()

@@ -149,6 +149,7 @@ public class StartTests
 		if (!offline) EnvironmentPrefs.environment = "local";
 		PlayerLoop.RegisterScene("Main", () => new GameObject("Main").AddComponent<Main>());
 		PlayerLoop.RegisterScene("Blank", () => { });
+		Program.PlaceAllianceParts();
 		PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(WorldView));
 		// The world camera as the player places it (the prefab's art is missing).
 		Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<WorldView>().Camera.theCamera;
