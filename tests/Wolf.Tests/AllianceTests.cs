@@ -209,16 +209,18 @@ public class AllianceTests
 			GoToAllianceMap();
 			AllianceProjectContextMenu menu = OpenProject(project.id);
 			int gold = Gold();
-			menu.ContributeClicked();
+			Send(menu, "ContributeClicked");
 			Run(() => Donated(server, id, project.id) == chunk);
 			Assert.Equal(gold - chunk, Gold());
-			// In the cooldown the contribution is closed; paid to skip, it opens again.
-			Assert.False(server.Game.Alliances[id].projects[0].donations.Single().cooldownTimestamp == 0);
+			// In its cooldown the player can't donate again; paid to skip, it can.
+			AllianceProjects projects = Session.Instance.MyAlliance.Projects;
+			Assert.False(projects.IsReadyForDonation(project));
 			int premium = Premium();
-			menu.PayToSkipCooldownClicked();
+			Send(menu, "PayToSkipCooldownClicked");
 			Assert.True(Premium() < premium);
+			Assert.True(projects.IsReadyForDonation(project));
 			Run(() => server.Game.Alliances[id].projects[0].donations.Single().cooldownTimestamp == 0);
-			menu.ContributeClicked();
+			Send(menu, "ContributeClicked");
 			Run(() => Donated(server, id, project.id) == 2 * chunk);
 
 			member.Contribute(project.id, project.resourceRequired.amount - 2 * chunk);
@@ -368,9 +370,23 @@ public class AllianceTests
 		return server;
 	}
 
+	/// <summary>
+	/// Frames until done; the server's state is read while its threads may change it, so a read
+	/// that meets a change is tried again.
+	/// </summary>
 	static void Run(Func<bool> done)
 	{
-		StartTests.RunFramesUntil(done, StartTests.ServerFrameMs);
+		StartTests.RunFramesUntil(() =>
+		{
+			try
+			{
+				return done();
+			}
+			catch (InvalidOperationException)
+			{
+				return false;
+			}
+		}, StartTests.ServerFrameMs);
 	}
 
 	static string Me
@@ -696,10 +712,7 @@ public class AllianceTests
 
 		public IEnumerable<NotificationTO> Notifications(NotificationType type)
 		{
-			lock (server)
-			{
-				return server.Game.Players[Clide].notifications.Where(n => n.type == type).ToList();
-			}
+			return server.Game.Players[Clide].notifications.ToArray().Where(n => n.type == type);
 		}
 
 		public IEnumerable<AllianceMembershipRequestTO> Membership()
