@@ -165,7 +165,8 @@ namespace GameServer
 				playerFlag = subject.state.profile.flag,
 				status = status,
 				comment = comment,
-				role = member != null ? member.role : null,
+				// An approved joiner is told the role it joins with.
+				role = member != null ? member.role : status == AllianceMembershipRequestTO.AllianceMembershipStatus.Approved ? Globals.allianceDefaultRole : null,
 				allianceId = alliance.info.id,
 				allianceName = alliance.info.name,
 				alliancePlayerName = actor != null ? actor.state.profile.name : null,
@@ -350,14 +351,8 @@ namespace GameServer
 				open ? AllianceMembershipRequestTO.AllianceMembershipStatus.Approved : AllianceMembershipRequestTO.AllianceMembershipStatus.Requested, req.comment, null);
 			alliance.requests.Add(request);
 			c.State.membershipRequest = request;
-			if (open)
-			{
-				Notify(c.player, new NotificationTO { type = NotificationType.AllianceMembership, membership = Copy(request) });
-			}
-			else
-			{
-				NotifyMembership(MembersOf(alliance), request);
-			}
+			// The members see the request, or (open alliance) its approval as the player does.
+			NotifyMembership(open ? MembersOf(alliance).Concat(new[] { c.player }) : MembersOf(alliance), request);
 		}
 
 		/// <summary>

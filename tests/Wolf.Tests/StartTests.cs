@@ -150,6 +150,7 @@ public class StartTests
 		if (!offline) EnvironmentPrefs.environment = "local";
 		PlayerLoop.RegisterScene("Main", () => new GameObject("Main").AddComponent<Main>());
 		PlayerLoop.RegisterScene("Blank", () => { });
+		Program.PlaceAllianceParts();
 		PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(WorldView));
 		// What the player names the other build prefabs as carrying.
 		PlayerLoop.RegisterPrefab("canvas-hud", typeof(CanvasHud), typeof(NewsFeedButtonContainer));
