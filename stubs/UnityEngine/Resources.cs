@@ -169,21 +169,22 @@ namespace UnityEngine
         /// </summary>
         internal static Component Answer(GameObject go, Type type)
         {
-            return Answer(go, type, go.m_PlaceholderDepth);
+            // The code that asks for a component uses its parts: it has them one level past the limit.
+            return Answer(go, type, go.m_PlaceholderDepth, MaxDepth + 1);
         }
 
-        static Component Answer(GameObject go, Type type, int depth)
+        static Component Answer(GameObject go, Type type, int depth, int limit = MaxDepth)
         {
             if (!CanAdd(type)) return null;
-            return Engine.AddComponent(go, type, c => Fill(c, depth));
+            return Engine.AddComponent(go, type, c => Fill(c, depth, limit));
         }
 
-        static bool Fillable(Type type, int depth)
+        static bool Fillable(Type type, int depth, int limit)
         {
-            return type == typeof(GameObject) || type == typeof(Transform) || (depth < MaxDepth && CanAdd(type));
+            return type == typeof(GameObject) || type == typeof(Transform) || (depth < limit && CanAdd(type));
         }
 
-        static void Fill(Component c, int depth)
+        static void Fill(Component c, int depth, int limit = MaxDepth)
         {
             // A mesh filter of the missing art holds a blank mesh.
             if (c is MeshFilter filter && filter.sharedMesh == null) filter.sharedMesh = new Mesh();
@@ -197,8 +198,8 @@ namespace UnityEngine
                 if (element != null)
                 {
                     if (!typeof(Object).IsAssignableFrom(element) || (f.GetValue(c) is IList current && current.Count > 0)) continue;
-                    List<Type> kinds = element.IsAbstract && depth < MaxDepth ? Kinds(element) : null;
-                    int n = kinds != null ? kinds.Count : Fillable(element, depth) ? ListLength : 0;
+                    List<Type> kinds = element.IsAbstract && depth < limit ? Kinds(element) : null;
+                    int n = kinds != null ? kinds.Count : Fillable(element, depth, limit) ? ListLength : 0;
                     IList list = ft.IsArray ? Array.CreateInstance(element, n) : (IList)Activator.CreateInstance(ft);
                     for (int i = 0; i < n; i++)
                     {
@@ -218,9 +219,9 @@ namespace UnityEngine
                 }
                 // A part the saved prefab names (registered at its path in the prefab) gives a field
                 // of an abstract type its components.
-                Type[] named = ft.IsAbstract && depth < MaxDepth ? Named(c.gameObject, f.Name) : null;
+                Type[] named = ft.IsAbstract && depth < limit ? Named(c.gameObject, f.Name) : null;
                 Type given = named != null ? Array.Find(named, t => ft.IsAssignableFrom(t) && CanAdd(t)) : null;
-                if (given == null && !Fillable(ft, depth)) continue;
+                if (given == null && !Fillable(ft, depth, limit)) continue;
                 if (f.GetValue(c) is Object value && value) continue;
                 f.SetValue(c, Own(c.gameObject, given ?? ft) ?? Part(c, f.Name, given ?? ft, depth, named));
             }
@@ -267,10 +268,13 @@ namespace UnityEngine
         /// <summary>A blank child object named for the field, carrying what the reference's type asks for.</summary>
         static Object Part(Component c, string name, Type type, int depth, Type[] named = null)
         {
-            GameObject child = new GameObject(name, c.gameObject.m_IsAsset);
+            // A field named as a prefab refers to a prefab asset of its own, as the saved prefab's
+            // reference does: not a part of the tree, so it neither runs nor is copied with it.
+            bool prefab = name.EndsWith("Prefab", StringComparison.OrdinalIgnoreCase);
+            GameObject child = new GameObject(name, prefab || c.gameObject.m_IsAsset);
             child.m_IsPlaceholder = true;
             child.m_PlaceholderDepth = depth + 1;
-            child.transform.SetParent(c.transform, false);
+            if (!prefab) child.transform.SetParent(c.transform, false);
             if (type == typeof(GameObject)) return child;
             if (type == typeof(Transform)) return child.transform;
             // The other components the saved prefab names come first, for the asked one to refer to.

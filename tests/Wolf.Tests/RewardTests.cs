@@ -34,6 +34,10 @@ public class RewardTests
 			foreach (BaseDialog dialog in Object.FindObjectsOfType<BaseDialog>()) dialog.Close();
 			ContestTests.RunUntil(() => Session.Instance.Profile.Info.GetLevel() == 2);
 			ContestTests.RunUntil(() => ContestTests.Kept(server).state.profile.level == 2);
+			// The start tutorial's prompt holds the XP queue's dialogs back until it is tapped away.
+			foreach (ButtonSymbolMessage tap in Object.FindObjectsOfType<ActionPromptOverlay>().SelectMany(p => p.GetComponentsInChildren<ButtonSymbolMessage>())) UICamera.Tap(tap.gameObject);
+			// The level-up dialog waits in the XP queue for the XP's fly-by to reach the HUD.
+			ContestTests.RunUntil(() => Object.FindObjectsOfType<PlayerLevelIncreasedDialog>().Length > 0);
 			Assert.Null(App.Instance.Errors.Incident);
 		}
 	}

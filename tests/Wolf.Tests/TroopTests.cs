@@ -21,7 +21,7 @@ public class TroopTests
 	const string Armoury = "/RootUI/HUD/armoury-dialog(Clone)";
 	const string WorkshopPanel = Hud + "/CanvasUI/ContextMenuPrefab(Clone)/panelHolder/BlacksmithContextPrefab(Clone)";
 	const string OutpostOverlay = "/RootUI/WorldViewOverlay/troop-outpost-overlay-ui(Clone)";
-	const string Toast = Hud + "/playerHudPrefab/DispatchMissionToaster/dispatch-mission-notification(Clone)";
+	const string Toast = Hud + "/CanvasUI/playerHudPrefab(Clone)/DispatchMissionToaster/dispatch-mission-notification(Clone)";
 	const string MissionItem = "/RootUI/HUD/dispatch-mission-dialog(Clone)/dispatchGrid/dispatch-mission-item(Clone)";
 	const string MissionTroops = "/RootUI/HUD/select-dispatch-mission-troops-dialog(Clone)";
 

@@ -56,9 +56,9 @@ public class VillageTests
 			Touch(castle);
 			CanvasContextUpgrade panel = Panel<CanvasContextUpgrade>();
 			Assert.Equal("Upgrade to level 2", ButtonText(panel));
-			UICamera.Tap(panel.UpgradeButton.gameObject);
+			UICamera.Tap(Button(panel));
 			RunUntil(() => Kept(server).Single(e => e.id == castle.Id).building.upgradeTargetId == "castle-2");
-			UICamera.Tap(panel.UpgradeButton.gameObject);
+			UICamera.Tap(Button(panel));
 
 			RunUntil(() => Kept(server).Single(e => e.id == castle.Id).entityId == "castle-2");
 			Assert.Equal(2, Buildings("castle-2").Single().TemplateAsBuilding.level);
@@ -84,7 +84,7 @@ public class VillageTests
 				Touch(rock);
 				CanvasContextUpgrade panel = Panel<CanvasContextUpgrade>();
 				Assert.Equal("Remove", ButtonText(panel));
-				UICamera.Tap(panel.UpgradeButton.gameObject);
+				UICamera.Tap(Button(panel));
 
 				RunUntil(() => !Kept(server).Any(e => e.entityId == "rock-1"));
 				Assert.True(rock.IsRemoved);
@@ -212,7 +212,7 @@ public class VillageTests
 		TileEntity castle = Buildings("castle-1").Single();
 		TileEntity mine = Buildings("gold-mine-1").Single();
 		Touch(castle);
-		UICamera.Tap(Panel<CanvasContextUpgrade>().UpgradeButton.gameObject);
+		UICamera.Tap(Button(Panel<CanvasContextUpgrade>()));
 		Hud.SendMessage("StartEditModeClicked");
 		Touch(mine);
 		Drag(mine, 12, 22);
@@ -284,10 +284,10 @@ public class VillageTests
 		Assert.True(panel.UpgradeButton.MultiButton.InternalButton.Enabled);
 
 		Touch(Buildings("castle-1").Single());
-		UICamera.Tap(panel.UpgradeButton.gameObject);
+		UICamera.Tap(Button(panel));
 		Frames(3);
 		Assert.Equal("Finish", ButtonText(panel));
-		UICamera.Tap(panel.UpgradeButton.gameObject);
+		UICamera.Tap(Button(panel));
 		Frames(30);
 		foreach (UpgradedBuildingDialog dialog in UnityEngine.Object.FindObjectsOfType<UpgradedBuildingDialog>()) dialog.Close();
 		Frames(30);
@@ -296,7 +296,7 @@ public class VillageTests
 
 		Assert.Equal("Max level", ButtonText(panel));
 		Assert.False(panel.UpgradeButton.MultiButton.InternalButton.Enabled);
-		UICamera.Tap(panel.UpgradeButton.gameObject);
+		UICamera.Tap(Button(panel));
 		Assert.False(Buildings("castle-2").Single().Building.WorkInProgress);
 	}
 
@@ -386,12 +386,18 @@ public class VillageTests
 	/// <summary>The open panel of the HUD's context menu.</summary>
 	static T Panel<T>() where T : CanvasContextBase
 	{
-		return Hud.ContextMenu.GetComponentsInChildren<T>().Single(p => p.name.EndsWith("(Clone)"));
+		return Hud.ContextMenu.GetComponentsInChildren<T>().Single();
 	}
 
 	static string ButtonText(CanvasContextUpgrade panel)
 	{
 		return panel.UpgradeButton.MultiButton.InternalButton.InternalLabel.text;
+	}
+
+	/// <summary>The panel's upgrade button, where a touch reaches it.</summary>
+	static GameObject Button(CanvasContextUpgrade panel)
+	{
+		return panel.UpgradeButton.MultiButton.InternalButton.gameObject;
 	}
 
 	/// <summary>A finger on the building where the world camera shows it.</summary>
