@@ -238,7 +238,8 @@ public class SAPooledUITable : MonoBehaviour
 		{
 			return components[componentIndex];
 		}
-		return componentIndex == 0 ? instance.GetComponentInChildren<T>() : null;
+		// Under a hidden table the search above finds nothing; the instance's own one is taken then.
+		return componentIndex == 0 ? instance.GetComponentInChildren<T>() ?? instance.GetComponent<T>() : null;
 	}
 
 	/// <summary>An empty cell, for items that show nothing.</summary>
