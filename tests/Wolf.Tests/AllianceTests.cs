@@ -104,6 +104,29 @@ public class AllianceTests
 	}
 
 	[Fact]
+	public void ARoleChangeMadeOnTheMapReachesTheHiddenHomeChatWithNoIncident()
+	{
+		using (GameServer.Server server = StartOnline())
+		{
+			string id = CreateOnServer(server, "Wolves");
+			Rival lord = new Rival(server, "Lord");
+			lord.Join(id);
+			// The home side bar shows the alliance channel; on the map it is hidden and still takes the news.
+			OpenChat();
+			Show(ChatTO.Scope.Alliance);
+			GoToAllianceMap();
+			Run(() => Session.Instance.MyAlliance.Members.AllMembers.Count == 2);
+			Send(AllianceMapUI.Current, "OpenLeaderboards");
+			Row(lord).ViewPlayer();
+			Send(Wait<AllianceMemberContextOverlay>(), "ChangeRoleClicked");
+			TapButton("lord");
+
+			Delivered(server, n => n.membership != null && n.membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
 	public void AKingLeavingNamesItsSuccessor()
 	{
 		using (GameServer.Server server = StartOnline())
