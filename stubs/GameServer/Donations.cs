@@ -1,5 +1,6 @@
 // Part of the stand-in for the game's server (see Server.cs): troop donations between alliance
 // members.
+using System.Linq;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
@@ -92,7 +93,8 @@ namespace GameServer
 			};
 			request.donations.Add(donation);
 			target.state.donatedTroops.Add(donation);
-			NotifyAll(MembersOf(alliance), () => new NotificationTO
+			// The donor counted its own donation when it gave it (its own come back only as history).
+			NotifyAll(MembersOf(alliance).Where(p => p != c.player), () => new NotificationTO
 			{
 				type = NotificationType.TroopDonation,
 				troopDonation = new TroopDonationNotificationTO { donation = Copy(donation), targetClide = target.clide, playerFlag = c.State.profile.flag }

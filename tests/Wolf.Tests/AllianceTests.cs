@@ -373,6 +373,10 @@ public class AllianceTests
 			Assert.Equal(AllianceTroopDonationRequestNotification.DonatableStatus.Donated, request.GetDonatableStatus());
 			Assert.Equal(gold - first.costs[0].amount, Gold());
 			Assert.Null(comms.DonationTroopCommand.StartCoroutine(request, second));
+			// Once the server's later news has come, the donation still counts once.
+			member.Chat(ChatTO.Scope.Alliance, "Thanks");
+			Delivered(server, n => n.chat != null && n.chat.message == "Thanks");
+			Assert.Single(request.Donations);
 
 			leaver.Send(new WolfServiceReq { type = ReqRepType.LeaveAlliance, leaveAlliance = new ReqLeaveAlliance() });
 			comms.DonationTroopCommand.StartCoroutine(gone, second);
