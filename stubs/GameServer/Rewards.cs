@@ -1,6 +1,5 @@
 // Part of the stand-in for the game's server (see Server.cs): rewards, quests, chests, inventory
 // and player levels.
-using System.IO;
 using System.Linq;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
@@ -29,8 +28,7 @@ namespace GameServer
 			{
 				if (serverConfig == null && LoadConfig() != null)
 				{
-					string path = Path.Combine(Path.GetDirectoryName(configPath), "serverconfig.bytes");
-					serverConfig = File.Exists(path) ? externalizer.Parse<ServerConfigTO>(File.ReadAllBytes(path)) : new ServerConfigTO();
+					serverConfig = LoadBeside<ServerConfigTO>(configPath, "serverconfig.bytes") ?? new ServerConfigTO();
 				}
 				return serverConfig ?? new ServerConfigTO();
 			}

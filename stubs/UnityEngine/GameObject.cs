@@ -220,20 +220,6 @@ namespace UnityEngine
         // ---- lookup ----
 
         /// <summary>An active object by name, or by path ("a/b", "/root/child").</summary>
-        // The rest of a path below t: where siblings share a name (rows of a list), each is tried
-        // in turn, so a path names every active object.
-        static GameObject FindPath(Transform t, string[] parts, int i)
-        {
-            if (i == parts.Length) return t.m_GameObject.activeInHierarchy ? t.m_GameObject : null;
-            foreach (Transform child in t)
-            {
-                if (child.m_GameObject.name != parts[i]) continue;
-                GameObject found = FindPath(child, parts, i + 1);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
         public static GameObject Find(string name)
         {
             if (string.IsNullOrEmpty(name)) return null;
@@ -245,8 +231,10 @@ namespace UnityEngine
                 {
                     if (rooted && go.m_Transform.m_Parent != null) continue;
                     if (go.name != parts[0] || !go.activeInHierarchy) continue;
-                    GameObject found = FindPath(go.m_Transform, parts, 1);
-                    if (found != null) return found;
+                    // Where siblings share a name (rows of a list), each is tried in turn, so a
+                    // path names every active object.
+                    Transform found = go.m_Transform.FindPath(parts, 1, true);
+                    if (found != null) return found.m_GameObject;
                 }
                 return null;
             }

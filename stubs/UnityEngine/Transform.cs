@@ -92,13 +92,13 @@ namespace UnityEngine
         }
 
         /// <summary>The descendant at parts[from..]: as Unity, each child of a matching name is
-        /// tried in turn until the rest of the path is found under one.</summary>
-        internal Transform FindPath(string[] parts, int from)
+        /// tried in turn until the rest of the path is found under one (an active one, if asked).</summary>
+        internal Transform FindPath(string[] parts, int from, bool active = false)
         {
-            if (from == parts.Length) return this;
+            if (from == parts.Length) return !active || m_GameObject.activeInHierarchy ? this : null;
             foreach (Transform c in m_Children)
             {
-                Transform found = c.m_GameObject.name == parts[from] ? c.FindPath(parts, from + 1) : null;
+                Transform found = c.m_GameObject.name == parts[from] ? c.FindPath(parts, from + 1, active) : null;
                 if (found != null) return found;
             }
             return null;
