@@ -70,6 +70,19 @@ public class VillageTests
 	}
 
 	[Fact]
+	public void TheContextPanelShowsTheBuildingsDescriptionAndStatsInWordsNotKeys()
+	{
+		StartHome(true);
+
+		Touch(Buildings("castle-1").Single());
+
+		CanvasContextUpgrade panel = Panel<CanvasContextUpgrade>();
+		Assert.Equal("The heart of your village.", panel.ItemDescLabel.text);
+		Assert.Equal("Upgrade time: 10m", panel.TimeToComplete.text);
+		Assert.Equal(new[] { "Health", "Storage", "Shuttle slots" }, panel.StatBars.Where(s => s.gameObject.activeSelf).Select(s => s.Title));
+	}
+
+	[Fact]
 	public void RemovingTheRockFinishesOnItsOwnWhenItsTimeIsUp()
 	{
 		GameConfig original = Config.Shared;
