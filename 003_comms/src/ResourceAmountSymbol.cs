@@ -63,17 +63,6 @@ public class ResourceAmountSymbol : MonoBehaviour, Symbolic
 		}
 	}
 
-	/// <summary>
-	/// The amount label its prefab wires: where a prefab left it unset, the label on the symbol.
-	/// </summary>
-	private void Awake()
-	{
-		if (!InternalLabel)
-		{
-			InternalLabel = GetComponentInChildren<UILabel>();
-		}
-	}
-
 	private void Update()
 	{
 		if (Auto && Session.HasProfile && type != ResourceType.NA)

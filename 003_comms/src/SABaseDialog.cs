@@ -75,15 +75,6 @@ public class SABaseDialog : MonoBehaviour
 		}
 		IsClosed = true;
 		onTop = false;
-		// One object is one dialog: another dialog component on it (the plain one the root adds
-		// when the prefab's art is missing) closes with it, so the root and its listeners see it.
-		foreach (SABaseDialog other in GetComponents<SABaseDialog>())
-		{
-			if (other != this && !other.IsClosed)
-			{
-				other.Close();
-			}
-		}
 
 		TransitionDialogOut();
 

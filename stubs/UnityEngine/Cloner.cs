@@ -114,7 +114,7 @@ namespace UnityEngine
             return dst;
         }
 
-        static bool IsEngineBase(Type t)
+        internal static bool IsEngineBase(Type t)
         {
             return t == typeof(Object) || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)
                 || t == typeof(ScriptableObject) || t == typeof(object);

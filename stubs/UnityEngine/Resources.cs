@@ -169,6 +169,12 @@ namespace UnityEngine
         /// </summary>
         internal static Component Answer(GameObject go, Type type)
         {
+            // One part is one component of its kind: a part that is already another of the kind
+            // (another dialog, another widget: a class below the engine's that both derive from) is not this one.
+            for (Type kind = type.BaseType; kind != null && !Cloner.IsEngineBase(kind); kind = kind.BaseType)
+            {
+                if (go.m_Components.Exists(c => kind.IsAssignableFrom(c.GetType()) && !c.GetType().IsAssignableFrom(type))) return null;
+            }
             // The code that asks for a component uses its parts: it has them one level past the limit.
             return Answer(go, type, go.m_PlaceholderDepth, MaxDepth + 1);
         }
@@ -176,12 +182,80 @@ namespace UnityEngine
         static Component Answer(GameObject go, Type type, int depth, int limit = MaxDepth)
         {
             if (!CanAdd(type)) return null;
-            return Engine.AddComponent(go, type, c => Fill(c, depth, limit));
+            // One part of a saved prefab is one component, which answers for its base types too: a
+            // blank one added when code asked for a base type first was this one, seen through it.
+            Component seen = go.m_Components.Find(c => !(c is Transform) && !Cloner.IsEngineBase(c.GetType()) && c.GetType().IsAssignableFrom(type));
+            return Engine.AddComponent(go, type, c =>
+            {
+                if (seen != null) TakeOver(seen, c);
+                Fill(c, depth, limit);
+            });
+        }
+
+        /// <summary>
+        /// The new component takes the blank one's place: its values, and the references the scene's
+        /// components hold to it (fields, lists and arrays); the blank one is destroyed.
+        /// </summary>
+        static void TakeOver(Component blank, Component c)
+        {
+            const BindingFlags fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            Type seen = blank.GetType();
+            for (Type t = seen; !Cloner.IsEngineBase(t); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(fields)) f.SetValue(c, f.GetValue(blank));
+            }
+            if (blank is Behaviour b) ((Behaviour)c).m_Enabled = b.m_Enabled;
+            foreach (GameObject go in Engine.LiveObjects())
+            {
+                foreach (Component holder in go.m_Components)
+                {
+                    for (Type t = holder.GetType(); !Cloner.IsEngineBase(t); t = t.BaseType)
+                    {
+                        foreach (FieldInfo f in t.GetFields(fields))
+                        {
+                            Type ft = f.FieldType, element = ft.IsArray ? ft.GetElementType()
+                                : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
+                            if (element != null && element.IsAssignableFrom(seen) && f.GetValue(holder) is IList list)
+                            {
+                                for (int i = 0; i < list.Count; i++)
+                                {
+                                    if (ReferenceEquals(list[i], blank)) list[i] = c;
+                                }
+                            }
+                            else if (element == null && ft.IsAssignableFrom(seen) && ReferenceEquals(f.GetValue(holder), blank))
+                            {
+                                f.SetValue(holder, c);
+                            }
+                        }
+                    }
+                }
+            }
+            Engine.DestroyNow(blank);
         }
 
         static bool Fillable(Type type, int depth, int limit)
         {
-            return type == typeof(GameObject) || type == typeof(Transform) || (depth < limit && CanAdd(type));
+            return type == typeof(GameObject) || type == typeof(Transform) || ((depth < limit || Leaf(type)) && CanAdd(type));
+        }
+
+        static readonly Dictionary<Type, bool> s_Leaves = new Dictionary<Type, bool>();
+
+        /// <summary>
+        /// A component that refers to no other part (no GameObject or component field), such as a
+        /// label: it adds nothing below it, so it is filled past the depth that bounds the tree.
+        /// </summary>
+        static bool Leaf(Type type)
+        {
+            if (!s_Leaves.TryGetValue(type, out bool leaf))
+            {
+                s_Leaves[type] = leaf = !Cloner.SerializedFields(type).Any(f =>
+                {
+                    Type ft = f.FieldType.IsArray ? f.FieldType.GetElementType()
+                        : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) ? f.FieldType.GetGenericArguments()[0] : f.FieldType;
+                    return ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft);
+                });
+            }
+            return leaf;
         }
 
         static void Fill(Component c, int depth, int limit = MaxDepth)

@@ -196,8 +196,8 @@ public class RewardTests
 
 	/// <summary>
 	/// Online from the start: the shop's chest category and a tap on the chest buy it; the server
-	/// gives the chest as a reward, whose dialog comes when the space bridge is closed, and its OK
-	/// stashes it.
+	/// gives the chest as a reward, whose dialog comes over the space bridge (which blocks no dialog
+	/// while no opening runs), and its OK stashes it.
 	/// </summary>
 	static void BuyAndStashChest(string shopChest)
 	{
@@ -206,7 +206,6 @@ public class RewardTests
 		UICamera.Tap(GameObject.Find("/RootUI/HUD/ShopDialog(Clone)/Grid/CategoryPrefab(Clone)/chests"));
 		ContestTests.Opened<ShopCategoryDialog>();
 		UICamera.Tap(GameObject.Find("/RootUI/HUD/CategoryDialogPrefab(Clone)/Grid/ItemPrefab(Clone)/" + shopChest));
-		ContestTests.Opened<SpaceBridgeDialog>().Close();
 		RewardDialog stash = ContestTests.Opened<RewardDialog>();
 		TapOk(stash);
 		ContestTests.RunUntil(() => !stash);
