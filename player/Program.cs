@@ -163,7 +163,15 @@ public static class Program
                     }
                     else
                     {
-                        Command(line);
+                        // As Unity does with an exception thrown out of a callback: logged, and the player goes on.
+                        try
+                        {
+                            Command(line);
+                        }
+                        catch (Exception e)
+                        {
+                            UnityEngine.Debug.LogException(e);
+                        }
                     }
                 }
             }
@@ -246,7 +254,8 @@ public static class Program
         {
             string[] parts = line.Substring(5).Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
             GameObject go = Find(parts[0]);
-            UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+            // The field the object carries (a placeholder's GetComponent would add one).
+            UIInput input = go != null ? go.GetComponents<UIInput>().FirstOrDefault() : null;
             if (input != null) input.Type(parts.Length > 1 ? parts[1] : "");
             else Console.Out.WriteLine("type: no input field at " + parts[0]);
         }
