@@ -33,6 +33,7 @@ public static class Program
         "  type PATH TEXT  type TEXT into the UIInput at PATH\n" +
         "  console MENU  run the debug console (JBConsole) menu of that name\n" +
         "  wait SECONDS  let the game run that many seconds before the next line\n" +
+        "  pause SECONDS the app in the background that many seconds (OnApplicationPause true, no frames, then false)\n" +
         "  quit          end the player";
 
     static readonly BlockingCollection<string> s_Lines = new BlockingCollection<string>();
@@ -147,7 +148,7 @@ public static class Program
     static void Run(double seconds)
     {
         Stopwatch clock = Stopwatch.StartNew();
-        double waitUntil = 0;
+        double waitUntil = 0, paused = 0;
         while (!PlayerLoop.QuitRequested && Time.unscaledTime < seconds)
         {
             if (Time.unscaledTime >= waitUntil)
@@ -160,6 +161,20 @@ public static class Program
                     if (line.StartsWith("wait ", StringComparison.Ordinal))
                     {
                         waitUntil = Time.unscaledTime + double.Parse(line.Substring(5), CultureInfo.InvariantCulture);
+                    }
+                    else if (line.StartsWith("pause ", StringComparison.Ordinal))
+                    {
+                        // The app in the background: no frames for that wall time; the game's clock
+                        // goes on from where it stopped.
+                        if (!double.TryParse(line.Substring(6), NumberStyles.Float, CultureInfo.InvariantCulture, out double pause) || pause < 0)
+                        {
+                            Console.Out.WriteLine(Usage);
+                            continue;
+                        }
+                        PlayerLoop.Pause(true);
+                        Thread.Sleep(TimeSpan.FromSeconds(pause));
+                        paused += pause;
+                        PlayerLoop.Pause(false);
                     }
                     else
                     {
@@ -179,7 +194,7 @@ public static class Program
             PlayerLoop.Tick();
 
             // A steady frame time: the game's clock keeps pace with the wall clock.
-            double ahead = Time.unscaledTime - clock.Elapsed.TotalSeconds;
+            double ahead = Time.unscaledTime - (clock.Elapsed.TotalSeconds - paused);
             if (ahead > 0) Thread.Sleep(TimeSpan.FromSeconds(ahead));
         }
     }
