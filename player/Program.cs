@@ -29,7 +29,7 @@ public static class Program
         "  tap PATH      click the object at PATH (as printed by screen; NAME#N: the N-th of that name), as NGUI's UICamera would\n" +
         "  send PATH METHOD [ARG]  SendMessage(METHOD[, ARG]) to the object at PATH, as a button wired to it would\n" +
         "  touch X Y | touch PATH  a finger down, held and up at screen pixels X Y (origin bottom left) or on the object\n" +
-        "  drag FROM TO  a finger down at FROM, moved to TO, up there (each X,Y or a PATH)\n" +
+        "  drag FROM TO  a finger down at FROM, moved to TO, up there (each X,Y or a PATH; from a UI object to a PATH: NGUI's drag and drop)\n" +
         "  type PATH TEXT  type TEXT into the UIInput at PATH\n" +
         "  console MENU  run the debug console (JBConsole) menu of that name\n" +
         "  wait SECONDS  let the game run that many seconds before the next line\n" +
@@ -261,6 +261,15 @@ public static class Program
         else if (line.StartsWith("drag ", StringComparison.Ordinal))
         {
             string[] ends = line.Substring(5).Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            // From a UI object: NGUI's drag and drop, onto the object at TO.
+            GameObject ui = Find(ends[0]);
+            if (ui != null && OnUI(ui))
+            {
+                GameObject onto = ends.Length > 1 ? Find(ends[1].Trim()) : null;
+                if (onto != null) UICamera.Drag(ui, onto);
+                else Console.Out.WriteLine("drag: TO of a drag on the UI is the path of an active object");
+                return;
+            }
             Vector2? from = Point(ends[0]), to = ends.Length > 1 ? Point(ends[1].Trim()) : null;
             if (from.HasValue && to.HasValue) Touchscreen.Drag(from.Value, to.Value);
             else Console.Out.WriteLine("drag: FROM and TO are X,Y or the path of an active object");
@@ -304,6 +313,16 @@ public static class Program
             level = found.transform.Cast<Transform>().Select(t => t.gameObject);
         }
         return found;
+    }
+
+    // Whether the object is on the UI: under an NGUI root.
+    static bool OnUI(GameObject go)
+    {
+        for (Transform t = go.transform; t != null; t = t.parent)
+        {
+            if (t.gameObject.GetComponents<UIRoot>().Length > 0) return true;
+        }
+        return false;
     }
 
     // A screen point: "X,Y" in pixels, or the path of an active object (where it shows on the screen).

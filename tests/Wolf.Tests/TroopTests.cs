@@ -187,6 +187,28 @@ public class TroopTests
 		}
 	}
 
+	[Fact]
+	public void TroopDraggedOntoTheMissionsSlotGoesOnTheMission()
+	{
+		using (Online game = new Online(null, true))
+		{
+			RunUntil(() => Label(Toast + "/TextLabel") == "SPECIAL");
+			Tap(Toast + "/button");
+			Tap(MissionItem + "/regularButton");
+			GameObject troop = null, slot = null;
+			RunUntil(() => (troop = Find(MissionTroops + "/troopSelector/Grid/DraggableTroopPrefab(Clone)")) != null
+				&& (slot = Find(MissionTroops + "/details/slotsGrid/slotPrefab(Clone)")) != null);
+
+			// The player's drag from the listed troop onto the slot: NGUI's drag and drop.
+			UICamera.Drag(troop, slot);
+			RunUntil(() => slot.GetComponent<DispatchTroopSlot>().TroopTemplate != null);
+			Send(MissionTroops, "OnStartMission");
+			RunUntil(() => game.ServerSlot().mission.startTime > 0);
+			Assert.Equal(new[] { game.OwnLevel().troopId }, game.ServerSlot().mission.assignedTroopId);
+			game.AssertNoIncident();
+		}
+	}
+
 	#endregion
 
 	#region Rules and error paths: upgrades, workshop slots
