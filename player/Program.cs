@@ -19,11 +19,12 @@ using UnityEngine.StandIn;
 public static class Program
 {
     const string Usage =
-        "usage: Player [--data DIR] [--mocked] [--env NAME] [--seconds N]\n" +
+        "usage: Player [--data DIR] [--mocked] [--env NAME] [--seconds N] [--development]\n" +
         "  --data DIR    Application.persistentDataPath (default: data/ beside the player)\n" +
         "  --mocked      play offline (PlayerPrefs \"OfflineMode\" = 1; otherwise it is set to 0)\n" +
         "  --env NAME    the server environment the game logs in to (EnvironmentPrefs), e.g. local\n" +
         "  --seconds N   stop after N seconds\n" +
+        "  --development a development build (Debug.isDebugBuild true)\n" +
         "lines on standard input, read between frames:\n" +
         "  screen        print the active object tree with label texts, sprite names and input fields' text\n" +
         "  tap PATH      click the object at PATH (as printed by screen; NAME#N: the N-th of that name), as NGUI's UICamera would\n" +
@@ -52,6 +53,7 @@ public static class Program
                 case "--mocked": mocked = true; break;
                 case "--env": env = args[++i]; break;
                 case "--seconds": seconds = double.Parse(args[++i], CultureInfo.InvariantCulture); break;
+                case "--development": PlayerLoop.DevelopmentBuild = true; break;
                 default:
                     Console.Error.WriteLine(Usage);
                     return 2;

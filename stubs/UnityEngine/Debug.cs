@@ -17,8 +17,10 @@ namespace UnityEngine
     {
         static readonly object s_Lock = new object();
 
-        /// <summary>A release player: false.</summary>
-        public static bool isDebugBuild { get { return false; } }
+        internal static bool s_DebugBuild;
+
+        /// <summary>A release player: false; a development build (PlayerLoop.DevelopmentBuild): true.</summary>
+        public static bool isDebugBuild { get { return s_DebugBuild; } }
 
         public static void Log(object message) { Write(LogType.Log, message, null); }
         public static void Log(object message, Object context) { Write(LogType.Log, message, null); }

@@ -31,6 +31,13 @@ namespace UnityEngine.StandIn
             set { Resources.Root = value; }
         }
 
+        /// <summary>A development build (Debug.isDebugBuild true), as Unity's "Development Build" option makes it; else a release build.</summary>
+        public static bool DevelopmentBuild
+        {
+            get { return Debug.s_DebugBuild; }
+            set { Debug.s_DebugBuild = value; }
+        }
+
         /// <summary>A scene Application.LoadLevel(name) can load: the action makes its objects.</summary>
         public static void RegisterScene(string name, Action load) { Engine.RegisterScene(name, load); }
 
