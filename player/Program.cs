@@ -75,6 +75,7 @@ public static class Program
         // (sign-ins, recovery code); the dialogs added without naming their type: promo codes (from
         // the settings dialog) and the faction select (from the actions of the config).
         PlayerLoop.RegisterPrefab("canvas-hud", typeof(global::CanvasHud), typeof(global::NewsFeedButtonContainer));
+        PlaceHudParts();
         PlayerLoop.RegisterPrefab("settings-dialog", typeof(global::SettingsDialog), typeof(global::AccountSettings));
         PlayerLoop.RegisterPrefab("redeem-promo-code-dialog", typeof(global::PromoCodeEntryDialog));
         PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(global::FactionSelectDialog));
@@ -139,6 +140,20 @@ public static class Program
     static void SetField(object target, Type type, string field, object value)
     {
         type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+    }
+
+    /// <summary>
+    /// What the HUD prefab holds beyond its root (its art is missing): the purchase bundle's button
+    /// (the bundle whose timeline ends soonest), among the HUD's buttons in its CanvasUI.
+    /// </summary>
+    public static void PlaceHudParts()
+    {
+        const string button = "canvas-hud/InAppPurchaseBundleButton";
+        PlayerLoop.RegisterPrefab(button, typeof(global::InAppPurchaseBundleButton));
+        PlayerLoop.RegisterPrefabParts("canvas-hud", root =>
+        {
+            ((GameObject)Resources.Load(button)).transform.SetParent(root.GetComponent<global::CanvasHud>().CanvasUI.transform, false);
+        });
     }
 
     static void ReadLines()

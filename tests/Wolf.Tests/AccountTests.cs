@@ -232,6 +232,27 @@ public class AccountTests
 		}
 	}
 
+	// Job 3: the purchase timeline the server sets: its offer opens by itself as its step starts,
+	// and the HUD's bundle button shows it with its countdown and opens it again.
+	[Fact]
+	public void ThePurchaseTimelinesOfferOpensAgainFromTheHudsBundleButton()
+	{
+		using (GameServer.Server server = Online())
+		{
+			FullscreenBundleDialog offer = null;
+			StartTests.RunFramesUntil(() => (offer = Find<FullscreenBundleDialog>()) != null, Ms);
+			offer.Close();
+			GameObject button = null;
+			StartTests.RunFramesUntil(() => !offer && (button = GameObject.Find("/RootUI/HUD/canvas-hud(Clone)/CanvasUI/InAppPurchaseBundleButton")) != null, Ms);
+			Assert.NotEqual("", button.transform.Find("countdown/countdownLabel").GetComponent<UILabel>().text);
+
+			button.SendMessage("BundleClicked");
+			StartTests.RunFramesUntil(() => (offer = Find<FullscreenBundleDialog>()) != null, Ms);
+			Assert.Equal("A pile of gems", Label(offer, "Dialog/TitleLabel").text);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
 	[Fact]
 	public void AnUnknownPromoCodeIsAnsweredInvalidInWords()
 	{

@@ -154,6 +154,7 @@ public class StartTests
 		PlayerLoop.RegisterPrefab("TileWorldRunner", typeof(WorldView));
 		// What the player names the other build prefabs as carrying.
 		PlayerLoop.RegisterPrefab("canvas-hud", typeof(CanvasHud), typeof(NewsFeedButtonContainer));
+		Program.PlaceHudParts();
 		PlayerLoop.RegisterPrefab("settings-dialog", typeof(SettingsDialog), typeof(AccountSettings));
 		PlayerLoop.RegisterPrefab("redeem-promo-code-dialog", typeof(PromoCodeEntryDialog));
 		PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(FactionSelectDialog));
