@@ -19,20 +19,22 @@ using UnityEngine.StandIn;
 public static class Program
 {
     const string Usage =
-        "usage: Player [--data DIR] [--mocked] [--env NAME] [--seconds N]\n" +
+        "usage: Player [--data DIR] [--mocked] [--env NAME] [--seconds N] [--development]\n" +
         "  --data DIR    Application.persistentDataPath (default: data/ beside the player)\n" +
         "  --mocked      play offline (PlayerPrefs \"OfflineMode\" = 1; otherwise it is set to 0)\n" +
         "  --env NAME    the server environment the game logs in to (EnvironmentPrefs), e.g. local\n" +
         "  --seconds N   stop after N seconds\n" +
+        "  --development a development build (Debug.isDebugBuild true)\n" +
         "lines on standard input, read between frames:\n" +
         "  screen        print the active object tree with label texts, sprite names and input fields' text\n" +
         "  tap PATH      click the object at PATH (as printed by screen; NAME#N: the N-th of that name), as NGUI's UICamera would\n" +
         "  send PATH METHOD [ARG]  SendMessage(METHOD[, ARG]) to the object at PATH, as a button wired to it would\n" +
         "  touch X Y | touch PATH  a finger down, held and up at screen pixels X Y (origin bottom left) or on the object\n" +
-        "  drag FROM TO  a finger down at FROM, moved to TO, up there (each X,Y or a PATH)\n" +
+        "  drag FROM TO  a finger down at FROM, moved to TO, up there (each X,Y or a PATH; from a UI object to a PATH: NGUI's drag and drop)\n" +
         "  type PATH TEXT  type TEXT into the UIInput at PATH\n" +
         "  console MENU  run the debug console (JBConsole) menu of that name\n" +
         "  wait SECONDS  let the game run that many seconds before the next line\n" +
+        "  pause SECONDS the app in the background that many seconds (OnApplicationPause true, no frames, then false)\n" +
         "  quit          end the player";
 
     static readonly BlockingCollection<string> s_Lines = new BlockingCollection<string>();
@@ -51,6 +53,7 @@ public static class Program
                 case "--mocked": mocked = true; break;
                 case "--env": env = args[++i]; break;
                 case "--seconds": seconds = double.Parse(args[++i], CultureInfo.InvariantCulture); break;
+                case "--development": PlayerLoop.DevelopmentBuild = true; break;
                 default:
                     Console.Error.WriteLine(Usage);
                     return 2;
@@ -72,6 +75,7 @@ public static class Program
         // (sign-ins, recovery code); the dialogs added without naming their type: promo codes (from
         // the settings dialog) and the faction select (from the actions of the config).
         PlayerLoop.RegisterPrefab("canvas-hud", typeof(global::CanvasHud), typeof(global::NewsFeedButtonContainer));
+        PlaceHudParts();
         PlayerLoop.RegisterPrefab("settings-dialog", typeof(global::SettingsDialog), typeof(global::AccountSettings));
         PlayerLoop.RegisterPrefab("redeem-promo-code-dialog", typeof(global::PromoCodeEntryDialog));
         PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(global::FactionSelectDialog));
@@ -138,6 +142,20 @@ public static class Program
         type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
     }
 
+    /// <summary>
+    /// What the HUD prefab holds beyond its root (its art is missing): the purchase bundle's button
+    /// (the bundle whose timeline ends soonest), among the HUD's buttons in its CanvasUI.
+    /// </summary>
+    public static void PlaceHudParts()
+    {
+        const string button = "canvas-hud/InAppPurchaseBundleButton";
+        PlayerLoop.RegisterPrefab(button, typeof(global::InAppPurchaseBundleButton));
+        PlayerLoop.RegisterPrefabParts("canvas-hud", root =>
+        {
+            ((GameObject)Resources.Load(button)).transform.SetParent(root.GetComponent<global::CanvasHud>().CanvasUI.transform, false);
+        });
+    }
+
     static void ReadLines()
     {
         string line;
@@ -147,7 +165,7 @@ public static class Program
     static void Run(double seconds)
     {
         Stopwatch clock = Stopwatch.StartNew();
-        double waitUntil = 0;
+        double waitUntil = 0, paused = 0;
         while (!PlayerLoop.QuitRequested && Time.unscaledTime < seconds)
         {
             if (Time.unscaledTime >= waitUntil)
@@ -161,9 +179,31 @@ public static class Program
                     {
                         waitUntil = Time.unscaledTime + double.Parse(line.Substring(5), CultureInfo.InvariantCulture);
                     }
+                    else if (line.StartsWith("pause ", StringComparison.Ordinal))
+                    {
+                        // The app in the background: no frames for that wall time; the game's clock
+                        // goes on from where it stopped.
+                        if (!double.TryParse(line.Substring(6), NumberStyles.Float, CultureInfo.InvariantCulture, out double pause) || pause < 0)
+                        {
+                            Console.Out.WriteLine(Usage);
+                            continue;
+                        }
+                        PlayerLoop.Pause(true);
+                        Thread.Sleep(TimeSpan.FromSeconds(pause));
+                        paused += pause;
+                        PlayerLoop.Pause(false);
+                    }
                     else
                     {
-                        Command(line);
+                        // As Unity does with an exception thrown out of a callback: logged, and the player goes on.
+                        try
+                        {
+                            Command(line);
+                        }
+                        catch (Exception e)
+                        {
+                            UnityEngine.Debug.LogException(e);
+                        }
                     }
                 }
             }
@@ -171,7 +211,7 @@ public static class Program
             PlayerLoop.Tick();
 
             // A steady frame time: the game's clock keeps pace with the wall clock.
-            double ahead = Time.unscaledTime - clock.Elapsed.TotalSeconds;
+            double ahead = Time.unscaledTime - (clock.Elapsed.TotalSeconds - paused);
             if (ahead > 0) Thread.Sleep(TimeSpan.FromSeconds(ahead));
         }
     }
@@ -238,6 +278,15 @@ public static class Program
         else if (line.StartsWith("drag ", StringComparison.Ordinal))
         {
             string[] ends = line.Substring(5).Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            // From a UI object: NGUI's drag and drop, onto the object at TO.
+            GameObject ui = Find(ends[0]);
+            if (ui != null && OnUI(ui))
+            {
+                GameObject onto = ends.Length > 1 ? Find(ends[1].Trim()) : null;
+                if (onto != null) UICamera.Drag(ui, onto);
+                else Console.Out.WriteLine("drag: TO of a drag on the UI is the path of an active object");
+                return;
+            }
             Vector2? from = Point(ends[0]), to = ends.Length > 1 ? Point(ends[1].Trim()) : null;
             if (from.HasValue && to.HasValue) Touchscreen.Drag(from.Value, to.Value);
             else Console.Out.WriteLine("drag: FROM and TO are X,Y or the path of an active object");
@@ -246,7 +295,8 @@ public static class Program
         {
             string[] parts = line.Substring(5).Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
             GameObject go = Find(parts[0]);
-            UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+            // The field the object carries (a placeholder's GetComponent would add one).
+            UIInput input = go != null ? go.GetComponents<UIInput>().FirstOrDefault() : null;
             if (input != null) input.Type(parts.Length > 1 ? parts[1] : "");
             else Console.Out.WriteLine("type: no input field at " + parts[0]);
         }
@@ -280,6 +330,16 @@ public static class Program
             level = found.transform.Cast<Transform>().Select(t => t.gameObject);
         }
         return found;
+    }
+
+    // Whether the object is on the UI: under an NGUI root.
+    static bool OnUI(GameObject go)
+    {
+        for (Transform t = go.transform; t != null; t = t.parent)
+        {
+            if (t.gameObject.GetComponents<UIRoot>().Length > 0) return true;
+        }
+        return false;
     }
 
     // A screen point: "X,Y" in pixels, or the path of an active object (where it shows on the screen).
