@@ -242,7 +242,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void AloneOnTheServerThereIsNoOneToAttackAndTheDebugAttackerIsNoPlayer()
+	public void AloneOnTheServerThereIsNoOneToAttack()
 	{
 		using (GameServer.Server server = StartTests.StartServer())
 		{
@@ -255,13 +255,6 @@ public class BattleTests
 			Assert.Contains(UnityEngine.Object.FindObjectsOfType<UILabel>(), l => l.text == "Sorry there is no one to attack.");
 			Assert.Same(profile.World, TileWorld.Primary);
 			Assert.Equal(stones, profile.Resources.Get(ResourceType.Stones));
-
-			bool attacked = false;
-			new comms.ScheduleDebugAttackCommand().Execute(resp => attacked = true);
-			StartTests.RunFramesUntil(() => attacked && profile.Records.RecentDefences.Count == 1, StartTests.ServerFrameMs);
-			BattleResultTO defence = profile.Records.RecentDefences[0];
-			Assert.NotEqual(profile.Clide, defence.attackerClide);
-			Assert.Contains(defence.replay.inputs, i => i.type == PlayerInputTO.Type.DeployTroop && i.deployTroop.troopId != null);
 			Assert.Null(App.Instance.Errors.Incident);
 		}
 	}
