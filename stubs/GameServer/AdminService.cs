@@ -235,7 +235,7 @@ namespace GameServer
 				requiredAmount = required,
 				level = template.level,
 				upgradePath = template.upgradePath,
-				updateTime = GameService.Now()
+				updateTime = game.Now()
 			});
 			return "-> project " + template.id + (status.completed ? " completed" : " one short");
 		}

@@ -91,6 +91,11 @@ namespace GameServer
 		/// </summary>
 		public com.torvinex.wolf.langconfig.LangConfigTO LangConfig;
 		public com.torvinex.wolf.newsconfig.NewsConfigTO NewsConfig;
+		/// <summary>
+		/// A test's setting: how far the server's clock runs ahead of this machine's (in what it keeps
+		/// and in the server time of its answers, which the client's clock follows).
+		/// </summary>
+		public long ClockAheadMs;
 		private long lastTime;
 		private int nextId;
 
@@ -507,9 +512,9 @@ namespace GameServer
 			return null;
 		}
 
-		internal static long Now()
+		internal long Now()
 		{
-			return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+			return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ClockAheadMs;
 		}
 	}
 }

@@ -331,7 +331,7 @@ namespace GameServer
 			}
 		}
 
-		private static bool TakeFromInventory(PlayerTO state, BaseRewardTO reward)
+		private bool TakeFromInventory(PlayerTO state, BaseRewardTO reward)
 		{
 			InventoryCollectionTO inventory = InventoryOf(state);
 			InventoryItemTO item = inventory.items.Find(i => SameItem(i.reward, reward));

@@ -287,11 +287,13 @@ public class TroopTests
 	[Fact]
 	public void UnstartedMissionExpiresAndItsSlotCoolsDown()
 	{
-		using (Online game = new Online(c => c.dispatchMission.ForEach(m => m.expiryDurationSeconds = 5), true))
+		using (Online game = new Online(null, true))
 		{
 			RunUntil(() => Label(Toast + "/TextLabel") == "SPECIAL");
 			Tap(Toast + "/button");
 			DispatchMissionStatus status = Session.Instance.DispatchMissions.GetMissions().Single();
+			// Its time runs out: the clock moves past its expiry.
+			game.ClockAhead(status.GetMissionExpiryTime().AddSeconds(1) - ServerTime.Instance.GetCurrentTime());
 			RunUntil(() => status.HasExpired());
 			Assert.Equal(0, Session.Instance.DispatchMissions.GetMissionStatus().canStart);
 
@@ -395,6 +397,16 @@ public class TroopTests
 			return kept != null ? kept.amount : 0;
 		}
 
+		/// <summary>
+		/// The server's clock that much later, and the client's with it (as it follows the server's
+		/// at its next answer), between two frames.
+		/// </summary>
+		public void ClockAhead(TimeSpan by)
+		{
+			server.Game.ClockAheadMs += (long)by.TotalMilliseconds;
+			ServerTime.Instance.serverTimeMsOffset += (long)by.TotalMilliseconds;
+		}
+
 		public DispatchMissionTaskSlotTO ServerSlot()
 		{
 			return State.dispatchMissionSlots != null ? State.dispatchMissionSlots.slots.SingleOrDefault() : null;
@@ -438,6 +450,7 @@ public class TroopTests
 
 		public void Dispose()
 		{
+			ServerTime.Instance.serverTimeMsOffset -= server.Game.ClockAheadMs;
 			Missions(false);
 			Config.GameHandle.Set(config);
 			server.Dispose();
