@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using UnityEngine;
@@ -304,7 +303,8 @@ public class VillageTests
 	public void WorkFinishesByATouchOnlyOnceItsTimeIsUpAndANewMineProducesFromThen()
 	{
 		GameConfig original = Config.Shared;
-		GameConfigTO config = ConfigWith(c => c.buildings.Single(b => b.id == "gold-mine-1").entity.upgradeSecs = 1);
+		GameConfigTO config = ConfigWith(c => c.buildings.Single(b => b.id == "gold-mine-1").entity.upgradeSecs = 60 * 60);
+		long offset = ServerTime.Instance.serverTimeMsOffset;
 		try
 		{
 			StartHome(true, new GameConfig(config));
@@ -314,7 +314,8 @@ public class VillageTests
 
 			Touch(bought);
 			Assert.True(bought.Building.WorkInProgress);
-			Thread.Sleep(1100);
+			// Its hour passes on the clock, as the debug console's time skip moves it on mocked comms.
+			ServerTime.Instance.AddDebugMinutes(60);
 			Touch(bought);
 
 			Assert.False(bought.Building.WorkInProgress);
@@ -325,6 +326,7 @@ public class VillageTests
 		}
 		finally
 		{
+			ServerTime.Instance.serverTimeMsOffset = offset;
 			Config.GameHandle.Set(original);
 		}
 	}
