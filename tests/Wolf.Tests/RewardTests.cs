@@ -32,10 +32,11 @@ public class RewardTests
 			// The XP comes once the dialog telling of the upgrade is closed.
 			ContestTests.RunUntil(() => Object.FindObjectsOfType<BaseDialog>().Length > 0);
 			foreach (BaseDialog dialog in Object.FindObjectsOfType<BaseDialog>()) dialog.Close();
+			// The start tutorial's prompt, back on the village, holds the XP queue's dialogs back until
+			// it is tapped away: tapped before the XP's fly-by ends, however long the server takes.
+			foreach (ButtonSymbolMessage tap in Object.FindObjectsOfType<ActionPromptOverlay>().SelectMany(p => p.GetComponentsInChildren<ButtonSymbolMessage>())) UICamera.Tap(tap.gameObject);
 			ContestTests.RunUntil(() => Session.Instance.Profile.Info.GetLevel() == 2);
 			ContestTests.RunUntil(() => ContestTests.Kept(server).state.profile.level == 2);
-			// The start tutorial's prompt holds the XP queue's dialogs back until it is tapped away.
-			foreach (ButtonSymbolMessage tap in Object.FindObjectsOfType<ActionPromptOverlay>().SelectMany(p => p.GetComponentsInChildren<ButtonSymbolMessage>())) UICamera.Tap(tap.gameObject);
 			// The level-up dialog waits in the XP queue for the XP's fly-by to reach the HUD.
 			ContestTests.RunUntil(() => Object.FindObjectsOfType<PlayerLevelIncreasedDialog>().Length > 0);
 			Assert.Null(App.Instance.Errors.Incident);
