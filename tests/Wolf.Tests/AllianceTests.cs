@@ -260,6 +260,9 @@ public class AllianceTests
 		using (GameServer.Server server = StartOnline())
 		{
 			new Rival(server, "Rival").Create("Wolves");
+			// The start's purchase timeline, sent some seconds in, is kept first: a request made after
+			// the spend below reports the spent gold.
+			Run(() => server.Game.Players[Me].state.profileExtra.timelineStatuses.Count == 1);
 			int gold = Gold();
 			string me = Me;
 
@@ -604,12 +607,12 @@ public class AllianceTests
 		return server.Game.Alliances[id].members.Single(m => m.clide == rival.Clide);
 	}
 
-	/// <summary>Until the game's player has been sent the server's notification.</summary>
+	/// <summary>Until the game's player has got the server's notification.</summary>
 	static void Delivered(GameServer.Server server, Func<NotificationTO, bool> match)
 	{
 		GameServer.GameService.Player me = server.Game.Players[Me];
-		Run(() => me.notifications.ToList().Any(n => match(n) && n.timestamp <= me.state.profile.lastPollTime));
-		// The answer's frames: it is read and handled.
+		Run(() => me.notifications.ToList().Any(n => match(n) && n.timestamp <= Session.Instance.Profile.Records.lastPollTime));
+		// The answer's frames: it is handled.
 		int frames = 0;
 		Run(() => ++frames > 30);
 	}
