@@ -20,6 +20,10 @@ public class CameraBackgroundUIBlur : MonoBehaviour {
 		RootUI root = RootUI.Instance;
 		root.FirstDialogOpened += HandleFirstDialogOpened;
 		root.LastDialogClosed += HandleLastDialogClosed;
+		// A view enabled under an open dialog (a battle's intro) freezes as under one opened later.
+		if(root.HasDialog) {
+			HandleFirstDialogOpened();
+		}
 	}
 	
 	/// <summary>

@@ -49,14 +49,6 @@ public class ReplayInputProvider : InputProvider
 
         var replaySetup = World.Setup as ReplayWorldSetup;
         var result = replaySetup.resultTo;
-        var firstInput = result.replay.inputs.FirstOrDefault();
-
-        if (firstInput != null)
-        {
-            // Replay starts 30 ticks before the first input, but never before tick 0. For example,
-            // a first input at tick 100 starts at tick 70.
-            World.TickNumber = (uint)Mathf.Max(0, (long)firstInput.tickNumber - 30);
-        }
 
         if (result != null && World.AttackerState != null)
         {

@@ -165,6 +165,45 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void ASecondPlayersRealAttackReplaysInTheDefendersLogToItsEndInStep()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			// The defender, then a second player who looks over its village a while and attacks.
+			StartHome(false);
+			string defender = Session.Instance.Profile.Clide, cinta = AuthSettings.Instance.Cinta;
+			AuthSettings.Instance.Clear();
+			StartHome(false);
+			BattleDirector attack = StartZoneBattle();
+			Wait(3);
+			FightToTheEnd(attack);
+			GoHome();
+			StartTests.RunFramesUntil(() => server.Game.Players[defender].defences.Count == 1, StartTests.ServerFrameMs);
+
+			// The defender again, as on its own device: the attack from its battle log replayed to
+			// its end (a replay out of step with the attacker's battle log is an error incident).
+			AuthSettings.Instance.Cinta = cinta;
+			AuthSettings.Instance.Clide = defender;
+			StartTests.StartMain(false);
+			StartTests.RunFramesUntil(() => WorldView.IsReady() && WorldView.Current.HudUi is CanvasHud, StartTests.ServerFrameMs);
+			Assert.Equal(defender, Session.Instance.Profile.Clide);
+			SendToHud("BattleLogClicked");
+			BattleLogDialog log = null;
+			StartTests.RunFramesUntil(() => (log = Find<BattleLogDialog>()) != null);
+			Wait(1);
+			Tap(log.Tabs, "Tabs1");
+			StartTests.RunFramesUntil(() => Find<BattleLogItem>(i => i.name == "LogItemPrefab(Clone)") != null);
+			log.Detail.battleLogInfos.Single(i => i is BattleInfoReplay).SendMessage("ShowReplay");
+			StartTests.RunFramesUntil(() => TileWorld.Primary.Setup is ReplayWorldSetup && WorldView.IsReady() && WorldView.Current.HudUi is ReplayHud, StartTests.ServerFrameMs);
+			Assert.False(string.IsNullOrEmpty(((ReplayWorldSetup)TileWorld.Primary.Setup).resultTo.debugInfo));
+			BattleDirector replay = TileWorld.Primary.BattleDirector;
+			RunUntil(() => replay.Stage == BattleDirectorStage.Finished);
+			GoHome();
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
 	public void SelfBattleIsFoughtToItsEndAndLandsHome()
 	{
 		StartHome(true);
