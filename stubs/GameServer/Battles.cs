@@ -287,6 +287,7 @@ namespace GameServer
 			}
 			if (defender != null)
 			{
+				Raided(defender, result);
 				AddDefence(defender, result);
 			}
 			c.resp.respSaveBattle = new RespSaveBattle();
@@ -308,6 +309,18 @@ namespace GameServer
 				{
 					level.xp += earned.xpEarned;
 				}
+			}
+		}
+
+		/// <summary>
+		/// The defender keeps its loss: what the battle raided from its storages, as far as it has
+		/// it (its client settles the defence the same way).
+		/// </summary>
+		private void Raided(Player defender, BattleResultTO result)
+		{
+			foreach (RaidedResourceTO raided in result.raided != null ? result.raided.resources : new List<RaidedResourceTO>())
+			{
+				SetResource(defender.state, raided.type, Math.Max(0, GetResource(defender.state, raided.type) - raided.storageAmount));
 			}
 		}
 

@@ -20,19 +20,24 @@ public class BattleTests
 	const int BattleFrames = 8000;
 
 	[Fact]
-	public void PlayerBattleAgainstASecondPlayerIsFoughtToItsEndSavedAndLandsHome()
+	public void PlayerBattleAgainstASecondPlayerRaidsItsGoldIsSavedAndLandsHome()
 	{
 		using (GameServer.Server server = StartTests.StartServer())
 		{
 			string defender = SecondPlayer();
+			int defenderGold = Kept(server.Game.Players[defender].state, ResourceType.Gold);
 			StartHome(false);
 			UserProfile profile = Session.Instance.Profile;
-			int stones = profile.Resources.Get(ResourceType.Stones);
+			int stones = profile.Resources.Get(ResourceType.Stones), gold = profile.Resources.Get(ResourceType.Gold);
 
 			BattleDirector director = StartZoneBattle();
 			Assert.IsType<PVPWorldSetup>(director.Setup);
 			Assert.Equal(defender, director.Setup.Defender.Clide);
 			FightToTheEnd(director);
+			// The new player's start troop fells buildings and raids gold: its troop XP is shown first.
+			int raided = director.StolenResources.Get(ResourceType.Gold);
+			Assert.True(director.GetDestructionDonePercent() > 0 && raided > 0);
+			StartTests.RunFramesUntil(() => Find<PostBattleXPDialog>() != null);
 			GoHome();
 
 			// The attack is saved on the server: the attacker's log and the defender's defence.
@@ -46,6 +51,11 @@ public class BattleTests
 			// The battle cost its stone, on the client and the server alike.
 			Assert.Equal(stones - Config.Shared.battleConfig.battleCost.amount, profile.Resources.Get(ResourceType.Stones));
 			Assert.Equal(profile.Resources.Get(ResourceType.Stones), Kept(server.Game.Players[profile.Clide].state, ResourceType.Stones));
+			// The raided gold moved from the defender to the attacker, on the server as well.
+			Assert.Equal(raided, saved.raided.resources.Single(r => r.type == ResourceType.Gold).storageAmount);
+			Assert.Equal(gold + raided, profile.Resources.Get(ResourceType.Gold));
+			StartTests.RunFramesUntil(() => Kept(server.Game.Players[profile.Clide].state, ResourceType.Gold) == gold + raided, StartTests.ServerFrameMs);
+			Assert.Equal(defenderGold - raided, Kept(server.Game.Players[defender].state, ResourceType.Gold));
 			Assert.Null(App.Instance.Errors.Incident);
 		}
 	}
