@@ -98,8 +98,9 @@ public static class Program
     /// What prefabs of the alliance screens hold beyond their roots (their art is missing), set as
     /// Unity's loader sets a saved prefab's references: the alliance map carries the game's
     /// AllianceMap, its HUD prefab (the map UI) and, as the map places them, a node for each
-    /// alliance project path of the config (at its first level); the portal dialog's tabs hold the
-    /// list of the members' troop requests and the player's own request panel.
+    /// alliance project path of the config (at its first level); the war map carries the game's
+    /// WarMap, the same HUD, the war's points panel and its path of war node views; the portal
+    /// dialog's tabs hold the list of the members' troop requests and the player's own request panel.
     /// </summary>
     public static void PlaceAllianceParts()
     {
@@ -120,6 +121,33 @@ public static class Program
                 SetField(node.GetComponent<global::AllianceMapProjectNodeView>(), typeof(global::AllianceMapProjectNodeView), "project", new global::AllianceProjectReference { id = id });
                 node.transform.SetParent(root.transform, false);
             }
+        });
+
+        // The war map's path has a node place for each member an alliance may have.
+        const string war = "war-map-prefab";
+        string[] places = Enumerable.Range(1, (int)global::Config.Shared.globals.allianceMaxMembers).Select(i => war + "/node" + i).ToArray();
+        foreach (string place in places)
+        {
+            PlayerLoop.RegisterPrefab(place, typeof(global::WarMapNodeView));
+        }
+        PlayerLoop.RegisterPrefab(war + "/points", typeof(global::WarWithPointsPanelBase));
+        PlayerLoop.RegisterPrefab(war, typeof(global::WarMap));
+        PlayerLoop.RegisterPrefabParts(war, root =>
+        {
+            SetField(root.GetComponent<global::WarMap>(), typeof(global::MapView), "hudPrefab", ((GameObject)Resources.Load(hud)).GetComponent<global::AllianceMapUI>());
+            ((GameObject)Resources.Load(war + "/points")).transform.SetParent(root.transform, false);
+            // The node places stand where the placeholder put blank ones.
+            FieldInfo field = typeof(global::WarMap).GetField("nodes", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (Transform blank in (Transform[])field.GetValue(root.GetComponent<global::WarMap>()))
+            {
+                UnityEngine.Object.DestroyImmediate(blank.gameObject);
+            }
+            Transform[] nodes = places.Select(place => ((GameObject)Resources.Load(place)).transform).ToArray();
+            foreach (Transform node in nodes)
+            {
+                node.SetParent(root.transform, false);
+            }
+            field.SetValue(root.GetComponent<global::WarMap>(), nodes);
         });
 
         PlayerLoop.RegisterPrefab(portal + "/donate", typeof(global::AlliPortalDonatePanel));

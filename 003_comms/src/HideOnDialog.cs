@@ -3,14 +3,17 @@ using UnityEngine;
 
 /// <summary>
 /// Hides its object while any dialog is open in RootUI and shows it again when the last one
-/// closes. With CustomHandler set, the handler is told instead (true when the first dialog opens,
-/// false when the last closes).
+/// closes, if it was the one that hid it (an object already hidden when the first dialog opened,
+/// e.g. the overlay of a world view hidden under a map, stays hidden). With CustomHandler set, the
+/// handler is told instead (true when the first dialog opens, false when the last closes).
 /// </summary>
 public class HideOnDialog : MonoBehaviour
 {
 	public Action<bool> CustomHandler;
 
 	private RootUI root;
+
+	private bool hiddenByDialog;
 
 	private void Awake()
 	{
@@ -60,8 +63,9 @@ public class HideOnDialog : MonoBehaviour
 		{
 			CustomHandler(hidden);
 		}
-		else
+		else if (hidden != hiddenByDialog && (!hidden || gameObject.activeSelf))
 		{
+			hiddenByDialog = hidden;
 			gameObject.SetActive(!hidden);
 		}
 	}

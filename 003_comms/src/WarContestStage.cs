@@ -47,6 +47,14 @@ public abstract class WarContestStage : ContestStageBase
         base.UpdateState(state);
     }
 
+    // Takes the war's progress as the server reports it (GetWarProgressCommand)
+    public void UpdateProgress(List<WarProgressItemTO> progress)
+    {
+        WarProgresses = progress;
+        if (ProgressUpdated != null)
+            ProgressUpdated();
+    }
+
     // Returns our progress
     public WarProgressItemTO GetProgressOfAlliance(string allianceId)
     {

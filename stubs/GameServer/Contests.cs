@@ -215,7 +215,9 @@ namespace GameServer
 
 		/// <summary>
 		/// A league's in-progress stage is its day of war: the alliance starts the war its config
-		/// names (its members without scores yet), unless it is in one, and its members are told.
+		/// names (its members without scores yet, each holding a node of its path: its village, worth
+		/// the honour the PvP config gives for a won attack on it), unless it is in one, against the
+		/// first alliance whose war of that config has no opponent yet; the members of both are told.
 		/// </summary>
 		private void StartLeagueWar(Player player, ContestTO league, ContestTemplateTO template, long now, string environment)
 		{
@@ -231,7 +233,23 @@ namespace GameServer
 			contest.warProgress = new WarProgressTO { associatedContestId = league.id };
 			WarProgressItemTO item = new WarProgressItemTO { alliance = InfoOf(alliance) };
 			item.playerProgress.AddRange(MembersOf(alliance).Select(m => new WarPlayerProgressTO { clide = m.clide, name = m.state.profile.name }));
+			item.nodes.AddRange(MembersOf(alliance).Select(m => new WarNodeTO
+			{
+				nodeId = NewId("node"),
+				playerName = m.state.profile.name,
+				clide = m.clide,
+				snapshotTimestamp = now,
+				rewardPoints = PvpConfig(CastleLevel(m.state), 0) != null ? PvpConfig(CastleLevel(m.state), 0).attackWinHonor : 0
+			}));
 			contest.warProgress.warProgressItems.Add(item);
+			Alliance rival = Alliances.Values.FirstOrDefault(a => a != alliance && a.contests.Exists(k => k.contestTemplateId == war.id && k.warProgress != null && k.warProgress.warProgressItems.Count == 1));
+			if (rival != null)
+			{
+				ContestTO theirs = rival.contests.Find(k => k.contestTemplateId == war.id);
+				contest.warProgress.warProgressItems.Add(theirs.warProgress.warProgressItems[0]);
+				theirs.warProgress.warProgressItems.Add(item);
+				NotifyContest(MembersOf(rival), theirs);
+			}
 			alliance.contests.Add(contest);
 			NotifyContest(MembersOf(alliance), contest);
 		}

@@ -214,6 +214,66 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void AWarNodeOfTheOpposingAllianceIsAttackedFromTheWarMapAndCountsInTheWarsProgress()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			// Two alliances of one player each, each at its league's day of war.
+			string defender = AtWar("Wolves");
+			AuthSettings.Instance.Clear();
+			string attacker = AtWar("Ravens");
+			WarProgressTO progress = server.Game.Alliances[Session.Instance.MyAlliance.Id].contests.Single(k => k.contestType == ContestType.War).warProgress;
+			WarNodeTO node = progress.warProgressItems.Single(i => i.alliance.id != Session.Instance.MyAlliance.Id).nodes.Single();
+			Assert.Equal(defender, node.clide);
+
+			// From the alliance map's war room the war map asks for the war's progress and shows the
+			// opposing alliance's node (a dialog closed there leaves the hidden home village's
+			// overlays hidden); a click on the node attacks it.
+			StartTests.RunFramesUntil(() => { RootUI.Instance.CloseAllDialogs(); return !RootUI.Instance.HasDialog; });
+			Session.Instance.Scenes.GoToAllianceMap();
+			StartTests.RunFramesUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning && AllianceMapUI.Current != null, StartTests.ServerFrameMs);
+			AllianceMapUI.Current.OpenWar();
+			WarMapNodeView view = null;
+			StartTests.RunFramesUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning && (view = Find<WarMapNodeView>()) != null, StartTests.ServerFrameMs);
+			Assert.Equal(node.nodeId, view.Node.nodeId);
+			Session.Instance.Contests.War.ShowLeaderboard();
+			StartTests.RunFramesUntil(() => Find<WarPlayersLeaderboard>() != null);
+			CloseDialogs();
+			Assert.False(WorldView.Current.OverlayUi.gameObject.activeSelf);
+			view.OnOverlayClicked();
+			ConfirmTroops();
+			BattleDirector director = InTheBattle();
+			Assert.Equal(node.nodeId, ((PVPWorldSetup)director.Setup).ContestNodeId);
+			Assert.Equal(defender, director.Setup.Defender.Clide);
+			FightToTheEnd(director);
+			Assert.True(director.AttackerWon);
+
+			// The won node's points count for the attacker's alliance, and the war map shows them.
+			StartTests.RunFramesUntil(() => Find<PostBattleXPDialog>() != null || Find<PostBattleScreen>() != null);
+			StartTests.RunFramesUntil(() => { Find<PostBattleXPDialog>()?.ConfirmSelectionIfLegal(); return Find<PostBattleScreen>() != null; });
+			Wait(1);
+			Find<PostBattleScreen>().SendMessage("HomeClicked");
+			StartTests.RunFramesUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning && MapView.CurrentMap is WarMap, StartTests.ServerFrameMs);
+			Assert.Equal(node.rewardPoints, Session.Instance.Contests.War.GetAlliancePoints(Session.Instance.MyAlliance.Id));
+			Assert.Equal(1, Session.Instance.Contests.War.FindPlayerProgress(attacker, Session.Instance.MyAlliance.Id).wins);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	/// <summary>A new player who founds an alliance and starts its kingdom league, shifted to its day of war.</summary>
+	static string AtWar(string alliance)
+	{
+		StartHome(false);
+		comms.CreateAllianceCommand.StartCoroutine(alliance);
+		StartTests.RunFramesUntil(() => Session.Instance.MyAlliance != null, StartTests.ServerFrameMs);
+		comms.StartKingdomLeagueCommand.StartCoroutine(Config.Shared.GetContestById("kl-league"));
+		StartTests.RunFramesUntil(() => Session.Instance.Contests.KingdomLeague is KingdomLeagueWaiting, StartTests.ServerFrameMs);
+		comms.ShiftContestStageCommand.SendShift(Session.Instance.Contests.KingdomLeague);
+		StartTests.RunFramesUntil(() => Session.Instance.Contests.War is WarStageInProgress, StartTests.ServerFrameMs);
+		return Session.Instance.Profile.Clide;
+	}
+
+	[Fact]
 	public void SelfBattleIsFoughtToItsEndAndLandsHome()
 	{
 		StartHome(true);

@@ -18,6 +18,16 @@ namespace comms
             req.getWarProgress = new ReqGetWarProgress();
         }
 
+        internal override void HandleResponse(WolfServiceResp resp)
+        {
+            // The war the player's alliance is in takes the progress before the caller hears of it.
+            if (resp.getWarProgress != null && Session.Instance.Contests != null)
+            {
+                Session.Instance.Contests.War.UpdateProgress(resp.getWarProgress.warProgress);
+            }
+            base.HandleResponse(resp);
+        }
+
         /// <summary>
         /// Adds fake war entries, with the first one's id being the bare prefix. Returns the sum of
         /// each entry's points, winning times two; for a count of 3 that is 0 + 2 + 4 = 6.
