@@ -261,8 +261,9 @@ public class AllianceTests
 		{
 			new Rival(server, "Rival").Create("Wolves");
 			// The start's purchase timeline, sent some seconds in, is kept first: a request made after
-			// the spend below reports the spent gold.
+			// the spend below reports the spent gold. Its offer opens over the HUD and is closed.
 			Run(() => server.Game.Players[Me].state.profileExtra.timelineStatuses.Count == 1);
+			Wait<FullscreenBundleDialog>().Close();
 			int gold = Gold();
 			string me = Me;
 

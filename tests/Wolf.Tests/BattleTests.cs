@@ -20,19 +20,24 @@ public class BattleTests
 	const int BattleFrames = 8000;
 
 	[Fact]
-	public void PlayerBattleAgainstASecondPlayerIsFoughtToItsEndSavedAndLandsHome()
+	public void PlayerBattleAgainstASecondPlayerRaidsItsGoldIsSavedAndLandsHome()
 	{
 		using (GameServer.Server server = StartTests.StartServer())
 		{
 			string defender = SecondPlayer();
+			int defenderGold = Kept(server.Game.Players[defender].state, ResourceType.Gold);
 			StartHome(false);
 			UserProfile profile = Session.Instance.Profile;
-			int stones = profile.Resources.Get(ResourceType.Stones);
+			int stones = profile.Resources.Get(ResourceType.Stones), gold = profile.Resources.Get(ResourceType.Gold);
 
 			BattleDirector director = StartZoneBattle();
 			Assert.IsType<PVPWorldSetup>(director.Setup);
 			Assert.Equal(defender, director.Setup.Defender.Clide);
 			FightToTheEnd(director);
+			// The new player's start troop fells buildings and raids gold: its troop XP is shown first.
+			int raided = director.StolenResources.Get(ResourceType.Gold);
+			Assert.True(director.GetDestructionDonePercent() > 0 && raided > 0);
+			StartTests.RunFramesUntil(() => Find<PostBattleXPDialog>() != null);
 			GoHome();
 
 			// The attack is saved on the server: the attacker's log and the defender's defence.
@@ -46,6 +51,11 @@ public class BattleTests
 			// The battle cost its stone, on the client and the server alike.
 			Assert.Equal(stones - Config.Shared.battleConfig.battleCost.amount, profile.Resources.Get(ResourceType.Stones));
 			Assert.Equal(profile.Resources.Get(ResourceType.Stones), Kept(server.Game.Players[profile.Clide].state, ResourceType.Stones));
+			// The raided gold moved from the defender to the attacker, on the server as well.
+			Assert.Equal(raided, saved.raided.resources.Single(r => r.type == ResourceType.Gold).storageAmount);
+			Assert.Equal(gold + raided, profile.Resources.Get(ResourceType.Gold));
+			StartTests.RunFramesUntil(() => Kept(server.Game.Players[profile.Clide].state, ResourceType.Gold) == gold + raided, StartTests.ServerFrameMs);
+			Assert.Equal(defenderGold - raided, Kept(server.Game.Players[defender].state, ResourceType.Gold));
 			Assert.Null(App.Instance.Errors.Incident);
 		}
 	}
@@ -162,6 +172,105 @@ public class BattleTests
 			GoHome();
 			Assert.Null(App.Instance.Errors.Incident);
 		}
+	}
+
+	[Fact]
+	public void ASecondPlayersRealAttackReplaysInTheDefendersLogToItsEndInStep()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			// The defender, then a second player who looks over its village a while and attacks.
+			StartHome(false);
+			string defender = Session.Instance.Profile.Clide, cinta = AuthSettings.Instance.Cinta;
+			AuthSettings.Instance.Clear();
+			StartHome(false);
+			BattleDirector attack = StartZoneBattle();
+			Wait(3);
+			FightToTheEnd(attack);
+			GoHome();
+			StartTests.RunFramesUntil(() => server.Game.Players[defender].defences.Count == 1, StartTests.ServerFrameMs);
+
+			// The defender again, as on its own device: the attack from its battle log replayed to
+			// its end (a replay out of step with the attacker's battle log is an error incident).
+			AuthSettings.Instance.Cinta = cinta;
+			AuthSettings.Instance.Clide = defender;
+			StartTests.StartMain(false);
+			StartTests.RunFramesUntil(() => WorldView.IsReady() && WorldView.Current.HudUi is CanvasHud, StartTests.ServerFrameMs);
+			Assert.Equal(defender, Session.Instance.Profile.Clide);
+			SendToHud("BattleLogClicked");
+			BattleLogDialog log = null;
+			StartTests.RunFramesUntil(() => (log = Find<BattleLogDialog>()) != null);
+			Wait(1);
+			Tap(log.Tabs, "Tabs1");
+			StartTests.RunFramesUntil(() => Find<BattleLogItem>(i => i.name == "LogItemPrefab(Clone)") != null);
+			log.Detail.battleLogInfos.Single(i => i is BattleInfoReplay).SendMessage("ShowReplay");
+			StartTests.RunFramesUntil(() => TileWorld.Primary.Setup is ReplayWorldSetup && WorldView.IsReady() && WorldView.Current.HudUi is ReplayHud, StartTests.ServerFrameMs);
+			Assert.False(string.IsNullOrEmpty(((ReplayWorldSetup)TileWorld.Primary.Setup).resultTo.debugInfo));
+			BattleDirector replay = TileWorld.Primary.BattleDirector;
+			RunUntil(() => replay.Stage == BattleDirectorStage.Finished);
+			GoHome();
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
+	public void AWarNodeOfTheOpposingAllianceIsAttackedFromTheWarMapAndCountsInTheWarsProgress()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			// Two alliances of one player each, each at its league's day of war.
+			string defender = AtWar("Wolves");
+			AuthSettings.Instance.Clear();
+			string attacker = AtWar("Ravens");
+			WarProgressTO progress = server.Game.Alliances[Session.Instance.MyAlliance.Id].contests.Single(k => k.contestType == ContestType.War).warProgress;
+			WarNodeTO node = progress.warProgressItems.Single(i => i.alliance.id != Session.Instance.MyAlliance.Id).nodes.Single();
+			Assert.Equal(defender, node.clide);
+
+			// From the alliance map's war room the war map asks for the war's progress and shows the
+			// opposing alliance's node (a dialog closed there leaves the hidden home village's
+			// overlays hidden); a click on the node attacks it.
+			StartTests.RunFramesUntil(() => { RootUI.Instance.CloseAllDialogs(); return !RootUI.Instance.HasDialog; });
+			Session.Instance.Scenes.GoToAllianceMap();
+			StartTests.RunFramesUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning && AllianceMapUI.Current != null, StartTests.ServerFrameMs);
+			AllianceMapUI.Current.OpenWar();
+			WarMapNodeView view = null;
+			StartTests.RunFramesUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning && (view = Find<WarMapNodeView>()) != null, StartTests.ServerFrameMs);
+			Assert.Equal(node.nodeId, view.Node.nodeId);
+			Session.Instance.Contests.War.ShowLeaderboard();
+			StartTests.RunFramesUntil(() => Find<WarPlayersLeaderboard>() != null);
+			CloseDialogs();
+			Assert.False(WorldView.Current.OverlayUi.gameObject.activeSelf);
+			view.OnOverlayClicked();
+			ConfirmTroops();
+			BattleDirector director = InTheBattle();
+			Assert.Equal(node.nodeId, ((PVPWorldSetup)director.Setup).ContestNodeId);
+			Assert.Equal(defender, director.Setup.Defender.Clide);
+			FightToTheEnd(director);
+			Assert.True(director.AttackerWon);
+
+			// The won node's points count for the attacker's alliance, and the war map shows them.
+			StartTests.RunFramesUntil(() => Find<PostBattleXPDialog>() != null || Find<PostBattleScreen>() != null);
+			StartTests.RunFramesUntil(() => { Find<PostBattleXPDialog>()?.ConfirmSelectionIfLegal(); return Find<PostBattleScreen>() != null; });
+			Wait(1);
+			Find<PostBattleScreen>().SendMessage("HomeClicked");
+			StartTests.RunFramesUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning && MapView.CurrentMap is WarMap, StartTests.ServerFrameMs);
+			Assert.Equal(node.rewardPoints, Session.Instance.Contests.War.GetAlliancePoints(Session.Instance.MyAlliance.Id));
+			Assert.Equal(1, Session.Instance.Contests.War.FindPlayerProgress(attacker, Session.Instance.MyAlliance.Id).wins);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	/// <summary>A new player who founds an alliance and starts its kingdom league, shifted to its day of war.</summary>
+	static string AtWar(string alliance)
+	{
+		StartHome(false);
+		comms.CreateAllianceCommand.StartCoroutine(alliance);
+		StartTests.RunFramesUntil(() => Session.Instance.MyAlliance != null, StartTests.ServerFrameMs);
+		comms.StartKingdomLeagueCommand.StartCoroutine(Config.Shared.GetContestById("kl-league"));
+		StartTests.RunFramesUntil(() => Session.Instance.Contests.KingdomLeague is KingdomLeagueWaiting, StartTests.ServerFrameMs);
+		comms.ShiftContestStageCommand.SendShift(Session.Instance.Contests.KingdomLeague);
+		StartTests.RunFramesUntil(() => Session.Instance.Contests.War is WarStageInProgress, StartTests.ServerFrameMs);
+		return Session.Instance.Profile.Clide;
 	}
 
 	[Fact]
