@@ -145,16 +145,7 @@ public class BattleTests
 			StartTests.RunFramesUntil(() => attacked && profile.Records.RecentDefences.Count == 1, StartTests.ServerFrameMs);
 			BattleResultTO defence = profile.Records.RecentDefences[0];
 
-			SendToHud("BattleLogClicked");
-			BattleLogDialog log = null;
-			StartTests.RunFramesUntil(() => (log = Find<BattleLogDialog>()) != null);
-			Wait(1);
-			Tap(log.Tabs, "Tabs1");
-			StartTests.RunFramesUntil(() => Find<BattleLogItem>(i => i.name == "LogItemPrefab(Clone)") != null);
-			BattleInfoReplay replay = (BattleInfoReplay)log.Detail.battleLogInfos.Single(i => i is BattleInfoReplay);
-			replay.SendMessage("ShowReplay");
-			StartTests.RunFramesUntil(() => TileWorld.Primary.Setup is ReplayWorldSetup && WorldView.IsReady() && WorldView.Current.HudUi is ReplayHud, StartTests.ServerFrameMs);
-			BattleDirector director = TileWorld.Primary.BattleDirector;
+			BattleDirector director = ReplayTheDefence();
 			Assert.Equal(attacker, director.Setup.Attacker.Clide);
 
 			// Shared from the replay's HUD to the alliance chat: the other member gets it.
@@ -197,16 +188,8 @@ public class BattleTests
 			StartTests.StartMain(false);
 			StartTests.RunFramesUntil(() => WorldView.IsReady() && WorldView.Current.HudUi is CanvasHud, StartTests.ServerFrameMs);
 			Assert.Equal(defender, Session.Instance.Profile.Clide);
-			SendToHud("BattleLogClicked");
-			BattleLogDialog log = null;
-			StartTests.RunFramesUntil(() => (log = Find<BattleLogDialog>()) != null);
-			Wait(1);
-			Tap(log.Tabs, "Tabs1");
-			StartTests.RunFramesUntil(() => Find<BattleLogItem>(i => i.name == "LogItemPrefab(Clone)") != null);
-			log.Detail.battleLogInfos.Single(i => i is BattleInfoReplay).SendMessage("ShowReplay");
-			StartTests.RunFramesUntil(() => TileWorld.Primary.Setup is ReplayWorldSetup && WorldView.IsReady() && WorldView.Current.HudUi is ReplayHud, StartTests.ServerFrameMs);
+			BattleDirector replay = ReplayTheDefence();
 			Assert.False(string.IsNullOrEmpty(((ReplayWorldSetup)TileWorld.Primary.Setup).resultTo.debugInfo));
-			BattleDirector replay = TileWorld.Primary.BattleDirector;
 			RunUntil(() => replay.Stage == BattleDirectorStage.Finished);
 			GoHome();
 			Assert.Null(App.Instance.Errors.Incident);
@@ -258,6 +241,20 @@ public class BattleTests
 			Assert.Equal(1, Session.Instance.Contests.War.FindPlayerProgress(attacker, Session.Instance.MyAlliance.Id).wins);
 			Assert.Null(App.Instance.Errors.Incident);
 		}
+	}
+
+	/// <summary>The battle log's defences, the newest defence's replay shown, once its world and HUD are up.</summary>
+	static BattleDirector ReplayTheDefence()
+	{
+		SendToHud("BattleLogClicked");
+		BattleLogDialog log = null;
+		StartTests.RunFramesUntil(() => (log = Find<BattleLogDialog>()) != null);
+		Wait(1);
+		Tap(log.Tabs, "Tabs1");
+		StartTests.RunFramesUntil(() => Find<BattleLogItem>(i => i.name == "LogItemPrefab(Clone)") != null);
+		log.Detail.battleLogInfos.Single(i => i is BattleInfoReplay).SendMessage("ShowReplay");
+		StartTests.RunFramesUntil(() => TileWorld.Primary.Setup is ReplayWorldSetup && WorldView.IsReady() && WorldView.Current.HudUi is ReplayHud, StartTests.ServerFrameMs);
+		return TileWorld.Primary.BattleDirector;
 	}
 
 	/// <summary>A new player who founds an alliance and starts its kingdom league, shifted to its day of war.</summary>
