@@ -117,6 +117,8 @@ public class PlayerHud : MonoBehaviour
     {
         // repopulate contest displays when the HUD is shown again
         HandleContestStageChanged(lastContestType);
+        // the side bar comes back from the alliance map's HUD
+        SideBar.EnsureInit(gameObject);
     }
 
     void HandleNameChanged()

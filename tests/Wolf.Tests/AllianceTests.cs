@@ -190,6 +190,23 @@ public class AllianceTests
 	}
 
 	[Fact]
+	public void ChatFromTheHomeSideBarAfterAVisitToTheAllianceMapReachesTheServer()
+	{
+		using (GameServer.Server server = StartOnline())
+		{
+			CreateOnServer(server, "Wolves");
+			Rival other = new Rival(server, "Other");
+			GoToAllianceMap();
+			Send(AllianceMapUI.Current, "Close");
+			Run(() => WorldView.IsReady() && WorldView.Current.HudUi.gameObject.activeInHierarchy && !Session.Instance.Scenes.TravellingOrTransitioning);
+
+			OpenChat();
+			ChatInput().Type("Home again");
+			Run(() => other.Chats().Any(c => c.message == "Home again"));
+		}
+	}
+
+	[Fact]
 	public void TroopsRequestedInTheAllianceAreDonatedByAnotherMemberAndReachTheRequester()
 	{
 		using (GameServer.Server server = StartOnline())
