@@ -351,8 +351,13 @@ namespace GameServer
 				open ? AllianceMembershipRequestTO.AllianceMembershipStatus.Approved : AllianceMembershipRequestTO.AllianceMembershipStatus.Requested, req.comment, null);
 			alliance.requests.Add(request);
 			c.State.membershipRequest = request;
-			// The members see the request, or (open alliance) its approval as the player does.
-			NotifyMembership(open ? MembersOf(alliance).Concat(new[] { c.player }) : MembersOf(alliance), request);
+			// The members see the request, or (open alliance) its approval as the player does: the
+			// player's comes after this answer, as a push, once the client has stored its request.
+			NotifyMembership(MembersOf(alliance), request);
+			if (open)
+			{
+				afterAnswer.Add(() => NotifyMembership(new[] { c.player }, request));
+			}
 		}
 
 		/// <summary>

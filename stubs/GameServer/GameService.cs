@@ -98,6 +98,11 @@ namespace GameServer
 		public long ClockAheadMs;
 		private long lastTime;
 		private int nextId;
+		/// <summary>
+		/// What a handler left for after the batch's answer: notifications that come as a push, with
+		/// the player's next batch.
+		/// </summary>
+		private readonly List<Action> afterAnswer = new List<Action>();
 
 		public GameService(UserService users, string configPath)
 		{
@@ -227,6 +232,8 @@ namespace GameServer
 			{
 				player.state.profile.lastPollTime = resp.lastNotificationTime;
 			}
+			afterAnswer.ForEach(a => a());
+			afterAnswer.Clear();
 
 			line = "BatchReq #" + batch.id + " clide " + clide + " [" + types + "] -> " + resp.status
 				+ (resp.onlineNotifications.Count > 0 ? ", " + resp.onlineNotifications.Count + " notifications" : "")

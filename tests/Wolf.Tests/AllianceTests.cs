@@ -66,6 +66,25 @@ public class AllianceTests
 	}
 
 	[Fact]
+	public void APlayerWhoLeftTheOpenAllianceItJoinedIsOfferedTheFindDialog()
+	{
+		using (GameServer.Server server = StartOnline())
+		{
+			new Rival(server, "King").Create("Ravens");
+			SearchAndJoin("Ravens");
+			Wait<AllianceRoleChangeDialog>().Close();
+			Run(() => AllianceMapUI.Current != null && !Session.Instance.Scenes.TravellingOrTransitioning);
+			Send(AllianceMapUI.Current, "OpenLeaderboards");
+			Send(Wait<AllianceInfoDialog>(), "LeaveClicked");
+			TapButton("Yes");
+			Run(() => Session.Instance.MyAlliance == null && !Session.Instance.Scenes.TravellingOrTransitioning);
+
+			OpenAlliance();
+			Wait<JoinAllianceDialog>();
+		}
+	}
+
+	[Fact]
 	public void KingChangesAMembersRoleAndKicksAnotherFromTheMemberList()
 	{
 		using (GameServer.Server server = StartOnline())
