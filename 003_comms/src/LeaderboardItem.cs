@@ -54,7 +54,7 @@ public class LeaderboardItem : MonoBehaviour
             IconAndName.Set(null, name);
         }
 
-        onClick = () => { AskPlayerVisit(item.playerName, item.clide); };
+        onClick = () => { AskPlayerVisit(name, item.clide); };
 
         if (ScoreResource)
         {
