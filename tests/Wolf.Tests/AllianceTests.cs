@@ -93,7 +93,7 @@ public class AllianceTests
 			Rival lord = members[0], member = members[1];
 			Row(lord).ViewPlayer();
 			Send(Wait<AllianceMemberContextOverlay>(), "ChangeRoleClicked");
-			TapButton("lord");
+			TapButton("Lord");
 			Run(() => Kept(server, id, lord).role == "lord");
 
 			Row(member).ViewPlayer();
@@ -138,7 +138,7 @@ public class AllianceTests
 			Send(AllianceMapUI.Current, "OpenLeaderboards");
 			Row(lord).ViewPlayer();
 			Send(Wait<AllianceMemberContextOverlay>(), "ChangeRoleClicked");
-			TapButton("lord");
+			TapButton("Lord");
 
 			Delivered(server, n => n.membership != null && n.membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged);
 			Assert.Null(App.Instance.Errors.Incident);
