@@ -66,6 +66,25 @@ public class AllianceTests
 	}
 
 	[Fact]
+	public void APlayerWhoLeftTheOpenAllianceItJoinedIsOfferedTheFindDialog()
+	{
+		using (GameServer.Server server = StartOnline())
+		{
+			new Rival(server, "King").Create("Ravens");
+			SearchAndJoin("Ravens");
+			Wait<AllianceRoleChangeDialog>().Close();
+			Run(() => AllianceMapUI.Current != null && !Session.Instance.Scenes.TravellingOrTransitioning);
+			Send(AllianceMapUI.Current, "OpenLeaderboards");
+			Send(Wait<AllianceInfoDialog>(), "LeaveClicked");
+			TapButton("Yes");
+			Run(() => Session.Instance.MyAlliance == null && !Session.Instance.Scenes.TravellingOrTransitioning);
+
+			OpenAlliance();
+			Wait<JoinAllianceDialog>();
+		}
+	}
+
+	[Fact]
 	public void KingChangesAMembersRoleAndKicksAnotherFromTheMemberList()
 	{
 		using (GameServer.Server server = StartOnline())
@@ -74,7 +93,7 @@ public class AllianceTests
 			Rival lord = members[0], member = members[1];
 			Row(lord).ViewPlayer();
 			Send(Wait<AllianceMemberContextOverlay>(), "ChangeRoleClicked");
-			TapButton("lord");
+			TapButton("Lord");
 			Run(() => Kept(server, id, lord).role == "lord");
 
 			Row(member).ViewPlayer();
@@ -119,7 +138,7 @@ public class AllianceTests
 			Send(AllianceMapUI.Current, "OpenLeaderboards");
 			Row(lord).ViewPlayer();
 			Send(Wait<AllianceMemberContextOverlay>(), "ChangeRoleClicked");
-			TapButton("lord");
+			TapButton("Lord");
 
 			Delivered(server, n => n.membership != null && n.membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged);
 			Assert.Null(App.Instance.Errors.Incident);
@@ -186,6 +205,23 @@ public class AllianceTests
 			Wait<ChatMessageContextOverlay>().ReportClicked();
 			Tap(Wait<ReportDialog>().ChatButton);
 			Run(() => server.Game.Players[member.Clide].state.profileExtra.offenceReportCount == 1);
+		}
+	}
+
+	[Fact]
+	public void ChatFromTheHomeSideBarAfterAVisitToTheAllianceMapReachesTheServer()
+	{
+		using (GameServer.Server server = StartOnline())
+		{
+			CreateOnServer(server, "Wolves");
+			Rival other = new Rival(server, "Other");
+			GoToAllianceMap();
+			Send(AllianceMapUI.Current, "Close");
+			Run(() => WorldView.IsReady() && WorldView.Current.HudUi.gameObject.activeInHierarchy && !Session.Instance.Scenes.TravellingOrTransitioning);
+
+			OpenChat();
+			ChatInput().Type("Home again");
+			Run(() => other.Chats().Any(c => c.message == "Home again"));
 		}
 	}
 
