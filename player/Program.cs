@@ -61,6 +61,8 @@ public static class Program
         }
 
         PlayerLoop.PersistentDataPath = data;
+        // The project's fixed step (its Unity time settings): the world's 1/15 s tick each FixedUpdate.
+        Time.fixedDeltaTime = 1f / 15f;
         PlayerPrefs.SetInt("OfflineMode", mocked ? 1 : 0);
         if (env != null) EnvironmentPrefs.environment = env;
         PlayerPrefs.Save();

@@ -46,6 +46,8 @@ public class BattleTests
 			Assert.Equal(defender, saved.defenderClide);
 			Assert.Equal(director.AttackerWon, saved.attackerWon);
 			Assert.Contains(saved.replay.inputs, i => i.type == PlayerInputTO.Type.DeployTroop);
+			// The battle log's time taken (its ticks at the fixed step) is the time its timer ran.
+			Assert.InRange(saved.GetTimeTaken().TotalSeconds, director.TimeSinceStart - 1, director.TimeSinceStart + 1);
 			Assert.Equal(saved.battleId, server.Game.Players[defender].defences.Single().battleId);
 			Assert.Contains(profile.Records.RecentAttacks, a => a.battleId == saved.battleId);
 			// The battle cost its stone, on the client and the server alike.

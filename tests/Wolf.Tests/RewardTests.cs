@@ -33,8 +33,13 @@ public class RewardTests
 			ContestTests.RunUntil(() => Object.FindObjectsOfType<BaseDialog>().Length > 0);
 			foreach (BaseDialog dialog in Object.FindObjectsOfType<BaseDialog>()) dialog.Close();
 			// The start tutorial's prompt, back on the village, holds the XP queue's dialogs back until
-			// it is tapped away: tapped before the XP's fly-by ends, however long the server takes.
-			foreach (ButtonSymbolMessage tap in Object.FindObjectsOfType<ActionPromptOverlay>().SelectMany(p => p.GetComponentsInChildren<ButtonSymbolMessage>())) UICamera.Tap(tap.gameObject);
+			// it is tapped away (a tap while it types only finishes its text): tapped before the XP's
+			// fly-by ends, however long the server takes.
+			ContestTests.RunUntil(() =>
+			{
+				foreach (ButtonSymbolMessage tap in Object.FindObjectsOfType<ActionPromptOverlay>().SelectMany(p => p.GetComponentsInChildren<ButtonSymbolMessage>())) UICamera.Tap(tap.gameObject);
+				return Session.Instance.Prompts.GetCurrent() == null;
+			});
 			ContestTests.RunUntil(() => Session.Instance.Profile.Info.GetLevel() == 2);
 			ContestTests.RunUntil(() => ContestTests.Kept(server).state.profile.level == 2);
 			// The level-up dialog waits in the XP queue for the XP's fly-by to reach the HUD.

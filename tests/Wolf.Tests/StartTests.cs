@@ -145,6 +145,7 @@ public class StartTests
 	{
 		PlayerLoop.PersistentDataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "wolf-start-test-" + Guid.NewGuid().ToString("N"));
 		PlayerLoop.Reset();
+		Time.fixedDeltaTime = 1f / 15f; // the project's fixed step, as the player sets it
 		if (config != null) Config.GameHandle.Set(config);
 		PlayerPrefs.SetInt("OfflineMode", offline ? 1 : 0);
 		if (!offline) EnvironmentPrefs.environment = "local";
