@@ -207,7 +207,12 @@ public static class Program
                     if (line == "quit") return;
                     if (line.StartsWith("wait ", StringComparison.Ordinal))
                     {
-                        waitUntil = Time.unscaledTime + double.Parse(line.Substring(5), CultureInfo.InvariantCulture);
+                        if (!double.TryParse(line.Substring(5), NumberStyles.Float, CultureInfo.InvariantCulture, out double wait))
+                        {
+                            Console.Out.WriteLine(Usage);
+                            continue;
+                        }
+                        waitUntil = Time.unscaledTime + wait;
                     }
                     else if (line.StartsWith("pause ", StringComparison.Ordinal))
                     {
