@@ -61,6 +61,8 @@ public static class Program
         }
 
         PlayerLoop.PersistentDataPath = data;
+        // The project's fixed step (its Unity time settings): the world's 1/15 s tick each FixedUpdate.
+        Time.fixedDeltaTime = 1f / 15f;
         PlayerPrefs.SetInt("OfflineMode", mocked ? 1 : 0);
         if (env != null) EnvironmentPrefs.environment = env;
         PlayerPrefs.Save();
@@ -205,7 +207,12 @@ public static class Program
                     if (line == "quit") return;
                     if (line.StartsWith("wait ", StringComparison.Ordinal))
                     {
-                        waitUntil = Time.unscaledTime + double.Parse(line.Substring(5), CultureInfo.InvariantCulture);
+                        if (!double.TryParse(line.Substring(5), NumberStyles.Float, CultureInfo.InvariantCulture, out double wait))
+                        {
+                            Console.Out.WriteLine(Usage);
+                            continue;
+                        }
+                        waitUntil = Time.unscaledTime + wait;
                     }
                     else if (line.StartsWith("pause ", StringComparison.Ordinal))
                     {
