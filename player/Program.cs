@@ -86,6 +86,9 @@ public static class Program
         // The troops the mission dialog lists (each a selector item) are dragged into the mission's slots.
         PlayerLoop.RegisterPrefab("select-dispatch-mission-troops-dialog/troopSelector/DraggableTroopPrefab",
             typeof(global::CharacterSelectorItem), typeof(global::DispatchDraggableTroop));
+        // The troops the battle's troop selection lists: a tap puts one into the shuttle or takes it out.
+        PlayerLoop.RegisterPrefab("TroopSelectDialog/troopSelector/DraggableTroopPrefab", typeof(global::ShuttleDraggableTroop));
+        PlaceInventoryParts();
         Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<global::WorldView>().Camera.theCamera;
         worldCamera.tag = "MainCamera";
         worldCamera.transform.position = new Vector3(24f, 40f, -20.6f);
@@ -183,6 +186,21 @@ public static class Program
         PlayerLoop.RegisterPrefabParts("canvas-hud", root =>
         {
             ((GameObject)Resources.Load(button)).transform.SetParent(root.GetComponent<global::CanvasHud>().CanvasUI.transform, false);
+        });
+    }
+
+    /// <summary>
+    /// What the inventory dialog's prefab holds (its art is missing): its cell's portrait lies in the
+    /// cell's itemContainer, which the cell shows for an item and hides for an empty place.
+    /// </summary>
+    public static void PlaceInventoryParts()
+    {
+        const string inventory = "inventory-dialog";
+        PlayerLoop.RegisterPrefab(inventory, typeof(global::InventoryDialog));
+        PlayerLoop.RegisterPrefabParts(inventory, root =>
+        {
+            global::InventoryCell cell = root.GetComponentsInChildren<global::InventoryCell>(true).Single();
+            cell.portrait.transform.SetParent(cell.itemContainer.transform, false);
         });
     }
 

@@ -102,6 +102,15 @@ namespace GameServer
 		}
 
 		/// <summary>
+		/// The troops on the mission, as the client finds them: by the mission they are assigned to,
+		/// whatever they are called now (a stage or level-up during the mission renames a troop).
+		/// </summary>
+		private static List<TroopLevelTO> TroopsOn(PlayerTO state, DispatchMissionTaskTO mission)
+		{
+			return state.troopLevels.levels.FindAll(l => l.assignedMissionId == mission.missionId);
+		}
+
+		/// <summary>
 		/// The slot's mission (if it passes the test) ends: its troops are free and the slot cools
 		/// down until the time given.
 		/// </summary>
@@ -113,13 +122,9 @@ namespace GameServer
 				c.Fail("No such mission " + missionId + " in slot " + slotId);
 				return;
 			}
-			foreach (string troopId in slot.mission.assignedTroopId)
+			foreach (TroopLevelTO troop in TroopsOn(c.State, slot.mission))
 			{
-				TroopLevelTO troop = FindTroop(c.State, troopId);
-				if (troop != null)
-				{
-					troop.assignedMissionId = null;
-				}
+				troop.assignedMissionId = null;
 			}
 			slot.mission = null;
 			slot.nextAvailableTime = nextAvailable;
@@ -140,13 +145,9 @@ namespace GameServer
 				c.Fail("No started mission " + req.missionId + " in slot " + req.slotId);
 				return;
 			}
-			foreach (string troopId in slot.mission.assignedTroopId)
+			foreach (TroopLevelTO troop in TroopsOn(c.State, slot.mission))
 			{
-				TroopLevelTO troop = FindTroop(c.State, troopId);
-				if (troop != null)
-				{
-					troop.xp += (int)mission.xpRewardPerTroop;
-				}
+				troop.xp += (int)mission.xpRewardPerTroop;
 			}
 			foreach (BaseRewardTO reward in req.rewards)
 			{

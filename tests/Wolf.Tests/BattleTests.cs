@@ -321,16 +321,21 @@ public class BattleTests
 		StartHome(true);
 		UserProfile profile = Session.Instance.Profile;
 
-		// An empty shuttle: the selection is refused and stays open.
+		// The listed troop's tap takes it out of its slot, the next puts it back into the first free one.
 		BattleSetupTroopSelector selector = OpenTroopSelector();
-		StartTests.RunFramesUntil(() => selector.GetComponentsInChildren<ShuttleTroopSlot>().Any(s => s.TroopTemplate != null));
-		foreach (ShuttleTroopSlot slot in selector.GetComponentsInChildren<ShuttleTroopSlot>().Where(s => s.TroopTemplate != null))
-		{
-			slot.SetTroop(null, true);
-		}
+		ShuttleTroopSlot[] slots = null;
+		StartTests.RunFramesUntil(() => (slots = selector.GetComponentsInChildren<ShuttleTroopSlot>()).Any(s => s.TroopTemplate != null));
+		BaseDraggableTroop listed = selector.GetComponentInChildren<TroopSelectorSymbol>().GetComponentsInChildren<ShuttleDraggableTroop>().Single();
+		listed.TriggerTapEvent();
+		Assert.All(slots, s => Assert.Null(s.TroopTemplate));
+		listed.TriggerTapEvent();
+		Assert.Same(listed.Troop, slots[0].TroopTemplate);
+		listed.TriggerTapEvent();
+
+		// An empty shuttle: the selection is refused and stays open.
 		selector.ConfirmSelectionIfLegal();
 		Assert.False(selector.Confirmed);
-		Assert.Contains(UnityEngine.Object.FindObjectsOfType<UILabel>(), l => l.text == "troop-empty-shuttle");
+		Assert.Contains(UnityEngine.Object.FindObjectsOfType<UILabel>(), l => l.text == "Your shuttle is empty. Choose the troops to take into battle.");
 		selector.Close();
 		CloseDialogs();
 

@@ -84,6 +84,10 @@ public class RewardTests
 
 			inventory.UseItem();
 			ContestTests.RunUntil(() => Kept(server).items.Count == 0);
+			// The emptied cells show no item: the portrait lies in the item container they hide.
+			InventoryCell[] cells = null;
+			ContestTests.RunUntil(() => (cells = inventory.GetComponentsInChildren<InventoryCell>().Where(c => c.name == "cell(Clone)").ToArray()).All(c => c.item == null));
+			Assert.All(cells, c => Assert.False(c.portrait.gameObject.activeInHierarchy));
 			// What was in it comes as a reward to claim.
 			CloseDialog<InventoryDialog>();
 			TapOk(ContestTests.Opened<RewardDialog>());

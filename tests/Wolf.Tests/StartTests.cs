@@ -159,6 +159,8 @@ public class StartTests
 		PlayerLoop.RegisterPrefab("settings-dialog", typeof(SettingsDialog), typeof(AccountSettings));
 		PlayerLoop.RegisterPrefab("redeem-promo-code-dialog", typeof(PromoCodeEntryDialog));
 		PlayerLoop.RegisterPrefab("faction-select-dialog", typeof(FactionSelectDialog));
+		PlayerLoop.RegisterPrefab("TroopSelectDialog/troopSelector/DraggableTroopPrefab", typeof(ShuttleDraggableTroop));
+		Program.PlaceInventoryParts();
 		// The world camera as the player places it (the prefab's art is missing).
 		Camera worldCamera = ((GameObject)Resources.Load("TileWorldRunner")).GetComponent<WorldView>().Camera.theCamera;
 		worldCamera.tag = "MainCamera";

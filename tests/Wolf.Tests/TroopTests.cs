@@ -329,6 +329,48 @@ public class TroopTests
 	}
 
 	[Fact]
+	public void TroopThatFinishesItsStageDuringAMissionIsFreeForTheNextOnceThatOneIsClaimed()
+	{
+		using (Online game = new Online(c => { StageSeconds(c, 1); c.dispatchMission.ForEach(m => m.durationSeconds = 1); }, true))
+		{
+			string troop = game.OwnLevel().troopId;
+			RunUntil(() => Label(Toast + "/TextLabel") == "SPECIAL");
+			Online.StartMission();
+			RunUntil(() => game.ServerSlot().mission.startTime > 0);
+
+			// The troop's stage upgrade ends while it is away: it is the next stage when the mission is claimed.
+			Send("/RootUI/HUD/dispatch-mission-dialog(Clone)", "Close");
+			Online.OpenArmoury();
+			Send(Armoury, "HandleStartUpgrade");
+			RunUntil(() => game.ServerTroop(troop).upgradeStageStartTime > 0);
+			RunUntil(() => TroopUtils.IsUpgradeStageFinished(game.OwnLevel()));
+			Send(Armoury, "HandleFinishUpgrade");
+			string next = TroopUtils.GetNextLevel(Config.Shared.GetTroopById(troop)).id;
+			RunUntil(() => game.ServerTroop(next) != null && Find("/RootUI/HUD/troop-upgraded-dialog(Clone)") != null);
+			RootUI.Instance.CloseAllDialogs();
+			Tap(Toast + "/button");
+			RunUntil(() => Label(MissionItem + "/missionStatusLabel") == "MISSION COMPLETE");
+			Tap(MissionItem + "/regularButton");
+			RunUntil(() => game.ServerSlot().mission == null);
+			Assert.Null(game.ServerTroop(next).assignedMissionId);
+			Assert.Equal(100, game.ServerTroop(next).xp);
+
+			// The next mission takes it.
+			RootUI.Instance.CloseAllDialogs();
+			Tap(Toast + "/button");
+			RunUntil(() => Label(MissionItem + "/title") == "Searching For Mission");
+			Tap(MissionItem + "/resourceButton");
+			RunUntil(() => game.ServerSlot().mission != null);
+			RunUntil(() => Session.Instance.DispatchMissions.GetMissions().Single().CanStart());
+			RootUI.Instance.CloseAllDialogs();
+			Online.StartMission();
+			RunUntil(() => game.ServerSlot().mission.startTime > 0);
+			Assert.Equal(new[] { next }, game.ServerSlot().mission.assignedTroopId);
+			game.AssertNoIncident();
+		}
+	}
+
+	[Fact]
 	public void DeclinedMissionFreesItsTroopsAndAPaidCooldownBringsTheNextMission()
 	{
 		using (Online game = new Online(null, true))
