@@ -426,6 +426,12 @@ public class TroopTests
 			StartTests.StartMain(false, new GameConfig(to));
 			StartTests.NameTheNewPlayer();
 			RunUntil(() => WorldView.IsReady() && WorldView.Current.HudUi != null && State != null);
+			// The start's purchase offer opens over the HUD (and any dialog open then) some frames
+			// later: it is closed first, as the player's naming lines close it.
+			FullscreenBundleDialog offer = null;
+			RunUntil(() => (offer = UnityEngine.Object.FindObjectsOfType<FullscreenBundleDialog>().FirstOrDefault()) != null);
+			offer.Close();
+			RunUntil(() => !offer);
 		}
 
 		public PlayerTO State
@@ -467,6 +473,8 @@ public class TroopTests
 		/// </summary>
 		public void ClockAhead(TimeSpan by)
 		{
+			// An answer in flight would bring the server's earlier time back to the client.
+			RunUntil(() => Session.Instance.Network.Status != comms.WolfNetwork.WolfNetworkStatus.Sending);
 			server.Game.ClockAheadMs += (long)by.TotalMilliseconds;
 			ServerTime.Instance.serverTimeMsOffset += (long)by.TotalMilliseconds;
 		}
