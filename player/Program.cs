@@ -162,17 +162,56 @@ public static class Program
         PlayerLoop.RegisterPrefab(portal + "/donate", typeof(global::AlliPortalDonatePanel));
         PlayerLoop.RegisterPrefab(portal + "/request", typeof(global::AlliPortalRequestPanel));
         PlayerLoop.RegisterPrefab(portal, typeof(global::AlliancePortalDialog));
+        // The request panel's slots: one a troop the portal holds at its highest level.
+        int slots = global::UserDonatedTroops.SlotsOf(global::Config.Shared.alliancePortals.OrderBy(p => p.portalLevel).LastOrDefault());
+        string[] slotPlaces = Enumerable.Range(1, slots).Select(i => portal + "/request/slotsContainer/slot" + i).ToArray();
+        foreach (string place in slotPlaces)
+        {
+            PlayerLoop.RegisterPrefab(place, typeof(global::AlliPortalTroopSlot));
+        }
         PlayerLoop.RegisterPrefabParts(portal, root =>
         {
             List<GameObject> tabs = root.GetComponentInChildren<global::SATabbedUI>().TabContents;
-            ((GameObject)Resources.Load(portal + "/donate")).transform.SetParent(tabs[0].transform, false);
-            ((GameObject)Resources.Load(portal + "/request")).transform.SetParent(tabs[1].transform, false);
+            GameObject donate = (GameObject)Resources.Load(portal + "/donate");
+            donate.transform.SetParent(tabs[0].transform, false);
+            global::AlliPortalRequestPanel request = ((GameObject)Resources.Load(portal + "/request")).GetComponent<global::AlliPortalRequestPanel>();
+            request.transform.SetParent(tabs[1].transform, false);
+            Transform container = Field<Transform>(request, "slotsContainer");
+            foreach (string place in slotPlaces)
+            {
+                ((GameObject)Resources.Load(place)).transform.SetParent(container, false);
+            }
+            PlaceSlotParts(request.gameObject);
+            // The donate tab's rows are requests with their slots, as the chat's request rows.
+            PlaceSlotParts(Field<global::AlliPortalDonateRow>(donate.GetComponent<global::AlliPortalDonatePanel>(), "rowPrefab").gameObject);
         });
+        const string chatRequest = "chat-troop-request";
+        PlayerLoop.RegisterPrefab(chatRequest, typeof(global::ChatAlliTroopRequestItem));
+        PlayerLoop.RegisterPrefabParts(chatRequest, PlaceSlotParts);
+    }
+
+    /// <summary>
+    /// A portal troop slot's portrait and count lie in its first state, the donation's, which the
+    /// slot shows for a troop received and hides for the other states.
+    /// </summary>
+    static void PlaceSlotParts(GameObject root)
+    {
+        foreach (global::AlliPortalTroopSlot slot in root.GetComponentsInChildren<global::AlliPortalTroopSlot>(true))
+        {
+            Transform donation = slot.InternalStates[0].transform;
+            if (slot.InternalSprite) slot.InternalSprite.transform.SetParent(donation, false);
+            if (slot.InternalCount) slot.InternalCount.transform.SetParent(donation, false);
+        }
     }
 
     static void SetField(object target, Type type, string field, object value)
     {
         type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+    }
+
+    static T Field<T>(object target, string field)
+    {
+        return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
     }
 
     /// <summary>
@@ -201,6 +240,11 @@ public static class Program
         {
             global::InventoryCell cell = root.GetComponentsInChildren<global::InventoryCell>(true).Single();
             cell.portrait.transform.SetParent(cell.itemContainer.transform, false);
+            // The selected item's portrait and its use button lie in the panel shown while items are left.
+            global::InventoryDialog dialog = root.GetComponent<global::InventoryDialog>();
+            Transform panel = Field<GameObject>(dialog, "inventoryPanel").transform;
+            Field<global::PortraitPanelSymbol>(dialog, "Portrait").transform.SetParent(panel, false);
+            Field<GameObject>(dialog, "Button").transform.SetParent(panel, false);
         });
     }
 

@@ -16,7 +16,9 @@ public class InventoryCell : MonoBehaviour
 
   public void OnClick()
   {
-    // Throws if the cell holds a placeholder, since item is then null.
-    item.Select();
+    if (item != null)
+    {
+      item.Select();
+    }
   }
 }

@@ -915,6 +915,13 @@ public class PlayerTroops : PlayerComponent
 		var newTemplate = TroopUtils.GetTargetTemplate(troopLevel);
         troopLevel.troopId = newTemplate.id;
 		troopLevel.upgradeStageStartTime = 0;
+
+		if (_shuttles != null) {
+			foreach (var s in _shuttles) {
+				// Shuttles holding the lower stage swap in the trained template, as after a level-up.
+				s.ConsiderSwappingInUpgradedTroop(newTemplate, troopLevel.techniqueLevel);
+			}
+		}
         
         if (UpgradeFinished != null) {
 			UpgradeFinished (slotIndex, troopLevel);

@@ -251,6 +251,9 @@ public class AllianceTests
 			Assert.Equal(RespDonateTroop.DonateStatus.Ok, member.Donate(Me, troop));
 			Run(() => Session.Instance.Profile.DonatedTroops.TroopsReceived.Any(t => t.troopId == troop && t.senderClide == member.Clide));
 			Assert.Contains(server.Game.Players[Me].state.donatedTroops, t => t.troopId == troop);
+			// The requester's panel lists it: its first slot shows the donation state with the troop's portrait.
+			AlliPortalTroopSlot slot = panel.GetComponentsInChildren<AlliPortalTroopSlot>().First();
+			Assert.True(slot.InternalStates[0].activeInHierarchy && slot.InternalSprite.gameObject.activeInHierarchy);
 		}
 	}
 
@@ -288,6 +291,28 @@ public class AllianceTests
 			Assert.True(server.Game.Alliances[id].projects[0].completed);
 			Wait<AllianceProjectCompleteDialog>();
 		}
+	}
+
+	[Fact]
+	public void OfflineAContributionsCooldownIsPaidAwayAndTheNextContributionDonates()
+	{
+		StartTests.StartMain(true);
+		Run(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
+		Create("Wolves");
+		Run(() => Session.Instance.MyAlliance != null);
+		GoToAllianceMap();
+		AllianceProjectTemplate project = Config.Shared.allianceProjects.First();
+		AllianceProjectContextMenu menu = OpenProject(project.id);
+
+		Send(menu, "ContributeClicked");
+		int premium = Premium();
+		Send(menu, "PayToSkipCooldownClicked");
+		Assert.True(Premium() < premium);
+		Send(menu, "ContributeClicked");
+		Assert.Equal("2/4", menu.transform.Find("contributionsOfRequired").GetComponent<UILabel>().text);
+		// The new alliance's project holds the two donations alone.
+		Assert.Equal(2 * ConfigUtils.DonationChunkAmount(project), Session.Instance.MyAlliance.Projects.States.Single().TotalDonated);
+		Assert.Null(App.Instance.Errors.Incident);
 	}
 
 	[Fact]

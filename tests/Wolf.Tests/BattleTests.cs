@@ -445,7 +445,7 @@ public class BattleTests
 	}
 
 	/// <summary>The battle button, the battle zones, and a zone's battle button: its troop selection.</summary>
-	static BattleSetupTroopSelector OpenTroopSelector()
+	internal static BattleSetupTroopSelector OpenTroopSelector()
 	{
 		SendToHud("BattleClicked");
 		BattleSelectDialog select = null;

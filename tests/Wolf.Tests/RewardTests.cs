@@ -88,6 +88,11 @@ public class RewardTests
 			InventoryCell[] cells = null;
 			ContestTests.RunUntil(() => (cells = inventory.GetComponentsInChildren<InventoryCell>().Where(c => c.name == "cell(Clone)").ToArray()).All(c => c.item == null));
 			Assert.All(cells, c => Assert.False(c.portrait.gameObject.activeInHierarchy));
+			// Nor does the dialog: its selected item's portrait and use button lie in its hidden
+			// inventory panel; a tap on an empty place selects nothing.
+			Assert.DoesNotContain(inventory.GetComponentsInChildren<PortraitPanelSymbol>(), p => p.GetComponentInParent<InventoryCell>() == null);
+			Assert.DoesNotContain(inventory.GetComponentsInChildren<Transform>(), t => t.name == "Button");
+			UICamera.Tap(cells[1].gameObject);
 			// What was in it comes as a reward to claim.
 			CloseDialog<InventoryDialog>();
 			TapOk(ContestTests.Opened<RewardDialog>());

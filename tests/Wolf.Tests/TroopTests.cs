@@ -302,6 +302,33 @@ public class TroopTests
 		}
 	}
 
+	[Fact]
+	public void ATroopWhoseStageFinishesIsTakenOutOfTheBattlesShuttleByItsTapInTheSameSession()
+	{
+		StartTests.StartMain(true);
+		RunUntil(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
+		TroopLevelTO own = Session.Instance.Profile.Troops.GetTroopLevels().Single(l => TroopUtils.GetTemplate(l).level >= 1 && TroopUtils.GetTemplate(l).upgradePath.technique != null);
+		string next = TroopUtils.GetNextLevel(TroopUtils.GetTemplate(own)).id;
+		// The home village's shuttle lands by the castle: the shuttles are made before the training.
+		RunUntil(() => TileWorld.Primary.Entities.Entities.Any(e => e.ShuttleTemplate != null));
+
+		Online.OpenArmoury();
+		Send(Armoury, "HandleStartUpgrade");
+		Send(Armoury, "HandleSkipUpgrade");
+		RunUntil(() => own.troopId == next);
+		RootUI.Instance.CloseAllDialogs();
+		RunUntil(() => !RootUI.Instance.HasDialog);
+
+		// The trained troop is in the shuttle: its tap takes it out.
+		BattleSetupTroopSelector selector = BattleTests.OpenTroopSelector();
+		ShuttleTroopSlot[] slots = null;
+		RunUntil(() => (slots = selector.GetComponentsInChildren<ShuttleTroopSlot>()).Any(s => s.TroopTemplate != null));
+		Assert.Equal(next, slots[0].TroopTemplate.id);
+		selector.GetComponentInChildren<TroopSelectorSymbol>().GetComponentsInChildren<ShuttleDraggableTroop>().Single(t => t.Troop.id == next).TriggerTapEvent();
+		Assert.DoesNotContain(slots, s => s.TroopTemplate != null && s.TroopTemplate.id == next);
+		Assert.Null(App.Instance.Errors.Incident);
+	}
+
 	#endregion
 
 	#region Rules and error paths: dispatch missions

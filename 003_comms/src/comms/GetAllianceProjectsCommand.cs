@@ -85,7 +85,9 @@ namespace comms
                 resp.getAllianceProjects.projects.Add(new AllianceProjectStatusTO()
                 {
                     completed = false,
-                    totalDonated = (int)(group[index].resourceRequired.amount * new System.Random().NextDouble()),
+                    // Nothing is donated yet: the reported donations are none, and a random total
+                    // let the player's own donation complete the project (and end the menu's status).
+                    totalDonated = 0,
                     projectTemplateId =  group[index].id
                 });
 
