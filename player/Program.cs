@@ -120,6 +120,15 @@ public static class Program
             PlayerLoop.RegisterPrefab(map + "/" + id, typeof(global::AllianceMapProjectNodeView));
         }
         PlayerLoop.RegisterPrefab(hud, typeof(global::AllianceMapUI));
+        // The project menu's skip price and countdown lie in its first cooldown part, shown only
+        // while the contribution's cooldown runs.
+        PlayerLoop.RegisterPrefabParts(hud, root =>
+        {
+            global::AllianceProjectContextMenu menu = Field<global::AllianceProjectContextMenu>(root.GetComponent<global::AllianceMapUI>(), "projectContextMenuPrefab");
+            Transform cooldown = Field<GameObject[]>(menu, "cooldownObjects")[0].transform;
+            Field<global::ResourceAmountSymbol>(menu, "skipCooldownAmount").transform.SetParent(cooldown, false);
+            Field<global::Countdown>(menu, "cooldownCountdown").transform.SetParent(cooldown, false);
+        });
         PlayerLoop.RegisterPrefab(map, typeof(global::AllianceMap));
         PlayerLoop.RegisterPrefabParts(map, root =>
         {
@@ -181,23 +190,31 @@ public static class Program
             {
                 ((GameObject)Resources.Load(place)).transform.SetParent(container, false);
             }
-            PlaceSlotParts(request.gameObject);
+            PlaceSlotParts(portal + "/request", request.gameObject);
             // The donate tab's rows are requests with their slots, as the chat's request rows.
-            PlaceSlotParts(Field<global::AlliPortalDonateRow>(donate.GetComponent<global::AlliPortalDonatePanel>(), "rowPrefab").gameObject);
+            PlaceSlotParts(portal + "/donate/rowPrefab", Field<global::AlliPortalDonateRow>(donate.GetComponent<global::AlliPortalDonatePanel>(), "rowPrefab").gameObject);
         });
         const string chatRequest = "chat-troop-request";
         PlayerLoop.RegisterPrefab(chatRequest, typeof(global::ChatAlliTroopRequestItem));
-        PlayerLoop.RegisterPrefabParts(chatRequest, PlaceSlotParts);
+        PlayerLoop.RegisterPrefabParts(chatRequest, root => PlaceSlotParts(chatRequest, root));
     }
 
     /// <summary>
-    /// A portal troop slot's portrait and count lie in its first state, the donation's, which the
-    /// slot shows for a troop received and hides for the other states.
+    /// A portal troop slot holds the five states its class names (donation, empty, locked, next
+    /// unlock, waiting), one shown at a time. Its portrait and count lie in the first state, the
+    /// donation's, which the slot shows for a troop received and hides for the other states.
     /// </summary>
-    static void PlaceSlotParts(GameObject root)
+    static void PlaceSlotParts(string path, GameObject root)
     {
+        const int states = 5;
         foreach (global::AlliPortalTroopSlot slot in root.GetComponentsInChildren<global::AlliPortalTroopSlot>(true))
         {
+            for (int i = slot.InternalStates.Count; i < states; i++)
+            {
+                GameObject state = (GameObject)Resources.Load(path + "/" + slot.name + "/InternalStates" + i);
+                state.transform.SetParent(slot.transform, false);
+                slot.InternalStates.Add(state);
+            }
             Transform donation = slot.InternalStates[0].transform;
             if (slot.InternalSprite) slot.InternalSprite.transform.SetParent(donation, false);
             if (slot.InternalCount) slot.InternalCount.transform.SetParent(donation, false);

@@ -29,6 +29,10 @@ namespace GameServer
 			public readonly List<AllianceMembershipRequestTO> requests = new List<AllianceMembershipRequestTO>();
 			public readonly List<AllianceProjectStatusTO> projects = new List<AllianceProjectStatusTO>();
 			public readonly List<TroopDonationReqNotificationTO> troopRequests = new List<TroopDonationReqNotificationTO>();
+			/// <summary>
+			/// The members who gave to each requester's current request (the troops it carries aside).
+			/// </summary>
+			public readonly Dictionary<string, HashSet<string>> troopDonors = new Dictionary<string, HashSet<string>>();
 			public readonly List<ContestTO> contests = new List<ContestTO>();
 			public readonly List<ContestTO> history = new List<ContestTO>();
 		}

@@ -1,5 +1,6 @@
 // Part of the stand-in for the game's server (see Server.cs): troop donations between alliance
 // members.
+using System.Collections.Generic;
 using System.Linq;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
@@ -8,8 +9,9 @@ using com.torvinex.wolf.model;
 namespace GameServer
 {
 	/// <summary>
-	/// A member asks its alliance for troops (a new request replaces its last one); each other
-	/// member may donate once to it. Requests and donations go to the members as notifications.
+	/// A member asks its alliance for troops (a new request replaces its last one, and carries the
+	/// troops the member still holds unspent, so it asks only for the portal's free places); each
+	/// other member may donate once to it. Requests and donations go to the members as notifications.
 	/// </summary>
 	public partial class GameService
 	{
@@ -52,8 +54,10 @@ namespace GameServer
 				portalLevel = PortalLevel(c.State),
 				comment = c.req.requestTroopDonation != null ? c.req.requestTroopDonation.comment : null
 			};
+			request.donations.AddRange(c.State.donatedTroops.Where(d => !d.spent).Select(d => Copy(d)));
 			alliance.troopRequests.RemoveAll(r => r.clide == c.player.clide);
 			alliance.troopRequests.Add(request);
+			alliance.troopDonors[c.player.clide] = new HashSet<string>();
 			c.State.profile.lastTroopRequestTime = Now();
 			NotifyAll(MembersOf(alliance), () => new NotificationTO { type = NotificationType.TroopDonationRequest, troopDonationRequest = Copy(request) });
 			c.resp.requestTroopDonation = new RespRequestTroopDonation();
@@ -75,7 +79,7 @@ namespace GameServer
 			{
 				status = RespDonateTroop.DonateStatus.Unknown;
 			}
-			else if (request == null || request.donations.Exists(d => d.senderClide == c.player.clide))
+			else if (request == null || alliance.troopDonors[req.targetClide].Contains(c.player.clide))
 			{
 				status = RespDonateTroop.DonateStatus.Full;
 			}
@@ -92,6 +96,7 @@ namespace GameServer
 				troopId = req.troopId
 			};
 			request.donations.Add(donation);
+			alliance.troopDonors[req.targetClide].Add(c.player.clide);
 			target.state.donatedTroops.Add(donation);
 			// The donor counted its own donation when it gave it (its own come back only as history).
 			NotifyAll(MembersOf(alliance).Where(p => p != c.player), () => new NotificationTO

@@ -252,8 +252,25 @@ public class AllianceTests
 			Run(() => Session.Instance.Profile.DonatedTroops.TroopsReceived.Any(t => t.troopId == troop && t.senderClide == member.Clide));
 			Assert.Contains(server.Game.Players[Me].state.donatedTroops, t => t.troopId == troop);
 			// The requester's panel lists it: its first slot shows the donation state with the troop's portrait.
-			AlliPortalTroopSlot slot = panel.GetComponentsInChildren<AlliPortalTroopSlot>().First();
-			Assert.True(slot.InternalStates[0].activeInHierarchy && slot.InternalSprite.gameObject.activeInHierarchy);
+			AlliPortalTroopSlot[] slots = panel.GetComponentsInChildren<AlliPortalTroopSlot>();
+			Assert.True(slots[0].InternalStates[0].activeInHierarchy && slots[0].InternalSprite.gameObject.activeInHierarchy);
+
+			// Asked again, its cooldown paid: the new request carries the troop received and waits for the other place.
+			UserDonatedTroops donated = Session.Instance.Profile.DonatedTroops;
+			Run(() => (ServerTime.Instance.GetCurrentTime() - donated.LastRequestTime).TotalSeconds > 5);
+			Tap(panel.transform.Find("cooldownButton").GetComponent<ButtonSymbol>());
+			MessageEntryDialog again = Wait<MessageEntryDialog>(d => d != prompt);
+			Tap(again.SubmitButton);
+			Run(() => member.Notifications(NotificationType.TroopDonationRequest).Count() == 2 && donated.FindRequestFromUser().Donations.Count == 1);
+			Run(() => slots[1].InternalStates[4].activeSelf);
+			Assert.True(slots[0].InternalStates[0].activeSelf);
+			// The member who gave the troop it carries may still give to it once.
+			string other = Config.Shared.alliancePortals.First().troops[1].troop.id;
+			Assert.Equal(RespDonateTroop.DonateStatus.Ok, member.Donate(Me, other));
+			Assert.Equal(RespDonateTroop.DonateStatus.Full, member.Donate(Me, other));
+			Run(() => donated.GetUnSpentReceivedTroops().Select(t => t.troopId).SequenceEqual(new[] { troop, other }));
+			Assert.Equal(new[] { troop, other }, server.Game.Players[Me].state.donatedTroops.Select(t => t.troopId));
+			Assert.True(slots[1].InternalStates[0].activeSelf);
 		}
 	}
 
@@ -303,11 +320,16 @@ public class AllianceTests
 		GoToAllianceMap();
 		AllianceProjectTemplate project = Config.Shared.allianceProjects.First();
 		AllianceProjectContextMenu menu = OpenProject(project.id);
+		// The countdown shows only while the contribution's cooldown runs.
+		Transform countdown = menu.transform.Find("cooldownObjects0/cooldownCountdown");
+		Assert.False(countdown.gameObject.activeInHierarchy);
 
 		Send(menu, "ContributeClicked");
+		Assert.True(countdown.gameObject.activeInHierarchy);
 		int premium = Premium();
 		Send(menu, "PayToSkipCooldownClicked");
 		Assert.True(Premium() < premium);
+		Assert.False(countdown.gameObject.activeInHierarchy);
 		Send(menu, "ContributeClicked");
 		Assert.Equal("2/4", menu.transform.Find("contributionsOfRequired").GetComponent<UILabel>().text);
 		// The new alliance's project holds the two donations alone.
