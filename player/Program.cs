@@ -216,6 +216,8 @@ public static class Program
                 slot.InternalStates.Add(state);
             }
             Transform donation = slot.InternalStates[0].transform;
+            // A row prefab's slot lies past the depth its blank parts are filled to: its portrait is loaded at its path.
+            if (!slot.InternalSprite) slot.InternalSprite = Resources.Load<global::UIScalingSprite>(path + "/" + slot.name + "/InternalSprite");
             if (slot.InternalSprite) slot.InternalSprite.transform.SetParent(donation, false);
             if (slot.InternalCount) slot.InternalCount.transform.SetParent(donation, false);
         }

@@ -454,6 +454,13 @@ public class AllianceTests
 			TroopDonationTemplate first = Config.Shared.alliancePortals.First().troops[0], second = Config.Shared.alliancePortals.First().troops[1];
 			int gold = Gold();
 
+			// The donate tab lists the requests: a row's empty slot shows its empty state and no portrait.
+			AlliancePortalDialog.Show();
+			AlliPortalTroopSlot empty = Wait<AlliPortalDonateRow>().GetComponentsInChildren<AlliPortalTroopSlot>()[0];
+			Assert.True(empty.InternalStates[1].activeSelf);
+			Assert.False(empty.InternalSprite.gameObject.activeInHierarchy);
+			Wait<AlliancePortalDialog>().Close();
+
 			DonateTroopDialog.Show(request);
 			Wait<DonateTroopSlot>().OnClicked();
 			Run(() => server.Game.Players[member.Clide].state.donatedTroops.Count == 1);
