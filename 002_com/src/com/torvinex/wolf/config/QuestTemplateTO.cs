@@ -144,7 +144,7 @@ namespace com.torvinex.wolf.config
     /// This is written only when it differs from "tutorialfinished". When absent on read, the field
     /// keeps its initial value.
     /// </summary>
-    private string _showSwitch;
+    private string _showSwitch = "tutorialfinished";
     [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"showSwitch", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("tutorialfinished")]
     public string showSwitch
