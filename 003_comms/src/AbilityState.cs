@@ -172,6 +172,7 @@ public class AbilityState : EntityComponent, ManaDisplayable
 			CastFinished(this, castData);
 		}
 		if (postCastingLeft <= 0) {
+			finishedPostCast = true;
 			FinishPostCast();
 		}
 		if (StateChanged != null) {
