@@ -336,7 +336,7 @@ public class ActionPromptOverlay : MonoBehaviour, IActionPrompt
 		if (cameraWidget) {
 			bool childPrefabSet = false;
 
-			if (promptAction.childPrefab == this.previousChildPrefab) {
+			if (promptAction.childPrefab != null && promptAction.childPrefab == this.previousChildPrefab) {
 				// we just want to keep the old child as is/don't want to create it...
 				childPrefabSet = true;
 			} else if (promptAction.childPrefab != null) {
@@ -365,9 +365,7 @@ public class ActionPromptOverlay : MonoBehaviour, IActionPrompt
 				previousChildPrefab = promptAction.childPrefab;
 			}
 
-			if (!childPrefabSet) {
-				cameraWidget.gameObject.SetActive (false);
-			}
+			cameraWidget.gameObject.SetActive (childPrefabSet);
 		}
 
 		GameObjectUtils.SetActiveIfExists (this.tapToContinueGO, promptAction.tappable && !GameFeatures.Instance.UI_TypewriterEffect);
