@@ -45,10 +45,9 @@ public class AlliPortalTroopSlot : MonoBehaviour, Symbolic
             }
         }
 
-        if (InternalTooltipAnchor)
+        if (InternalTooltipAnchor && troop != null)
         {
-            // The tooltip reads troop.level even when troop is null, which only the sprite branch
-            // above checks.
+            // The tooltip reads troop.level, so it is only set when the troop is found in config.
             Dictionary<string, string> tranVars = new Dictionary<string, string>()
             {
                 { "troop", EntityConfigUtils.GetName(troop) },
