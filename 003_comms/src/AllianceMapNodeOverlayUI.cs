@@ -152,6 +152,11 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI
             {
                 AllianceProjects allianceProjects = alliance.Projects;
                 // Populate can run again on member changes; each run subscribes to the new status.
+                if (projectStatus != null)
+                {
+                    projectStatus.Updated -= UpdateRooster;
+                    projectStatus.Completed -= UpdateRoosterForCompletedProject;
+                }
                 projectStatus = allianceProjects.GetInProgressProjectStatus(node2.ProjectTemplate);
                 if (projectStatus != null)
                 {
