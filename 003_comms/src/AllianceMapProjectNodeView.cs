@@ -51,7 +51,10 @@ public class AllianceMapProjectNodeView : MapNodeView<AllianceMapNodeOverlayUI>
             Alliance alliance = Session.Instance.Profile.Alliance;
             // The node stays hidden until the alliance project list has loaded.
             SetVisible(alliance != null && alliance.Projects.Loaded);
-            Setup(Config.Shared.GetAllianceProjectById(project.id));
+            if(alliance.Projects.Loaded)
+            {
+                Setup(Config.Shared.GetAllianceProjectById(project.id));
+            }
             // Refresh runs on every project update; OnDestroy removes this handler, so the two
             // must stay paired.
             Session.Instance.Profile.Alliance.Projects.ProjectsUpdated += Refresh;
@@ -210,7 +213,7 @@ public class AllianceMapProjectNodeView : MapNodeView<AllianceMapNodeOverlayUI>
         {
             // The overlay shows the template of the active level, or of the next level while
             // unbuilt.
-            if(overlayUi.GetComponent<PortraitPanelSymbol>() != null)
+            if(overlayUi.GetComponent<PortraitPanelSymbol>() != null && projectTemplate.upgradePath != null)
             {
                 AllianceProjects.ProjectStatusPair currentStatusPair = GetProjectStatusPair();
                 AllianceProjectStatus currentStatus = currentStatusPair.Current ?? currentStatusPair.Next;
@@ -266,9 +269,10 @@ public class AllianceMapProjectNodeView : MapNodeView<AllianceMapNodeOverlayUI>
         // focus; LostFocus destroys it.
         if(modelParent == null
            && selectedModel == null
+           && model != null
            && Config.Shared.globals.projectSelectedPrefab != null)
         {
-            // Positioned on the model, so a model must exist when focus is gained.
+            // Positioned on the model, so no marker is spawned while there is no model.
             selectedModel = Instantiate(ResourceLoader.Instance.Load(Config.Shared.globals.projectSelectedPrefab), model.transform.position, Quaternion.identity) as GameObject;
             if(selectedModel)
             {
