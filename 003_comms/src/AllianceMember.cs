@@ -85,14 +85,15 @@ public class AllianceMember
 	public void PopulateFromTO(AllianceMemberTO to)
 	{
 		Name = to.name;
-		Role = Config.Shared.GetAllianceRoleConfigById(to.role);
+		AllianceRole role = Config.Shared.GetAllianceRoleConfigById(to.role);
 		// An unknown role id falls back to the "None" role so Role is not left null for later role
 		// checks.
-		if (Role == null)
+		if (role == null)
 		{
-			Role = Config.Shared.GetAllianceRoleConfigById("None");
-			Debug.LogWarning("Role '" + to.role + "' does not exist, defaulting to id 'None' => " + Role);
+			role = Config.Shared.GetAllianceRoleConfigById("None");
+			Debug.LogWarning("Role '" + to.role + "' does not exist, defaulting to id 'None' => " + role);
 		}
+		Role = role;
 		Honor = to.honor;
 		// Stats are rebuilt from scratch on every populate; a null stats payload leaves an empty
 		// map.

@@ -151,7 +151,7 @@ public class AllianceMembers : AllianceComponent
 		allianceMember.Name = membership.playerName;
 		if (AllianceUtils.GetRoleId(allianceMember.Role) != membership.role)
 		{
-			allianceMember.Role = Config.Shared.GetAllianceRoleConfigById(membership.role);
+			allianceMember.Role = Config.Shared.GetAllianceRoleConfigById(membership.role) ?? Config.Shared.GetAllianceRoleConfigById("None");
 			roleChanged = true;
 		}
 		if (roleChanged && dispatch)
