@@ -63,12 +63,15 @@ public class AllianceProjectRewardDialog : RewardDialog {
 
             if( status.Donations != null && status.Donations.Count > 0 ) {
                 List<AllianceProjectDonationTO> sortedDonations = status.GetSortedDonations();
-                // Rank 1 goes to the highest sorted donor who is still a member; First throws if
+                // Rank 1 goes to the highest sorted donor who is still a member; it is left unset if
                 // no donor is still a member.
-                topContributor.UpdateDonation( 
-                    1, 
-                    template, 
-                    sortedDonations.First( d => alliance.Members.Find( d.clide ) != null ) );
+                var topDonation = sortedDonations.FirstOrDefault( d => alliance.Members.Find( d.clide ) != null );
+                if( topDonation != null ) {
+                    topContributor.UpdateDonation( 
+                        1, 
+                        template, 
+                        topDonation );
+                }
 
                 // The player's own rank is searched among all donations, including those of
                 // members who have left.
