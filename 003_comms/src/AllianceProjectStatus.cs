@@ -113,7 +113,7 @@ public class AllianceProjectStatus
 		int required = ((Template.resourceRequired != null) ? Template.resourceRequired.amount : 0);
 		// Completion is judged by crossing the threshold in this call, so Completed fires once, on
 		// the donation that reaches it.
-		bool wasComplete = TotalDonated >= required;
+		bool wasComplete = Complete || (required > 0 && TotalDonated >= required);
 		TotalDonated += donationAmount;
 		bool isComplete = TotalDonated >= required;
 		string myClide = Session.Instance.Profile.Clide;

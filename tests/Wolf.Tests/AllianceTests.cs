@@ -338,6 +338,28 @@ public class AllianceTests
 	}
 
 	[Fact]
+	public void OfflineAProjectThatCostsNothingCompletesOnceTheAllianceMapLoadsIt()
+	{
+		GameConfig original = Config.Shared;
+		GameConfigTO config = ProtoBuf.Serializer.DeepClone(original.gameConfigTO);
+		config.allianceProjects[0].resourceRequired.amount = 0;
+		try
+		{
+			StartTests.StartMain(true, new GameConfig(config));
+			Run(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
+			Create("Wolves");
+			Run(() => Session.Instance.MyAlliance != null);
+			GoToAllianceMap();
+			Assert.True(Session.Instance.MyAlliance.Projects.States.Single().Complete);
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+		finally
+		{
+			Config.GameHandle.Set(original);
+		}
+	}
+
+	[Fact]
 	public void ANameTooShortIsRefusedAndATakenOneEndsInTheIncidentWhoseRetryBringsThePlayerBack()
 	{
 		using (GameServer.Server server = StartOnline())
