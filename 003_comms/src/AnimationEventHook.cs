@@ -23,7 +23,10 @@ public class AnimationEventHook : MonoBehaviour
 
     public static AnimationEventHook GetOrCreate(GameObject go)
     {
-        // Unity's overloaded null does not apply to ??, so a destroyed component may be returned.
-        return go.GetComponent<AnimationEventHook>() ?? go.AddComponent<AnimationEventHook>();
+        // Unity's overloaded null does not apply to ??, so == is used to also catch a destroyed component.
+        AnimationEventHook hook = go.GetComponent<AnimationEventHook>();
+        if (hook == null)
+            hook = go.AddComponent<AnimationEventHook>();
+        return hook;
     }
 }
