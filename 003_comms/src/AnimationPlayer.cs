@@ -134,6 +134,7 @@ public sealed class AnimationPlayer : MonoBehaviour
         // the fade ends.
         transition.animation.CrossFade(transition.targetState.name, transition.length, PlayMode.StopAll);
         AddByPriority(activeTransitions, transition);
+        animationToTransition[transition.animation] = transition;
     }
 
     void Update()
