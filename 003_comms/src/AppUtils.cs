@@ -97,6 +97,7 @@ public static class AppUtils
             }
         }
         tex.SetPixels32(dat);
+        tex.Apply();
         return tex;
     }
 
