@@ -10,7 +10,8 @@ using com.torvinex.network;
 public class AuthSettings {
 	public static AuthSettings SystemAccount() {
 		AuthSettings authSettings = new AuthSettings ();
-		authSettings.Clear ();
+		authSettings.Cinta = null;
+		authSettings.Clide = null;
 		authSettings.Username = "system";
 		return authSettings;
 	}
@@ -80,6 +81,7 @@ public class AuthSettings {
 	{
 		instance.Username = EnvironmentPrefs.GetString (USERNAME_KEY, null);
 		instance.Cinta = EnvironmentPrefs.GetString ("cinta", string.Empty);
+		instance.Clide = EnvironmentPrefs.GetString ("clide", string.Empty);
 	}	
 	
 	public void Update(AuthTicket auth)
