@@ -51,6 +51,10 @@ public static class AutoMultiSelector
 	/// </summary>
 	private static bool CanSelectWallInDirection(WorldEditor editor, int x, int y)
 	{
+		if (editor.Selections.Count == 0)
+		{
+			return false;
+		}
 		EntitySelectable entitySelectable = editor.Selections[0];
 		TilePosition tile = entitySelectable.Position.Tile;
 		while (true)
