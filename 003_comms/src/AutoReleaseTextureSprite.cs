@@ -94,10 +94,7 @@ public class AutoReleaseTextureSprite : GenericAutoRelease<Texture, UISprite>
 	{
 		if (queuedAsset != null && container != null) {
 			if (ResourceLoader.Instance.Pool.FindRetained (queuedAsset.id) != null || ResourceLoader.Instance.TrySlowLoad ()) {
-				if (queuedMaterial != null) {
-					UIUtils.ReplaceMaterial (atlas, queuedMaterial);
-				}
-
+				Material material = queuedMaterial;
 				Shader shader = queuedShader;
 
 				if (doFade) {
@@ -105,6 +102,10 @@ public class AutoReleaseTextureSprite : GenericAutoRelease<Texture, UISprite>
                 }
 
 				Set (ResourceLoader.Instance.Load (queuedAsset) as Texture);
+
+				if (material != null && atlas) {
+					UIUtils.ReplaceMaterial (atlas, material);
+				}
 
 				if (shader && atlas) {
 					atlas.spriteMaterial.shader = shader;
