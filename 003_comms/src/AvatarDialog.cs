@@ -39,12 +39,12 @@ public class AvatarDialog : BaseDialog
 
 	public static AvatarDialog Show()
 	{
-		// Falls back to the baked UI config when no live entry exists, yet the load still reads
-		// the shared config.
+		// Falls back to the baked UI config when no live entry exists, and loads the entry that
+		// was found.
 		UnityAsset unityAsset = Config.UIConfig.selectAvatarDialog ?? Config.SharedBaked.uiConfig.selectAvatarDialog;
 		if (unityAsset != null)
 		{
-			GameObject gameObject = ResourceLoader.Instance.Load(Config.Shared.uiConfig.selectAvatarDialog) as GameObject;
+			GameObject gameObject = ResourceLoader.Instance.Load(unityAsset) as GameObject;
 			if (gameObject != null)
 			{
 				return RootUI.AddDialogPrefab(gameObject).GetComponent<AvatarDialog>();
