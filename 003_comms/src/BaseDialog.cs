@@ -172,7 +172,8 @@ public class BaseDialog : SABaseDialog, IUIActionHandler
 			float duration = ui.DialogFadeIn;
 			if(duration <= 0)
 			{
-				// With a zero fade the dialog is shown right away, but ApplyContext is skipped.
+				// With a zero fade the dialog is shown right away.
+				ApplyContext ();
 				return;
 			}
 			
