@@ -86,6 +86,12 @@ public abstract class BaseTroopSlot : MonoBehaviour, ITroopContainer
 	public void ReclaimDraggableTroop(BaseDraggableTroop draggableTroop, bool troopActive)
 	{
 		containedTroop = draggableTroop;
+		// A slot that never held a troop has no draggable to hand over, so this slot is left empty.
+		if (!draggableTroop)
+		{
+			this.TroopTemplate = null;
+			return;
+		}
 		this.TroopTemplate = draggableTroop.Troop;
 		draggableTroop.TroopContainer = this;
 
