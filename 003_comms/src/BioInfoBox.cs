@@ -28,6 +28,7 @@ public class BioInfoBox : MonoBehaviour {
         TroopClass troopClass = troop.troopClass;
         if (troopClass != null) {
             if (classLabel != null) {
+                classLabel.gameObject.SetActive(true);
                 classLabel.text = Lang.Tran(troopClass.name);
             }
             
@@ -43,6 +44,7 @@ public class BioInfoBox : MonoBehaviour {
             }
 
             if (classDescLabel != null) {
+                classDescLabel.gameObject.SetActive(true);
                 classDescLabel.text = Lang.TranDesc(troopClass.name);
             }
         } else {
