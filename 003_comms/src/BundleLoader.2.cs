@@ -258,6 +258,7 @@ public sealed class BundleLoader : MonoBehaviour
               status.bundle = null;
             }
             status.isLoading = false;
+            status.url = bundleURL.url;
           }
         }
         else
