@@ -245,6 +245,7 @@ public sealed class BundleLoader : MonoBehaviour
 							status.bundle = null;
 						}
 						status.isLoading = false;
+						status.url = bundleURL.url;
 					}
 				}
 				else
