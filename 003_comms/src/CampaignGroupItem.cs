@@ -78,9 +78,8 @@ public class CampaignGroupItem : MonoBehaviour
 				if (campaign != null)
 				{
 					var playerNode = campaign.FindNode(node.id);
-					// FindNode's result is used with no null check, so every config node is
-					// expected to have a player node.
-					if (playerNode.CanPlay())
+					// A config node the player's group does not track is skipped.
+					if (playerNode != null && playerNode.CanPlay())
 					{
 						highestPower = node.difficultyPower;
 						break;

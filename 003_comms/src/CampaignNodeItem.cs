@@ -51,8 +51,7 @@ public class CampaignNodeItem : MonoBehaviour
 		if (button)
 		{
 			button.ResetOnClick((sym) => {
-				// The click handler checks for null, but the state check below reads Completed
-				// with no such check.
+				// The click handler checks for null, as does the state check below.
 				if (campaignNode != null)
 				{
 					campaignNode.Play();
@@ -91,13 +90,13 @@ public class CampaignNodeItem : MonoBehaviour
 			}
 		}
 		
-		if (campaignNode.Completed)
+		if (campaignNode != null && campaignNode.Completed)
 		{
 			locked.SetActiveIfExists(false);
 			complete.SetActiveIfExists(true);
 			available.SetActiveIfExists(false);
 		}
-		else if (campaignNode.CanPlay())
+		else if (campaignNode != null && campaignNode.CanPlay())
 		{
 			locked.SetActiveIfExists(false);
 			complete.SetActiveIfExists(false);
