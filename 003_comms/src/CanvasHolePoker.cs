@@ -160,6 +160,14 @@ public class CanvasHolePoker : MonoBehaviour
 		dirty = true;
 	}
 
+	private void DestroyCombinedMesh()
+	{
+		var current = meshFilter.sharedMesh;
+		if (current != null && current != originalMesh) {
+			Destroy(current);
+		}
+	}
+
 	private void RepokeNow()
 	{
 		// Every baseplate entity gets a subscription. Baseplates whose entity is being moved get
@@ -175,6 +183,7 @@ public class CanvasHolePoker : MonoBehaviour
 
 		// With no holes, the shared original mesh is put back unchanged.
 		if (holeOwners.Count == 0) {
+			DestroyCombinedMesh();
 			meshFilter.mesh = originalMesh;
 			dirty = false;
 
@@ -268,10 +277,16 @@ public class CanvasHolePoker : MonoBehaviour
 
 		// Assigning meshFilter.mesh creates a per-instance mesh, so the shared original is never
 		// edited.
+		DestroyCombinedMesh();
 		meshFilter.mesh = new Mesh();
 		// mergeSubMeshes true gives one submesh. useMatrices false means the baseplate vertices
 		// must already be in ground-local space, which PrepareExtraMesh does.
 		meshFilter.mesh.CombineMeshes(meshesToCombine.ToArray(), true, false);
+		foreach (var inst in meshesToCombine) {
+			if (inst.mesh != null) {
+				Destroy(inst.mesh);
+			}
+		}
 
 		dirty = false;
 
@@ -339,16 +354,16 @@ public class CanvasHolePoker : MonoBehaviour
 		if (mainUVs3 != null && mainUVs3.Length == 0) {
 			mainUVs3 = null;
 		}
-		if (mainUVs0 != null && uvs0 == null) {
+		if (mainUVs0 != null && (uvs0 == null || uvs0.Length == 0)) {
 			uvs0 = new Vector2[ extraMesh.vertexCount];
 		}
-		if (mainUVs1 != null && uvs1 == null) {
+		if (mainUVs1 != null && (uvs1 == null || uvs1.Length == 0)) {
 			uvs1 = new Vector2[ extraMesh.vertexCount];
 		}
-		if (mainUVs2 != null && uvs2 == null) {
+		if (mainUVs2 != null && (uvs2 == null || uvs2.Length == 0)) {
 			uvs2 = new Vector2[ extraMesh.vertexCount];
 		}
-		if (mainUVs3 != null && uvs3 == null) {
+		if (mainUVs3 != null && (uvs3 == null || uvs3.Length == 0)) {
 			uvs3 = new Vector2[ extraMesh.vertexCount];
 		}
 
