@@ -145,7 +145,9 @@ public class CanvasTroopController : TileWorldComponent
             {
                 // The level is looked up by upgrade path, so any template on the same path maps to
                 // the same assigned building.
-                var troopLevel = Session.Instance.Profile.Troops.GetTroopLevelByUpgradePathId(troopTemplate.upgradePath.id);
+                var troopLevel = troopTemplate.upgradePath != null
+                    ? Session.Instance.Profile.Troops.GetTroopLevelByUpgradePathId(troopTemplate.upgradePath.id)
+                    : null;
                 if (troopLevel != null && Session.Instance.Profile.Troops.IsAvailableForOutpost(troopTemplate))
                 {
                     canvasTroopNav.SetOutpost(troopLevel.assignedBuildingId);
@@ -266,10 +268,11 @@ public class CanvasTroopController : TileWorldComponent
         foreach (var unit in canvasTroops)
         {
             unit.ReappearForShuttleEntrance(shuttleNavigation);
-            // This trigger fires once per canvas troop, not once per landing.
-            World.Triggers.TriggerBackFromBattleEvent(Session.Instance.Profile.Records
-                .LastBattleWonInCurrentSession);
         }
+
+        // This trigger fires once per landing.
+        World.Triggers.TriggerBackFromBattleEvent(Session.Instance.Profile.Records
+            .LastBattleWonInCurrentSession);
     }
 
     void HandleTroopUpgraded(int index, TroopLevelTO upgradedTroop)
