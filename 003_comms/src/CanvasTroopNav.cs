@@ -183,6 +183,10 @@ public class CanvasTroopNav : EntityNavigation
 				disappearedForShuttle = null;
 			}
 		}
+		else if (disappearedForShuttle != null)
+		{
+			return;
+		}
 
 		if (waitingForEditMode)
 		{
