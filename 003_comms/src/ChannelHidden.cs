@@ -44,10 +44,10 @@ public class ChannelHidden : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Starts false, so an object that should be hidden at Start is never deactivated, because no
-	/// change is seen.
+	/// Starts true, as the object is active when it starts, so an object that should be hidden at
+	/// Start sees a change and is deactivated.
 	/// </summary>
-	bool wasActive;
+	bool wasActive = true;
 
 	public void SetSwitch(bool shouldBeActive, bool animate)
 	{
