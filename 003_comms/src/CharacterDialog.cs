@@ -218,7 +218,7 @@ public class CharacterDialog : BaseDialog {
         // A troop whose level 1 template has no technique has its technique tab hidden; if that
         // tab was open, the troop tab is opened instead.
         if (techniqueButton != null) {
-            if (hasTechnique == false && techniqueButton.Enabled == true) {
+            if (hasTechnique == false && techniqueButton.Enabled == false) {
                 SetTechniqueContainerActive(troopButton);
             }
 

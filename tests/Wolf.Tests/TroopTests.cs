@@ -49,6 +49,42 @@ public class TroopTests
 	}
 
 	[Fact]
+	public void TeamScreenKeepsItsOpenTabForATroopWithoutATechniqueAndLeavesTheTechniqueTab()
+	{
+		using (Online game = new Online())
+		{
+			// The workshop's training unlocks the archer, which has no technique.
+			string locked = game.LockedLevel().troopId;
+			Online.OpenArmoury();
+			Send(Armoury, "HandleStartUpgrade");
+			Send(Armoury, "HandleSkipUpgrade");
+			RunUntil(() => game.LockedLevel().troopId != locked);
+			RootUI.Instance.CloseAllDialogs();
+			RunUntil(() => !RootUI.Instance.HasDialog);
+
+			Send(Hud, "ShowSpaceShip");
+			CharacterSelectorItem own = null, archer = null;
+			RunUntil(() => (own = UnityEngine.Object.FindObjectsOfType<CharacterSelectorItem>().FirstOrDefault(i => i.UpgradePath == game.OwnTemplate().upgradePath)) != null
+				&& (archer = UnityEngine.Object.FindObjectsOfType<CharacterSelectorItem>().FirstOrDefault(i => i.UpgradePath == TroopUtils.GetTemplate(game.LockedLevel()).upgradePath)) != null);
+
+			// The bio tab stays open on the archer.
+			Transform team = Find(TeamScreen).transform;
+			Send(TeamScreen, "BioTabClicked");
+			UICamera.Tap(archer.gameObject);
+			Assert.True(team.Find("bioContainer").gameObject.activeSelf);
+			Assert.False(team.Find("troopContainer").gameObject.activeSelf);
+
+			// The technique tab, open on the own troop, gives way to the troop tab on the archer.
+			UICamera.Tap(own.gameObject);
+			Send(TeamScreen, "TechniqueTabClicked");
+			UICamera.Tap(archer.gameObject);
+			Assert.False(team.Find("techniqueContainer").gameObject.activeSelf);
+			Assert.True(team.Find("troopContainer").gameObject.activeSelf);
+			game.AssertNoIncident();
+		}
+	}
+
+	[Fact]
 	public void InstantUpgradeLevelsTheTroopUpWithItsExperienceAndPlatinum()
 	{
 		using (Online game = new Online())
