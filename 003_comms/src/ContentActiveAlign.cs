@@ -77,9 +77,10 @@ public class ContentActiveAlign : MonoBehaviour
 			}
 		}
 
-		// A shorter visible count also triggers a relayout, but the extra entries remain in
-		// visibleChildren and are still positioned.
+		// A shorter visible count also triggers a relayout, and the extra entries are dropped
+		// from visibleChildren before positioning.
 		if (changed || index != visibleChildren.Count) {
+			visibleChildren.RemoveRange (index, visibleChildren.Count - index);
 			// Starts half the total span from the middle, e.g. three items of size 100 sit at
 			// -100, 0 and 100.
 			float offset = size * (visibleChildren.Count - 1) * 0.5f;
@@ -91,7 +92,7 @@ public class ContentActiveAlign : MonoBehaviour
 					offset -= size;
 				} else {
 					child.localPosition = mid - new Vector3 (offset, 0f);
-					offset += size;
+					offset -= size;
 				}
 			}
 		}
