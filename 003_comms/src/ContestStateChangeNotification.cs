@@ -32,9 +32,9 @@ public class ContestStateChangeNotification
 
     protected override void OnAddedLive()
     {
-        // This live handler calls the base at-sync handler, so OnAddedNonHistoric gets the AtSync
+        // This live handler calls the base live handler, so OnAddedNonHistoric gets the Live
         // period.
-        base.OnAddedAtSync();
+        base.OnAddedLive();
         Profile.Contests.UpdateState(state, ContestStateUpdatePeriod.Live);
     }
 }
