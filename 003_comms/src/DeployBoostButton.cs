@@ -115,12 +115,13 @@ public class DeployBoostButton : BattleDeployButton
     public override bool TryDeploy(Vector2 tile, bool withVisualisation)
     {
         var me = TileWorld.Primary.OffensiveOwner.Entity;
-        var castData = new CastData(me, me, new Vector3(tile.x, tile.y, 0));
-
         var world = TileWorld.Primary;
         // The dropped position is rounded to a tile and moved to a nearby deployable one; null
         // means none was found.
         Vector2? deployTile = world.Inputs.GetDeployablePositionNear(Mathf.RoundToInt(tile.x), Mathf.RoundToInt(tile.y), Boost);
+
+        Vector2 castTile = deployTile ?? tile;
+        var castData = new CastData(me, me, new Vector3(Mathf.RoundToInt(castTile.x), Mathf.RoundToInt(castTile.y), 0));
 
         // Check we CAN. Note we don't call CanDeployAtPosition.
         if (CanDeploy() &&
