@@ -43,6 +43,9 @@ public class DeployTroopButton : BattleDeployButton, Symbolic
     private bool hasCalculatedOffsets;
     private float deployedScale;
     private Vector3 deployedPos;
+    private Vector3 restingScale;
+    private Vector3 restingPos;
+    private Color restingColor = Color.white;
     private TileEntity TroopEntity;
 
     void Start()
@@ -76,6 +79,13 @@ public class DeployTroopButton : BattleDeployButton, Symbolic
             HaveSpent = false;
 
             Button.Enable();
+
+            TweenScale.Begin(base.gameObject, 0f, restingScale);
+            TweenPosition.Begin(base.gameObject, 0f, restingPos, false);
+            if (TroopSprite != null)
+            {
+                TroopSprite.color = restingColor;
+            }
         }
 
         // Clear text slot 0 so no text from a previous troop is left behind.
@@ -114,9 +124,9 @@ public class DeployTroopButton : BattleDeployButton, Symbolic
                     ResourceLoader.Instance.LoadInto(TroopSprite, TroopTemplate.upgradePath.troopIdentity.portraitSprite, false);
                 }
 
-                // Unlike the portrait branch above, this does not check upgradePath or troopClass
-                // for null before reading the icon.
-                if (TroopClassSprite != null)
+                // Like the portrait branch above, this checks upgradePath and troopClass for null
+                // before reading the icon.
+                if (TroopClassSprite != null && TroopTemplate.upgradePath != null && TroopTemplate.upgradePath.troopClass != null)
                 {
                     // load the troop class icon
                     ResourceLoader.Instance.LoadInto(TroopClassSprite, TroopTemplate.upgradePath.troopClass.icon, false);
@@ -172,9 +182,8 @@ public class DeployTroopButton : BattleDeployButton, Symbolic
 
                     foreach (FactionConfig faction in Config.Shared.factionConfigs)
                     {
-                        // TroopTemplate is read here without a null check, so this loop expects a
-                        // troop to be set.
-                        if (string.Compare(faction.id, factionOverlay.FactionName, true) == 0 && faction.seededTroops.Find(t => t.upgradePath == TroopTemplate.upgradePath) != null)
+                        // Without a troop set, no faction overlay is shown.
+                        if (TroopTemplate != null && string.Compare(faction.id, factionOverlay.FactionName, true) == 0 && faction.seededTroops.Find(t => t.upgradePath == TroopTemplate.upgradePath) != null)
                         {
                             active = true;
                             break;
@@ -194,6 +203,8 @@ public class DeployTroopButton : BattleDeployButton, Symbolic
     private void CalculateOffsets()
     {
         var i = base.transform.localPosition;
+        restingPos = i;
+        restingScale = base.transform.localScale;
         deployedScale = GameFeatures.Instance.Hud_DeployedTroopButtonScale;
         deployedPos = new Vector3(i.x, i.y + GameFeatures.Instance.Hud_DeployedTroopButtonPositionVertical, i.z);
         hasCalculatedOffsets = true;
@@ -217,6 +228,7 @@ public class DeployTroopButton : BattleDeployButton, Symbolic
         }
         if (TroopSprite != null)
         {
+            restingColor = TroopSprite.color;
             // Half-grey tint marks the troop as used.
             TroopSprite.color = new Color(0.5f, 0.5f, 0.5f);
         }
