@@ -66,8 +66,8 @@ public class DialogBackgroundSceneView<ConcreteView> : MonoBehaviour where Concr
 	{
 		if (Instance != null)
 		{
-			Destroy(Instance);
-			Instance = null;
+			// OnDestroy clears Instance and restores the UI background.
+			Destroy(Instance.gameObject);
 		}
 	}
 
