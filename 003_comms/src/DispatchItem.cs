@@ -65,6 +65,11 @@ public class DispatchItem : MonoBehaviour
 
 	public void Setup(com.torvinex.wolf.config.DispatchMissionSlot slot, DispatchMissionStatus missionStatus)
 	{
+		if (this.missionStatus != null)
+		{
+			this.missionStatus.OnStatusUpdated -= RefreshItem;
+		}
+
 		this.slot = slot;
 		this.missionStatus = missionStatus;
 
