@@ -197,9 +197,12 @@ public class DispatchMissionDialog : BaseDialog
 
 	void OnSlotUpdate(string slotId)
 	{
-		// Any slot change rebuilds the whole missions grid, even while the achievements tab is
-		// showing.
-		RefreshMissions();
+		// Any slot change recounts the missions badge and rebuilds the active tab's grid.
+		if (dispatchRooster != null)
+		{
+			dispatchRooster.Refresh();
+		}
+		Refresh();
 	}
 
 	void CompleteQuest(QuestTemplate to)

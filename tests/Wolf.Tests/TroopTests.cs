@@ -24,6 +24,7 @@ public class TroopTests
 	const string Toast = Hud + "/CanvasUI/playerHudPrefab(Clone)/DispatchMissionToaster/dispatch-mission-notification(Clone)";
 	const string MissionItem = "/RootUI/HUD/dispatch-mission-dialog(Clone)/dispatchGrid/dispatch-mission-item(Clone)";
 	const string MissionTroops = "/RootUI/HUD/select-dispatch-mission-troops-dialog(Clone)";
+	const string QuestList = "/RootUI/HUD/dispatch-mission-dialog(Clone)/achievementGrid";
 
 	#region Jobs
 
@@ -459,6 +460,31 @@ public class TroopTests
 
 			Assert.True(game.ServerResource(ResourceType.Premium) < premium);
 			RunUntil(() => Session.Instance.DispatchMissions.GetMissions().Single().CanStart());
+			game.AssertNoIncident();
+		}
+	}
+
+	[Fact]
+	public void TheQuestListStaysShownWhenAMissionEndsBehindIt()
+	{
+		using (Online game = new Online(null, true))
+		{
+			RunUntil(() => Label(Toast + "/TextLabel") == "SPECIAL");
+			Online.StartMission();
+			RunUntil(() => game.ServerSlot().mission.startTime > 0);
+			DispatchMissionStatus status = Session.Instance.DispatchMissions.GetMissions().Single();
+
+			// The quest list is the same dialog's achievements tab; the mission ends while it shows.
+			RootUI.Instance.CloseAllDialogs();
+			RunUntil(() => !RootUI.Instance.HasDialog);
+			((CanvasHud)WorldView.Current.HudUi).PlayerHud.SendMessage("QuestClicked");
+			RunUntil(() => Find(QuestList) != null);
+			game.ClockAhead(status.GetMissionCompleteTime().AddSeconds(1) - ServerTime.Instance.GetCurrentTime());
+			RunUntil(() => status.CanClaim());
+			RunFrames(10);
+
+			Assert.NotNull(Find(QuestList));
+			Assert.Null(Find(MissionItem));
 			game.AssertNoIncident();
 		}
 	}
