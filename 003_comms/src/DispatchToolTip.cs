@@ -17,6 +17,7 @@ public class DispatchToolTip : BasicToolTip
 	{
 		base.SetTroop(troop, level, state);
 		timer.SetActiveIfExists(false);
+		missionStatus = null;
 
 		// The timer stays hidden unless the troop is on a mission that cannot yet be claimed.
 		if (level != null && !string.IsNullOrEmpty(level.assignedMissionId) && Session.HasProfile)
