@@ -151,6 +151,10 @@ public class DispatchTroopSlot : BaseTroopSlot
     {
         base.SetTroop(troop, manualDrop);
         UpdateTroopStatus();
+        foreach (var slot in allSlots.Where(s => s.enabled && s != this))
+        {
+            slot.UpdateTroopStatus();
+        }
         if (manualDrop)
         {
             this.WasAuto = false;
