@@ -100,7 +100,7 @@ public class DraggableChestContainer : MonoBehaviour
 			UpdateInactiveDisplay();
 
 			SetAvailable(false);
-			PopulateUtil.Populate(quantityLabel, --quantity);
+			PopulateUtil.Populate(quantityLabel, quantity);
 		}
 		else {
 			Reclaim();
@@ -147,7 +147,7 @@ public class DraggableChestContainer : MonoBehaviour
 		PopulateUtil.Populate(quantityLabel, ++quantity);
 		DraggableItem.gameObject.SetActive(true);
 		// Reparents back to this container and tweens to local zero, its resting spot.
-		DraggableItem.transform.parent = transform;
+		DraggableItem.transform.parent = fullContainer.transform;
 		TweenPosition.Begin(DraggableItem.gameObject, 0.25f, Vector3.zero);
     }
 
