@@ -53,7 +53,7 @@ public class DroneController : TileWorldComponent
 
     void HandleOwnedBuildingStartConstruction(EntityBuilding building)
     {
-        for (int i = 0; i < building.TemplateAsBuilding.providesBuilder; i++)
+        for (int i = 0; !building.BeingUpgraded && i < building.TemplateAsBuilding.providesBuilder; i++)
         {
             AddDrone(building.Entity);
         }
