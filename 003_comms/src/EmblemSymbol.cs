@@ -730,6 +730,8 @@ public class EmblemSymbol : MonoBehaviour, ISerializationCallbackReceiver, Symbo
         if (texture != null && retainedTexture == texture)
             return;
 
+        if (currentSetup != null && currentSetup.poolId != poolId) currentSetup = null;
+
         if (retainedTexture)
         {
             ResourceLoader.Instance.Pool.Release(retainedTexture);
