@@ -616,6 +616,7 @@ public class EntityAbilities : EntityComponent
 		if(activeState != null) {
 			activeState.Cancel();
 			activeState = null;
+			Status.RemoveBusyLocker(Abilities);
 		}
 	}
 
