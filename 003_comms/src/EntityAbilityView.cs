@@ -30,8 +30,7 @@ public class EntityAbilityView : ViewComponent
     {
         base.OnInit();
 
-        burstByEvent.Clear();
-        cachedBurstByEventKeys.Clear();
+        StopLoopingSounds();
         beam = null;
 
         // With battle effects off no handlers are attached, so this component shows nothing for
@@ -260,10 +259,22 @@ public class EntityAbilityView : ViewComponent
             Entity.Abilities.OnCancelCast -= HandleCancelCast;
         }
 
+        StopLoopingSounds();
+
         if (beam != null)
         {
             beam.DestroyBeam();
         }
+    }
+
+    private void StopLoopingSounds()
+    {
+        foreach (string key in cachedBurstByEventKeys)
+        {
+            Sound.PostStopEvent(key, gameObject);
+        }
+        burstByEvent.Clear();
+        cachedBurstByEventKeys.Clear();
     }
 
     public void Update()
