@@ -37,7 +37,9 @@ public class EntityCanvasChangeForm : EntityComponent
 	/// Auto casting is turned off for the journey and restored from couldAutoCast in EndJourney.
 	/// </summary>
 	public void DoStartJourney() {
-		couldAutoCast = Entity.Abilities.CanAutoCast;
+		if(vehicleNavigation == null) {
+			couldAutoCast = Entity.Abilities.CanAutoCast;
+		}
 		Entity.Abilities.CanAutoCast = false;
 		// If a vehicle nav already exists, only the route is changed; the form and the saved
 		// navigation stay as they are.
@@ -116,6 +118,9 @@ public class EntityCanvasChangeForm : EntityComponent
 		if(Entity.TemplateAsTroop != null) {
 			CanvasVehicleFormTemplate canvasVehicleFormTemplate = EntityConfigUtils.GetCanvasVehicleBehaviour(Entity.TemplateAsTroop);
 			if(canvasVehicleFormTemplate != null) {
+				if(vehicleNavigation == null) {
+					couldAutoCast = Entity.Abilities.CanAutoCast;
+				}
 				vehicleNavigation = new CanvasChangedFormNav();
 				prevNavigation = Entity.Navigation;
 				Entity.AddComponent(vehicleNavigation);
