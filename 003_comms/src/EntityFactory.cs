@@ -91,6 +91,14 @@ public abstract class EntityFactory : TileWorldComponent
         
         // Starts at 1, so an empty layout leaves the next unique id at 2.
         uint largestId = 1;
+        foreach (LayoutEntityTO layoutEntityTO in layout.entities)
+        {
+            if (largestId < layoutEntityTO.id)
+            {
+                largestId = layoutEntityTO.id;
+            }
+        }
+        nextUniqueIndex = (int)largestId + 1;
         HashSet<uint> uniqueIdSet = new HashSet<uint>();
         foreach(LayoutEntityTO entityTO in layout.entities)
         {
@@ -99,13 +107,14 @@ public abstract class EntityFactory : TileWorldComponent
                 largestId = entityTO.id;
             }
 
-            // A duplicate id gets a fresh unique id. It comes from the counter before the reset
-            // below, so it can clash with later layout ids, and the reset ignores it.
+            // A duplicate id gets a fresh unique id. It comes after the largest layout id, and
+            // the reset below keeps it counted.
             if (!uniqueIdSet.Add(entityTO.id))
             {
                 uint refreshedId = (uint) GenerateId();
                 Logger.ErrorCh("tileworld", "Conflicting entity index " + entityTO.id + " reassigned to -> " + refreshedId + " for a " + entityTO.entityId);
                 entityTO.id = refreshedId;
+                largestId = refreshedId;
             }
 
             switch (entityTO.type)
