@@ -73,6 +73,11 @@ public class EntityGunnerNavigation : TechniqueNavigation
             endCountdown -= deltaTime;
 
         // Tick drives only while there is a target, and the technique target is null without one.
+        if (TargetEntity == null)
+        {
+            FindSpecialAttackTarget(Entity.CenterPosition);
+        }
+
         if (TargetEntity != null)
         {
             DoNavigation(deltaTime);
