@@ -54,7 +54,7 @@ public class EntityHealerNavigation : TechniqueNavigation
             }
             if (TargetEntity != null && Entity.Abilities.IsTargetInRangeForAbility(TargetEntity, technique.abilityToCast, true)
                 && Entity.Abilities.CanCastToTarget(TargetEntity, technique.abilityToCast)
-                && startCountdown <= 0)
+                && startCountdown <= 0 && castsDone < technique.maxNumCasts)
             {
                 Entity.Abilities.CastCustomAbility(technique.abilityToCast, new CastData(Entity, TargetEntity, TargetEntity.CenterPosition), OnCastFinished);
             }
