@@ -131,7 +131,7 @@ public sealed class EntityModelFactory : MonoBehaviour
 			// Violating SRP all over the place to support the hacked destruction VFX :-/
 			if (entityTemplate is BuildingTemplate && ((BuildingTemplate)entityTemplate).fxGroup != null)
 			{
-				RegisterModelTemplate(((BuildingTemplate)entityTemplate).fxGroup.onDeath, poolSize: 1, tag: ATTACK_TAG);
+				RegisterModelTemplate(((BuildingTemplate)entityTemplate).fxGroup.onDeath, poolSize: 1, tag: string.Empty);
 			}
 		}
 
