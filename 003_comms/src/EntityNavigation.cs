@@ -377,9 +377,9 @@ public class EntityNavigation : EntityComponent
 
                 if (ability.damagedTargetBias > 0)
                 {
-                    // With a damage bias the score moves to plain distance units; a negative score
-                    // here gives NaN, which never compares smaller, so that entity is skipped.
-                    sqDist = (float)Math.Sqrt( sqDist );
+                    // With a damage bias the score moves to plain distance units; the sign is kept
+                    // so a negative score still compares in order.
+                    sqDist = sqDist < 0 ? -(float)Math.Sqrt( -sqDist ) : (float)Math.Sqrt( sqDist );
                     float healthBonus = 1 - (entity.Status.HealthRatio * entity.Status.HealthRatio);
                     // Full-health targets get zero bonus and are skipped entirely, so only damaged
                     // targets are chosen; e.g. half health gives 1 - 0.25 = 0.75 times the bias.
