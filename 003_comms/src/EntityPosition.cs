@@ -160,6 +160,7 @@ public class EntityPosition : EntityComponent {
         }
         this.center += v;
         this.UpdateTileContainers(previousPosition);
+        this.AnnouceMoved();
         CalCollisionForces(ignoreWalls, ignoreBuildings);
         // The collision push is applied immediately; the returned flag says whether any push was
         // applied.
@@ -228,9 +229,8 @@ public class EntityPosition : EntityComponent {
 	}
 
 	public bool IsInRangeFromOuter( Vector3 pos, float distance ) {
-		// The radius is subtracted before squaring; if it exceeds distance the squared value is
-		// still positive, so the check does not fail as expected for negative ranges.
-		distance -= this.PhysicalRadius;
+		// The radius is added before squaring, so the range is measured from the outer edge.
+		distance += this.PhysicalRadius;
 		return Vector3.SqrMagnitude( this.Center - pos ) <= distance * distance;
 	}
 
