@@ -61,6 +61,13 @@ public class EntityScoutNavigation : TechniqueNavigation
         
         TileContainer oldTile = Entity.World.Tiles.Get(oldCenter.x, oldCenter.y);
 
+        if (TargetEntity == null && !doneSpecialAttack)
+        {
+            FindSpecialAttackTarget(Entity.CenterPosition);
+            if (TargetEntity != null)
+                _vehicleSubNavigation.SetTargetPosition(targetPosition);
+        }
+
         if (TargetEntity != null)
         {
             DoNavigation(deltaTime);
@@ -79,7 +86,7 @@ public class EntityScoutNavigation : TechniqueNavigation
                 {
                     // A diagonal tile step also checks both corner tiles, so the scout cannot slip
                     // between wall segments.
-                    if (tile.X != oldTile.X && tile.Y != oldTile.Y)
+                    if (oldTile != null && tile.X != oldTile.X && tile.Y != oldTile.Y)
                     {
                         //check wall segments around corner
                         TileContainer adjacentTile = Entity.World.Tiles.Get(tile.X, oldTile.Y);
