@@ -105,12 +105,15 @@ public static class EntityStatDisplayUtils
 		foreach (EntityStatWithMinMax levelStat in levelStatsData) {
 			// Only positive current values are capped; zero or negative stats keep their own max.
 			if (levelStat != null && levelStat.current != null && levelStat.max != null && levelStat.max.value <= levelStat.current.value && levelStat.current.value > 0f) {
+				if (levelStat.max == levelStat.current) {
+					levelStat.max = CreateStat (levelStat.current.name, levelStat.current.value, levelStat.current.maxValue);
+				}
 				if (levelStat.current.name.Equals (EntityStatNames.RANGE)) {
 					// When the current value already meets or exceeds the max level's value
 					// (including when this template is the max level), the max is raised to a
 					// fixed display ceiling so the bar is never shown full; this writes into the
-					// max level's stat object, which is the same object as current when this
-					// template is the max.
+					// max level's stat object, or into a separate copy when this template is the
+					// max.
 					levelStat.max.value = GameFeatures.Instance.StatDisplay_MaxRange;
 				}
 				if (levelStat.current.name.Equals (EntityStatNames.CAST_SPEED)) {
@@ -406,10 +409,9 @@ public static class EntityStatDisplayUtils
 				float maxDps = maxDamage / duration;
 				float averageDps = (minDps + maxDps) / 2f;
 
-				// The DPS stat carries the template damage multiplier as its value, not the
-				// averaged DPS; the average is only used to decide between DPS and heal per
-				// second.
-				EntityStat dpsStat = CreateStat (EntityStatNames.DPS, template.damageMultiplier);
+				// The DPS stat carries the averaged DPS as its value; the average also decides
+				// between DPS and heal per second.
+				EntityStat dpsStat = CreateStat (EntityStatNames.DPS, averageDps);
 				if (averageDps < 0) {
 					dpsStat = CreateStat (EntityStatNames.HEAL_PER_SEC, Mathf.Abs (averageDps));
 				}
@@ -455,14 +457,18 @@ public static class EntityStatDisplayUtils
 				if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.ToolTip) {
 					dpsStat.subStats.Add (castSpeed);
 					dpsStat.subStats.Add (damageStat);
-					dpsStat.subStats.Add (rangeStat);
+					if (rangeStat != null) {
+						dpsStat.subStats.Add (rangeStat);
+					}
 					if (dmgtypeStat != null) {
 						damageStat.subStats.Add (dmgtypeStat);
 					}
 				} else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.Unroll) {
 					result.Add (damageStat);
 					result.Add (castSpeed);
-					result.Add (rangeStat);
+					if (rangeStat != null) {
+						result.Add (rangeStat);
+					}
 					if (dmgtypeStat != null) {
 						result.Add (dmgtypeStat);
 					}

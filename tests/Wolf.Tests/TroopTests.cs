@@ -105,6 +105,25 @@ public class TroopTests
 	}
 
 	[Fact]
+	public void TeamScreenShowsATroopAtTheTopLevelWithItsOwnSpeed()
+	{
+		using (Online game = new Online())
+		{
+			string next = game.SetOwnTroop(2, 100);
+			Send(Hud, "ShowSpaceShip");
+			RunUntil(() => game.ServerTroop(next) != null && Label(TeamScreen + "/currentLevelNumber") == "Lv 3");
+
+			// Its speed is its own, on a bar up to the display's ceiling, not the ceiling itself.
+			Transform speed = UnityEngine.Object.FindObjectsOfType<TroopSwitchableStatPair>().Select(p => p.transform)
+				.Single(t => t.Find("textObject").gameObject.activeSelf ? t.Find("textLabel/InternalLabel").GetComponent<UILabel>().text == "Speed"
+					: t.Find("barLabel/InternalLabel").GetComponent<UILabel>().text == "Speed");
+			Assert.False(speed.Find("textObject").gameObject.activeSelf, "Speed shown as " + speed.Find("textLabel/InternalLabel2").GetComponent<UILabel>().text);
+			Assert.Equal(game.OwnTemplate().speed / GameFeatures.Instance.StatDisplay_MaxWalkSpeed, speed.Find("bar").GetComponent<UIProgressBar>().value, 3);
+			game.AssertNoIncident();
+		}
+	}
+
+	[Fact]
 	public void StageUpgradeStartsInAWorkshopSlotAndFinishesAtItsTime()
 	{
 		using (Online game = new Online(c => StageSeconds(c, 1)))
