@@ -13,6 +13,7 @@ public class EntityTimedAbilityEffect : EntityEffect
     private float time;
     private float nextTimingTime;
     private bool stopped;
+    private bool triggered;
     private TimedAbilityEffect template;
     private List<TimedAbilityEffectTiming> timings;
     private TimedAbilityEffectTiming activeTiming;
@@ -87,9 +88,8 @@ public class EntityTimedAbilityEffect : EntityEffect
             {
                 TileLogger.Log(this, () => "TriggerTiming due to going above pref count, minTime=" + activeTiming.minTime);
                 TriggerTiming();
-                // Effects.RemoveEffect leads to OnRemoved, but TriggerTiming has already cleared
-                // activeTiming, so the fallback below runs then as well unless fallbackAbility is
-                // empty.
+                // Effects.RemoveEffect leads to OnRemoved; TriggerTiming has already cleared
+                // activeTiming and marked the timing as triggered, so no fallback runs then.
                 Effects.RemoveEffect(this);
             }
         }
@@ -109,18 +109,22 @@ public class EntityTimedAbilityEffect : EntityEffect
             TriggerAbilities(activeTiming.abilities);
             activeTiming = null;
             stopped = true;
+            triggered = true;
         }
     }
 
     public override void OnRemoved()
     {
         base.OnRemoved();
-        // Reached when no timing is active: never activated, or already triggered as noted above.
+        // Fallback only when no timing ever became active, i.e. none active and none triggered.
         if (activeTiming == null)
         {
-            TriggerAbilities(template.fallbackAbility);
+            if (!triggered)
+            {
+                TriggerAbilities(template.fallbackAbility);
+            }
         }
-        else if (!stopped)
+        else
         {
             TileLogger.Log(this, () => "TriggerTiming due to death. time = " + activeTiming.minTime);
             TriggerTiming();
