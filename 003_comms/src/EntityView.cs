@@ -46,7 +46,14 @@ public class EntityView : MonoBehaviour
 			// An entity removed before binding is released at once without building a model.
 			if (Entity.IsRemoved)
 			{
-				this.HandleRemoved(Entity);
+				if (pooledObject != null)
+				{
+					pooledObject.Release();
+				}
+				else
+				{
+					Destroy(gameObject);
+				}
 				return;
 			}
 			Entity.Removed += HandleRemoved;
@@ -189,6 +196,8 @@ public class EntityView : MonoBehaviour
 
 		if(model != null)
 			this.model.Release();
+		model = null;
+		viewComponents = null;
 	}
 
 	/// <summary>
