@@ -73,7 +73,7 @@ public class EntityWarriorNavigation : TechniqueNavigation
 		Vector3 oldPosition = Entity.CenterPosition;
 		TileContainer oldPositionTile = Entity.World.Tiles.Get(oldPosition.x, oldPosition.y);
 
-        if(TargetEntity != null)
+        if(TargetEntity != null || !Busy || numBuildingsHit >= technique.numHits)
         {
 		    DoNavigation(deltaTime);
         }
