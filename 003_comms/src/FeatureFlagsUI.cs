@@ -100,6 +100,9 @@ public class FeatureFlagsUI : MonoBehaviour
 	static string editingField = null;
 	static string editingFieldValue = null;
 	
+	///<summary>Set when a list field is edited in place during the current pass.</summary>
+	static bool listEdited = false;
+	
 	///<summary>List of categories found within the current object.</summary>
 	private static Dictionary<string, bool> categories;
 	
@@ -262,8 +265,9 @@ public class FeatureFlagsUI : MonoBehaviour
 		
 		// Any edit made this frame is saved straight away into the DEFAULT preset.
 		bool changed = ShowFieldsForObject(GameFeatures.Instance, loadInfoStyle, fieldCatStyle);
-		if (changed)
+		if (changed || listEdited)
 		{
+			listEdited = false;
 			GameFeatures.Save("DEFAULT");
 		}
 		
@@ -362,7 +366,7 @@ public class FeatureFlagsUI : MonoBehaviour
 					object newValue = ShowValueEditField(value, field.Name, style);
 					// Boxed values are compared with Equals, so a value that returns unchanged
 					// does not count as a change. Lists are edited in place and return the same
-					// object, so list edits never count as changes.
+					// object, so list edits are tracked separately through listEdited.
 					if (newValue != null && !newValue.Equals(value))
 					{
 						changed = true;
@@ -584,27 +588,31 @@ public class FeatureFlagsUI : MonoBehaviour
 			IList list = fieldValue as IList;
 			GUILayout.Label(list.Count + " entries", style);
 			GUILayout.Space(height);
-			if (GUILayout.Button("Add Entry", style))
+			// Arrays are of a fixed size, so they take no Add or Remove.
+			if (!list.IsFixedSize && GUILayout.Button("Add Entry", style))
 			{
-				// A boxed int 0 is added whatever the element type is, so lists of other element
-				// types reject it.
-				list.Add(0);
+				// A default value of the list's element type is added. Untyped lists get a boxed int 0.
+				Type elementType = list.GetType().IsGenericType ? list.GetType().GetGenericArguments()[0] : typeof(int);
+				object entry = elementType == typeof(string) ? (object)string.Empty : (elementType.IsValueType ? Activator.CreateInstance(elementType) : null);
+				list.Add(entry);
+				listEdited = true;
 			}
 			GUILayout.Space(height);
-			if (list.Count > 0 && GUILayout.Button("Remove Entry", style))
+			if (!list.IsFixedSize && list.Count > 0 && GUILayout.Button("Remove Entry", style))
 			{
 				list.RemoveAt(list.Count -1);
+				listEdited = true;
 			}
 			
 			for (int i = 0; i < list.Count; ++i)
 			{
 				object val = list[i];
 				object newVal = ShowValueEditField(val, "Index " + i, style);
-				// Reference comparison of boxed values: every element is written back each frame,
-				// even when unchanged.
-				if (newVal != null && list[i] != newVal)
+				// Elements are compared with Equals, so only changed elements are written back.
+				if (newVal != null && !newVal.Equals(list[i]))
 				{
 					list[i] = newVal;
+					listEdited = true;
 				}
 			}
 			
