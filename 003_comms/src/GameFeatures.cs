@@ -187,7 +187,7 @@ public class GameFeatures
 		}
 		else if ( fieldValue is float )
 		{
-			return float.Parse( newValue );
+			return float.Parse( newValue, System.Globalization.CultureInfo.InvariantCulture );
 		}
 		else if ( fieldValue is bool )
 		{
