@@ -168,7 +168,7 @@ public abstract class GenericDraggableTroop<SlotType> : BaseDraggableTroop where
 	{
 		base.OnDragDropRelease(surface);
 
-		SlotType target = surface.GetComponentInParent<SlotType>();
+		SlotType target = surface != null ? surface.GetComponentInParent<SlotType>() : null;
 		UpdateHoveringOver(null);
 		
 		// A drop on another slot of the same type swaps the two. Otherwise the target decides, and
