@@ -796,10 +796,10 @@ public class IsoCamera : MonoBehaviour
 	
 	public void PanFromPositionToCurrent(float x, float y, float time)
 	{
-		// Jumps to the start point without a tween so the current position can be read back as the
-		// pan target.
-		PanToPosition(x, y);
+		// Reads the current position as the pan target, then jumps to the start point without a
+		// tween.
 		var destPos = GetCameraCenterInGround();
+		PanToPosition(x, y, 0);
 		PanToPosition(destPos.x, destPos.z, time);
 	}
 	
