@@ -106,24 +106,26 @@ public class LeaderboardItem : MonoBehaviour
         Item = item;
         ProfileTO profile = item.player != null ? item.player.profile : null;
         
-        // Assumes a player is present; a null player leaves profile null and this line throws.
-        PopulateUtil.Populate(NameLabel, profile.name);
+        // A null player leaves profile null, so the row shows an empty name and cannot be visited.
+        string name = profile != null ? profile.name : string.Empty;
+        PopulateUtil.Populate(NameLabel, name);
 
         if (IconAndName)
         {
-            IconAndName.Set(null, profile.name);
+            IconAndName.Set(null, name);
         }
         
         PopulateUtil.Populate(ScoreLabel, item.points);
 
-        GameObjectUtils.SetActiveIfExists(InteractableMarker, profile.clide != Session.Instance.Profile.Clide);
+        bool canVisit = profile != null && profile.clide != Session.Instance.Profile.Clide;
+        GameObjectUtils.SetActiveIfExists(InteractableMarker, canVisit);
 
-        onClick = () => { AskPlayerVisit(profile.name, profile.clide); };
+        onClick = profile != null ? (System.Action)(() => { AskPlayerVisit(profile.name, profile.clide); }) : null;
 
         ButtonSymbol button = GetComponent<ButtonSymbol>();
         if (button)
         {
-            button.Enabled = profile.clide != Session.Instance.Profile.Clide;
+            button.Enabled = canVisit;
         }
         
         if (ScoreResource)
@@ -144,7 +146,7 @@ public class LeaderboardItem : MonoBehaviour
                 },
                 "[battlesLeft]/[battlesTotal] Battles Complete");
         }
-        if (Emblem)
+        if (Emblem && item.player != null)
         {
             Emblem.Setup(item.player.alliance);
         }
