@@ -203,9 +203,9 @@ public abstract class LeaderboardLoader<ItemType> : BaseLeaderboardLoader
 
     protected void OnPopulatedCellIndex(int cellIndex)
     {
-        // Asks for more when a cell within NextRequestOffset of the end is shown; e.g. 30 held,
+        // Asks for more when a cell within NextRequestOffset of the end is shown; e.g. 30 shown,
         // offset 5, cell 25 triggers a request.
-        if (cellIndex >= list.Count - NextRequestOffset)
+        if (cellIndex >= filteredList.Count - NextRequestOffset)
         {
             RequestNext();
         }
