@@ -30,7 +30,7 @@ public class LogstashLogger : Loggable
     private TcpClient sock;
     private Stream stream;
     /// <summary>
-    /// Cleared by EnsureInited when connected, by OnInited and by OnLogSent; while set, TrySend
+    /// Cleared by EnsureInited when connected or when connecting fails, by OnInited and by OnLogSent; while set, TrySend
     /// does nothing and the message waits in the queue.
     /// </summary>
     private bool locked; // is 'true' while calls are in progress that must not be overlapped
@@ -181,6 +181,8 @@ public class LogstashLogger : Loggable
         {
             // Only one write or connect is in flight at a time; later calls just leave their bytes
             // queued.
+            lock (queuedMessages)
+            {
             if (!locked)
             {
                 locked = true;
@@ -188,7 +190,7 @@ public class LogstashLogger : Loggable
                 // false with locked still true; OnInited then clears it and calls TrySend again.
                 if (EnsureInited())
                 {
-                    // Count and Dequeue are read here without taking the queuedMessages lock.
+                    // Count and Dequeue are read here under the queuedMessages lock.
                     if (queuedMessages.Count > 0)
                     {
                         locked = true;
@@ -196,7 +198,7 @@ public class LogstashLogger : Loggable
                         Logger.Log("Dispatching " + bytes.Length + " bytes to logstash");
                         if (stream != null)
                         {
-                            stream.BeginWrite(bytes, 0, bytes.Length, OnLogSent, null);
+                            stream.BeginWrite(bytes, 0, bytes.Length, OnLogSent, bytes);
                         }
                     }
                     else
@@ -206,6 +208,7 @@ public class LogstashLogger : Loggable
                         CloseConnection();
                     }
                 }
+            }
             }
         }
         catch (System.Exception e)
@@ -217,9 +220,24 @@ public class LogstashLogger : Loggable
     // Called after successfully sending a message to logstash
     private void OnLogSent(IAsyncResult ar)
     {
-        // EndWrite is never called, so a failed write still goes on to delete the crash log.
+        // A failed write puts the message back in the queue and keeps the crash log.
+        try
+        {
+            stream.EndWrite(ar);
+        }
+        catch (System.Exception e)
+        {
+            UnityEngine.Debug.LogWarning("Failed to write Logstash event: " + e);
+            CloseConnection();
+            lock (queuedMessages)
+            {
+                queuedMessages.Enqueue((byte[])ar.AsyncState);
+                locked = false;
+            }
+            return;
+        }
         Logger.Log( "Log sent. completed=" + ar.IsCompleted );
-        // Runs on a thread-pool callback. It deletes the crash log after any send, even if the
+        // Runs on a thread-pool callback. It deletes the crash log after a successful send, even if the
         // file holds a newer unsent message.
         var crashlogFile = GetCrashLogFilename();
         if (File.Exists(crashlogFile))
@@ -257,6 +275,7 @@ public class LogstashLogger : Loggable
         catch (System.Exception e)
         {
             UnityEngine.Debug.LogWarning("Failed to init logstash: " + e);
+            locked = false;
         }
         return false;
     }
