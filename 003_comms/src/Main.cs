@@ -64,6 +64,7 @@ public class Main : MonoBehaviour
                 ErrorIncident incident = new ErrorIncident( ErrorType.UNKNOWN, "Something went wrong...\nPlease contact support if you continue to have this issue." );
                 incident.FriendlyButtonText = "Retry";
                 incident.ReleatedToAppIntegrity = true;
+                errorIncident = incident;
 
             }
         }
@@ -121,8 +122,8 @@ public class Main : MonoBehaviour
 
     private void OnGUI()
     {
-        // Only drawn while a download is in progress, with progress strictly between 0 and 1.
-        if ( obbProgress > 0 && obbProgress < 1 )
+        // Only drawn while a download is in progress, with progress strictly between 0 and 1, or when loading failed.
+        if ( ( obbProgress > 0 && obbProgress < 1 ) || !String.IsNullOrEmpty( obbError ) )
         {
             GUIStyle style = new GUIStyle( GUI.skin.label );
             style.fontSize = 26;
