@@ -43,7 +43,7 @@ public class ManaSlot : MonoBehaviour, IManaParticleAnimator
             }
             // Destroy takes effect at the end of the frame, so the back-reference can still be
             // cleared on the next line.
-            UnityEngine.Object.Destroy(ManaElement);
+            UnityEngine.Object.Destroy(ManaElement.gameObject);
             ManaElement.ManaSlot = null;
             ManaElement = null;
         }
