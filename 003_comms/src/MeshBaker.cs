@@ -157,8 +157,8 @@ public sealed partial class MeshBaker
 			batches.Add(batch);
 			foreach (var renderer in group)
 			{
-				// Renderers with no mesh are skipped and never baked. A group of only those leaves
-				// an empty batch.
+				// Renderers with no mesh are skipped and never baked. A group of only those yields
+				// no batch.
 				if (!renderer.sharedMesh)
 					continue;
 				vertexLimit += renderer.sharedMesh.vertexCount;
@@ -173,6 +173,7 @@ public sealed partial class MeshBaker
 			}
 		}
 		
+		batches.RemoveAll(b => b.Count == 0);
 		var result = new SkinnedMeshRenderer[batches.Count][];
 		for (int i=0; i<result.Length; i++)
 			result[i] = batches[i].ToArray();
