@@ -57,8 +57,8 @@ public class MinionViewComponent : ViewComponent {
 			// The land animation is triggered once, when under 0.5 seconds of travel remain.
 			if (!isLanding && travelTimeLeft < LAND_TIME) {
 				TroopAnimationTemplate landAnim = Config.Shared.GetTroopAnimationById(LAND_ID);
-				if (landAnim != null) {
-					// Assumes troopView exists here; OnInit only checks it for the spin animation.
+				if (landAnim != null && troopView != null) {
+					// troopView may be absent; it is checked here as in OnInit for the spin animation.
 					troopView.MainSubView.TryPlayAnimation(landAnim);
 				}
 				isLanding = true;
@@ -66,7 +66,9 @@ public class MinionViewComponent : ViewComponent {
 			
 			// Once travel ends this component disables itself, so Update stops ticking the path.
 			if (travelTimeLeft <= 0f) {
-	            troopView.enabled = true;
+				if (troopView != null) {
+		            troopView.enabled = true;
+				}
 				this.enabled = false;
 			}
         }
