@@ -51,9 +51,9 @@ public class NewsFeedButtonContainer : MonoBehaviour
 
             // Setup button thumbnail
             var thumbnailStory = !string.IsNullOrEmpty(soloStoryId) ? Config.NewsConfig.GetStoryById(soloStoryId) : Config.NewsHandle.GetFirstStory(stories);
-            if(thumbnailStory != null)
+            // A solo story with no enabled item counts as not found, as GetStories drops such stories.
+            if(thumbnailStory != null && thumbnailStory.GetItem() != null)
             {
-                // Assumes the story has an enabled item; GetItem returning null would throw here.
                 if (!string.IsNullOrEmpty(thumbnailStory.GetItem().thumbnailImageUrl))
                 {
                     yield return CachedURLImageLoader.Instance.LoadCoroutine(thumbnailStory.GetItem().thumbnailImageUrl);
