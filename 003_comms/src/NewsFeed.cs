@@ -208,8 +208,11 @@ public class NewsFeed : BaseDialog
             if(button.SelectedHighlight)
             {
                 TweenAlpha.Begin(button.SelectedHighlight.gameObject, 0.125f, (button.StoryId == story.id) ? 1f : 0f);
-                TweenWidth.Begin(button.SelectedHighlight, 0.125f, button.Image.width + ((button.StoryId == story.id) ? 8 : 0));
-                TweenHeight.Begin(button.SelectedHighlight, 0.125f, button.Image.height + ((button.StoryId == story.id) ? 8 : 0));
+                if(button.Image)
+                {
+                    TweenWidth.Begin(button.SelectedHighlight, 0.125f, button.Image.width + ((button.StoryId == story.id) ? 8 : 0));
+                    TweenHeight.Begin(button.SelectedHighlight, 0.125f, button.Image.height + ((button.StoryId == story.id) ? 8 : 0));
+                }
             }
         }
 

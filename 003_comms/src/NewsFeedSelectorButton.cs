@@ -33,8 +33,9 @@ public class NewsFeedSelectorButton : MonoBehaviour
         }
         else
         {
-            // Assumes Image is set; a null Image throws here.
-            Image.mainTexture = null;
+            // Clears the thumbnail when an image widget is assigned.
+            if (Image)
+                Image.mainTexture = null;
         }
 
         if(Button)
