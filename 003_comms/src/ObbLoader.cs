@@ -54,6 +54,8 @@ public static class ObbLoader
                 onError(www.error);
             else
                 Debug.LogError(www.error);
+
+            yield break;
         }
         else
         {
@@ -61,14 +63,22 @@ public static class ObbLoader
             Directory.CreateDirectory(GooglePlayDownloader.GetExpansionFilePath());
             byte[] bytes = www.bytes;
 
-            if (bytes != null)
+            if (bytes != null && bytes.Length > 0)
                 File.WriteAllBytes(GooglePlayDownloader.GetPathForSavingOBB(), bytes);
             else
+            {
                 Debug.Log("load obb: Bytes were null");
+
+                if (onError != null)
+                    onError("load obb: Bytes were null");
+                else
+                    Debug.LogError("load obb: Bytes were null");
+
+                yield break;
+            }
         }
 
-        // The restart runs even when the download failed or returned no bytes, so a failed
-        // download also leads to a relaunch.
+        // The restart runs only after the expansion file was saved.
         yield return new WaitForSeconds(1.0f);
 
         // restart
