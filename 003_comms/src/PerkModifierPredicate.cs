@@ -22,7 +22,7 @@ public class PerkModifierPredicate : Predicate<PerkModifierRequirement>
     {
         return Lang.Tran(
             $"perk-{template.perkModifier.ToString().ToLower()}-required",
-			"min", StringUtils.AddCommasToNumber(template.valueRange.min, 0) );
+			"min", StringUtils.AddCommasToNumber((null == template.valueRange) ? 0 : template.valueRange.min, 0) );
     }
 
     public override int GetGoalProgress()
