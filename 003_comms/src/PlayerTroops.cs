@@ -465,7 +465,7 @@ public class PlayerTroops : PlayerComponent
 		}
 
 		// Is busy on dispatch
-		if (troopLevel.IsBusyOnDispatch()) {
+		if (troopLevel != null && troopLevel.IsBusyOnDispatch()) {
 			return false;
 		}
 
@@ -485,7 +485,7 @@ public class PlayerTroops : PlayerComponent
 			return false;
 		}
 		
-		return troopLevel.IsAssignedToBuilding();
+		return troopLevel != null && troopLevel.IsAssignedToBuilding();
 		
 	}
 
@@ -746,6 +746,7 @@ public class PlayerTroops : PlayerComponent
 		var targetTemplate = TroopUtils.GetTroopLevel(upgradePath, srcTemplate.level + 1);
 		if (targetTemplate == null) {
 			Logger.ErrorCh("config", ErrorCodes.ERR_MISSING_TROOP_LEVEL, "Missing troop template level " + (srcTemplate.level+1) + " for upgrade path " + srcTemplate.entityTemplateTO.upgradePath);
+			return;
 		}
         Profile.Resources.Spend(targetTemplate.costs);
 		
