@@ -172,11 +172,12 @@ public sealed class Pool : MonoBehaviour
 		if( !pooledObjects[ pooledInstance ] )
 		{
 			Logger.Warn( string.Format( "Pool.Release: Instance '{0}' was never acquired", pooledInstance.name ), this );
+			return;
 		}
 
 		pooledInstance.gameObject.SetActive( false );
 		pooledObjects[ pooledInstance ] = false;
-		// Still enqueued after a warning, so a double release queues the same instance twice.
+		// Only an instance marked as used gets here, so each is queued at most once.
 		availableObjects.Enqueue( pooledInstance );
 	}
 
