@@ -34,7 +34,7 @@ public class PortalTroopUpgradeSlot : MonoBehaviour, Symbolic
 	public void SetSelectable(bool selectable)
 	{
 		if (button != null && button.GetComponent<Collider>() != null) {
-			button.GetComponent<Collider>().gameObject.SetActive(enabled);
+			button.GetComponent<Collider>().gameObject.SetActive(selectable);
 		}
 	}
 
