@@ -541,8 +541,8 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic {
             }
             templateData.costTo = template.costs.ElementAtOrDefault(0).SafeArg((x) => x.resourceTO);
             templateData.costTo2 = template.costs.ElementAtOrDefault(1).SafeArg((x) => x.resourceTO);
-            // Requires an upgrade path, unlike the checks above that allow it to be null.
-            templateData.faction = template.upgradePath.upgradePathTO.faction;
+            // Left null when there is no upgrade path, as the checks above allow.
+            templateData.faction = (template.upgradePath != null) ? template.upgradePath.upgradePathTO.faction : null;
             // A faction-specific prefab is preferred; the plain prefab is used when none resolves.
             templateData.threeDimensionalPortrait = FactionUtils.Resolve(template.factionPrefab) ?? template.prefab;
             templateData.troopTemplate = template;
@@ -659,8 +659,8 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic {
         }
         if (NonResourceCost != null) {
             NonResourceCost.gameObject.SetActive(true);
-            // The template is dereferenced here without a null check.
-            NonResourceCost.text = WolfIAP.GetPriceStr(template.sku);
+            // A null template leaves the price text empty.
+            NonResourceCost.text = (template != null) ? WolfIAP.GetPriceStr(template.sku) : null;
         }
 
     }
