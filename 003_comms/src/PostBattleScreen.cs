@@ -67,21 +67,23 @@ public class PostBattleScreen : BaseDialog
                     if (replayButton)
                         replayButton.Disable();
                 }
-                StartCoroutine(ResultVoice());
+                if (director != null)
+                    StartCoroutine(ResultVoice());
             }
 
-            // director is used here without the null check made above.
-            if (director.UserWon)
+            // director is used here only when the world has one.
+            if (director != null && director.UserWon)
             {
                 TryShowRateGamePrompt();
                 TryAskForPushNotification();
             }
-            if (rewardArea != null)
+            if (rewardArea != null && director != null)
                 rewardArea.SetUpWon(director, false);
             GameObjectUtils.SetActiveIfExists(TroopGrid, false);
             GameObjectUtils.SetActiveIfExists(troopUIAnimation, false);
 
-            Session.Instance.Profile.Records.LastBattleWonInCurrentSession = director.UserWon;
+            if (director != null)
+                Session.Instance.Profile.Records.LastBattleWonInCurrentSession = director.UserWon;
         }
         if (restartButton != null)
             restartButton.gameObject.SetActive(false);
@@ -118,7 +120,7 @@ public class PostBattleScreen : BaseDialog
     public void ReplayClicked()
     {
         // Defensive battles open the battle log instead of replaying directly.
-        if (director.UserOnDefense)
+        if (director != null && director.UserOnDefense)
             BattleLogDialog.Show(true);
         else
             Replay();
@@ -175,7 +177,7 @@ public class PostBattleScreen : BaseDialog
 
     public void HomeClicked()
     {
-        if (director.Setup is PVPWorldSetup)
+        if (director != null && director.Setup is PVPWorldSetup)
         {
             var ws = (PVPWorldSetup)director.Setup;
             if (director.UserWon && !String.IsNullOrEmpty(ws.ContestNodeId))
