@@ -151,7 +151,7 @@ public class PostBattleTroopXPGain : MonoBehaviour
 
     void UpdateProgress()
     {
-        if (currentPanel != null)
+        if (currentPanel != null && nextTroopTemplate != null)
             currentPanel.SetNewXP(xpCurrent, nextTroopTemplate.xpRequired);
     }
 

@@ -63,6 +63,41 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void BattleExperienceThatTakesTheTroopToItsTopLevelIsShownWithoutAnError()
+	{
+		using (GameServer.Server server = StartTests.StartServer())
+		{
+			SecondPlayer();
+			StartHome(false);
+			// The own troop at level 2, one experience short of its path's top level, on both sides.
+			TroopLevelTO own = Session.Instance.Profile.Troops.GetTroopLevels().Single(l => TroopUtils.GetTemplate(l).level >= 1 && TroopUtils.GetTemplate(l).upgradePath.technique != null);
+			TroopLevelTO kept = server.Game.Players[Session.Instance.Profile.Clide].state.troopLevels.levels.Find(l => l.troopId == own.troopId);
+			TroopTemplate second = TroopUtils.GetTemplate(own).upgradePath.GetTroopLevel(2);
+			Assert.Null(second.GetNextLevel().GetNextLevel());
+			own.troopId = kept.troopId = second.id;
+			own.xp = kept.xp = second.GetNextLevel().xpRequired - 1;
+
+			System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+			Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception) lock (errors) errors.Add(text); };
+			Application.logMessageReceived += log;
+			try
+			{
+				FightToTheEnd(StartZoneBattle());
+				// The troop's XP bar fills to its top level on the XP screen.
+				StartTests.RunFramesUntil(() => Find<PostBattleXPDialog>() != null);
+				Wait(3);
+			}
+			finally
+			{
+				Application.logMessageReceived -= log;
+			}
+			Assert.Empty(errors);
+			GoHome();
+			Assert.Null(App.Instance.Errors.Incident);
+		}
+	}
+
+	[Fact]
 	public void BattleWithNoStonesLeftIsPaidForWithPremiumAndStonesRecharge()
 	{
 		using (GameServer.Server server = StartTests.StartServer())
