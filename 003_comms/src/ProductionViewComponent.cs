@@ -55,7 +55,7 @@ public class ProductionViewComponent : ViewComponent {
                 resources.transform.parent = transform;
                 resources.transform.localPosition = Vector3.zero;
 				resources.transform.localRotation = Quaternion.identity;
-				// Only the first found child Animation is kept; later inits reuse it.
+				// Only the first found child Animation is kept.
 				if(resourceAnimation == null) {
 					resourceAnimation = resources.GetComponentInChildren<Animation>();
 				}
@@ -84,6 +84,13 @@ public class ProductionViewComponent : ViewComponent {
         if (resourceHarvest != null) {
             resourceHarvest.OnHarvest -= OnHarvested;
         }
+
+        if (resources != null) {
+            Destroy(resources);
+            resources = null;
+        }
+        resourceAnimation = null;
+        harvestable = 0;
     }
 
 	private void HandleOnStartCast (AbilityTemplate ability, CastData castData) {
@@ -110,7 +117,7 @@ public class ProductionViewComponent : ViewComponent {
             {
                 float normalizedHarvestable = Mathf.Clamp((float)harvestable / (float)resourceHarvest.ResourceCap, 0f, 1f);
                 normalizedHarvestable = 1f - normalizedHarvestable;
-                state.normalizedTime = normalizedHarvestable * state.length;
+                state.normalizedTime = normalizedHarvestable;
                 resourceAnimation.Play(state.name);
             }
         }
@@ -157,7 +164,7 @@ public class ProductionViewComponent : ViewComponent {
                 if (state != null)
                 {
                     state.normalizedSpeed = 0f;
-                    state.normalizedTime = normalizedHarvestable * state.length;
+                    state.normalizedTime = normalizedHarvestable;
                     if (!resourceAnimation.IsPlaying(state.name))
                     {
                         resourceAnimation.Play(state.name);
