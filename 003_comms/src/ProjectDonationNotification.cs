@@ -86,16 +86,16 @@ public class ProjectDonationNotification : NotificationBase
 
     private Dictionary<string, string> GetTranslationSubstitutions()
     {
-        string resourceLangType = template.resourceRequired != null ? Lang.Tran("resource-" + template.resourceRequired.type.ToString().ToLower(), string.Empty) : string.Empty;
+        string resourceLangType = template != null && template.resourceRequired != null ? Lang.Tran("resource-" + template.resourceRequired.type.ToString().ToLower(), string.Empty) : string.Empty;
 
-        var totalRequired = template.resourceRequired != null ? template.resourceRequired.amount : 0;
+        var totalRequired = template != null && template.resourceRequired != null ? template.resourceRequired.amount : 0;
         // Integer division happens before the cast, so the percent is truncated: 150 of 400 gives
         // 37. With no requirement the value is 100.
         var totalCompletion = totalRequired > 0 ? Mathf.RoundToInt((float)(donation.totalDonated * 100 / template.resourceRequired.amount)) : 100;
         var langData = new Dictionary<string, string>()
             {
                 { "PlayerName", GetMemberName() },
-                { "ProjectName", Lang.Tran(template.name) },
+                { "ProjectName", template != null ? Lang.Tran(template.name) : string.Empty },
                 { "TotalDonated", donation.totalDonated.ToString() },
                 { "PlayerDonated", donation.playerDonated.ToString() },
                 { "ResourceType", resourceLangType },
