@@ -56,7 +56,7 @@ public class ProjectStatusNotification : NotificationBase
 		{
 			Dictionary<string, string> strs = new Dictionary<string, string>()
 			{
-				{ "ProjectName", Lang.Tran(this.template.name, null) }
+				{ "ProjectName", this.template != null ? Lang.Tran(this.template.name, null) : string.Empty }
 			};
 			toast.Labels.SetText(Lang.Tran("project-status-notification-title", strs, "Congratulations!"), 0);
 			toast.Labels.SetText2(Lang.Tran("project-status-notification-subtitle", strs, "[ProjectName] complete!"));
