@@ -133,6 +133,8 @@ public class RequirementDialog : BaseDialog
 				// already closed.
 				ResourceLoader.Instance.LoadAsync( asset.id, delegate(UnityEngine.Object prefab) 
 				{
+					if( this == null || !threeDimensionalImage )
+						return;
 					GameObject model = GameObject.Instantiate( prefab as GameObject );
 					
 					model.BroadcastMessage( "PrepareForPortrait", data.buildingTemplate, SendMessageOptions.DontRequireReceiver );
