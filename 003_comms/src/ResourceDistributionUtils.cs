@@ -98,9 +98,11 @@ public static class ResourceDistributionUtils
             {
                 var entity = list[i];
                 var template = Config.Shared.GetBuildingById(entity.entityId);
+                var existing = raidable.buildings.Find(b => b.buildingId == entity.id);
+                int current = existing != null ? existing.resource[0].amount : 0;
                 // Each building takes up to the larger of its storage capacity and its production
                 // cap per round.
-                int storedAmount = Mathf.Min(amount, Mathf.Max(Mathf.Min(storeEach, template.resourceStorageAmount), Mathf.Min(storeEach, template.productionResourceCap)));
+                int storedAmount = Mathf.Min(amount, Mathf.Max(Mathf.Min(storeEach, template.resourceStorageAmount - current), Mathf.Min(storeEach, template.productionResourceCap - current)));
                 // Buildings that can take 0 are skipped but never removed from the list.
                 if(storedAmount == 0)
                 {
