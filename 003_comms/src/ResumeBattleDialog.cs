@@ -57,11 +57,6 @@ public class ResumeBattleDialog : BaseDialog
     {
         var prefab = ResourceLoader.Instance.Load(Config.UIConfig.resumeBattleDialog);
 
-        return BasicDialog.Show(new BasicDialog.DialogData("title-headline-2")
-        {
-            Title = Lang.Tran("resumebattle-title", "Resume Battle"),
-            Headline = Lang.Tran("resumebattle-headline", "Battle interrupted!"),
-            Body = Lang.Tran("resumebattle-desc", "Your battle was interrupted, but do not fear, it shall resume!"),
-        });
+        return (prefab != null) ? RootUI.AddDialogPrefab<ResumeBattleDialog>(prefab) : null;
     }
 }
