@@ -363,12 +363,12 @@ public partial class RewardDialog : BasicDialog
 			{
 				// Claims before closing and then navigating, so the reward is not lost when the
 				// dialog goes away.
-				firstRewardCount.Run();
+				collection.Run();
 				Close();
 				ConfigUtils.ShowQuest(questReward);
 			}, Lang.Tran("button-reward-redeemMore", "Redeem More"), delegate
 			{
-				firstRewardCount.Run();
+				collection.Run();
 				Close();
 				if (Config.UIConfig.redeemPromoCodeDialog != null)
 				{
