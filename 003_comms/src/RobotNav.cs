@@ -296,7 +296,7 @@ public class RobotNav : EntityNavigation
 					blocked = true;
 					if (e.Building != null)
 					{
-						if (!TryRetargetEntity(e))
+						if (TryRetargetEntity(e))
 						{
 							return true;
 						}
