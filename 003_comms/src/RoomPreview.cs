@@ -22,6 +22,8 @@ public class RoomPreview : MonoBehaviour
 	//The number of portraits within the grid (not the number of hidden vs visible but the number of loaded vs un-loaded)
 	private int count;
 	private List<PortraitPanelSymbol> gridElements = new List<PortraitPanelSymbol>();
+	//The current index of each portrait, read by its single click handler.
+	private Dictionary<PortraitPanelSymbol, int> portraitIndices = new Dictionary<PortraitPanelSymbol, int>();
 	//The first and last children within the Grid. This allows us to create a transition over the background.
 	private GameObject leftMost;
 	private GameObject rightMost;
@@ -45,18 +47,24 @@ public class RoomPreview : MonoBehaviour
 		PlayerTroops playerTroops = Session.Instance.Profile.Troops;
 		if (playerTroops != null)
 		{
-			// Removed in OnDestroy; calling Setup again adds one more subscription each time.
+			// Removed in OnDestroy; removed first here so calling Setup again keeps a single subscription.
+			playerTroops.TroopsChanged -= this.HandleTroopChanged;
 			playerTroops.TroopsChanged += this.HandleTroopChanged;
 		}
 
 		//Loop through our sorted troops, and add it to the current container, creating if necessary.
 		int index = 0;
-		// Each click handler captures its own copy of the index; capturing index itself would give
-		// every portrait the final count.
+		// Each portrait gets one click handler, which reads its current index from portraitIndices;
+		// capturing index itself would give every portrait the final count.
 		ContentFiller.ContentFill<PortraitPanelSymbol, UpgradePath>(grid.gameObject, portraitPrefab, gridElements, troops, (PortraitPanelSymbol instance, UpgradePath troop) =>
 		{
-			int indexCopy = index;
-			instance.OnClick += sym => { this.HandleTroopClicked(indexCopy); };
+			bool subscribed = portraitIndices.ContainsKey(instance);
+			portraitIndices[instance] = index;
+			if (!subscribed)
+			{
+				PortraitPanelSymbol captured = instance;
+				instance.OnClick += sym => { this.HandleTroopClicked(portraitIndices[captured]); };
+			}
 			index++;
 		});
 		// count ends as the number of troops, used below to size the margins.
