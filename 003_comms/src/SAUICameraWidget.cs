@@ -226,6 +226,7 @@ public class SAUICameraWidget : UIWidget
         if (renderTexture)
         {
             RenderTexture.ReleaseTemporary(renderTexture);
+            renderTexture = null;
         }
     }
 
@@ -343,10 +344,10 @@ public class SAUICameraWidget : UIWidget
                 // cuts the model instead of shrinking it into the smaller viewport.
                 float left = center.x - min.x;
                 float right = max.x - center.x;
-                float top = center.y - min.y;
-                float bottom = max.y - center.y;
+                float top = max.y - center.y;
+                float bottom = center.y - min.y;
 
-                float pixelHeight = (max.y - min.y);
+                float pixelHeight = (camera.WorldToScreenPoint(v.max).y - camera.WorldToScreenPoint(v.min).y);
 
                 DoRender(left, right, top, bottom, pixelHeight);
             }
