@@ -62,7 +62,7 @@ public class SceneTransitions : MonoBehaviour
         if (WorldView.Current && WorldView.Current.World == profile.World && HasMap()) {
             var flightPlan = this.PrepForTravel(SceneType.TileWorld);
             flightPlan.World = WorldView.Current.World;
-            return StartCoroutine(RestoreWorldFromMapTask());
+            return StartCoroutine(RestoreWorldFromMapTask(onFinished));
         }
 
         return GoToWorld(profile.World, onFinished);
@@ -118,6 +118,7 @@ public class SceneTransitions : MonoBehaviour
                 Logger.InfoCh("actions", "Action sequence finished, continuing to load world");
                 actions = true;
             } else {
+                RootUI.Instance.TouchControlsEnabled = false;
                 break;
             }
             attempt++;
@@ -185,7 +186,7 @@ public class SceneTransitions : MonoBehaviour
         if (onFinished != null) onFinished();
     }
 
-    private IEnumerator RestoreWorldFromMapTask()
+    private IEnumerator RestoreWorldFromMapTask(Action onFinished)
     {
         RootUI.Instance.CloseAllDialogs();
         yield return StartCoroutine(DepartFromCurrentScene());
@@ -205,6 +206,8 @@ public class SceneTransitions : MonoBehaviour
         WorldView.Current.gameObject.SetActive(true);
         yield return StartCoroutine(WorldView.Current.OnViewArrival(flightPlan));
         FinishUpTravel();
+
+        if (onFinished != null) onFinished();
     }
 
     public Coroutine GoToWorldMap()

@@ -41,6 +41,19 @@ public class StartTests
 	}
 
 	[Fact]
+	public void TouchIsOffWhileTheTripToTheHomeVillageFadesInAndBackOnOnceItIsReached()
+	{
+		StartMain(true);
+
+		RunFramesUntil(() => Session.Exists && Session.Instance.Scenes.Travelling);
+		Assert.False(RootUI.Instance.TouchControlsEnabled);
+
+		RunFramesUntil(() => WorldView.IsReady() && !Session.Instance.Scenes.Travelling);
+		Assert.True(RootUI.Instance.TouchControlsEnabled);
+		Assert.Null(App.Instance.Errors.Incident);
+	}
+
+	[Fact]
 	public void ErrorWhileBuildingTheStartVillageEndsInTheErrorIncidentNotTheHomeVillage()
 	{
 		GameConfig config = Config.Shared;
