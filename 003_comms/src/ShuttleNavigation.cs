@@ -654,12 +654,16 @@ public class ShuttleNavigation : EntityNavigation
                     d.z - src.z);
 
                 // Each axis is scaled separately to map the authored first and last points onto
-                // start and end. An axis where those two points are equal divides by zero.
-                Vector3 t = new Vector3(v.x / p.x,
-                    v.y / p.y,
-                    v.z / p.z);
+                // start and end. An axis where those two points are equal keeps the authored
+                // offsets and moves evenly by point index towards end.
+                float along = pathIn.Count > 1 ? (float)i / (pathIn.Count - 1) : 0f;
+                Vector3 t = new Vector3(p.x != 0 ? v.x / p.x : along,
+                    p.y != 0 ? v.y / p.y : along,
+                    p.z != 0 ? v.z / p.z : along);
 
-                result[i] = start + new Vector3(delta.x * t.x, delta.y * t.y, delta.z * t.z);
+                result[i] = start + new Vector3(delta.x * t.x + (p.x != 0 ? 0f : v.x),
+                    delta.y * t.y + (p.y != 0 ? 0f : v.y),
+                    delta.z * t.z + (p.z != 0 ? 0f : v.z));
             }
         }
 

@@ -348,6 +348,27 @@ public class BattleTests
 		Assert.Null(App.Instance.Errors.Incident);
 	}
 
+	[Fact]
+	public void BattleButtonSendsTheHomeShuttleOffAlongItsBattlePath()
+	{
+		StartHome(true);
+		TileEntity shuttle = null;
+		StartTests.RunFramesUntil(() => (shuttle = TileWorld.Primary.Entities.Entities.Find(e => e.Navigation is ShuttleNavigation)) != null
+			&& ((ShuttleNavigation)shuttle.Navigation).state == ShuttleNavigation.State.LandedAtHome);
+		Vector3 pad = shuttle.CenterPosition;
+		SendToHud("BattleClicked");
+		ShuttleNavigation navigation = (ShuttleNavigation)shuttle.Navigation;
+		StartTests.RunFramesUntil(() => navigation.state == ShuttleNavigation.State.LeavingForBattle);
+		// The config's battle path climbs straight back from the pad: it keeps its x.
+		for (int i = 0; i < 20 && navigation.state == ShuttleNavigation.State.LeavingForBattle; i++)
+		{
+			PlayerLoop.Tick();
+			Assert.Equal(pad.x, shuttle.CenterPosition.x, 3);
+		}
+		Assert.True(shuttle.CenterPosition.z > pad.z);
+		Assert.Null(App.Instance.Errors.Incident);
+	}
+
 	// --- the rules and error paths the jobs rest on ---
 
 	[Fact]
