@@ -75,6 +75,7 @@ public class SpaceBridgeDirector : MonoBehaviour
 		}
 
 		isDuplicate = false;
+		activeKeyframes = 0;
 		SpaceBridgeSequenceTemplate template = null;
 		var sequences = Config.Shared.spaceBridge.sequences;
 		if (sequences.Count > 0)
@@ -112,6 +113,7 @@ public class SpaceBridgeDirector : MonoBehaviour
 			else
 			{
 				template = sequences[0];
+				troopRewardTemplate = null;
 			}
 		}
 
@@ -163,13 +165,13 @@ public class SpaceBridgeDirector : MonoBehaviour
 		}
 		else
 		{
-			if (!keyframe.highlightReward)
-			{
-				spaceBridge.ClearGenericReward();
-			}
-			else if (keyframe.showReward)
+			if (keyframe.showReward)
 			{
 				spaceBridge.ShowGenericReward();
+			}
+			else if (!keyframe.highlightReward)
+			{
+				spaceBridge.ClearGenericReward();
 			}
 		}
 
