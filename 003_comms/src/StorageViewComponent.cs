@@ -59,6 +59,10 @@ public sealed class StorageViewComponent : ViewComponent
 		if (resourceStorage != null) {
 			resourceStorage.Resources.Changed -= HandleResourceChanged;
 		}
+		if (resources != null) {
+			Destroy(resources);
+			resources = null;
+		}
 	}
 
 	void UpdateStageVisuals()
