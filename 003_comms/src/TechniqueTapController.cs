@@ -303,6 +303,10 @@ public class TechniqueTapController : MonoBehaviour
         {
             foreach (GameObject overlay in buildingOverlays)
             {
+                if (!overlay.activeSelf)
+                {
+                    continue;
+                }
                 Vector3 pos = overlay.transform.position;
                 pos.y = 0;
                 Vector3 dir = pos - mousePos;
