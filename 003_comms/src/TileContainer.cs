@@ -184,11 +184,15 @@ public class TileContainer
                 xPos <= Mathf.FloorToInt(entity.CenterPosition.x + physicalRadius) && yPos <= Mathf.FloorToInt(entity.CenterPosition.y + physicalRadius);
         }
 
-        // The obstacle reference is only ever set here, never cleared, even when the entity moves
-        // away or is removed.
+        // The obstacle reference is set while the entity touches this tile and cleared when it
+        // moves away or is removed.
         if(touchingForObstacles)
         {
             obstacleEntity = entity;
+        }
+        else if(obstacleEntity == entity)
+        {
+            obstacleEntity = null;
         }
 
         // Fast path for first placement: skips the membership check and reports Added even when
@@ -252,6 +256,12 @@ public class TileContainer
             {
                 BuildingChanged.Invoke(this);
             }
+        }
+
+        // Remove obstacle reference
+        if (obstacleEntity == entity)
+        {
+            obstacleEntity = null;
         }
 
         // Remove wall reference
