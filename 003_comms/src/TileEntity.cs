@@ -115,7 +115,7 @@ public class TileEntity
     {
         get
         {
-            if(pausedForComponents != null && pausedForComponents.Count > 0)
+            if(Navigation == null || (pausedForComponents != null && pausedForComponents.Count > 0))
             {
                 Vector3 viewFacing = TileViewUtils.ModelToView(Position.Facing);
                 // LookRotation needs a nonzero direction, so a zero facing yields an all-zero
@@ -124,7 +124,7 @@ public class TileEntity
                 return viewRotatedFacing;
             }
 
-            // Navigation can be null here, unlike in ProjectedViewPosition.
+            // Navigation is not null here.
             return Navigation.GetProjectedViewOrientation();
         }
     }
