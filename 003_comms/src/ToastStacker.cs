@@ -124,7 +124,8 @@ public class ToastStacker : MonoBehaviour
             var notification = toasts[i];
             if (count > 0 || notification.Sticky)
             {
-                count--;
+                if (!notification.Sticky)
+                    count--;
             }
             else
             {
