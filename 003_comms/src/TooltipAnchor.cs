@@ -210,12 +210,12 @@ public class TooltipAnchor : MonoBehaviour
 			// show tooltip above or below
 		case TooltipPosition.AboveLeft:
 		case TooltipPosition.AboveRight:
-			localPos.y = boundsOfContent.min.y - Margin - tooltipBounds.max.y; 
+			localPos.y = boundsOfContent.max.y + Margin - tooltipBounds.min.y; 
 			break;
 			
 		case TooltipPosition.BelowLeft:
 		case TooltipPosition.BelowRight:
-			localPos.y = boundsOfContent.max.y  + Margin - tooltipBounds.min.y; 
+			localPos.y = boundsOfContent.min.y - Margin - tooltipBounds.max.y; 
 			break;
 		}
 		
