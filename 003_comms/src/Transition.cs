@@ -134,9 +134,9 @@ public class Transition : MonoBehaviour
 	// private! use the instance version
 	static Transition TryShow( TransitionType type=TransitionType.Default )
 	{
-		// The running screen is reused unless it is fading out or fully faded in; in those cases a
+		// The running screen is reused unless it is fading out; in that case a
 		// new instance replaces the static one.
-		if( instance && State != TranstionState.FadingOut && State != TranstionState.FadedIn ) {
+		if( instance && State != TranstionState.FadingOut ) {
 			return instance;
 		}
 
