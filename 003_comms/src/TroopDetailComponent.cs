@@ -77,7 +77,7 @@ public class TroopDetailComponent : MonoBehaviour
         {
             template = Portrait.TroopTemplate;
         }
-        return template != null ? template.upgradePath : null;
+        return template != null ? template.upgradePath : this.UpgradePath;
     }
 
     /// <summary>
@@ -108,6 +108,7 @@ public class TroopDetailComponent : MonoBehaviour
         this.UpgradePath = upgradePath;
         TroopTemplate template = null;
         GameObjectUtils.SetActiveIfExists(this.statusLabel, false);
+        GameObjectUtils.SetActiveIfExists(this.progressBar, true);
 
         // Setup takes no null checks: upgradePath, the profile and its troops must all exist.
         var profileTroops = Session.Instance.Profile.Troops;
@@ -191,6 +192,10 @@ public class TroopDetailComponent : MonoBehaviour
             // The formula captures upgradePath and is read whenever Refresh is called, so the
             // value stays current without RefreshEveryFrame.
             this.Portrait.Rooster.SetRoosterFormula(() => { return TroopUtils.GetRoosterValue(upgradePath); });
+            if (this.profileTroops == null)
+            {
+                this.profileTroops = profileTroops;
+            }
             if (this.profileTroops != null)
             {
                 // Removing before adding keeps exactly one handler across repeated Setup calls.
