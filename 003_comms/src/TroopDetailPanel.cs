@@ -48,6 +48,7 @@ public class TroopDetailPanel : MonoBehaviour
     TroopUpgradeControl upgradeControl;
 
     List<TroopSwitchableStatPair> statsList = new List<TroopSwitchableStatPair>();
+    List<UpgradePath> troopUpgradePaths;
     public TroopTemplate Troop { get; private set; }
 
     public bool ShowTexts = true;
@@ -55,6 +56,7 @@ public class TroopDetailPanel : MonoBehaviour
     public void SetTemplate(TroopTemplate troop, List<UpgradePath> troopUpgradePaths = null, int index = -1, bool hasJustUpgraded = false)
     {
         this.Troop = troop;
+        this.troopUpgradePaths = troopUpgradePaths;
 
         // If we do a SetTemplate with a null troop then it's a MIA troop
         TroopLevelTO ownedTroop = null;
@@ -155,7 +157,7 @@ public class TroopDetailPanel : MonoBehaviour
                 GameObjectUtils.SetActiveIfExists(this.statsUnlockedContainer, false);
                 GameObjectUtils.SetActiveIfExists(this.statsLockedContainer, true);
 
-                if (this.campaignPromptPortrait)
+                if (this.campaignPromptPortrait && troop != null)
                 {
                     var playerFaction = Session.Instance.Profile.Faction;
                     FactionConfig otherFaction = null;
@@ -194,7 +196,7 @@ public class TroopDetailPanel : MonoBehaviour
                     }
                 }
 
-                if (this.chestPromptPortrait)
+                if (this.chestPromptPortrait && troop != null)
                 {
                     var suggestedChest = troop.upgradePath.troopUnlockSuggestedChest;
                     var hasSuggestedChest = suggestedChest != null;
@@ -316,14 +318,18 @@ public class TroopDetailPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// Redraws for any finished upgrade, not only this troop's, and passes a null list, so the
-    /// position label is hidden afterwards.
+    /// Redraws when this troop's upgrade finishes, keeping the last list so the position label
+    /// stays in place.
     /// </summary>
     void HandleTroopUpgraded(int slotIndex, TroopLevelTO troopLevel)
     {
-        if (this)
+        if (this && this.Troop != null)
         {
-            SetTemplate(TroopUtils.GetTemplate(troopLevel), null, -1, hasJustUpgraded: true);
+            var upgradedTroop = TroopUtils.GetTemplate(troopLevel);
+            if (upgradedTroop != null && upgradedTroop.upgradePath == this.Troop.upgradePath)
+            {
+                SetTemplate(upgradedTroop, this.troopUpgradePaths, -1, hasJustUpgraded: true);
+            }
         }
     }
     
