@@ -35,8 +35,7 @@ public class TroopSelectView : DialogBackgroundSceneView<TroopSelectView>
 	/// </summary>
 	public Camera GetCamera()
 	{
-		// The camera is picked once and cached, so a later SetUp with another count keeps this
-		// first choice.
+		// The camera is picked once and cached until the next SetUp clears the choice.
 		if (selectedCamera != null)
 		{
 			return selectedCamera;
@@ -76,6 +75,7 @@ public class TroopSelectView : DialogBackgroundSceneView<TroopSelectView>
 		// The count must be set before GetCamera runs below, because the camera choice depends on
 		// it.
 		numTroops = numSlots;
+		selectedCamera = null;
 
 		if (transformerContainers != null)
 		{
