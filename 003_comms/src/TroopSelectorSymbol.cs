@@ -168,15 +168,19 @@ public class TroopSelectorSymbol : MonoBehaviour, Symbolic {
 			}
 			// Pooled visible cells may hold entries not in draggableTroops, so they are refreshed
 			// too.
-			foreach (GameObject visibleCell in Table.VisibleCells) {
-				DraggableTroopContainer component = visibleCell.GetComponent<DraggableTroopContainer>();
-				if (component.DraggableTroop) {
-					component.DraggableTroop.SetSelected(component.DraggableTroop.Troop == selectedTroop);
+			if (Table) {
+				foreach (GameObject visibleCell in Table.VisibleCells) {
+					DraggableTroopContainer component = visibleCell.GetComponent<DraggableTroopContainer>();
+					if (component.DraggableTroop) {
+						component.DraggableTroop.SetSelected(component.DraggableTroop.Troop == selectedTroop);
+					}
 				}
 			}
 		}
 		// Runs on every tap, even when the tapped troop was already selected or selection is off.
-		HandleTroopTap(draggableTroop.Troop);
+		if (HandleTroopTap != null) {
+			HandleTroopTap(draggableTroop.Troop);
+		}
 	}
 
 	public BaseDraggableTroop GetDraggableTroop(TroopTemplate troopTemplate) {

@@ -265,6 +265,33 @@ public class TroopTests
 		}
 	}
 
+	[Fact]
+	public void TheMissionsTroopListSelectsTheTroopTappedInIt()
+	{
+		using (Online game = new Online(null, true))
+		{
+			// The workshop's training unlocks the archer, so the list holds two troops.
+			string locked = game.LockedLevel().troopId;
+			Online.OpenArmoury();
+			Send(Armoury, "HandleStartUpgrade");
+			Send(Armoury, "HandleSkipUpgrade");
+			RunUntil(() => game.LockedLevel().troopId != locked);
+			RootUI.Instance.CloseAllDialogs();
+			RunUntil(() => !RootUI.Instance.HasDialog && Label(Toast + "/TextLabel") == "SPECIAL");
+			Tap(Toast + "/button");
+			Tap(MissionItem + "/regularButton");
+			DispatchDraggableTroop[] troops = null;
+			RunUntil(() => Find(MissionTroops) != null && (troops = Find(MissionTroops).GetComponentsInChildren<DispatchDraggableTroop>()).Length == 2);
+
+			// One of the two taps is on the troop that is not selected yet.
+			troops[1].TriggerTapEvent();
+			troops[0].TriggerTapEvent();
+			Assert.True(troops[0].IsSelected());
+			Assert.False(troops[1].IsSelected());
+			game.AssertNoIncident();
+		}
+	}
+
 	#endregion
 
 	#region Rules and error paths: upgrades, workshop slots
