@@ -59,7 +59,7 @@ public class TroopShuttle
     /// </summary>
     public bool SwapIn(TroopTemplate newTroop, int newTroopLevel, TroopTemplate oldTroop)
     {
-        if (TroopsContains(oldTroop) && !TroopsContains(newTroop))
+        if (TroopsContains(oldTroop) && (newTroop == null || !TroopsContains(newTroop)))
         {
             RemoveTroop(oldTroop);
             if (newTroop != null)
