@@ -396,9 +396,9 @@ public class TroopSubViewComponent : MonoBehaviour
 			// every frame.
 			if (animation != prevShuttleAnimation)
 			{
-				// This condition can only hold if HoldingPositionToLand is the enum's default
-				// value.
-				if (animation == ANIMATION_LANDING && navigation.state == default(ShuttleNavigation.State) && navigation.state == ShuttleNavigation.State.HoldingPositionToLand)
+				// Spawns the landing effect when the shuttle starts landing from the holding
+				// position.
+				if (animation == ANIMATION_LANDING && navigation.state == ShuttleNavigation.State.HoldingPositionToLand)
 				{
 					SpawnStationaryVfx(entity.World.Setup.CanvasLayout.shuttleLandingVfx, TileViewUtils.ModelToView(navigation.GetLandingSpot()));
 				}
