@@ -215,11 +215,11 @@ public class TroopUIAnimation : MonoBehaviour {
 			}
 		}
 
-		// Starts at a random name and steps by two, so with an even count only half the names are
-		// ever tried; for four names starting at 1 it tries 1 then 3.
+		// Starts at a random name and tries each name in turn, wrapping around, until one has a
+		// clip.
 		int randomStart = Random.Range(0, nextName.Length);
 		string selectedProspectiveName = null;
-		for (int i = 0; selectedProspectiveName == null && i < nextName.Length; i+=2) {
+		for (int i = 0; selectedProspectiveName == null && i < nextName.Length; i++) {
 			selectedProspectiveName = nextName[(randomStart + i) % nextName.Length];
 			
 			if (troopAnimation.GetClip(selectedProspectiveName) == null) {
