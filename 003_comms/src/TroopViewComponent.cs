@@ -289,6 +289,9 @@ public sealed class TroopViewComponent : ViewComponent {
             Entity.World.PauseChanged -= HandlePauseChanged;
             Entity.Status.LastAnimationChanged -= HandleAnimationUpdated;
             Entity.Status.HealthChanged -= HandleHealthChanged;
+            if (Entity.FormChange != null) {
+                Entity.FormChange.ChangedForm -= HandleChangedForm;
+            }
             if (Entity.World != null) {
                 Entity.World.Triggers.RemoveTrigger(ShowSpeechBubble);
             }
