@@ -115,8 +115,8 @@ public class UserInventory : PlayerComponent {
 
     public List<InventoryItemTO> GetSupplyDrops() {
         List<InventoryItemTO> to = Items.FindAll(item => {
-            // Unlike FindOwnedChest, this assumes item.reward is never null.
-            if (item.reward.ChestReward != null) {
+            // Like FindOwnedChest, an item with a null reward is skipped.
+            if (item.reward != null && item.reward.ChestReward != null) {
                 ClientChestTemplate clientChest = Config.Shared.GetClientChestById(item.reward.ChestReward.chestId);
                 // An id missing from config counts as not a supply drop.
                 return clientChest != null && clientChest.supplyDrop;
