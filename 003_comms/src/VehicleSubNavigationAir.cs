@@ -30,6 +30,7 @@ public class VehicleSubNavigationAir : VehicleSubNavigationPathed
 
     protected override List<Vector2> FindPath(Vector2 start, Vector2 end, bool append)
     {
+        landing = false;
         // Appending adds only the new end, since the previous end is already in the path.
         if(append)
             return new List<Vector2>() { end };
