@@ -527,6 +527,8 @@ public class VehicleSubNavigationUnpathed : VehicleSubNavigation
 
         {
 
+            prevSpeed = navigation.Velocity.magnitude;
+
             blocked = entity.Position.TranslateWithCollisions(ModifyVelocity(navigation.Velocity, deltaTime), this.ignoreWalls, false);
 
 
