@@ -181,10 +181,10 @@ public class ViewRotater : MonoBehaviour
 		this.currentDistance = towards.magnitude;
 		// Divides by zero if the camera sits exactly on the target.
 		towards /= this.currentDistance;
-		// Euler angles come back in 0..360, so a downward pitch of -10 reads as 350 and the first
-		// clamp snaps it to maxAngleX.
+		// Euler angles come back in 0..360, so the pitch is mapped to -180..180 before it is
+		// clamped against minAngleX and maxAngleX.
 		Vector3 euler = Quaternion.LookRotation(towards).eulerAngles;
-		this.currentAngleX = euler.x;
+		this.currentAngleX = Mathf.DeltaAngle(0f, euler.x);
 		this.currentAngleY = euler.y;
 
 		// The blend start pose is only captured before the first animated frame, so a later drag
