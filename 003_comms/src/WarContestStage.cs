@@ -349,7 +349,7 @@ public abstract class WarContestStage : ContestStageBase
         List<BattleReplayId> replays = new List<BattleReplayId>();
         // Only the first alliance holding this node is searched. Players with no lastBattleId at
         // the node add no replay.
-        WarProgressItemTO progress = WarProgresses.Find(p => p.nodes.Exists(n => n.nodeId == nodeId));
+        WarProgressItemTO progress = WarProgresses != null ? WarProgresses.Find(p => p.nodes.Exists(n => n.nodeId == nodeId)) : null;
         if (progress != null)
         {
             foreach (WarPlayerProgressTO p in progress.playerProgress)
