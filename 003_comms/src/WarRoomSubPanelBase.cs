@@ -22,7 +22,7 @@ public class WarRoomSubPanelBase : MonoBehaviour
 			TimeSpan ts = Stage.GetTimeToExpire();
 			finishedString = DateUtils.CreateFriendlyTimeSpanString(ts, finishedString, false);
 
-			if (ts.TotalMilliseconds < 0.0 && Stage.HaveNudged && Stage.TryNudgeForNextStage())
+			if (ts.TotalMilliseconds < 0.0 && !Stage.HaveNudged && Stage.TryNudgeForNextStage())
 			{
 				Session.Instance.Network.FlushASAP();
 			}
