@@ -246,11 +246,14 @@ public class WolfDevice
                     Logger.Warn("Failed to get android.os.Build.MODEL" + e);
                 }
 
-                // This always runs and overwrites the Android MODEL value, so the cached model is
-                // SystemInfo.deviceModel unless that throws.
+                // This only applies when the Android MODEL value is unavailable, in which case the
+                // cached model is SystemInfo.deviceModel unless that throws.
                 try
                 {
-                    _model = SystemInfo.deviceModel;
+                    if (_model == null)
+                    {
+                        _model = SystemInfo.deviceModel;
+                    }
                 }
 
                 catch (Exception)
