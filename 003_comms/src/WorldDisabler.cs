@@ -10,8 +10,9 @@ public class WorldDisabler : MonoBehaviour
 	/// </summary>
 	private static List<WorldDisabler> disablers = new List<WorldDisabler>();
 
-	private bool wasWorldActiveLastTime;
-	private bool wasWarMapActiveLastTime;
+	private static bool wasWorldActiveLastTime;
+	private static bool wasWarMapActiveLastTime;
+	private static bool isWorldHidden;
 
 	public static void Attach(Transform transform)
 	{
@@ -59,6 +60,12 @@ public class WorldDisabler : MonoBehaviour
 
 	private void SetWorldViewVisibility(bool state)
 	{
+		if (state != isWorldHidden)
+		{
+			return;
+		}
+		isWorldHidden = !state;
+
 		if (WorldView.Current)
 		{
 			if( !state )
