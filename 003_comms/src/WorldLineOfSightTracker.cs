@@ -109,7 +109,7 @@ public class WorldLineOfSightTracker : TileWorldComponent
 					}
 					else
 					{
-						break;
+						continue;
 					}
 				}
 				
@@ -121,7 +121,7 @@ public class WorldLineOfSightTracker : TileWorldComponent
 					}
 					else
 					{
-						break;
+						continue;
 					}
 				}
 				
@@ -133,7 +133,7 @@ public class WorldLineOfSightTracker : TileWorldComponent
 					}
 					else
 					{
-						break;
+						continue;
 					}
 				}
 			}
@@ -247,8 +247,8 @@ public class WorldLineOfSightTracker : TileWorldComponent
 		// A diagonal step is blocked when both orthogonal neighbours toward the entity are walls.
 		if(xDir != 0 && yDir != 0)
 		{
-			TileContainer tileA = Tiles.Get(tile.X + xDir, tile.Y);
-			TileContainer tileB = Tiles.Get(tile.X, tile.Y + yDir);
+			TileContainer tileA = Tiles.Get(tile.X - xDir, tile.Y);
+			TileContainer tileB = Tiles.Get(tile.X, tile.Y - yDir);
 			if(tileA != null && tileA.GetWallSegment() != null && tileB != null && tileB.GetWallSegment() != null)
 			{
 				return true;
