@@ -23,7 +23,7 @@ public class WorldTasksRunner : TileWorldComponent
 
 		// Ticks every task first, then drops the ended ones, so a task that ended this frame has
 		// still been ticked.
-		Tasks.ForEach(t => t.Tick());
+		new List<TileTask>(Tasks).ForEach(t => t.Tick());
 		Tasks.RemoveAll(t => t.Ended);
 	}
 }
