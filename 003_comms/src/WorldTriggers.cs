@@ -270,7 +270,7 @@ public class WorldTriggers : TileWorldComponent
 	{
 		int t = 0;
 		int triggerCount = triggers.Count;
-		while (t < triggerCount)
+		while (t < triggerCount && t < triggers.Count)
 		{
 			Trigger trigger = triggers[t];
 			List<WorldEvent> events = trigger.Events;
