@@ -560,6 +560,7 @@ public class WorldView : BaseSceneView
         RecalculateTickRate();
         // Set directly instead of eased so reverting takes effect at once.
         Time.timeScale = 1.0f;
+        Time.fixedDeltaTime = 0.06666667f;
     }
 
     void OnApplicationPause(bool paused)
