@@ -39,7 +39,7 @@ namespace comms
             RespClaimMembership respClaim = resp.claimMembership;
             // With no alliance in the response, nothing local changes, but base handling still
             // runs.
-            if (respClaim.alliance != null)
+            if (respClaim != null && respClaim.alliance != null)
             {
                 UserProfile profile = Session.Instance.Profile;
                 AllianceTO to = respClaim.alliance;
