@@ -165,8 +165,8 @@ namespace comms
 				{ "pv_damage", battleResultTO.destruction.ToString() },
 				{ "pv_defender_castle_level", castleLevel.ToString() },
 				{ "pv_defender_honour", "" + defenderHonour },
-				{ "pv_defender_alliance_id", setup.Defender.Alliance != null ? setup.Defender.Alliance.Id : null },
-				{ "pv_defender_role", setup.Defender.Profile.AllianceMembership != null && setup.Defender.Profile.AllianceMembership.Role != null ? setup.Defender.Profile.AllianceMembership.Role.id : null },
+				{ "pv_defender_alliance_id", setup.Defender != null && setup.Defender.Alliance != null ? setup.Defender.Alliance.Id : null },
+				{ "pv_defender_role", setup.Defender != null && setup.Defender.Profile != null && setup.Defender.Profile.AllianceMembership != null && setup.Defender.Profile.AllianceMembership.Role != null ? setup.Defender.Profile.AllianceMembership.Role.id : null },
 				{ "ig_item_group", "battle" },
 				{ "pv_contest_type", attackType }
 			};
