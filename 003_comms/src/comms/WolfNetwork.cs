@@ -365,6 +365,10 @@ namespace comms
 			// Assigned through the field, which skips the setter, so GoOnline and the loop see
 			// Disconnected and the loop starts connecting.
 			this.status = WolfNetworkStatus.Disconnected;
+			if (this.authenticator == null)
+			{
+				this.authenticator = new Authenticator();
+			}
 			
 			AppConfig.EnvConfig selected = AppConfig.Selected();
 			this.network = SANetwork.Create( selected.networkConfig );
