@@ -55,13 +55,7 @@ public class TroopTests
 		using (Online game = new Online())
 		{
 			// The workshop's training unlocks the archer, which has no technique.
-			string locked = game.LockedLevel().troopId;
-			Online.OpenArmoury();
-			Send(Armoury, "HandleStartUpgrade");
-			Send(Armoury, "HandleSkipUpgrade");
-			RunUntil(() => game.LockedLevel().troopId != locked);
-			RootUI.Instance.CloseAllDialogs();
-			RunUntil(() => !RootUI.Instance.HasDialog);
+			game.UnlockTheLockedTroop();
 
 			Send(Hud, "ShowSpaceShip");
 			CharacterSelectorItem own = null, archer = null;
@@ -271,13 +265,8 @@ public class TroopTests
 		using (Online game = new Online(null, true))
 		{
 			// The workshop's training unlocks the archer, so the list holds two troops.
-			string locked = game.LockedLevel().troopId;
-			Online.OpenArmoury();
-			Send(Armoury, "HandleStartUpgrade");
-			Send(Armoury, "HandleSkipUpgrade");
-			RunUntil(() => game.LockedLevel().troopId != locked);
-			RootUI.Instance.CloseAllDialogs();
-			RunUntil(() => !RootUI.Instance.HasDialog && Label(Toast + "/TextLabel") == "SPECIAL");
+			game.UnlockTheLockedTroop();
+			RunUntil(() => Label(Toast + "/TextLabel") == "SPECIAL");
 			Tap(Toast + "/button");
 			Tap(MissionItem + "/regularButton");
 			DispatchDraggableTroop[] troops = null;
@@ -637,6 +626,18 @@ public class TroopTests
 			TileWorld.Primary.Editor.SetSelections(new List<TileEntity> { workshop });
 			Send(WorkshopPanel, "UpgradeTroopClicked");
 			RunUntil(() => Session.Instance.Profile.Troops.GetUpgradeSlots()[0] != null);
+		}
+
+		/// <summary>The workshop's training paid away: the locked troop its reward grants is unlocked, the dialogs closed.</summary>
+		public void UnlockTheLockedTroop()
+		{
+			string locked = LockedLevel().troopId;
+			OpenArmoury();
+			Send(Armoury, "HandleStartUpgrade");
+			Send(Armoury, "HandleSkipUpgrade");
+			RunUntil(() => LockedLevel().troopId != locked);
+			RootUI.Instance.CloseAllDialogs();
+			RunUntil(() => !RootUI.Instance.HasDialog);
 		}
 
 		/// <summary>From the HUD's toast to the mission's troops chosen and sent.</summary>
