@@ -33,11 +33,11 @@ namespace com.torvinex.wolf.config
 		}
 		public static TroopDonationTemplate CreateAndPopulate(GameConfig root, TroopDonationTemplateTO troopDonationTemplateTO)
 		{
-TroopDonationTemplate obj = new TroopDonationTemplate(root, troopDonationTemplateTO);
+TroopDonationTemplate troopDonationTemplate = new TroopDonationTemplate(root, troopDonationTemplateTO);
 			// The constructor has already populated a non-null record, so this second call clears
 			// and rebuilds both lists. With a null record it throws.
-			obj.Populate(troopDonationTemplateTO);
-			return obj;
+			troopDonationTemplate.Populate(troopDonationTemplateTO);
+			return troopDonationTemplate;
 		}
 		public void Populate(TroopDonationTemplateTO troopDonationTemplateTO)
 		{

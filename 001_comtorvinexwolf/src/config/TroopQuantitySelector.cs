@@ -35,11 +35,11 @@ namespace com.torvinex.wolf.config
 		}
 		public static TroopQuantitySelector CreateAndPopulate(GameConfig root, TroopQuantitySelectorTO troopQuantitySelectorTO)
 		{
-TroopQuantitySelector obj = new TroopQuantitySelector(root, troopQuantitySelectorTO);
+TroopQuantitySelector troopQuantitySelector = new TroopQuantitySelector(root, troopQuantitySelectorTO);
 			// The constructor has already populated a non-null record, so this second call
 			// replaces the nested selector with a new one.
-			obj.Populate(troopQuantitySelectorTO);
-			return obj;
+			troopQuantitySelector.Populate(troopQuantitySelectorTO);
+			return troopQuantitySelector;
 		}
 		public void Populate(TroopQuantitySelectorTO troopQuantitySelectorTO)
 		{
