@@ -18,20 +18,20 @@ public class SystemMessageNotification : NotificationBase
 
 	protected override void OnAddedNonHistoric(NotificationPeriod period)
 	{
-		DateTime dateTime = ServerTime.Instance.ServerToLocalTime(this.systemMessage.expiry);
-		if (ServerTime.Instance.GetCurrentTime() < dateTime)
+		DateTime expiryTime = ServerTime.Instance.ServerToLocalTime(this.systemMessage.expiry);
+		if (ServerTime.Instance.GetCurrentTime() < expiryTime)
 		{
-			string str = Lang.Tran(this.systemMessage.langKey, this.systemMessage.fallbackText);
-			if (!string.IsNullOrEmpty(str))
+			string message = Lang.Tran(this.systemMessage.langKey, this.systemMessage.fallbackText);
+			if (!string.IsNullOrEmpty(message))
 			{
 				if (this.systemMessage.scope == SystemMessageTO.Scope.Prompt)
 				{
-					BasicDialog.Show(str, null);
+					BasicDialog.Show(message, null);
 					return;
 				}
 				if (this.systemMessage.scope == SystemMessageTO.Scope.Toast)
 				{
-					AlertToast.AddToRootUI(str, 10f);
+					AlertToast.AddToRootUI(message, 10f);
 				}
 			}
 		}

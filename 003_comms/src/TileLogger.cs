@@ -24,9 +24,9 @@ public class TileLogger
     {
         if (Enabled && handler != null)
         {
-            var str = handler();
-            if (str != null)
-                Logger.LogCh("tileworld", str);
+            var message = handler();
+            if (message != null)
+                Logger.LogCh("tileworld", message);
         }
     }
 
@@ -42,9 +42,9 @@ public class TileLogger
         {
             if (EntitiesFilter.Count == 0 || EntitiesFilter.Contains(entity))
             {
-                var str = handler();
-                if (str != null)
-                    Logger.LogCh("tileworld", entity + " " + str);
+                var message = handler();
+                if (message != null)
+                    Logger.LogCh("tileworld", entity + " " + message);
             }
         }
     }

@@ -19,12 +19,12 @@ public class TroopSwitchableStatPair : MonoBehaviour {
 	public void Setup(EntityStatWithMinMax stat) {
 		// A bar only when a max exists and exceeds the current value, so a maxed stat shows as
 		// text.
-		bool flag = stat.max != null && stat.max.value > stat.current.value;
+		bool showBar = stat.max != null && stat.max.value > stat.current.value;
 
-		GameObjectUtils.SetActiveIfExists(barObject, flag);
-		GameObjectUtils.SetActiveIfExists(textObject, !flag);
+		GameObjectUtils.SetActiveIfExists(barObject, showBar);
+		GameObjectUtils.SetActiveIfExists(textObject, !showBar);
 
-		if (flag) {
+		if (showBar) {
 			if (bar) {
 				// For example current 300 of max 1200 fills the bar to 0.25.
 				bar.value = stat.current.value / stat.max.value;

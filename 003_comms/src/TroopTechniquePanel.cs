@@ -12,10 +12,10 @@ public class TroopTechniquePanel : MonoBehaviour {
 	private UIScalingSprite icon;
 
 	public void Setup(TechniqueTemplate technique) {
-		bool flag = technique != null;
+		bool hasTechnique = technique != null;
 		// A null technique hides the whole panel.
-		gameObject.SetActive(flag);
-		if (flag) {
+		gameObject.SetActive(hasTechnique);
+		if (hasTechnique) {
 			PopulateUtil.Populate(nameLabel, Lang.Tran(technique.name));
 			PopulateUtil.Populate(descriptionLabel, Lang.Tran(technique.description));
 			if (icon != null) {

@@ -41,10 +41,10 @@ namespace comms
             // view would show the old flag.
             if (alliance != null)
             {
-                AllianceMember Member = alliance.FindPlayerMembership();
-                if (Member != null)
+                AllianceMember member = alliance.FindPlayerMembership();
+                if (member != null)
                 {
-                    Member.Flag = flag;
+                    member.Flag = flag;
                 }
             }
         }
