@@ -26,8 +26,8 @@ public class SelectDispatchMissionTroopsDialog : BaseDialog
 
 	public static void Show(DispatchMissionStatus missionStatus)
 	{
-		GameObject gameObject = (GameObject)ResourceLoader.Instance.Load(Config.Shared.uiConfig.selectDispatchMissionTroopsDialog);
-		SelectDispatchMissionTroopsDialog selectDispatchMissionTroopsDialog = RootUI.AddDialogPrefab<SelectDispatchMissionTroopsDialog>(gameObject);
+		GameObject prefab = (GameObject)ResourceLoader.Instance.Load(Config.Shared.uiConfig.selectDispatchMissionTroopsDialog);
+		SelectDispatchMissionTroopsDialog selectDispatchMissionTroopsDialog = RootUI.AddDialogPrefab<SelectDispatchMissionTroopsDialog>(prefab);
 		selectDispatchMissionTroopsDialog.Setup(missionStatus);
 	}
 
@@ -76,9 +76,9 @@ public class SelectDispatchMissionTroopsDialog : BaseDialog
 		{
 			// Start is offered only when every enabled slot holds a troop; with no enabled slots
 			// this is true.
-			bool flag = this.details.slots.FindAll((DispatchTroopSlot s) => s.enabled).TrueForAll((DispatchTroopSlot s) => s.TroopTemplate != null);
-			GameObjectUtils.SetActiveIfExists(this.startButton, flag);
-			GameObjectUtils.SetActiveIfExists(this.autoSelectButton, !flag);
+			bool allEnabledSlotsFilled = this.details.slots.FindAll((DispatchTroopSlot s) => s.enabled).TrueForAll((DispatchTroopSlot s) => s.TroopTemplate != null);
+			GameObjectUtils.SetActiveIfExists(this.startButton, allEnabledSlotsFilled);
+			GameObjectUtils.SetActiveIfExists(this.autoSelectButton, !allEnabledSlotsFilled);
 		}
 	}
 
@@ -121,23 +121,23 @@ public class SelectDispatchMissionTroopsDialog : BaseDialog
 	private List<TroopTemplate> ExtractAutoSelectTroops(List<TroopTemplate> selectableTroops)
 	{
 		selectableTroops.Sort((TroopTemplate a, TroopTemplate b) => TroopUtils.GetAutoSelectValue(a).CompareTo(TroopUtils.GetAutoSelectValue(b)));
-		List<TroopSelector> list = DispatchUtils.UnrollTroopSelectors(this.missionStatus.Mission);
-		list.Sort((TroopSelector a, TroopSelector b) => ((a.troopLevel == null) ? 0 : a.troopLevel.min) - ((b.troopLevel == null) ? 0 : b.troopLevel.min));
-		List<TroopTemplate> list2 = new List<TroopTemplate>();
-		foreach (TroopSelector troopSelector in list)
+		List<TroopSelector> troopSelectors = DispatchUtils.UnrollTroopSelectors(this.missionStatus.Mission);
+		troopSelectors.Sort((TroopSelector a, TroopSelector b) => ((a.troopLevel == null) ? 0 : a.troopLevel.min) - ((b.troopLevel == null) ? 0 : b.troopLevel.min));
+		List<TroopTemplate> chosenTroops = new List<TroopTemplate>();
+		foreach (TroopSelector selector in troopSelectors)
 		{
-			int num = selectableTroops.FindIndex((TroopTemplate t) => troopSelector.Matches(t));
-			if (num != -1)
+			int index = selectableTroops.FindIndex((TroopTemplate t) => selector.Matches(t));
+			if (index != -1)
 			{
-				list2.Add(selectableTroops[num]);
-				selectableTroops.RemoveAt(num);
+				chosenTroops.Add(selectableTroops[index]);
+				selectableTroops.RemoveAt(index);
 			}
 			else
 			{
 				break;
 			}
 		}
-		return list2;
+		return chosenTroops;
 	}
 
 	private void MoveAutoTroopsToSlots(List<TroopTemplate> selectedTroops)
@@ -145,14 +145,14 @@ public class SelectDispatchMissionTroopsDialog : BaseDialog
 		// Shared enumerator across the loop: each found troop takes the next slot in order,
 		// disabled slots included.
 		List<DispatchTroopSlot>.Enumerator enumerator = this.details.slots.GetEnumerator();
-		foreach (TroopTemplate current in selectedTroops)
+		foreach (TroopTemplate troop in selectedTroops)
 		{
-			BaseDraggableTroop draggableTroop = this.troopSelector.GetDraggableTroop(current);
+			BaseDraggableTroop draggableTroop = this.troopSelector.GetDraggableTroop(troop);
 			if (draggableTroop)
 			{
 				if (enumerator.MoveNext())
 				{
-					enumerator.Current.SetTroop(current, false);
+					enumerator.Current.SetTroop(troop, false);
 					enumerator.Current.WasAuto = true;
 				}
 				else
@@ -167,7 +167,7 @@ public class SelectDispatchMissionTroopsDialog : BaseDialog
 			{
 				Logger.Error(-1, new object[]
 				{
-					"Failed to find draggable troop " + current.id
+					"Failed to find draggable troop " + troop.id
 				});
 			}
 		}
@@ -188,11 +188,11 @@ public class SelectDispatchMissionTroopsDialog : BaseDialog
 		// Lowest auto-select value first; the first troop that fits the slot's selector wins, or
 		// any troop if the slot has none.
 		troopsAvailable.Sort((TroopTemplate a, TroopTemplate b) => TroopUtils.GetAutoSelectValue(a).CompareTo(TroopUtils.GetAutoSelectValue(b)));
-		foreach (TroopTemplate current in troopsAvailable)
+		foreach (TroopTemplate troop in troopsAvailable)
 		{
-			if (slot.troopSelector == null || slot.troopSelector.Matches(current))
+			if (slot.troopSelector == null || slot.troopSelector.Matches(troop))
 			{
-				slot.SetTroop(current, false);
+				slot.SetTroop(troop, false);
 				slot.WasAuto = true;
 				break;
 			}
@@ -214,18 +214,18 @@ public class SelectDispatchMissionTroopsDialog : BaseDialog
 	{
 		if (troop != null)
 		{
-			DispatchDraggableTroop componentInParent = troop.gameObject.GetComponentInParent<DispatchDraggableTroop>();
-			if (componentInParent != null)
+			DispatchDraggableTroop dispatchTroop = troop.gameObject.GetComponentInParent<DispatchDraggableTroop>();
+			if (dispatchTroop != null)
 			{
-				List<DispatchTroopSlot> list = new List<DispatchTroopSlot>();
-				foreach (DispatchTroopSlot current in this.details.slots)
+				List<DispatchTroopSlot> validSlots = new List<DispatchTroopSlot>();
+				foreach (DispatchTroopSlot slot in this.details.slots)
 				{
-					if (current.CanAccept(componentInParent.Troop))
+					if (slot.CanAccept(dispatchTroop.Troop))
 					{
-						list.Add(current);
+						validSlots.Add(slot);
 					}
 				}
-				componentInParent.AddValidSlots(list);
+				dispatchTroop.AddValidSlots(validSlots);
 			}
 		}
 	}
