@@ -116,15 +116,15 @@ public class ShuttleTrackerView : WorldDependent
     {
         // Only entities with ShuttleNavigation are followed, and each new shuttle replaces the
         // previous target.
-        var component = entity.FindComponent<ShuttleNavigation>();
+        var shuttleNavigation = entity.FindComponent<ShuttleNavigation>();
 
-        if (component != null)
+        if (shuttleNavigation != null)
         {
             TrackObject(entity);
         }
     }
     
-    private void TrackObject(TileEntity obj)
+    private void TrackObject(TileEntity entity)
     {
         if (trackTarget != null)
         {
@@ -133,7 +133,7 @@ public class ShuttleTrackerView : WorldDependent
             trackTarget.Removed -= DisableView;
         }
 
-        trackTarget = obj;
+        trackTarget = entity;
         cameraWidget.enabled = !(trackTarget == null);
 
         if (trackTarget != null)
@@ -164,10 +164,10 @@ public class ShuttleTrackerView : WorldDependent
         }
     }
     
-    private void SetViewActive(bool enabled)
+    private void SetViewActive(bool active)
     {
-        this.cameraWidget.enabled = enabled;
-        this.gameObject.SetActive(enabled);
+        this.cameraWidget.enabled = active;
+        this.gameObject.SetActive(active);
     }
     
     private void Update()

@@ -72,10 +72,10 @@ public class TechniqueUpgradeDraggableSpark : UIDragDropItem
 		base.OnDragDropMove (delta);
 
 		TechniqueUpgradeSparkHolder holder = null;
-		var obj = UICamera.currentTouch.current;
-		if (obj != null)
+		var hoveredObject = UICamera.currentTouch.current;
+		if (hoveredObject != null)
 		{
-			holder = obj.GetComponentInParent<TechniqueUpgradeSparkHolder>();
+			holder = hoveredObject.GetComponentInParent<TechniqueUpgradeSparkHolder>();
 			if (holder != null)
 			{
 				holder.UpdateHovered(Spark);
@@ -99,8 +99,7 @@ public class TechniqueUpgradeDraggableSpark : UIDragDropItem
 			holder = surface.GetComponentInParent<TechniqueUpgradeSparkHolder>();
 			if (holder != null)
 			{
-				var value = Spark;
-				holder.Spark = value;
+				holder.Spark = Spark;
 			}
 		}
 

@@ -103,8 +103,8 @@ public class ToastStacker : MonoBehaviour
             var nextToScheduled = this.schedule.Peek();
             if (this.relativeTime >= nextToScheduled.Time)
             {
-                var toast = this.schedule.Dequeue();
-                this.AddToast(toast.Toast);
+                var scheduledToast = this.schedule.Dequeue();
+                this.AddToast(scheduledToast.Toast);
             }
         }
 
@@ -217,8 +217,8 @@ public class ToastStacker : MonoBehaviour
 
     public void AddTestToast()
     {
-        var obj = (GameObject) ResourceLoader.Instantiate(this.testToastTemplate);
-        obj.name = "Test toast " + DateTime.Now.ToString("T");
-        this.AddToast(obj);
+        var toastObject = (GameObject) ResourceLoader.Instantiate(this.testToastTemplate);
+        toastObject.name = "Test toast " + DateTime.Now.ToString("T");
+        this.AddToast(toastObject);
     }
 }
