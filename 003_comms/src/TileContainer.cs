@@ -280,11 +280,11 @@ public class TileContainer
         {
             for (int i = 0; i < count; ++i)
             {
-                TileEntity current = walls[i];
+                TileEntity wall = walls[i];
                 // Removed walls may still be in the list; the first one not removed is returned.
-                if (!current.IsRemoved)
+                if (!wall.IsRemoved)
                 {
-                    return current;
+                    return wall;
                 }
             }
         }

@@ -411,8 +411,8 @@ public class TileWorld {
             // the same value. This assumes every tick uses the same deltaTime. Example: start
             // 1,000,000 ms, deltaTime 0.05, TickNumber 20 gives 1,000,000 + 0.05 * 20 * 1000 =
             // 1,001,000 ms.
-            var timeoutms = (long)(Setup.StartingServerTimeStamp + (deltaTime * TickNumber * 1000));
-            ServerTimeAtTick = DateUtils.UnixTimeStampToDateTime(timeoutms);
+            var serverTimeMs = (long)(Setup.StartingServerTimeStamp + (deltaTime * TickNumber * 1000));
+            ServerTimeAtTick = DateUtils.UnixTimeStampToDateTime(serverTimeMs);
         }
         else
         {
@@ -604,7 +604,7 @@ public class TileWorld {
 
     private void CalculateNumberOfBuildingsThatContributeToStrongholdDamage()
     {
-        int newBuildings = 0; // Count starting at 0.
+        int contributingBuildingCount = 0; // Count starting at 0.
 
         var tileEntities = Entities.Entities;
         TileEntity castle = Entities.FindCastle();
@@ -619,12 +619,11 @@ public class TileWorld {
             && tileEntity.TemplateAsBuilding.defensiveValue > 0
             && tileEntity.Targetable)
             {
-                newBuildings++;
+                contributingBuildingCount++;
             }
         }
 
-        float recalculatedType = newBuildings;
-        float buildingsThatContribute = recalculatedType;
+        float buildingsThatContribute = contributingBuildingCount;
         float damageToStronghold = Config.Shared.battleConfig.strongholdDamageRatio;
         // Each counted building carries an equal share of the configured ratio. Example: ratio 0.5
         // over 10 buildings gives 0.05 per destroyed building.

@@ -81,9 +81,9 @@ public class TroopSelectorSymbol : MonoBehaviour, Symbolic {
 					}
 					// A troop already in a slot shows as selected and is never locked; another
 					// troop sharing its id or troop identity is locked.
-					bool flag = SelectedTroopsContainsExactMatch(troopTemplateList, ui.Troop);
-					ui.SetSelected(flag);
-					if (!flag) {
+					bool alreadyInSlot = SelectedTroopsContainsExactMatch(troopTemplateList, ui.Troop);
+					ui.SetSelected(alreadyInSlot);
+					if (!alreadyInSlot) {
 						ui.SetLocked(SelectedTroopsContainsMatchingId(troopTemplateList, ui.Troop));
 					}
 					else {
@@ -161,18 +161,18 @@ public class TroopSelectorSymbol : MonoBehaviour, Symbolic {
 			if (troopDetail && selectedTroop != null) {
 				troopDetail.Setup(selectedTroop.upgradePath);
 			}
-			foreach (BaseDraggableTroop draggableTroop2 in draggableTroops) {
-				if (draggableTroop2) {
-					draggableTroop2.SetSelected(draggableTroop2.Troop == selectedTroop);
+			foreach (BaseDraggableTroop listedTroop in draggableTroops) {
+				if (listedTroop) {
+					listedTroop.SetSelected(listedTroop.Troop == selectedTroop);
 				}
 			}
 			// Pooled visible cells may hold entries not in draggableTroops, so they are refreshed
 			// too.
 			if (Table) {
 				foreach (GameObject visibleCell in Table.VisibleCells) {
-					DraggableTroopContainer component = visibleCell.GetComponent<DraggableTroopContainer>();
-					if (component.DraggableTroop) {
-						component.DraggableTroop.SetSelected(component.DraggableTroop.Troop == selectedTroop);
+					DraggableTroopContainer container = visibleCell.GetComponent<DraggableTroopContainer>();
+					if (container.DraggableTroop) {
+						container.DraggableTroop.SetSelected(container.DraggableTroop.Troop == selectedTroop);
 					}
 				}
 			}
@@ -234,9 +234,9 @@ public class TroopSelectorSymbol : MonoBehaviour, Symbolic {
 			}
 		}
 		foreach (BaseDraggableTroop draggableTroop in draggableTroops) {
-			bool flag = SelectedTroopsContainsExactMatch(troopTemplateList, draggableTroop.Troop);
-			draggableTroop.SetSelected(flag);
-			if (!flag) {
+			bool alreadyInSlot = SelectedTroopsContainsExactMatch(troopTemplateList, draggableTroop.Troop);
+			draggableTroop.SetSelected(alreadyInSlot);
+			if (!alreadyInSlot) {
 				draggableTroop.SetLocked(SelectedTroopsContainsMatchingId(troopTemplateList, draggableTroop.Troop));
 			}
 			else {
