@@ -80,9 +80,9 @@ public class TroopUIAnimation : MonoBehaviour {
 			}
 			
 			troopModelContainer.DestroyChildren();
-			var obj = ResourceLoader.Instance.Load(prefab);
-			if (obj) {
-				troopObj = (GameObject)ResourceLoader.Instantiate(obj);
+			var loadedPrefab = ResourceLoader.Instance.Load(prefab);
+			if (loadedPrefab) {
+				troopObj = (GameObject)ResourceLoader.Instantiate(loadedPrefab);
 				troopObj.transform.parent = troopModelContainer.transform;
 				troopObj.transform.localScale = Vector3.one;
 				troopObj.transform.localRotation = Quaternion.identity;
@@ -152,8 +152,7 @@ public class TroopUIAnimation : MonoBehaviour {
 			if (victoryState.HasValue) {
 				TroopAnimationGroup group = ConfigUtils.GetCommonAnimationGroup(troop);
 				if (group != null) {
-					var victory = victoryState.Value;
-					if (victory) {
+					if (victoryState.Value) {
 						if (group.celebrate != null && group.celebrate.animationPrefixes != null) {
 							waitTime = TryPlay(group.celebrate.animationPrefixes.ToArray());
 						}
@@ -204,7 +203,7 @@ public class TroopUIAnimation : MonoBehaviour {
 		}
 	}
 
-	private float TryPlay(params string[] nextName) {
+	private float TryPlay(params string[] candidateNames) {
 		if (troopAnimation == null) {
 			if (troopObj != null) {
 				troopAnimation = troopObj.GetComponentInChildren<Animation>();
@@ -217,10 +216,10 @@ public class TroopUIAnimation : MonoBehaviour {
 
 		// Starts at a random name and tries each name in turn, wrapping around, until one has a
 		// clip.
-		int randomStart = Random.Range(0, nextName.Length);
+		int randomStart = Random.Range(0, candidateNames.Length);
 		string selectedProspectiveName = null;
-		for (int i = 0; selectedProspectiveName == null && i < nextName.Length; i++) {
-			selectedProspectiveName = nextName[(randomStart + i) % nextName.Length];
+		for (int i = 0; selectedProspectiveName == null && i < candidateNames.Length; i++) {
+			selectedProspectiveName = candidateNames[(randomStart + i) % candidateNames.Length];
 			
 			if (troopAnimation.GetClip(selectedProspectiveName) == null) {
 				selectedProspectiveName = null;

@@ -29,16 +29,16 @@ public class UserTimelines : PlayerComponent {
 
 
     public UserTimeline GetTimelineWithBundleEndingSoonest() {
-	var list = timelines.Where(t => t.Value.StepStatus == TimelineStatusTO.Status.InProgress &&
+	var activeBundleTimelines = timelines.Where(t => t.Value.StepStatus == TimelineStatusTO.Status.InProgress &&
 				   t.Value.Bundle != null)
 	    .Select(t => t.Value)
 	    .ToList();
 
 	// A timeline with no NextEvent sorts as ending earliest because it falls back to
 	// DateTime.MinValue.
-	list.Sort((a, b) => Math.Sign((a.NextEvent ?? DateTime.MinValue).ToFileTime()
+	activeBundleTimelines.Sort((a, b) => Math.Sign((a.NextEvent ?? DateTime.MinValue).ToFileTime()
 				      - (b.NextEvent ?? DateTime.MinValue).ToFileTime()));
-	return list.FirstOrDefault();
+	return activeBundleTimelines.FirstOrDefault();
     }
 
     public UserTimeline GetTimelineById(string id) {
@@ -74,9 +74,9 @@ public class UserTimelines : PlayerComponent {
 	// populate from TO
 	if (to.profileExtra != null) {
 	    foreach (var timelineTo in to.profileExtra.timelineStatuses) {
-		UserTimeline tl = null;
-		if (timelines.TryGetValue(timelineTo.timelineId, out tl)) {
-		    tl.PopulateFromTO(timelineTo);
+		UserTimeline timeline = null;
+		if (timelines.TryGetValue(timelineTo.timelineId, out timeline)) {
+		    timeline.PopulateFromTO(timelineTo);
 		} else {
 		    Logger.WarnCh("timeline", "Timeline has been erased: " + timelineTo.timelineId);
 		}
