@@ -89,9 +89,9 @@ public class VehicleSubNavigationCanvas : VehicleSubNavigationPathed
             }
         }
 
-        float d = heightGoal - entity.CenterPosition.z;
-        d = Mathf.Clamp(d, deltaTime*-10f, deltaTime*10f);
-        vel.z = d;
+        float heightDelta = heightGoal - entity.CenterPosition.z;
+        heightDelta = Mathf.Clamp(heightDelta, deltaTime*-10f, deltaTime*10f);
+        vel.z = heightDelta;
 
         return vel;
     }
@@ -113,18 +113,18 @@ public class VehicleSubNavigationCanvas : VehicleSubNavigationPathed
     /// </summary>
     public List<Vector2> GetPath(float resolution)
     {
-        List<Vector2> list = new List<Vector2>();
+        List<Vector2> bakedPath = new List<Vector2>();
         ProcessNewPath();
         if ( path != null)
         {
             // A resolution of zero or below never advances, so the loop does not end.
             for(float f=0; f<path.Length;f+=resolution)
             {
-                list.Add(Spline.CatmullRom(path,f));
+                bakedPath.Add(Spline.CatmullRom(path,f));
             }
         }
 
-        return list;
+        return bakedPath;
     }
 
     /// <summary>

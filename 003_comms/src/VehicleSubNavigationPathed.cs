@@ -85,11 +85,11 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
         {
 
-            com.torvinex.wolf.config.TechniqueScout templ = tech as com.torvinex.wolf.config.TechniqueScout;
+            com.torvinex.wolf.config.TechniqueScout scout = tech as com.torvinex.wolf.config.TechniqueScout;
 
-            carSpeed = templ.moveSpeed;
+            carSpeed = scout.moveSpeed;
 
-            driftFactor = templ.driftFactor;
+            driftFactor = scout.driftFactor;
 
         }
 
@@ -266,9 +266,7 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
 
 
-        bool success = DoTranslation(steering);
-
-        return success;
+        return DoTranslation(steering);
 
     }
 
@@ -379,7 +377,7 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
             {
 
-                List<Vector2> p2 = FindPath(startPoint, endPoint, true);
+                List<Vector2> foundPath = FindPath(startPoint, endPoint, true);
 
 
 
@@ -407,15 +405,15 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
 
 
-                if (p2 != null)
+                if (foundPath != null)
 
                 {
 
-                    for (int i = 0; i < p2.Count; i++)
+                    for (int i = 0; i < foundPath.Count; i++)
 
                     {
 
-                        pathList.Add(p2[i]);
+                        pathList.Add(foundPath[i]);
 
                     }
 
@@ -512,9 +510,9 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
     {
 
-        List<Vector2> tmpList = new List<Vector2>();
+        List<Vector2> filledPath = new List<Vector2>();
 
-        var vecArray = pathList.ToArray();
+        var pathArray = pathList.ToArray();
 
 
 
@@ -550,7 +548,7 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
             {
 
-                tmpList.Add(pathList[i]);
+                filledPath.Add(pathList[i]);
 
             }
 
@@ -560,7 +558,7 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
             {
 
-                dist = AddPathSteps(tmpList, vecArray, i, dist);
+                dist = AddPathSteps(filledPath, pathArray, i, dist);
 
             }
 
@@ -570,7 +568,7 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
         pathList.Clear();
 
-        pathList.AddRange(tmpList);
+        pathList.AddRange(filledPath);
 
     }
 
@@ -628,23 +626,23 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
         {
 
-            Vector2 lastPoint = pathList[i];
+            Vector2 currentPoint = pathList[i];
 
-            Vector2 point = pathList[i - 1];
+            Vector2 previousPoint = pathList[i - 1];
 
             Vector2 nextPoint = pathList[i + 1];
 
 
 
-            Vector2 delta = lastPoint - point;
+            Vector2 delta = currentPoint - previousPoint;
 
-            Vector2 nextDelta = nextPoint - lastPoint;
+            Vector2 nextDelta = nextPoint - currentPoint;
 
-            float d = Vector2.Angle(delta, nextDelta);
+            float turnAngle = Vector2.Angle(delta, nextDelta);
 
 
 
-            if (d > 40.0f)
+            if (turnAngle > 40.0f)
 
             {
 
@@ -839,15 +837,15 @@ public class VehicleSubNavigationPathed : VehicleSubNavigation
 
     {
 
-        int numer = Mathf.CeilToInt(timeAlongPath + 1);
+        int keepCount = Mathf.CeilToInt(timeAlongPath + 1);
 
 
 
-        if (path != null && path.Length > numer)
+        if (path != null && path.Length > keepCount)
 
         {
 
-            System.Array.Resize<Vector2>(ref path, numer);
+            System.Array.Resize<Vector2>(ref path, keepCount);
 
         }
 
