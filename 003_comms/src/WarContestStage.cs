@@ -173,9 +173,9 @@ public abstract class WarContestStage : ContestStageBase
     // Returns names of players at a node
     public List<string> GetPlayerNamesAtNode(WarNodeTO node)
     {
-        List<string> list = new List<string>();
+        List<string> names = new List<string>();
         if (WarProgresses == null) 
-            return list;
+            return names;
 
         foreach (WarProgressItemTO progress in WarProgresses)
         {
@@ -185,21 +185,21 @@ public abstract class WarContestStage : ContestStageBase
                 foreach (WarPlayerProgressTO p in progress.playerProgress)
                 {
                     if (p.wins == nodeindex)
-                        list.Add(p.name);
+                        names.Add(p.name);
                 }
                 break;
             }
         }
         
-        return list;
+        return names;
     }
   
     // Returns state of players at a node
     public List<WarPlayerProgressTO> GetPlayerProgressAtNode(WarNodeTO node)
     {
-        List<WarPlayerProgressTO> list = new List<WarPlayerProgressTO>();
+        List<WarPlayerProgressTO> players = new List<WarPlayerProgressTO>();
         if (WarProgresses == null || node == null) 
-            return list;
+            return players;
 
         foreach (WarProgressItemTO progress in WarProgresses)
         {
@@ -209,13 +209,13 @@ public abstract class WarContestStage : ContestStageBase
                 foreach (WarPlayerProgressTO p in progress.playerProgress)
                 {
                     if (p.wins == nodeindex)
-                        list.Add(p);
+                        players.Add(p);
                 }
                 break;
             }
         }
         
-        return list;
+        return players;
     }
   
     // Returns players who are past the last node
@@ -229,29 +229,29 @@ public abstract class WarContestStage : ContestStageBase
     // Returns count of players finished
     public int GetPlayerCountWhoFinished(WarProgressItemTO progress)
     {
-        int n = 0;
-        int count = progress.nodes.Count;
+        int finishedCount = 0;
+        int nodeCount = progress.nodes.Count;
         foreach (WarPlayerProgressTO p in progress.playerProgress)
         {
-            if (p.wins == count)
-                n++;
+            if (p.wins == nodeCount)
+                finishedCount++;
         }
-        return n;
+        return finishedCount;
     }
   
     // Returns names of players who finished
     public List<string> GetPlayerNamesWhoFinished(WarProgressItemTO progress)
     {
-        List<string> list = new List<string>();
+        List<string> names = new List<string>();
 
-        int count = progress.nodes.Count;
+        int nodeCount = progress.nodes.Count;
         foreach (WarPlayerProgressTO p in progress.playerProgress)
         {
-            if (p.wins == count)
-                list.Add(p.name);
+            if (p.wins == nodeCount)
+                names.Add(p.name);
         }
         
-        return list;
+        return names;
     }
 
     // Find our player progress within the war
@@ -318,18 +318,18 @@ public abstract class WarContestStage : ContestStageBase
     public void UpdatePlayerProgress(WarPlayerProgressUpdateTO progress)
     {
         // find progress state of the player before update
-        WarProgressItemTO aprogress =  GetProgressOfAlliance(progress.participantId);
-        if (aprogress != null)
+        WarProgressItemTO allianceProgress =  GetProgressOfAlliance(progress.participantId);
+        if (allianceProgress != null)
         {
             // The alliance total is replaced with the server's total, not added to.
-            aprogress.points = progress.pointsTotal; // set points for whole alliance in case this player included alliance stats
+            allianceProgress.points = progress.pointsTotal; // set points for whole alliance in case this player included alliance stats
             WarPlayerProgressTO playerprogress = progress.playerProgress;
             // The incoming object replaces the stored entry rather than merging fields. The
             // updated player moves to the end of the list, and unknown players are appended.
-            WarPlayerProgressTO existing = aprogress.playerProgress.Find(p => p.clide == playerprogress.clide);
+            WarPlayerProgressTO existing = allianceProgress.playerProgress.Find(p => p.clide == playerprogress.clide);
             if (existing != null)
-                aprogress.playerProgress.Remove(existing);
-            aprogress.playerProgress.Add(playerprogress);
+                allianceProgress.playerProgress.Remove(existing);
+            allianceProgress.playerProgress.Add(playerprogress);
 
             Logger.InfoCh("contests", "WAR : UpdatePlayerProgress can not find player " + playerprogress.name + " => " + playerprogress.points);
 
@@ -354,14 +354,14 @@ public abstract class WarContestStage : ContestStageBase
         {
             foreach (WarPlayerProgressTO p in progress.playerProgress)
             {
-                WarNodeProgressTO np = p.progress.Find(n => n.nodeId == nodeId);
-                if (np != null && !string.IsNullOrEmpty(np.lastBattleId))
+                WarNodeProgressTO nodeProgress = p.progress.Find(n => n.nodeId == nodeId);
+                if (nodeProgress != null && !string.IsNullOrEmpty(nodeProgress.lastBattleId))
                 {
                     replays.Add(
                         new BattleReplayId()
                         {
                             AttackClide = p.clide,
-                            ReplayId = np.lastBattleId,
+                            ReplayId = nodeProgress.lastBattleId,
                             battleType = BattleType.BTWar
                         });
                 }
@@ -413,12 +413,12 @@ public abstract class WarContestStage : ContestStageBase
             
             if (profile.Alliance != null)
             {
-                WarProgressItemTO aliance = GetProgressOfAlliance(profile.Alliance.Id);
-                if (aliance != null)
+                WarProgressItemTO allianceProgress = GetProgressOfAlliance(profile.Alliance.Id);
+                if (allianceProgress != null)
                 {
-                    dict["pv_contest_score"] = aliance.points.ToString();
+                    dict["pv_contest_score"] = allianceProgress.points.ToString();
 
-                    dict["pv_contest_total_player"] = aliance.playerProgress.Count.ToString();
+                    dict["pv_contest_total_player"] = allianceProgress.playerProgress.Count.ToString();
     
                     Alliance rival = GetRivalAlliance();
                     if (rival != null)
@@ -428,8 +428,8 @@ public abstract class WarContestStage : ContestStageBase
                         {
                             // Rank is set only when scores differ; a tie leaves it unset. For
                             // example, us at 40 and the rival at 55 gives "2".
-                            if (rivalprogress.points != aliance.points)
-                                dict["pv_contest_rank"] = rivalprogress.points > aliance.points ? "2" : "1";
+                            if (rivalprogress.points != allianceProgress.points)
+                                dict["pv_contest_rank"] = rivalprogress.points > allianceProgress.points ? "2" : "1";
                         }
                     }
                 }

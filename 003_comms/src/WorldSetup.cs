@@ -259,21 +259,21 @@ public abstract class WorldSetup {
         if (Rewards == null) {
             return new List<Resource>();
         }
-        List<Resource> list = won ? Rewards.WinningResources.GetList() : Rewards.LosingResources.GetList();
+        List<Resource> resources = won ? Rewards.WinningResources.GetList() : Rewards.LosingResources.GetList();
         // During a war stage, a contest PVP battle also displays a combo entry equal to the
         // contest currency won. The list is copied first, so the stored rewards are left
         // unchanged.
-        if (list != null && this is PVPWorldSetup && !string.IsNullOrEmpty(((PVPWorldSetup)this).ContestNodeId)) {
+        if (resources != null && this is PVPWorldSetup && !string.IsNullOrEmpty(((PVPWorldSetup)this).ContestNodeId)) {
             var warStage = Session.Instance.Contests.War as WarStageInProgress;
             if (warStage != null) {
-                var comboCurrency = list.Find(r => r.type == warStage.ContestTemplate.currency);
+                var comboCurrency = resources.Find(r => r.type == warStage.ContestTemplate.currency);
                 if (comboCurrency != null && comboCurrency.amount > 0) {
-                    list = new List<Resource>(list);
-                    list.Add(ConfigUtils.CreateResource(ResourceType.ContestPoints, comboCurrency.amount));
+                    resources = new List<Resource>(resources);
+                    resources.Add(ConfigUtils.CreateResource(ResourceType.ContestPoints, comboCurrency.amount));
                 }
             }
         }
-        return list;
+        return resources;
     }
 
     public virtual bool ShouldViewRegisterModels() {
