@@ -48,17 +48,17 @@ public class WorldTriggers : TileWorldComponent
 	public override void SetWorld(TileWorld world)
 	{
 		base.SetWorld(world);
-		timeLeftForTickTrigger = 5f;
+		timeLeftForTickTrigger = TICK_TRIGGER_INTERVAL;
 		ClearTriggers();
-		foreach (WorldTrigger item in world.Setup.Triggers)
+		foreach (WorldTrigger setupTrigger in world.Setup.Triggers)
 		{
 			// Each closure captures its own trigger, so every registered action runs the setup
 			// entry it was built from.
-			WorldTrigger tempTrigger = item;
+			WorldTrigger tempTrigger = setupTrigger;
 			AddTrigger(delegate
 			{
 				TryTrigger(tempTrigger);
-			}, item.events);
+			}, setupTrigger.events);
 		}
 	}
 
@@ -70,7 +70,7 @@ public class WorldTriggers : TileWorldComponent
 		// START is deferred until that dialog's callback runs instead of firing at once.
 		if (!initTriggered && Transition.State == TranstionState.FadedOut)
 		{
-			bool flag = false;
+			bool deferredToDialog = false;
 			WorldSetup setup = World.Setup;
 			CampaignNode campaignNode = setup.GetCampaignNode();
 			if (campaignNode != null && campaignNode.startDialog != null && Session.Instance.Prompts != null)
@@ -79,10 +79,10 @@ public class WorldTriggers : TileWorldComponent
 				{
 					TriggerGameEvent(WorldGameEventType.Init);
 				});
-				flag = true;
+				deferredToDialog = true;
 			}
 			initTriggered = true;
-			if (!flag)
+			if (!deferredToDialog)
 			{
 				TriggerGameEvent(WorldGameEventType.Init);
 			}
@@ -93,9 +93,9 @@ public class WorldTriggers : TileWorldComponent
 		if (!inited)
 		{
 			inited = true;
-			foreach (EntityOwner allOwner in World.Owners.AllOwners)
+			foreach (EntityOwner owner in World.Owners.AllOwners)
 			{
-				allOwner.OwnedEntityKilled += HandleOwnedEntityKilled;
+				owner.OwnedEntityKilled += HandleOwnedEntityKilled;
 			}
 		}
 		// Tick events fire every 5 seconds of accumulated time; leftover overshoot is dropped, so
@@ -104,7 +104,7 @@ public class WorldTriggers : TileWorldComponent
 		if (timeLeftForTickTrigger <= 0f)
 		{
 			RunMatching((WorldEvent a) => a is WorldTickEvent);
-			timeLeftForTickTrigger = 5f;
+			timeLeftForTickTrigger = TICK_TRIGGER_INTERVAL;
 		}
 	}
 
@@ -135,7 +135,7 @@ public class WorldTriggers : TileWorldComponent
 	public void WorldVariableAction(WorldVariableAction action)
 	{
 		float variable = GetVariable(action.key);
-		float num = variable;
+		float previousValue = variable;
 		if (action.mode == WorldVariableMode.Add)
 		{
 			variable += action.value;
@@ -149,7 +149,7 @@ public class WorldTriggers : TileWorldComponent
 			variable = Mathf.Max(variable, action.value);
 		}
 		variables[action.key] = variable;
-		Logger.InfoCh("actions", "Variable " + action.key + ": " + num + " -> " + variable);
+		Logger.InfoCh("actions", "Variable " + action.key + ": " + previousValue + " -> " + variable);
 	}
 
 	/// <summary>
@@ -275,8 +275,8 @@ public class WorldTriggers : TileWorldComponent
 			Trigger trigger = triggers[t];
 			List<WorldEvent> events = trigger.Events;
 			int i = 0;
-			int count2 = events.Count;
-			while (i < count2)
+			int eventCount = events.Count;
+			while (i < eventCount)
 			{
 				WorldEvent worldEvent = events[i];
 				if (matcher(worldEvent))
@@ -284,7 +284,7 @@ public class WorldTriggers : TileWorldComponent
 					trigger.Action(worldEvent, trigger.Context);
 					// Skipping to the end stops after the first matching event, so one trigger
 					// runs at most once per call.
-					i = count2;
+					i = eventCount;
 				}
 				i++;
 			}
@@ -297,23 +297,23 @@ public class WorldTriggers : TileWorldComponent
 		RequirementContext requirementContext = Session.Instance.RequirementContext;
 		// A failing single requirement skips the list entirely; with no requirement, every
 		// non-null list entry must pass, and null entries are ignored.
-		bool flag = true;
+		bool requirementsMet = true;
 		if (trigger.requirement != null && !BasePredicate.Create(trigger.requirement).Evaluate(requirementContext))
 		{
-			flag = false;
+			requirementsMet = false;
 		}
 		else if (trigger.requirementList != null)
 		{
-			foreach (RequirementTemplate item in trigger.requirementList)
+			foreach (RequirementTemplate requirementTemplate in trigger.requirementList)
 			{
-				if (item != null && !BasePredicate.Create(item).Evaluate(requirementContext))
+				if (requirementTemplate != null && !BasePredicate.Create(requirementTemplate).Evaluate(requirementContext))
 				{
-					flag = false;
+					requirementsMet = false;
 					break;
 				}
 			}
 		}
-		if (flag)
+		if (requirementsMet)
 		{
 			Logger.LogCh("tileworld", "WorldTrigger triggered: " + trigger.name);
 			PlayerProfile profile = World.DefensiveOwner.PlayerInfo.Profile;
