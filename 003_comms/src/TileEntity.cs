@@ -120,8 +120,7 @@ public class TileEntity
                 Vector3 viewFacing = TileViewUtils.ModelToView(Position.Facing);
                 // LookRotation needs a nonzero direction, so a zero facing yields an all-zero
                 // quaternion.
-                Quaternion viewRotatedFacing = viewFacing != Vector3.zero ? Quaternion.LookRotation(viewFacing) : new Quaternion(0,0,0,0);
-                return viewRotatedFacing;
+                return viewFacing != Vector3.zero ? Quaternion.LookRotation(viewFacing) : new Quaternion(0,0,0,0);
             }
 
             // Navigation is not null here.

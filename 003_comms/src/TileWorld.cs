@@ -256,10 +256,10 @@ public class TileWorld {
                         if (resourceTO != null)
                         {
                             if (building.type == RaidableBuildingTO.RaidableBuildingType.Mine)
-                                main += (int)resourceTO.amount;
+                                main += resourceTO.amount;
 
                             if (building.type == RaidableBuildingTO.RaidableBuildingType.Storage)
-                                secondary += (int)resourceTO.amount;
+                                secondary += resourceTO.amount;
                         }
                     }
 
