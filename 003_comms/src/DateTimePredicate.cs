@@ -52,11 +52,10 @@ public class DateTimePredicate : Predicate<DateTimeRequirement>
     }
 
     private string CreateLocalAbsoluteDateString(ulong timeStamp) {
-        DateTime now = DateUtils.UnixTimeStampToDateTime((long)timeStamp);
-        DateTime clientDateTime = ServerTime.Instance.ServerToLocalTime(now);
+        DateTime serverDateTime = DateUtils.UnixTimeStampToDateTime((long)timeStamp);
+        DateTime clientDateTime = ServerTime.Instance.ServerToLocalTime(serverDateTime);
         // "g" gives a short date and time in the player's culture.
-        String timeString = clientDateTime.ToString("g", CultureInfo.CurrentCulture);
-        return timeString;
+        return clientDateTime.ToString("g", CultureInfo.CurrentCulture);
     }
 
     public override void AttachUserRecheck( Action recheck )

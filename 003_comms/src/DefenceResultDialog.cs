@@ -87,7 +87,7 @@ public class DefenceResultDialog : BaseDialog
         if (this.RecentDefencesGrid != null && this.RecentDefenceItem != null) 
         {
             List<BattleResultTO> recentDefenceData = Session.Instance.Profile.Records.RecentDefences;
-            var list = new List<BattleResultTO>();
+            var shownDefences = new List<BattleResultTO>();
             // The newest record sits last and is skipped, since loop starts one below it,
             // presumably as it is the battle shown above.
             var fromIndex = recentDefenceData.Count - 1;
@@ -96,16 +96,16 @@ public class DefenceResultDialog : BaseDialog
             var toIndex = Mathf.Max(fromIndex - MaxRecentDefencesToShow, 0);
             for (int i = fromIndex - 1; i >= toIndex; i--) 
             {
-                list.Add(recentDefenceData[i]);
+                shownDefences.Add(recentDefenceData[i]);
             }
 
             // The holder is hidden when there are no earlier defences.
-            GameObjectUtils.SetActiveIfExists(this.RecentDefencesHolder, list.Count > 0);
-            if (list.Count > 0) 
+            GameObjectUtils.SetActiveIfExists(this.RecentDefencesHolder, shownDefences.Count > 0);
+            if (shownDefences.Count > 0) 
             {
                 this.RecentDefencesGrid.Populate(
                 this.RecentDefenceItem,
-                list,
+                shownDefences,
                 delegate(BattleLogItem item, BattleResultTO defence)
                 {
                     item.Populate(defence, false);

@@ -63,10 +63,10 @@ public class DeployTechniqueButton : BattleDeployButton, Symbolic
             TileWorld world = TileWorld.Primary;
             // Wrapping in a nullable lets the same check also test range and placement at this
             // point.
-            var t = new Vector2?(tile);
-            if (this.CanDoAbility(new Vector3(t.Value.x, t.Value.y)))
+            var targetTile = new Vector2?(tile);
+            if (this.CanDoAbility(new Vector3(targetTile.Value.x, targetTile.Value.y)))
             {
-                world.InputProvider.AddTechnique(this.TroopEntity.TemplateAsTroop.id, t.Value.x, t.Value.y);
+                world.InputProvider.AddTechnique(this.TroopEntity.TemplateAsTroop.id, targetTile.Value.x, targetTile.Value.y);
                 // Deselecting and disabling right after queueing stops a second cast before
                 // availability refreshes.
                 this.SetSelection(false);
@@ -108,13 +108,13 @@ public class DeployTechniqueButton : BattleDeployButton, Symbolic
 
     public override void SetSelection(bool sel)
     {
-        bool b = false;
+        bool selected = false;
         // A call while already selected always deselects, so a second tap acts as a toggle.
         if (!this.Selected)
         {
-            b = (sel && this.abilityDeployable);
+            selected = (sel && this.abilityDeployable);
         }
-        base.SetSelection(b);
+        base.SetSelection(selected);
         if (this.abilityDeployable)
         {
             this.Button.Enable();
@@ -189,22 +189,22 @@ public class DeployTechniqueButton : BattleDeployButton, Symbolic
             }
         }
         this.UpdateTechniqueAvailability();
-        EntityTechnique mancostEntity = null;
+        EntityTechnique technique = null;
         if (this.TroopEntity != null && this.TroopEntity != null && this.TroopEntity.Technique != null)
         {
-            mancostEntity = this.TroopEntity.Technique;
+            technique = this.TroopEntity.Technique;
         }
-        GameObjectUtils.SetActiveIfExists(this.TransformPointLabel, (mancostEntity != null));
+        GameObjectUtils.SetActiveIfExists(this.TransformPointLabel, (technique != null));
         GameObjectUtils.SetActiveIfExists(this.LevelLabel, true);
-        if (this.TransformPointLabel != null && mancostEntity != null)
+        if (this.TransformPointLabel != null && technique != null)
         {
-            int calculatedManaCost = mancostEntity.GetManaCost();
+            int calculatedManaCost = technique.GetManaCost();
             // The label is rebuilt only when the cost changes, to avoid reformatting it every
             // step.
             if (calculatedManaCost != this.cachedManaCost)
             {
                 this.cachedManaCost = calculatedManaCost;
-                this.TransformPointLabel.text = StringUtils.AddCommasToNumber(mancostEntity.GetManaCost());
+                this.TransformPointLabel.text = StringUtils.AddCommasToNumber(technique.GetManaCost());
             }
         }
         if (this.LevelLabel != null)
@@ -218,8 +218,7 @@ public class DeployTechniqueButton : BattleDeployButton, Symbolic
     /// </summary>
     public void Reposition()
     {
-        bool flag = this.CanDoAbility(null);
-        this.abilityDeployable = flag;
+        this.abilityDeployable = this.CanDoAbility(null);
         Vector3 to = this.abilityDeployable ? this.availablePos : this.deployedPos;
         TweenPosition.Begin(base.gameObject, InternalSelectedScaleDuration, to);
         HighlightsManager.SetHighlightKeyForObject(base.gameObject, "ability");
@@ -244,12 +243,12 @@ public class DeployTechniqueButton : BattleDeployButton, Symbolic
     {
         if (!this.isDead)
         {
-            bool flag = this.CanDoAbility(null);
+            bool deployable = this.CanDoAbility(null);
             // Only a change in availability triggers the tween, tint and button state, so they are
             // not restarted every step.
-            if (this.abilityDeployable != flag)
+            if (this.abilityDeployable != deployable)
             {
-                this.abilityDeployable = flag;
+                this.abilityDeployable = deployable;
                 Vector3 to = this.abilityDeployable ? this.availablePos : this.deployedPos;
                 TweenPosition.Begin(base.gameObject, InternalSelectedScaleDuration, to);
                 this.TintIcon();

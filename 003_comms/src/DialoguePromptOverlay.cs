@@ -124,7 +124,7 @@ public class DialoguePromptOverlay : MonoBehaviour, IActionPrompt
             Match match = lineRegex.Match(line);
             string characterName = null;
             string text = null;
-            string characterTemplate = null;
+            string portraitPrefab = null;
 
             // character entry
             bool speakingRemotely = false;
@@ -171,11 +171,11 @@ public class DialoguePromptOverlay : MonoBehaviour, IActionPrompt
                     // other prefab is the fallback when the preferred one is null.
                     if (WolfDevice.IsLowPerformance)
                     {
-                        characterTemplate = charTemplate.characterTemplateTO.portrait3DPrefabLow ?? charTemplate.characterTemplateTO.portrait3DPrefab;
+                        portraitPrefab = charTemplate.characterTemplateTO.portrait3DPrefabLow ?? charTemplate.characterTemplateTO.portrait3DPrefab;
                     }
                     else
                     {
-                        characterTemplate = charTemplate.characterTemplateTO.portrait3DPrefab ?? charTemplate.characterTemplateTO.portrait3DPrefabLow;
+                        portraitPrefab = charTemplate.characterTemplateTO.portrait3DPrefab ?? charTemplate.characterTemplateTO.portrait3DPrefabLow;
                     }
 
                     faction = Config.Shared.GetFactionConfigById(charTemplate.characterTemplateTO.faction);
@@ -214,7 +214,7 @@ public class DialoguePromptOverlay : MonoBehaviour, IActionPrompt
                     }
                     // Continuation lines copy the previous prompt's portrait, name and faction,
                     // with portrait height 0.
-                    characterTemplate = previousAction.promptActionTO.childPrefab;
+                    portraitPrefab = previousAction.promptActionTO.childPrefab;
                     characterName = previousAction.strings.ElementAtClamped(1);
                     speakingRemotely = previousAction.speakingRemotely;
                     portraitHeight = 0;
@@ -244,7 +244,7 @@ public class DialoguePromptOverlay : MonoBehaviour, IActionPrompt
 
             PromptActionTO promptActionTO = new PromptActionTO()
             {
-                childPrefab = characterTemplate,
+                childPrefab = portraitPrefab,
                 prefab = dialogueType.prefab.id,
                 pause = true,
                 once = true,
