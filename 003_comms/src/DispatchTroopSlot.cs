@@ -213,8 +213,7 @@ public class DispatchTroopSlot : BaseTroopSlot
     
     public override bool CanAccept(TroopTemplate troop)
     {
-        bool result = TroopUtils.Matches(this.troopSelector, troop);
-        return result;
+        return TroopUtils.Matches(this.troopSelector, troop);
     }
     
     static int GetMaxLevel(IEnumerable<TroopTemplate> availableTroops)

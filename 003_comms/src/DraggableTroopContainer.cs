@@ -35,9 +35,9 @@ public class DraggableTroopContainer : MonoBehaviour, ITroopContainer
 		{
 			UnityEngine.Object.Destroy(this._draggableTroop.gameObject);
 		}
-		GameObject gameObject = this.draggableTroopPrefab.gameObject;
-		GameObject gameObject2 = NGUITools.AddChild(base.gameObject, gameObject);
-		this._draggableTroop = gameObject2.GetComponent<BaseDraggableTroop>();
+		GameObject troopPrefab = this.draggableTroopPrefab.gameObject;
+		GameObject troopObject = NGUITools.AddChild(base.gameObject, troopPrefab);
+		this._draggableTroop = troopObject.GetComponent<BaseDraggableTroop>();
 		this._draggableTroop.Setup(value, this);
 		if (inactiveTroopDisplay)
 		{
@@ -54,12 +54,12 @@ public class DraggableTroopContainer : MonoBehaviour, ITroopContainer
 	{
 		if (this.inactiveTroopDisplay)
 		{
-			bool flag = !this.IsDraggableActive();
+			bool showInactive = !this.IsDraggableActive();
 			// Only toggles on a real change, so repeated calls do not re-trigger activation
 			// callbacks.
-			if (flag != this.inactiveTroopDisplay.gameObject.activeSelf)
+			if (showInactive != this.inactiveTroopDisplay.gameObject.activeSelf)
 			{
-				this.inactiveTroopDisplay.gameObject.SetActive(flag);
+				this.inactiveTroopDisplay.gameObject.SetActive(showInactive);
 			}
 		}
 	}

@@ -117,12 +117,12 @@ public class DroneNav : VillagerNav
 	/// </summary>
 	public bool HasValidWork()
 	{
-		bool flag = work != null && !work.Entity.IsRemoved && work.WorkInProgress;
-		if (!flag)
+		bool workValid = work != null && !work.Entity.IsRemoved && work.WorkInProgress;
+		if (!workValid)
 		{
 			SetWork(null);
 		}
-		return flag;
+		return workValid;
 	}
 
 	public void SetWork(EntityBuilding work)
@@ -269,9 +269,9 @@ public class DroneNav : VillagerNav
 		base.SetTargetEntity(value, soft, highPriority);
 		// Radius is half the footprint diagonal; a 3x3 building gives sqrt(1.5^2 + 1.5^2) ≈ 2.12,
 		// and the orbit distance adds sqrt(2)/2 ≈ 0.71 for about 2.83.
-		float num = value.Position.TileWidth * 0.5f * (value.Position.TileWidth * 0.5f);
-		float num2 = value.Position.TileHeight * 0.5f * (value.Position.TileHeight * 0.5f);
-		buildingRadius = Mathf.Sqrt(num + num2);
+		float halfWidthSquared = value.Position.TileWidth * 0.5f * (value.Position.TileWidth * 0.5f);
+		float halfHeightSquared = value.Position.TileHeight * 0.5f * (value.Position.TileHeight * 0.5f);
+		buildingRadius = Mathf.Sqrt(halfWidthSquared + halfHeightSquared);
 		optimalDistance = buildingRadius + Mathf.Sqrt(2f) * 0.5f;
 	}
 
@@ -308,18 +308,18 @@ public class DroneNav : VillagerNav
 	protected void SetOrbitPathTo(Vector3 targetPos, Vector3 targetCenter)
 	{
 		path.Clear();
-		Vector3 vector = Position.CenterPosition - targetCenter;
-		Vector3 vector2 = targetPos - targetCenter;
-		Vector3 current = vector;
-		Vector3 a = CenterPosition;
-		while (!current.Equals(vector2))
+		Vector3 startOffset = Position.CenterPosition - targetCenter;
+		Vector3 targetOffset = targetPos - targetCenter;
+		Vector3 current = startOffset;
+		Vector3 pathPoint = CenterPosition;
+		while (!current.Equals(targetOffset))
 		{
-			Vector3 vector3 = Vector3.RotateTowards(current, vector2, 0.25f, 0f);
-			if (!vector3.Equals(current))
+			Vector3 rotated = Vector3.RotateTowards(current, targetOffset, 0.25f, 0f);
+			if (!rotated.Equals(current))
 			{
-				current = vector3;
-				a = targetCenter + current;
-				path.Add(new Vector3(a.x, a.y));
+				current = rotated;
+				pathPoint = targetCenter + current;
+				path.Add(new Vector3(pathPoint.x, pathPoint.y));
 				continue;
 			}
 			break;
@@ -348,17 +348,17 @@ public class DroneNav : VillagerNav
 	private Vector3 CreateRandomBuildingOrbitPosition(EntityBuilding targetBuilding)
 	{
 		Vector3 centerPosition = targetBuilding.CenterPosition;
-		Vector3 zero = new Vector3(0f, 0f, 0f);
+		Vector3 orbitOffset = new Vector3(0f, 0f, 0f);
 		// Candidates always sit at optimalDistance, which is never below buildingRadius, so one
 		// pass suffices; the zero start vector forces that first pass.
-		while (zero.magnitude < buildingRadius || zero.magnitude > optimalDistance)
+		while (orbitOffset.magnitude < buildingRadius || orbitOffset.magnitude > optimalDistance)
 		{
 			// Unsynced random keeps this purely visual choice from touching the synchronised
 			// simulation random.
-			float num = World.UnSyncedRandom.Range(0f, TWO_PI);
-			zero = new Vector3(optimalDistance * Mathf.Cos(num), optimalDistance * Mathf.Sin(num));
+			float angle = World.UnSyncedRandom.Range(0f, TWO_PI);
+			orbitOffset = new Vector3(optimalDistance * Mathf.Cos(angle), optimalDistance * Mathf.Sin(angle));
 		}
-		return targetBuilding.CenterPosition + zero;
+		return targetBuilding.CenterPosition + orbitOffset;
 	}
 
 	public override bool ReachedTargetPosition()
