@@ -41,14 +41,14 @@ public class EffectsFactory : TileWorldComponent
 
     public List<EntityEffect> AddAndReturnList(CastData castData, EffectTemplate effTemplate)
     {
-        List<EntityEffect> list = new List<EntityEffect>();
+        List<EntityEffect> addedEffects = new List<EntityEffect>();
         if (effTemplate != null
             && !TryRefreshStack(castData.Target.Effects, effTemplate))
         {
-            AddEffects(castData, effTemplate, list);
+            AddEffects(castData, effTemplate, addedEffects);
         }
 
-        return list;
+        return addedEffects;
     }
 
     private bool TryRefreshStack(EntityEffects targetStatus, EffectTemplate effTemplate)

@@ -74,10 +74,10 @@ public class EntityFormChange : EntityComponent
         {
             foreach (var eff in template.effects)
             {
-                var list = Entity.EffectsCaster.SelfCast(Entity, eff);
-                if (list != null)
+                var castEffects = Entity.EffectsCaster.SelfCast(Entity, eff);
+                if (castEffects != null)
                 {
-                    effects.AddRange(list);
+                    effects.AddRange(castEffects);
                 }
             }
         }

@@ -79,9 +79,9 @@ public class EntityLargeWall : EntityComponent
 
 	private void UnlistenContainers()
 	{
-		for (int num = containers.Count - 1; num >= 0; num--)
+		for (int i = containers.Count - 1; i >= 0; i--)
 		{
-			TileContainer tileContainer = containers[num];
+			TileContainer tileContainer = containers[i];
 			tileContainer.BuildingChanged -= HandleBuildingChanged;
 			// Only removes the entity from containers that still hold this wall, never a
 			// neighbour's.
@@ -100,15 +100,15 @@ public class EntityLargeWall : EntityComponent
 		TilePosition tile = Position.Tile;
 		float x = Position.Center.x;
 		float y = Position.Center.y;
-		int num = 0;
+		int connectionMask = 0;
 		// While being dragged without tile updates no neighbours are probed, so every existing
 		// connector is removed.
 		if (!Entity.Selectable.Moving || Entity.Position.UpdateTiles)
 		{
-			TileEntity tileEntity = ListenContainer(tile.x - 2, tile.y);
-			if (tileEntity != null && IsConnectable(tileEntity))
+			TileEntity topNeighbour = ListenContainer(tile.x - 2, tile.y);
+			if (topNeighbour != null && IsConnectable(topNeighbour))
 			{
-				Vector3 centerPosition = tileEntity.CenterPosition;
+				Vector3 centerPosition = topNeighbour.CenterPosition;
 				if (centerPosition.y == y)
 				{
 					if (centerPosition.x == x - 2f)
@@ -116,67 +116,67 @@ public class EntityLargeWall : EntityComponent
 						// Bits are 1 << DualWallDirection. Each probe checks where the neighbour's
 						// centre lies relative to this wall's to pick the connector; some cases
 						// also need the tiles in between to be empty.
-						num |= 4;
+						connectionMask |= 4;
 					}
 					else if (ListenContainer(tile.x - 1, tile.y) == null && ListenContainer(tile.x - 1, tile.y + 1) == null)
 					{
-						num |= 8;
+						connectionMask |= 8;
 					}
 				}
 				else if (centerPosition.x == x - 2f && centerPosition.y == y - 1f)
 				{
-					num |= 2;
+					connectionMask |= 2;
 				}
 			}
-			TileEntity tileEntity2 = ListenContainer(tile.x - 1, tile.y + 2);
-			if (tileEntity2 != null && IsConnectable(tileEntity2))
+			TileEntity topRightNeighbour = ListenContainer(tile.x - 1, tile.y + 2);
+			if (topRightNeighbour != null && IsConnectable(topRightNeighbour))
 			{
-				if (tileEntity2.CenterPosition.y == y + 1f)
+				if (topRightNeighbour.CenterPosition.y == y + 1f)
 				{
-					num |= 0x10;
+					connectionMask |= 0x10;
 				}
-				else if (tileEntity2.CenterPosition.x == x - 2f)
+				else if (topRightNeighbour.CenterPosition.x == x - 2f)
 				{
-					num |= 0x20;
+					connectionMask |= 0x20;
 				}
 				else
 				{
-					num |= 0x40;
+					connectionMask |= 0x40;
 				}
 			}
-			TileEntity tileEntity3 = ListenContainer(tile.x + 1, tile.y + 3);
-			if (tileEntity3 != null && IsConnectable(tileEntity3))
+			TileEntity rightNeighbour = ListenContainer(tile.x + 1, tile.y + 3);
+			if (rightNeighbour != null && IsConnectable(rightNeighbour))
 			{
-				if (tileEntity3.CenterPosition.y == y + 2f)
+				if (rightNeighbour.CenterPosition.y == y + 2f)
 				{
-					if (tileEntity3.CenterPosition.x == x)
+					if (rightNeighbour.CenterPosition.x == x)
 					{
-						num |= 0x80;
+						connectionMask |= 0x80;
 					}
 					else
 					{
-						num |= 0x200;
+						connectionMask |= 0x200;
 					}
 				}
-				else if (tileEntity3.CenterPosition.x == x && ListenContainer(tile.x, tile.y + 2) == null && ListenContainer(tile.x + 1, tile.y + 2) == null)
+				else if (rightNeighbour.CenterPosition.x == x && ListenContainer(tile.x, tile.y + 2) == null && ListenContainer(tile.x + 1, tile.y + 2) == null)
 				{
-					num |= 0x100;
+					connectionMask |= 0x100;
 				}
 			}
-			TileEntity tileEntity4 = ListenContainer(tile.x + 2, tile.y + 2);
-			if (tileEntity4 != null && IsConnectable(tileEntity4) && tileEntity4.CenterPosition.y == y + 2f && tileEntity4.CenterPosition.x == x + 2f)
+			TileEntity bottomRightNeighbour = ListenContainer(tile.x + 2, tile.y + 2);
+			if (bottomRightNeighbour != null && IsConnectable(bottomRightNeighbour) && bottomRightNeighbour.CenterPosition.y == y + 2f && bottomRightNeighbour.CenterPosition.x == x + 2f)
 			{
-				num |= 0x400;
+				connectionMask |= 0x400;
 			}
 		}
-		bool flag = false;
-		// Iterates the enum values in order, so num2 matches (int)direction only while the enum
+		bool wallsChanged = false;
+		// Iterates the enum values in order, so directionIndex matches (int)direction only while the enum
 		// values run 0..N-1.
-		for (int num2 = AllWallDirections.Length - 1; num2 >= 0; num2--)
+		for (int directionIndex = AllWallDirections.Length - 1; directionIndex >= 0; directionIndex--)
 		{
-			DualWallDirection direction = AllWallDirections[num2];
+			DualWallDirection direction = AllWallDirections[directionIndex];
 			EntitySlaveWall wall = GetWall(direction);
-			if ((num & (1 << (int)direction)) > 0)
+			if ((connectionMask & (1 << (int)direction)) > 0)
 			{
 				int wallOffsetX = GetWallOffsetX(direction);
 				int wallOffsetY = GetWallOffsetY(direction);
@@ -185,15 +185,15 @@ public class EntityLargeWall : EntityComponent
 				{
 					// Connectors are hidden slave entities parented to this building and sharing
 					// its status.
-					TileEntity tileEntity5 = World.Factory.Create(World.Factory.GetLargeWallSlaveTempate(TemplateAsBuilding), base.Owner, 0, null);
-					tileEntity5.ViewRepresentable = false;
-					tileEntity5.Position.SetCenterPosition(x, y, 0f);
-					tileEntity5.Building.PlacementParent = Building;
+					TileEntity slaveEntity = World.Factory.Create(World.Factory.GetLargeWallSlaveTempate(TemplateAsBuilding), base.Owner, 0, null);
+					slaveEntity.ViewRepresentable = false;
+					slaveEntity.Position.SetCenterPosition(x, y, 0f);
+					slaveEntity.Building.PlacementParent = Building;
 					wall = new EntitySlaveWall(this);
-					tileEntity5.AddComponent(wall);
-					walls[num2] = wall;
-					World.Entities.Add(tileEntity5);
-					flag = true;
+					slaveEntity.AddComponent(wall);
+					walls[directionIndex] = wall;
+					World.Entities.Add(slaveEntity);
+					wallsChanged = true;
 				}
 				wall.ConnectingWall = tileContainer.GetContainedBuilding();
 				// Placed halfway along the offset; TopRight (-2, 2) sits at centre + (-1, 1).
@@ -202,21 +202,21 @@ public class EntityLargeWall : EntityComponent
 			else if (wall != null)
 			{
 				wall.Entity.Remove();
-				walls[num2] = null;
-				flag = true;
+				walls[directionIndex] = null;
+				wallsChanged = true;
 			}
 		}
-		if (flag && this.WallsCountChanged != null)
+		if (wallsChanged && this.WallsCountChanged != null)
 		{
 			this.WallsCountChanged();
 		}
 	}
 
-	private bool IsConnectable(TileEntity c)
+	private bool IsConnectable(TileEntity neighbour)
 	{
 		// A neighbour being dragged only counts once its tiles update, matching the check on this
 		// wall.
-		return c.Building != null && EntityConfigUtils.IsWall(c.TemplateAsBuilding) && c != Entity && (!c.Selectable.Moving || c.Position.UpdateTiles);
+		return neighbour.Building != null && EntityConfigUtils.IsWall(neighbour.TemplateAsBuilding) && neighbour != Entity && (!neighbour.Selectable.Moving || neighbour.Position.UpdateTiles);
 	}
 
 	public static int GetWallOffsetX(DualWallDirection direction)
@@ -285,11 +285,11 @@ public class EntityLargeWall : EntityComponent
 		Position.GivenUpTiles -= PreUpdateTiles;
 		Position.PreUpdateTiles -= PreUpdateTiles;
 		UnlistenContainers();
-		for (int num = walls.Length - 1; num >= 0; num--)
+		for (int i = walls.Length - 1; i >= 0; i--)
 		{
-			if (walls[num] != null)
+			if (walls[i] != null)
 			{
-				walls[num].Entity.Remove();
+				walls[i].Entity.Remove();
 			}
 		}
 	}
