@@ -72,30 +72,30 @@ public static class EntityStatDisplayUtils
 				}
 			} else if (template is BuildingTemplate) {
 				// buildings act the same except use building templates
-				BuildingTemplate minTroop = ConfigUtils.GetBuildingLevel (template.upgradePath, 1);
+				BuildingTemplate minBuilding = ConfigUtils.GetBuildingLevel (template.upgradePath, 1);
 				// building template at level 1 in upgrade path is the min level
-				if (minTroop == template) {
+				if (minBuilding == template) {
 					levelStatsData.ForEach (s => s.min = s.current);
-				} else if (minTroop != null) {
-					List<EntityStat> minTroopStats = GenerateStats (minTroop, settings);
-					foreach (EntityStat levelStat in minTroopStats) {
-						EntityStatWithMinMax cell2;
-						if (tableData.TryGetValue (levelStat.name, out cell2)) {
-							cell2.min = levelStat;
+				} else if (minBuilding != null) {
+					List<EntityStat> minBuildingStats = GenerateStats (minBuilding, settings);
+					foreach (EntityStat levelStat in minBuildingStats) {
+						EntityStatWithMinMax cell;
+						if (tableData.TryGetValue (levelStat.name, out cell)) {
+							cell.min = levelStat;
 						}
 					}
 				}
 
-				BuildingTemplate maxTroop = ConfigUtils.GetMaxBuildingLevel (template.upgradePath);
+				BuildingTemplate maxBuilding = ConfigUtils.GetMaxBuildingLevel (template.upgradePath);
 				// get max stat and max troop
-				if (maxTroop == template) {
+				if (maxBuilding == template) {
 					levelStatsData.ForEach (s => s.max = s.current);
-				} else if (maxTroop != null) {
-					List<EntityStat> maxTroopStats = GenerateStats (maxTroop, settings);
-					foreach (EntityStat levelStat in maxTroopStats) {
-						EntityStatWithMinMax cell3;
-						if (tableData.TryGetValue (levelStat.name, out cell3)) {
-							cell3.max = levelStat;
+				} else if (maxBuilding != null) {
+					List<EntityStat> maxBuildingStats = GenerateStats (maxBuilding, settings);
+					foreach (EntityStat levelStat in maxBuildingStats) {
+						EntityStatWithMinMax cell;
+						if (tableData.TryGetValue (levelStat.name, out cell)) {
+							cell.max = levelStat;
 						}
 					}
 				}
@@ -235,9 +235,9 @@ public static class EntityStatDisplayUtils
 
 		if (buildingTemplate.type == BuildingType.AlliancePortal) {
 			result.Add (CreateStat ("stat-allianceportal-space", 0));
-			UserProfile up = UserProfile.Current;
-			if (up != null) {
-				int space = up.DonatedTroops.GetUserPortalLevelAllowance ();
+			UserProfile profile = UserProfile.Current;
+			if (profile != null) {
+				int space = profile.DonatedTroops.GetUserPortalLevelAllowance ();
 				// The underspace line is added when the user's portal allowance is below this
 				// building's level.
 				if (space < buildingTemplate.level) {
@@ -281,18 +281,18 @@ public static class EntityStatDisplayUtils
 		// which is only read when this leaves both ends at zero.
 		if (template.upgradePath != null) {
 			// this stat may override the template damage information from below
-			FloatRange stat = template.upgradePath.baseDamageStat;
-			if (stat != null) {
-				if (stat.min != 0f || stat.max != 0) {
+			FloatRange baseDamage = template.upgradePath.baseDamageStat;
+			if (baseDamage != null) {
+				if (baseDamage.min != 0f || baseDamage.max != 0) {
 					// Both ends negative means the path heals; magnitudes are stored so later code
 					// sees positive numbers.
-					if (stat.min < 0f && stat.max < 0f) {
+					if (baseDamage.min < 0f && baseDamage.max < 0f) {
 						damageType = Lang.Tran ("dmgtype-healing", "Healing");
-						minDamage = Mathf.Abs (stat.min);
-						maxDamage = Mathf.Abs (stat.max);
+						minDamage = Mathf.Abs (baseDamage.min);
+						maxDamage = Mathf.Abs (baseDamage.max);
 					} else {
-						minDamage = stat.min;
-						maxDamage = stat.max;
+						minDamage = baseDamage.min;
+						maxDamage = baseDamage.max;
 						damageType = Lang.Tran ("dmgtype-physical", String.Empty);
 					}
 				}
@@ -319,16 +319,16 @@ public static class EntityStatDisplayUtils
 					maxDamage = proj.payloadDamage.max;
 				} else if (proj.abilitiesOnDestroy.Count > 0) {
 					// try and find the extra damage from the on destroy abilities
-					AbilityTemplate cast = proj.abilitiesOnDestroy [0];
-					if (AbilityCaster.HasDamage (cast.damage)) {
-						minDamage = cast.damage.min;
-						maxDamage = cast.damage.max;
+					AbilityTemplate onDestroyAbility = proj.abilitiesOnDestroy [0];
+					if (AbilityCaster.HasDamage (onDestroyAbility.damage)) {
+						minDamage = onDestroyAbility.damage.min;
+						maxDamage = onDestroyAbility.damage.max;
 
-						if (ConfigUtils.HasRange (cast.areaRange)) {
+						if (ConfigUtils.HasRange (onDestroyAbility.areaRange)) {
 							single = false;
 						}
 
-						damageType = cast.damage.type;
+						damageType = onDestroyAbility.damage.type;
 					}
 				}
 			}
@@ -479,14 +479,14 @@ public static class EntityStatDisplayUtils
 		}
 	}
 
-	private static EntityStat CreateStat (string name, string str)
+	private static EntityStat CreateStat (string name, string text)
 	{
 		// Text stats are flagged with value -1 so GetLocalisedValue returns the text as is instead
 		// of translating it as a key.
-		EntityStat rangeStat = CreateStat (name, 0, 0);
-		rangeStat.value = -1;
-		rangeStat.textValue = str;
-		return rangeStat;
+		EntityStat textStat = CreateStat (name, 0, 0);
+		textStat.value = -1;
+		textStat.textValue = text;
+		return textStat;
 	}
 
 	public static EntityStat CreateStat (string name, float value = 0, float maxValue = 0)
@@ -580,22 +580,22 @@ public static class EntityStatDisplayUtils
 
 	public static string CombinedStatsString (List<EntityStat> stats, List<EntityStat> nextStats = null)
 	{
-		List<string> str = new List<string> ();
+		List<string> lines = new List<string> ();
 		if (nextStats != null && nextStats.Count > 0) {
 			foreach (var stat in stats) {
 				EntityStat nextStat = FindStat (nextStats, stat.entityStatTO.name);
 				// Stats absent from the next list are left out of the comparison text.
 				if (nextStat != null) {
-					str.Add (string.Format ("{0}: {1}", stat.GetLocalisedName (), GenerateDiffValueString (stat, nextStat)));
+					lines.Add (string.Format ("{0}: {1}", stat.GetLocalisedName (), GenerateDiffValueString (stat, nextStat)));
 				}
 			}
 		} else {
 			foreach (var stat in stats) {
-				str.Add (stat.GetLocalisedName () + ": " + stat.GetLocalisedValue ());
+				lines.Add (stat.GetLocalisedName () + ": " + stat.GetLocalisedValue ());
 			}
 		}
 
-		return string.Join ("\n", str.ToArray ());
+		return string.Join ("\n", lines.ToArray ());
 	}
 
 	public static string GetLocalisedName (this EntityStat stat)
