@@ -91,9 +91,9 @@ public class EntityView : MonoBehaviour
 			// Initialise all of the components
 			for(int i = 0, len = viewComponents.Length; i < len; i++)
 			{
-				ViewComponent component = viewComponents[i];
-				component.Entity = Entity;
-				component.OnInit();
+				ViewComponent viewComponent = viewComponents[i];
+				viewComponent.Entity = Entity;
+				viewComponent.OnInit();
 			}
 			
 			// Hook to the model getting killed, so we can trigger completion actions

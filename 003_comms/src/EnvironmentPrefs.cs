@@ -73,9 +73,9 @@ public static class EnvironmentPrefs
 	/// </summary>
 	public static long GetLong(string key, long defaultValue)
 	{
-		string str = PlayerPrefs.GetString(Key(key), null);
+		string storedText = PlayerPrefs.GetString(Key(key), null);
 		long value;
-		return !string.IsNullOrEmpty(str) && long.TryParse(str, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+		return !string.IsNullOrEmpty(storedText) && long.TryParse(storedText, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
 	}
 
 	public static void SetLong(string key, long value)

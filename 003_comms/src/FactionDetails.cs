@@ -15,13 +15,12 @@ public class FactionDetails : MonoBehaviour
 		this.portrait.SetTemplate(faction);
 		if (this.tintWithFactionColour != null)
 		{
-			UIWidget[] array = this.tintWithFactionColour;
-			for (int i = 0; i < array.Length; i++)
+			UIWidget[] widgets = this.tintWithFactionColour;
+			for (int i = 0; i < widgets.Length; i++)
 			{
-				UIWidget uIWidget = array[i];
+				UIWidget widget = widgets[i];
 				// Parsed once per widget; every listed widget gets the faction's primary colour.
-				Color color = CmsConverter.ParseColor(faction.primaryColour);
-				uIWidget.color = color;
+				widget.color = CmsConverter.ParseColor(faction.primaryColour);
 			}
 		}
 	}

@@ -20,10 +20,10 @@ public class FactionSelectDialog : BaseDialog
 		base.Start();
 		// Buttons and detail panels pair with factions by index; surplus factions log an error and
 		// get no button or panel.
-		FactionConfig[] array = Config.Shared.factionConfigs.ToList<FactionConfig>().ToArray();
-		for (int i = 0; i < array.Length; i++)
+		FactionConfig[] factions = Config.Shared.factionConfigs.ToList<FactionConfig>().ToArray();
+		for (int i = 0; i < factions.Length; i++)
 		{
-			FactionConfig factionConfig = array[i];
+			FactionConfig factionConfig = factions[i];
 			if (this.factionButtons != null && i < this.factionButtons.Length)
 			{
 				// factionConfig is declared in the loop body, so each click handler keeps its own
@@ -42,8 +42,8 @@ public class FactionSelectDialog : BaseDialog
 			}
 			if (this.factionDetails != null && i < this.factionDetails.Length)
 			{
-				FactionDetails factionDetails = this.factionDetails[i];
-				factionDetails.Setup(factionConfig);
+				FactionDetails detailsPanel = this.factionDetails[i];
+				detailsPanel.Setup(factionConfig);
 			}
 			else
 			{
