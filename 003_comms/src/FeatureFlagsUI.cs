@@ -26,8 +26,7 @@ public class FeatureFlagsUI : MonoBehaviour
 	{
 		// The panel draws from the static fields below, so UI state such as category toggles and
 		// scroll position outlives this object.
-		GameObject obj = new GameObject("FeatureFlagsUI");
-		instance = obj.AddComponent<FeatureFlagsUI>();
+		instance = new GameObject("FeatureFlagsUI").AddComponent<FeatureFlagsUI>();
 		return instance;
 	}
 	
@@ -351,9 +350,9 @@ public class FeatureFlagsUI : MonoBehaviour
 				{
 					// IndexOf finds the first copy of the letter, so a capital that appears twice
 					// is split at the same place twice.
-					int ind = fieldName.IndexOf(letter);
-					if (ind != 0 && ind != fieldName.Length - 1) { // Don't do this for A, "ChristmasDinner" or "Continue"
-						fieldName = fieldName.Substring(0, ind) + "_" + fieldName.Substring(ind);
+					int letterIndex = fieldName.IndexOf(letter);
+					if (letterIndex != 0 && letterIndex != fieldName.Length - 1) { // Don't do this for A, "ChristmasDinner" or "Continue"
+						fieldName = fieldName.Substring(0, letterIndex) + "_" + fieldName.Substring(letterIndex);
 					}
 				}}
 			}
@@ -480,10 +479,10 @@ public class FeatureFlagsUI : MonoBehaviour
 			{				
 				GUILayout.BeginHorizontal();
 				editingFieldValue = GUILayout.TextField(editingFieldValue);
-				float v = 0;
-				if (float.TryParse(editingFieldValue, out v))
+				float parsed = 0;
+				if (float.TryParse(editingFieldValue, out parsed))
 				{
-					editingVal = v;
+					editingVal = parsed;
 				}
 				
 				if (GUILayout.Button("Done"))
@@ -503,12 +502,12 @@ public class FeatureFlagsUI : MonoBehaviour
 				// power of ten. It is recomputed only after "Adjust".
 				nameToBase.Add(fieldName, baseExp);
 			}
-			float prev = Mathf.Pow(10, baseExp - 2);
-			float p = Mathf.Pow(10, baseExp - 1);
-			float n = Mathf.Pow(10, baseExp);
-			float next = Mathf.Pow(10, baseExp + 1);
-			string[] fields = new string[] { string.Empty + floatVal, "-" + p, "-" + prev, "+" + prev, "+" + p, "Adjust", "-" + next, "-" + n, "+" + n, "+" + next };
-			float[] amounts = new float[] { 0f, -p, -prev, prev, p, 0f, -next, -n, n, next };
+			float smallestStep = Mathf.Pow(10, baseExp - 2);
+			float smallStep = Mathf.Pow(10, baseExp - 1);
+			float largeStep = Mathf.Pow(10, baseExp);
+			float largestStep = Mathf.Pow(10, baseExp + 1);
+			string[] fields = new string[] { string.Empty + floatVal, "-" + smallStep, "-" + smallestStep, "+" + smallestStep, "+" + smallStep, "Adjust", "-" + largestStep, "-" + largeStep, "+" + largeStep, "+" + largestStep };
+			float[] amounts = new float[] { 0f, -smallStep, -smallestStep, smallestStep, smallStep, 0f, -largestStep, -largeStep, largeStep, largestStep };
 			
 			// Cells 0 and 5 have amount 0, so clicking the value or "Adjust" leaves the number
 			// unchanged.
@@ -544,8 +543,7 @@ public class FeatureFlagsUI : MonoBehaviour
 			if (fieldValue == null){
 				fieldValue = string.Empty;
 			}
-			string text = GUILayout.TextField(string.Format("{0}", fieldValue), GUILayout.Height(height));
-			return text;
+			return GUILayout.TextField(string.Format("{0}", fieldValue), GUILayout.Height(height));
 		}
 		else if (fieldValue is Enum)
 		{
@@ -606,8 +604,7 @@ public class FeatureFlagsUI : MonoBehaviour
 			
 			for (int i = 0; i < list.Count; ++i)
 			{
-				object val = list[i];
-				object newVal = ShowValueEditField(val, "Index " + i, style);
+				object newVal = ShowValueEditField(list[i], "Index " + i, style);
 				// Elements are compared with Equals, so only changed elements are written back.
 				if (newVal != null && !newVal.Equals(list[i]))
 				{
