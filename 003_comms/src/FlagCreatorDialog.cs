@@ -146,16 +146,16 @@ public class FlagCreatorDialog : BaseDialog
     {
       case FlagMode.AllianceFlag:
       {
-        AllianceFlagTO flag3 = new AllianceFlagTO();
-        GetData(flag3);
-        EmblemSymbol.Setup(flag3);
+        AllianceFlagTO allianceFlag = new AllianceFlagTO();
+        GetData(allianceFlag);
+        EmblemSymbol.Setup(allianceFlag);
         break;
       }
       case FlagMode.PersonalFlag:
       {
-        PersonalFlagTO flag2 = new PersonalFlagTO();
-        GetData(flag2);
-        EmblemSymbol.Setup(flag2, null);
+        PersonalFlagTO personalFlag = new PersonalFlagTO();
+        GetData(personalFlag);
+        EmblemSymbol.Setup(personalFlag, null);
         break;
       }
     }
@@ -190,9 +190,9 @@ public class FlagCreatorDialog : BaseDialog
         break;
       case FlagMode.PersonalFlag:
       {
-        PersonalFlagTO flag2 = new PersonalFlagTO();
-        GetData(flag2);
-        SetPersonalFlagCommand.CreateAndEnqueue(flag2);
+        PersonalFlagTO personalFlag = new PersonalFlagTO();
+        GetData(personalFlag);
+        SetPersonalFlagCommand.CreateAndEnqueue(personalFlag);
         break;
       }
     }

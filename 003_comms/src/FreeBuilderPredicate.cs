@@ -102,10 +102,10 @@ internal class FreeBuilderPredicate : Predicate<FreeBuilderRequirement>
 		}
 		else
 		{
-			int n = context.Profile.EntitiesOwner.NumBuilders;
-			var dictionary = new Dictionary<string, string>{{ "NumBuilders", n.ToString() }};
+			int builderCount = context.Profile.EntitiesOwner.NumBuilders;
+			var dictionary = new Dictionary<string, string>{{ "NumBuilders", builderCount.ToString() }};
 			// With no job in progress the dialog just explains the builder count and offers OK.
-			switch( n )
+			switch( builderCount )
 			{
 				case 0:
 					req.Desc = Lang.Tran( "you-have-no-builders", dictionary, "You have no builders!");

@@ -73,9 +73,9 @@ public class InventoryDialog : BaseDialog
   protected void Populate()
   {
     sections.Clear();
-    // Despite the name, this counts real items. Zero means all three sections are placeholders,
+    // This counts real items. Zero means all three sections are placeholders,
     // and the empty panel is shown.
-    int emptyCount = 0;
+    int itemCount = 0;
     int sectionIndex = 0;
     int cellIndex = 0;
     List<BaseInventoryItem> currencySection = new List<BaseInventoryItem>();
@@ -88,7 +88,7 @@ public class InventoryDialog : BaseDialog
         uiItem.SelectionChangeListener = SelectItem;
         currencySection.Add(uiItem);
         cellIndex++;
-        emptyCount++;
+        itemCount++;
       }
     }
     if (currencySection.Count == 0)
@@ -101,20 +101,20 @@ public class InventoryDialog : BaseDialog
     // the real index later.
     sectionIndex++;
     List<BaseInventoryItem> chestSection = new List<BaseInventoryItem>();
-    foreach (com.torvinex.wolf.model.InventoryItemTO item2 in allItems)
+    foreach (com.torvinex.wolf.model.InventoryItemTO chestItem in allItems)
     {
-      if (item2.reward.ChestReward == null)
+      if (chestItem.reward.ChestReward == null)
       {
         continue;
       }
-      ClientChestTemplate chestTemplate = Config.Shared.GetClientChestById(item2.reward.ChestReward.chestId);
+      ClientChestTemplate chestTemplate = Config.Shared.GetClientChestById(chestItem.reward.ChestReward.chestId);
       // Supply-drop chests are left out. A chest missing from config is still listed.
       if (chestTemplate == null || !chestTemplate.supplyDrop)
       {
-        InventoryItem uiItem2 = new InventoryItem(profile, item2, sectionIndex, cellIndex);
-        uiItem2.SelectionChangeListener = SelectItem;
-        chestSection.Add(uiItem2);
-        emptyCount++;
+        InventoryItem chestUiItem = new InventoryItem(profile, chestItem, sectionIndex, cellIndex);
+        chestUiItem.SelectionChangeListener = SelectItem;
+        chestSection.Add(chestUiItem);
+        itemCount++;
       }
     }
     if (chestSection.Count == 0)
@@ -131,15 +131,15 @@ public class InventoryDialog : BaseDialog
       // it can share the InventoryItem display.
       foreach (OwnedBoost boost in profile.Boosts.GetOwnedBoosts(null))
       {
-        com.torvinex.wolf.model.InventoryItemTO bTo = new com.torvinex.wolf.model.InventoryItemTO();
-        bTo.reward = new BaseRewardTO();
-        bTo.reward.BattleBoosterReward = new BattleBoosterRewardTO();
-        bTo.reward.BattleBoosterReward.boost = boost.boost.id;
-        bTo.count = boost.Count;
-        InventoryItem uiItem3 = new InventoryItem(profile, bTo, sectionIndex, cellIndex);
-        uiItem3.SelectionChangeListener = SelectItem;
-        boostSection.Add(uiItem3);
-        emptyCount++;
+        com.torvinex.wolf.model.InventoryItemTO boostItem = new com.torvinex.wolf.model.InventoryItemTO();
+        boostItem.reward = new BaseRewardTO();
+        boostItem.reward.BattleBoosterReward = new BattleBoosterRewardTO();
+        boostItem.reward.BattleBoosterReward.boost = boost.boost.id;
+        boostItem.count = boost.Count;
+        InventoryItem boostUiItem = new InventoryItem(profile, boostItem, sectionIndex, cellIndex);
+        boostUiItem.SelectionChangeListener = SelectItem;
+        boostSection.Add(boostUiItem);
+        itemCount++;
       }
     }
     if (boostSection.Count == 0)
@@ -148,7 +148,7 @@ public class InventoryDialog : BaseDialog
     }
     sections.Add(boostSection);
     table.PopulateSections(sections, PopulateSectionHandle, PopulateSectionRowHandle);
-    if (emptyCount == 0)
+    if (itemCount == 0)
     {
       GameObjectUtils.SetActiveIfExists(emptyPanel, true);
       GameObjectUtils.SetActiveIfExists(inventoryPanel, false);
@@ -168,8 +168,7 @@ public class InventoryDialog : BaseDialog
   {
     UnityAsset ui = Config.Shared.uiConfig.inventoryDialog;
     UnityEngine.Object loadedUI = ResourceLoader.Instance.Load(ui);
-    InventoryDialog dialog = RootUI.AddDialogPrefab<InventoryDialog>(loadedUI);
-    return dialog;
+    return RootUI.AddDialogPrefab<InventoryDialog>(loadedUI);
   }
 
   public override bool IsBlocking => false;
@@ -206,27 +205,27 @@ public class InventoryDialog : BaseDialog
       "boosts",
       "spark"
     };
-    InventoryHeader cell = table.GetPooledInstance(header);
+    InventoryHeader headerCell = table.GetPooledInstance(header);
     if (sectionIndex < headings.Length)
     {
       string tranKey = "Inventory-heading-" + headings[sectionIndex];
-      cell.Populate(Lang.Tran(tranKey));
+      headerCell.Populate(Lang.Tran(tranKey));
     }
     else
     {
-      cell.Populate("?");
+      headerCell.Populate("?");
     }
-    return cell.gameObject;
+    return headerCell.gameObject;
   }
 
   private GameObject PopulateSectionRowHandle(SAPooledUITable table, BaseInventoryItem item, int sectionIndex, int cellIndex)
   {
-    InventoryCell cell = table.GetPooledInstance(this.cell);
+    InventoryCell rowCell = table.GetPooledInstance(this.cell);
     // The table's indices overwrite the ones given at construction.
     item.CellIndex = cellIndex;
     item.SectionIndex = sectionIndex;
-    item.Populate(cell);
-    return cell.gameObject;
+    item.Populate(rowCell);
+    return rowCell.gameObject;
   }
 
   public void SelectItem(BaseInventoryItem baseInventoryItem)
