@@ -94,9 +94,7 @@ public class LocalReminders : ISessionManaged
 			return true;
 		}
 
-		bool enabled = !( profile.snsPreferenceTO.disabledNotifications.Contains(template.preference));
-
-		return enabled;
+		return !( profile.snsPreferenceTO.disabledNotifications.Contains(template.preference));
 	}
 
 
@@ -318,7 +316,7 @@ public class LocalReminders : ISessionManaged
 			lang[ "alliance" ] = profile.Alliance.Name;
 		}
 
-		LocalReminderData notification = new LocalReminderData()
+		return new LocalReminderData()
 		{
 			time = time,
 			title = Lang.Tran( template.title, lang ),
@@ -334,8 +332,6 @@ public class LocalReminders : ISessionManaged
 			actions = template.actions == null ? null : template.actions.Select( action => action.notificationActionTO ),
 			defaultAction = template.defaultAction == null ? null : template.defaultAction.notificationActionTO,
 		};
-
-		return notification;
 	}
 
 	private void ClearAllNotifications()

@@ -78,18 +78,18 @@ public class PaletteSelector : MonoBehaviour
     /// Cells are pooled and can be reused, so the tint, highlight and click handler are all reset
     /// for every item.
     /// </summary>
-    private void SetupChild(FlagPaletteItem ui, string content)
+    private void SetupChild(FlagPaletteItem ui, string itemId)
     {
         ui.SetImageColours(colour1, colour2);
         // This compares against SelectedId at populate time. SetSelectedId needs to run before
         // Setup so the first highlight is correct.
-        BooleanSwitcher.SetSwitch(ui.gameObject, content == SelectedId);
+        BooleanSwitcher.SetSwitch(ui.gameObject, itemId == SelectedId);
         ui.Button.ResetOnClick(delegate
         {
-            if (content != ProhibitedId)
+            if (itemId != ProhibitedId)
             {
                 // Selecting the same id again still raises Changed.
-                SetSelectedId(content);
+                SetSelectedId(itemId);
             }
             else if (this.SwapRequest != null)
             {
@@ -105,8 +105,8 @@ public class PaletteSelector : MonoBehaviour
         // from SetupChild.
         foreach (GameObject visibleCell in grid.VisibleCells)
         {
-            FlagPaletteItem component = visibleCell.GetComponent<FlagPaletteItem>();
-            BooleanSwitcher.SetSwitch(visibleCell, component != null && selectedId == component.id);
+            FlagPaletteItem paletteItem = visibleCell.GetComponent<FlagPaletteItem>();
+            BooleanSwitcher.SetSwitch(visibleCell, paletteItem != null && selectedId == paletteItem.id);
         }
         if (this.Changed != null)
         {
@@ -118,10 +118,10 @@ public class PaletteSelector : MonoBehaviour
     {
         foreach (GameObject visibleCell in grid.VisibleCells)
         {
-            FlagPaletteItem component = visibleCell.GetComponent<FlagPaletteItem>();
-            if (component != null)
+            FlagPaletteItem paletteItem = visibleCell.GetComponent<FlagPaletteItem>();
+            if (paletteItem != null)
             {
-                component.SetImageColours(colour1, colour2);
+                paletteItem.SetImageColours(colour1, colour2);
             }
         }
         // Stored so that cells populated later, through SetupChild, use the same tint as the

@@ -735,11 +735,11 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic {
         }
 
         // The title is already translated, so it goes in the name field rather than the name id.
-        string name = Lang.Tran("troop-spark", new Dictionary<string, string> { { "Troop", Lang.Tran(upgradePath.name) } }, "[Troop] Spark");
+        string sparkTitle = Lang.Tran("troop-spark", new Dictionary<string, string> { { "Troop", Lang.Tran(upgradePath.name) } }, "[Troop] Spark");
 
         SetTemplateData(new TemplateData {
             id = upgradePath.id,
-            name = name,
+            name = sparkTitle,
             descriptionId = upgradePath.description,
             scalingSprite = troopTemplate.portrait,
             quantityStr = upgradePath.sparkOnDuplicateUnlock.ToString()
