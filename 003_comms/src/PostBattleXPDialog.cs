@@ -125,8 +125,8 @@ public class PostBattleXPDialog : BaseDialog
 	
 	public static PostBattleXPDialog Show(TileWorld world)
 	{
-		UnityEngine.Object obj = ResourceLoader.Instance.Load("UI/PostBattleXPDialog");
-		PostBattleXPDialog dialog = RootUI.AddDialogPrefab<PostBattleXPDialog>(obj);
+		UnityEngine.Object prefab = ResourceLoader.Instance.Load("UI/PostBattleXPDialog");
+		PostBattleXPDialog dialog = RootUI.AddDialogPrefab<PostBattleXPDialog>(prefab);
 		dialog.world = world;
 		
 		return dialog;

@@ -133,14 +133,14 @@ public class PreBattleScreen : BaseDialog
                 Name.text = player.Name;
             }
 
-            var alliance = player.Alliance != null ? player.Alliance.Name : string.Empty;
+            var allianceName = player.Alliance != null ? player.Alliance.Name : string.Empty;
 
             if (this.Alliance)
             {
-                this.Alliance.text = alliance;
+                this.Alliance.text = allianceName;
             }
             
-            GameObjectUtils.SetActiveIfExists(AlliancePanel, !string.IsNullOrEmpty(alliance));
+            GameObjectUtils.SetActiveIfExists(AlliancePanel, !string.IsNullOrEmpty(allianceName));
             
             if (Role)
             {
@@ -184,13 +184,12 @@ public class PreBattleScreen : BaseDialog
         }
         
         
-        // The variable is named defender, but it holds setup.Attacker, which is the player's own
-        // side.
-        var defender = setup.Attacker;
+        // setup.Attacker is the player's own side.
+        var attacker = setup.Attacker;
         
-        if (defender != null && defender.Profile != null && defender.Profile.Troops != null)
+        if (attacker != null && attacker.Profile != null && attacker.Profile.Troops != null)
         {
-            var shuttles = defender.Profile.Troops.GetShuttles();
+            var shuttles = attacker.Profile.Troops.GetShuttles();
             
             // Only the first shuttle's troops are listed.
             if (shuttles.Count > 0)
@@ -216,8 +215,8 @@ public class PreBattleScreen : BaseDialog
     
     public static PreBattleScreen Show(BattleWorldSetup setup)
     {
-        var obj = (GameObject) ResourceLoader.Instance.Load(PREFAB_RESOURCE);
-        var dialog = RootUI.AddDialogPrefab<PreBattleScreen>(obj);
+        var prefab = (GameObject) ResourceLoader.Instance.Load(PREFAB_RESOURCE);
+        var dialog = RootUI.AddDialogPrefab<PreBattleScreen>(prefab);
         dialog.Set(setup);
         return dialog;
     }

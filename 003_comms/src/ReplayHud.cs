@@ -20,30 +20,26 @@ public class ReplayHud : BaseBattleHud
 
     public static ReplayHud Show()
     {
-        var obj = ResourceLoader.Instance.Load(Config.Shared.uiConfig.replayHud) as GameObject;
-        var replayHud = RootUI.AddPrefab<ReplayHud>(obj);
-
-        return replayHud;
+        var prefab = ResourceLoader.Instance.Load(Config.Shared.uiConfig.replayHud) as GameObject;
+        return RootUI.AddPrefab<ReplayHud>(prefab);
     }
 
     public static ReplayHud ShowAttackedReplay()
     {
-        var obj = ResourceLoader.Instance.Load(Config.Shared.uiConfig.replayAttackedHud) as GameObject;
-        var replayHud = RootUI.AddPrefab<ReplayHud>(obj);
-
-        return replayHud;
+        var prefab = ResourceLoader.Instance.Load(Config.Shared.uiConfig.replayAttackedHud) as GameObject;
+        return RootUI.AddPrefab<ReplayHud>(prefab);
     }
 
     private string GetPlayerName(WorldPlayerInfo player)
     {
-        var name = player.Name;
+        var playerName = player.Name;
 
         if (player.Alliance != null)
         {
-            name = Lang.Tran("name-of-alliance", new Dictionary<string,string> {{"Name", name}, {"AllianceName", player.Alliance.Name}}, "[Name] of [AllianceName]");
+            playerName = Lang.Tran("name-of-alliance", new Dictionary<string,string> {{"Name", playerName}, {"AllianceName", player.Alliance.Name}}, "[Name] of [AllianceName]");
         }
 
-        return name;
+        return playerName;
     }
 
     protected override void Start()
@@ -84,12 +80,12 @@ public class ReplayHud : BaseBattleHud
 		UpdateCameraTrackingButton();
 		
 		if (DefenceAgeLabel != null) {
-			bool enabled = false;
+			bool showDefenceAge = false;
 			
 			var setup = (World.Setup as ReplayWorldSetup);
             if (setup != null && setup.IsUserAttackedReplay)
 			{
-                enabled = setup.IsUserAttackedReplay;
+                showDefenceAge = setup.IsUserAttackedReplay;
 
                 // The server timestamp is converted to local time before subtracting DateTime.Now,
                 // so the "ago" text does not drift by the time-zone offset.
@@ -97,7 +93,7 @@ public class ReplayHud : BaseBattleHud
 				PopulateUtil.Populate(DefenceAgeLabel, Lang.Tran("battle-log-time-ago", "Time", DateUtils.CreateFriendlyTimeSpanString(DateTime.Now - actualTime, string.Empty, false), "[Time] ago"));
 			}
 			
-			DefenceAgeLabel.gameObject.SetActive(enabled);
+			DefenceAgeLabel.gameObject.SetActive(showDefenceAge);
 		}
 		
 		if (shareButton)
