@@ -11,8 +11,7 @@ public static class Requirements
 	{
 		// A single cost is checked on its own, with no combining of resources as in the multi-cost
 		// overloads.
-		EvalResult res = Eval(ResourcePredicate.Create(cost));
-		res.Act(callback);
+		Eval(ResourcePredicate.Create(cost)).Act(callback);
 	}
 
 	// build-multi
@@ -25,27 +24,26 @@ public static class Requirements
 			if (ConfigUtils.HasCost(costs.Current))
 				resources.Add(ResourcePredicate.Create(costs.Current));
 		}
-		EvalResult res = Eval(PredicateCombinator.CreateAnd(resources));
-		res.Act(callback);
+		Eval(PredicateCombinator.CreateAnd(resources)).Act(callback);
 	}
 
 
 	public static void Act(RequirementTemplate requirement, IEnumerable<Resource> costs, Action<RequirementActionResult> callback)
 	{
-		var list = new List<BasePredicate>();
+		var predicates = new List<BasePredicate>();
 		if (requirement != null)
-			list.Add(BasePredicate.Create(requirement));
+			predicates.Add(BasePredicate.Create(requirement));
 
-		AddMultiCosts(list, costs, Session.Instance.Profile);
+		AddMultiCosts(predicates, costs, Session.Instance.Profile);
         // Nothing to check, so success is reported straight away without building a predicate.
-        if (list.Count <= 0)
+        if (predicates.Count <= 0)
         {
             if (callback != null) callback(new RequirementActionResult { Success = true });
 
             return;
         }
 
-		var result = Eval(PredicateCombinator.CreateAnd(list));
+		var result = Eval(PredicateCombinator.CreateAnd(predicates));
 		result.Act(callback);
 	}
 
@@ -65,8 +63,8 @@ public static class Requirements
 
 	public static BasePredicate GetBuildingPredicate(BuildingTemplate buildingTemplate, PlayerProfile profile, bool includeResourceCosts, int resourceMultiplier = 1)
 	{
-		List<BasePredicate> list = new List<BasePredicate>();
-		list.Add(BasePredicate.Create(buildingTemplate.requirement));
+		List<BasePredicate> predicates = new List<BasePredicate>();
+		predicates.Add(BasePredicate.Create(buildingTemplate.requirement));
 		// Only a fresh level-1 placement of a non-keep building is limited by how many may exist
 		// at the current castle level. A zero from the lookup means no such limit applies.
 		if (buildingTemplate.level == 1 && buildingTemplate.type != BuildingType.Castle)
@@ -74,13 +72,13 @@ public static class Requirements
 			int maxLevelToBuildKeepPlus = TileWorldUtils.CanBuildAnotherAtCastleLevel(profile.World, buildingTemplate);
 			if (maxLevelToBuildKeepPlus != 0)
 			{
-				list.Add(new CastleLevelPredicate(maxLevelToBuildKeepPlus));
+				predicates.Add(new CastleLevelPredicate(maxLevelToBuildKeepPlus));
 			}
 		}
 		if (buildingTemplate.requiresBuilder > 0)
 		{
 			// One free-builder requirement covers the number of builders the template asks for.
-			list.Add(BasePredicate.Create((RequirementTemplate)FreeBuilderRequirement.CreateAndPopulate(Config.Shared, new RequirementTemplateTO()
+			predicates.Add(BasePredicate.Create((RequirementTemplate)FreeBuilderRequirement.CreateAndPopulate(Config.Shared, new RequirementTemplateTO()
 			{
 				FreeBuilderRequirement = new FreeBuilderRequirementTO()
 				{
@@ -91,15 +89,15 @@ public static class Requirements
 
 		if (includeResourceCosts)
 		{
-			AddMultiCosts(list, buildingTemplate.costs, profile, resourceMultiplier);
+			AddMultiCosts(predicates, buildingTemplate.costs, profile, resourceMultiplier);
 		}
-		return PredicateCombinator.CreateAnd(list);
+		return PredicateCombinator.CreateAnd(predicates);
 	}
 
 	private static BuildingPredicate GetTroopWorkshopPredicate(TroopTemplate troopTemplate)
 	{
 		BuildingPredicate baseWorkshopRequirement = null;
-		IntRangeTO intRangeTO = null;
+		IntRangeTO workshopLevelRange = null;
 		// This finds the lowest workshop level that unlocks this troop among the limits for its
 		// class that cover its level. For example, matching limits with workshop levels 3 and 2
 		// give a minimum of 2. A matching limit without a workshop clears the requirement and
@@ -130,7 +128,7 @@ public static class Requirements
 								selector = new BuildingSelectorTO
 								{
 									upgradePath = "uti-workshop",
-									levelRange = intRangeTO = new IntRangeTO
+									levelRange = workshopLevelRange = new IntRangeTO
 									{
 										min = current.workshop.level,
 										max = 9999
@@ -139,9 +137,9 @@ public static class Requirements
 							}
 						});
 					}
-					else if (current.workshop.level < intRangeTO.min)
+					else if (current.workshop.level < workshopLevelRange.min)
 					{
-						intRangeTO.min = current.workshop.level;
+						workshopLevelRange.min = current.workshop.level;
 					}
 				}
 			}
@@ -151,24 +149,24 @@ public static class Requirements
 
 	public static BasePredicate GetTroopPredicate(this TroopTemplate troopTemplate, PlayerProfile profile, bool includeResourceCosts = true)
 	{
-		List<BasePredicate> list = new List<BasePredicate>();
+		List<BasePredicate> predicates = new List<BasePredicate>();
 		BuildingPredicate buildingPredicate = GetTroopWorkshopPredicate(troopTemplate);
 		if (buildingPredicate != null)
 		{
-			list.Add(buildingPredicate);
+			predicates.Add(buildingPredicate);
 		}
 		// The workshop check, if any, comes before the template's own requirement.
-		list.Add(BasePredicate.Create(troopTemplate.requirement));
+		predicates.Add(BasePredicate.Create(troopTemplate.requirement));
 		if (includeResourceCosts)
 		{
-			list.AddRange(from r in troopTemplate.costs.Where(delegate(Resource c)
+			predicates.AddRange(from r in troopTemplate.costs.Where(delegate(Resource c)
 			{
 				// Zero-amount costs are skipped so they do not turn into resource checks.
 				return c.amount > 0;
 			})
             select (BasePredicate)ResourcePredicate.Create(r));
 		}
-		return PredicateCombinator.CreateAnd(list);
+		return PredicateCombinator.CreateAnd(predicates);
 	}
 
 	static void AddMultiCosts(
@@ -236,21 +234,21 @@ public static class Requirements
 
 	public static EvalResult EvalBuilding(RequirementContext context)
 	{
-		List<BasePredicate> list = new List<BasePredicate>();
-		BuildingTemplate b = (BuildingTemplate)context.Target;
-		int maxLevelToBuildKeepPlus = TileWorldUtils.CanBuildAnotherAtCastleLevel(context.Profile.World, b);
+		List<BasePredicate> predicates = new List<BasePredicate>();
+		BuildingTemplate buildingTemplate = (BuildingTemplate)context.Target;
+		int maxLevelToBuildKeepPlus = TileWorldUtils.CanBuildAnotherAtCastleLevel(context.Profile.World, buildingTemplate);
 		// Unlike GetBuildingPredicate, this applies the castle-level limit whatever the building's
 		// level or type.
 		if (maxLevelToBuildKeepPlus != 0)
 		{
-			list.Add(new CastleLevelPredicate(maxLevelToBuildKeepPlus));
+			predicates.Add(new CastleLevelPredicate(maxLevelToBuildKeepPlus));
 		}
-		if (b.requirement != null)
+		if (buildingTemplate.requirement != null)
 		{
-			list.Add(BasePredicate.Create(b.requirement));
+			predicates.Add(BasePredicate.Create(buildingTemplate.requirement));
 		}
-		AddMultiCosts(list, b.costs, context.Profile);
-		return Eval(PredicateCombinator.CreateAnd(list), context);
+		AddMultiCosts(predicates, buildingTemplate.costs, context.Profile);
+		return Eval(PredicateCombinator.CreateAnd(predicates), context);
 	}
 
 	public static RequirementContext CreateDefaultContext()
@@ -265,12 +263,12 @@ public static class Requirements
 			context = CreateDefaultContext();
 		}
 		// A null predicate counts as passed.
-		bool flag = predicate == null;
-		if (!flag)
+		bool passed = predicate == null;
+		if (!passed)
 		{
-			flag = predicate.Evaluate(context);
+			passed = predicate.Evaluate(context);
 		}
-		return new EvalResult(predicate, flag, context);
+		return new EvalResult(predicate, passed, context);
 	}
 
 	public struct EvalResult

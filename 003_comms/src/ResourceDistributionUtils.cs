@@ -8,7 +8,7 @@ public static class ResourceDistributionUtils
 {
     public static void Distribute(TileWorld world, ResourceType type, int amount)
     {
-        var list = new List<EntityResourceStorage>();
+        var stores = new List<EntityResourceStorage>();
         var amounts = new Dictionary<EntityResourceStorage, int>();
         // Collects finished, registered storage buildings of this type, creating storage
         // components where missing; existing contents are overwritten at the end.
@@ -24,19 +24,19 @@ public static class ResourceDistributionUtils
                     entity.AddComponent(storage);
                 }
 
-                list.Add(storage);
+                stores.Add(storage);
                 amounts[storage] = 0;
             }
         }
 
-        while (amount > 0 && list.Count > 0)
+        while (amount > 0 && stores.Count > 0)
         {
             // Even share per round, at least 1. Example: 10 over 3 stores gives 3 each, then the
             // remaining 1 goes to the last one in the list.
-            int storeEach = Mathf.Max(1, amount / list.Count);
-            for (int i = list.Count - 1; i >= 0; --i)
+            int storeEach = Mathf.Max(1, amount / stores.Count);
+            for (int i = stores.Count - 1; i >= 0; --i)
             {
-                var storage = list[i];
+                var storage = stores[i];
                 int max = storage.TemplateAsBuilding.resourceStorageAmount;
                 int total = amounts[storage];
                 int storedAmount = Mathf.Min(amount, Mathf.Min(storeEach, max - total));
@@ -54,7 +54,7 @@ public static class ResourceDistributionUtils
                 {
                     // Full stores leave the list; the loop ends when the amount is spent or every
                     // store is full.
-                    list.Remove(storage);
+                    stores.Remove(storage);
                 }
             }
         }
@@ -73,7 +73,7 @@ public static class ResourceDistributionUtils
 
     public static RaidableTO CreateDistributedRaidable(VillageLayoutTO layout, ResourceType type, int amount, bool includeMines = false)
     {
-        var list = new List<LayoutEntityTO>();
+        var storageEntities = new List<LayoutEntityTO>();
         foreach (var entity in layout.entities)
         {
             if(entity.type == LayoutEntityType.Building)
@@ -81,22 +81,22 @@ public static class ResourceDistributionUtils
                 var template = Config.Shared.GetBuildingById(entity.entityId);
                 if (template.resourceStorageType == type && template.resourceStorageAmount > 0)
                 {
-                    list.Add(entity);
+                    storageEntities.Add(entity);
                 }
                 else if (includeMines && template.productionResource == type && template.productionResourceCap > 0)
                 {
-                    list.Add(entity);
+                    storageEntities.Add(entity);
                 }
             }
         }
 
         var raidable = new RaidableTO();
-        while (amount > 0 && list.Count > 0)
+        while (amount > 0 && storageEntities.Count > 0)
         {
-            int storeEach = Mathf.Max(1, amount / list.Count);
-            for (int i = list.Count - 1; i >= 0; --i)
+            int storeEach = Mathf.Max(1, amount / storageEntities.Count);
+            for (int i = storageEntities.Count - 1; i >= 0; --i)
             {
-                var entity = list[i];
+                var entity = storageEntities[i];
                 var template = Config.Shared.GetBuildingById(entity.entityId);
                 var existing = raidable.buildings.Find(b => b.buildingId == entity.id);
                 int current = existing != null ? existing.resource[0].amount : 0;
@@ -135,7 +135,7 @@ public static class ResourceDistributionUtils
                 // cap.
                 if (resource.amount >= template.resourceStorageAmount && resource.amount >= template.productionResourceCap)
                 {
-                    list.Remove(entity);
+                    storageEntities.Remove(entity);
                 }
             }
         }

@@ -117,14 +117,14 @@ public class ResourcePool
 
     public string GetDebugReportString()
     {
-        StringBuilder str = new StringBuilder();
-        str.AppendLine("Resource pool report:");
+        StringBuilder report = new StringBuilder();
+        report.AppendLine("Resource pool report:");
         foreach (RetainedResource res in this.retainsByResource.Values)
         {
             Object resource = res.Resource;
-            str.AppendFormat("Res: {0} ({1}), count: {2} name:{3}\n", res.Id, resource != null ? resource.ToString() : "NULL", res.Count, resource != null ? resource.name : string.Empty);
+            report.AppendFormat("Res: {0} ({1}), count: {2} name:{3}\n", res.Id, resource != null ? resource.ToString() : "NULL", res.Count, resource != null ? resource.name : string.Empty);
         }
-        str.AppendFormat("Total resources: {0}", (retainsByResource.Count).ToString());
-        return str.ToString();
+        report.AppendFormat("Total resources: {0}", (retainsByResource.Count).ToString());
+        return report.ToString();
     }
 }
