@@ -55,8 +55,8 @@ public partial class RewardDialog
 		public void PreloadAndEnqueue()
 		{
 			GameObject asset = (GameObject)ResourceLoader.Instance.Load(RewardDialog.GetDialogAsset(this));
-			RewardDialog component = asset.GetComponent<RewardDialog>();
-			component.Preload(delegate
+			RewardDialog prefabDialog = asset.GetComponent<RewardDialog>();
+			prefabDialog.Preload(delegate
 			{
 				if (Session.HasProfile)
 				{

@@ -84,13 +84,13 @@ public partial class RewardDialog : BasicDialog
 		{
 			return false;
 		}
-		RewardClaimMode rewardClaimMode = GetRewardClaimMode(o1);
-		RewardClaimMode rewardClaimMode2 = GetRewardClaimMode(o2);
-		if (rewardClaimMode == rewardClaimMode2 && o1.sourceType == o2.sourceType)
+		RewardClaimMode claimMode1 = GetRewardClaimMode(o1);
+		RewardClaimMode claimMode2 = GetRewardClaimMode(o2);
+		if (claimMode1 == claimMode2 && o1.sourceType == o2.sourceType)
 		{
 			// Stashed rewards from the same source always share a dialog. Claimed ones share only
 			// when ConfigUtils says they can be aggregated.
-			if (rewardClaimMode == RewardClaimMode.Stash)
+			if (claimMode1 == RewardClaimMode.Stash)
 			{
 				return true;
 			}
@@ -261,16 +261,16 @@ public partial class RewardDialog : BasicDialog
 
 	private static RewardDialog Show(RewardDialogCollection reward)
 	{
-		RewardDialog component = RootUI.AddDialogPrefab((GameObject)ResourceLoader.Instance.Load(GetDialogAsset(reward))).GetComponent<RewardDialog>();
-		component.Setup(reward);
-		return component;
+		RewardDialog dialog = RootUI.AddDialogPrefab((GameObject)ResourceLoader.Instance.Load(GetDialogAsset(reward))).GetComponent<RewardDialog>();
+		dialog.Setup(reward);
+		return dialog;
 	}
 
 	public static RewardDialog Show(com.torvinex.wolf.commands.RewardTO reward)
 	{
-		RewardDialog component = RootUI.AddDialogPrefab((GameObject)ResourceLoader.Instance.Load(GetDialogAsset(reward.rewardTemplate))).GetComponent<RewardDialog>();
-		component.Setup(reward);
-		return component;
+		RewardDialog dialog = RootUI.AddDialogPrefab((GameObject)ResourceLoader.Instance.Load(GetDialogAsset(reward.rewardTemplate))).GetComponent<RewardDialog>();
+		dialog.Setup(reward);
+		return dialog;
 	}
 
 	private void Setup(com.torvinex.wolf.commands.RewardTO reward)
@@ -400,9 +400,8 @@ public partial class RewardDialog : BasicDialog
 		}
 		else if (ctaButton != null)
 		{
-			ButtonSymbol[] doubleButtons = ctaDoubleButton;
 			// Hides the two-button pair so that only the OK button is visible.
-			foreach (ButtonSymbol buttonSymbol in doubleButtons)
+			foreach (ButtonSymbol buttonSymbol in ctaDoubleButton)
 			{
 				buttonSymbol.gameObject.SetActive(false);
 			}

@@ -19,14 +19,14 @@ public class RootUI : SARootUI
 			{
 				// Looks first for an existing root-level object named RootUI, then instantiates
 				// the resource prefab, but only while playing. In the editor this can return null.
-				GameObject obj = GameObject.Find("/"+NAME);
-				if( obj )
-					instance = obj.GetComponent<RootUI>();
+				GameObject rootObject = GameObject.Find("/"+NAME);
+				if( rootObject )
+					instance = rootObject.GetComponent<RootUI>();
 				
 				if( !instance && Application.isPlaying ) {
-					obj = ResourceLoader.Instantiate(Resources.Load("UI/"+NAME)) as GameObject;
-					obj.name = NAME;
-					instance = obj.GetComponent<RootUI>();
+					rootObject = ResourceLoader.Instantiate(Resources.Load("UI/"+NAME)) as GameObject;
+					rootObject.name = NAME;
+					instance = rootObject.GetComponent<RootUI>();
 				}
 			}
 			return instance;
