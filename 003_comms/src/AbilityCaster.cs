@@ -15,8 +15,8 @@ public class AbilityCaster : TileWorldComponent
 		FloatRange areaRange = ability.areaRange;
 		// The larger bound of the area range is the radius; 0 means a single-target cast on
 		// castData.Target alone.
-		float num = ((areaRange != null) ? Mathf.Max(areaRange.min, areaRange.max) : 0f);
-		if (num == 0f)
+		float radius = ((areaRange != null) ? Mathf.Max(areaRange.min, areaRange.max) : 0f);
+		if (radius == 0f)
 		{
 			if (castData.Target != null)
 			{
@@ -27,12 +27,12 @@ public class AbilityCaster : TileWorldComponent
 		Dictionary<TileEntity, float> distanceByEntity = null;
 		// With maxTargets above 0, only the nearest targets are kept; distances are recorded just
 		// for that trim.
-		int num2 = (int)ability.maxTargets;
-		if (num2 > 0)
+		int maxTargets = (int)ability.maxTargets;
+		if (maxTargets > 0)
 		{
 			distanceByEntity = new Dictionary<TileEntity, float>();
 		}
-		Tiles.ForEachEntityInRange(castData.TargetPosition, 0f - num, num, delegate(TileEntity target, float distance)
+		Tiles.ForEachEntityInRange(castData.TargetPosition, 0f - radius, radius, delegate(TileEntity target, float distance)
 		{
 			if (caster.Abilities.CanCastToTarget(target, ability))
 			{
@@ -44,12 +44,12 @@ public class AbilityCaster : TileWorldComponent
 			}
 			return true;
 		});
-		if (num2 > 0 && result.Count > num2)
+		if (maxTargets > 0 && result.Count > maxTargets)
 		{
 			// The comparer truncates the distance difference to int, so targets less than one unit
 			// apart compare as equal and keep no fixed order among themselves.
 			result.Sort((TileEntity a, TileEntity b) => (int)(distanceByEntity[a] - distanceByEntity[b]));
-			result.RemoveRange(num2, result.Count - num2);
+			result.RemoveRange(maxTargets, result.Count - maxTargets);
 		}
 		return result;
 	}
@@ -63,10 +63,10 @@ public class AbilityCaster : TileWorldComponent
 			castData.Modifier = producer.CastingModifier;
 		}
 		FloatRange areaRange = ability.areaRange;
-		float num = ((areaRange != null) ? Mathf.Max(areaRange.min, areaRange.max) : 0f);
+		float radius = ((areaRange != null) ? Mathf.Max(areaRange.min, areaRange.max) : 0f);
 		// Single-target casts check eligibility here, while area casts rely on the eligibility
 		// filter in FindEligibleTargets.
-		if (num == 0f)
+		if (radius == 0f)
 		{
 			if (castData.Producer.Abilities.CanCastToTarget(castData.Target, ability))
 			{
@@ -77,31 +77,31 @@ public class AbilityCaster : TileWorldComponent
 		{
 			// Area casts use a clone so retargeting per hit does not change castData, whose Target
 			// is still used for spawns and aggro below.
-			CastData castData2 = castData.Clone();
-			List<TileEntity> list = FindEligibleTargets(ability, castData);
+			CastData targetCastData = castData.Clone();
+			List<TileEntity> targets = FindEligibleTargets(ability, castData);
 			int i = 0;
-			int count2 = list.Count;
-			while (i < count2)
+			int targetCount = targets.Count;
+			while (i < targetCount)
 			{
-				castData2.Target = list[i];
-				CastSingleTargetAbilities(ability, castData2);
+				targetCastData.Target = targets[i];
+				CastSingleTargetAbilities(ability, targetCastData);
 				i++;
 			}
 		}
-		List<TroopTemplate> list2 = ability.spawnTroops;
+		List<TroopTemplate> spawnTroops = ability.spawnTroops;
 		// A modifier's override troops replace the ability's list only when the ability spawns
 		// troops of its own.
-		if (list2.Count > 0 && castData.Modifier != null && castData.Modifier.overrideSpawnTroops.Count > 0)
+		if (spawnTroops.Count > 0 && castData.Modifier != null && castData.Modifier.overrideSpawnTroops.Count > 0)
 		{
-			list2 = castData.Modifier.overrideSpawnTroops;
+			spawnTroops = castData.Modifier.overrideSpawnTroops;
 			TileLogger.Log(castData.Producer, delegate
 			{
 				return "Replaced spawn troops due to modifier";
 			});
 		}
-		List<TroopTemplate> list3 = new List<TroopTemplate>();
-		list3.AddRange(list2);
-		bool flag = false;
+		List<TroopTemplate> troopsToSpawn = new List<TroopTemplate>();
+		troopsToSpawn.AddRange(spawnTroops);
+		bool hasAssignedTroop = false;
 		if (ability.spawnSpecial)
 		{
 			TroopAssignableBuilding troopAssignableBuilding = producer.FindComponent<TroopAssignableBuilding>();
@@ -110,12 +110,12 @@ public class AbilityCaster : TileWorldComponent
 				TroopTemplate assignedTroop = troopAssignableBuilding.GetAssignedTroop();
 				if (assignedTroop != null)
 				{
-					list3.Add(assignedTroop);
-					flag = true;
+					troopsToSpawn.Add(assignedTroop);
+					hasAssignedTroop = true;
 				}
 			}
 		}
-		foreach (TroopTemplate spawnTroop in list3)
+		foreach (TroopTemplate spawnTroop in troopsToSpawn)
 		{
 			if (spawnTroop != null)
 			{
@@ -152,7 +152,7 @@ public class AbilityCaster : TileWorldComponent
 						entity.EffectsCaster.SelfCast(entity, spawnedTroopEffect);
 					}
 				}
-				if (flag)
+				if (hasAssignedTroop)
 				{
 					World.Triggers.TriggerDefensiveSpawnedEvent(entity);
 				}
@@ -162,14 +162,14 @@ public class AbilityCaster : TileWorldComponent
 				{
 					if (castData.Producer != null && castData.Target != null)
 					{
-						Vector3 vector = castData.Target.CenterPosition - castData.Producer.CenterPosition;
-						float num2 = GameFeatures.Instance.Minion_Distance;
-						float magnitude = vector.magnitude;
-						if (magnitude < num2)
+						Vector3 toTarget = castData.Target.CenterPosition - castData.Producer.CenterPosition;
+						float minionDistance = GameFeatures.Instance.Minion_Distance;
+						float magnitude = toTarget.magnitude;
+						if (magnitude < minionDistance)
 						{
-							num2 = magnitude;
+							minionDistance = magnitude;
 						}
-						Vector3 cen = castData.Producer.CenterPosition + vector.normalized * num2;
+						Vector3 cen = castData.Producer.CenterPosition + toTarget.normalized * minionDistance;
 						cen.z = 0f;
 						entity.Position.SetCenterPosition(cen);
 						entity.AddComponent(new EntityMinion
@@ -186,13 +186,13 @@ public class AbilityCaster : TileWorldComponent
 		foreach (ProjectileTemplate spawnProjectile in ability.spawnProjectiles)
 		{
 			TileLogger.Log(castData.Producer, () => "Produce projectile " + spawnProjectile.id + " towards " + castData.Target + " @ " + castData.TargetPosition);
-			Vector3 spawnPosition2 = GenerateSpawnPosition(castData, ability, World);
-			TileEntity tileEntity = World.Factory.Add(spawnProjectile, producer.AssumedOwner, 0, spawnPosition2.x, spawnPosition2.y);
+			Vector3 projectileSpawnPosition = GenerateSpawnPosition(castData, ability, World);
+			TileEntity projectile = World.Factory.Add(spawnProjectile, producer.AssumedOwner, 0, projectileSpawnPosition.x, projectileSpawnPosition.y);
 			// Height is set after the factory call, which only takes x and y.
-			spawnPosition2.z = ability.projectileHeight + castData.Producer.Position.FlightHeight;
-			PrepProjectile(tileEntity, castData, spawnPosition2);
-			tileEntity.TickRate = producer.TickRate;
-			producer.SpawnedEntity(tileEntity);
+			projectileSpawnPosition.z = ability.projectileHeight + castData.Producer.Position.FlightHeight;
+			PrepProjectile(projectile, castData, projectileSpawnPosition);
+			projectile.TickRate = producer.TickRate;
+			producer.SpawnedEntity(projectile);
 		}
 		if (ability.tags.Contains(AbilityTag.DistractsTarget) && castData.Target != null && castData.Producer != null && (castData.Target.Technique == null || !castData.Target.Technique.TechniqueIsInProgress()))
 		{
@@ -282,31 +282,31 @@ public class AbilityCaster : TileWorldComponent
 	public static Vector3 GenerateSpawnPosition(CastData castData, AbilityTemplate ability, TileWorld world, bool deterministic = true)
 	{
 		TileEntity producer = castData.Producer;
-		float num = ability.spawnDistance;
+		float spawnDistance = ability.spawnDistance;
 		Vector3 centerPosition = ((!ability.tags.Contains(AbilityTag.SpawnOnTarget)) ? producer.CenterPosition : castData.TargetPosition);
 		if (producer.TargetEntity != null && !ability.tags.Contains(AbilityTag.SpawnAnyDir))
 		{
-			Vector3 vector = Vector3.ClampMagnitude(producer.TargetEntity.CenterPosition - producer.CenterPosition, num);
-			centerPosition.x += vector.x;
-			centerPosition.y += vector.y;
-			float num2 = ability.spawnLateralDistance;
-			if (num2 != 0f)
+			Vector3 stepToTarget = Vector3.ClampMagnitude(producer.TargetEntity.CenterPosition - producer.CenterPosition, spawnDistance);
+			centerPosition.x += stepToTarget.x;
+			centerPosition.y += stepToTarget.y;
+			float lateralDistance = ability.spawnLateralDistance;
+			if (lateralDistance != 0f)
 			{
 				// Crossing the target direction with +z gives the perpendicular in the ground
 				// plane.
-				Vector3 vector2 = Vector3.Cross(producer.TargetEntity.CenterPosition - producer.CenterPosition, new Vector3(0f, 0f, 1f)).normalized;
-				centerPosition += vector2 * num2;
+				Vector3 lateralDirection = Vector3.Cross(producer.TargetEntity.CenterPosition - producer.CenterPosition, new Vector3(0f, 0f, 1f)).normalized;
+				centerPosition += lateralDirection * lateralDistance;
 			}
 		}
 		else if (!deterministic)
 		{
-			centerPosition.x += world.UnSyncedRandom.Range(0f - num, num);
-			centerPosition.y += world.UnSyncedRandom.Range(0f - num, num);
+			centerPosition.x += world.UnSyncedRandom.Range(0f - spawnDistance, spawnDistance);
+			centerPosition.y += world.UnSyncedRandom.Range(0f - spawnDistance, spawnDistance);
 		}
 		else
 		{
-			centerPosition.x += world.Random.Range(0f - num, num);
-			centerPosition.y += world.Random.Range(0f - num, num);
+			centerPosition.x += world.Random.Range(0f - spawnDistance, spawnDistance);
+			centerPosition.y += world.Random.Range(0f - spawnDistance, spawnDistance);
 		}
 		return centerPosition;
 	}
@@ -325,10 +325,10 @@ public class AbilityCaster : TileWorldComponent
 		{
 			return;
 		}
-		float num = dmg.min;
+		float amount = dmg.min;
 		if (dmg.max > dmg.min)
 		{
-			num = World.Random.Range(num, dmg.max);
+			amount = World.Random.Range(amount, dmg.max);
 		}
 		// For percentage damage, the value is a fraction of max health: 0.25 on 400 max health
 		// gives 100 before modifiers.
@@ -337,10 +337,10 @@ public class AbilityCaster : TileWorldComponent
 			float maxHealth = castData.Target.Status.MaxHealth;
 			if (maxHealth != 0f)
 			{
-				num *= maxHealth;
+				amount *= maxHealth;
 			}
 		}
-		DoDamage(castData, num, dmg.type, shake);
+		DoDamage(castData, amount, dmg.type, shake);
 	}
 
 	public void DoDamage(CastData castData, float dmgAmount, string dmgType, float shake)

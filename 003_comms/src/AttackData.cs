@@ -39,24 +39,24 @@ public class AttackData
 	/// </summary>
 	public void GeneratePosition()
 	{
-		Vector3 vector = Attacker.Position.Center - Target.Position.Center;
+		Vector3 offset = Attacker.Position.Center - Target.Position.Center;
 		if (Target.TemplateAsBuilding != null && !(Attacker.Template is ProjectileTemplate))
 		{
-			float num = (float)Target.TemplateAsBuilding.width * 0.5f;
-			float num2 = (float)Target.TemplateAsBuilding.height * 0.5f;
-			float num3 = vector.x / num;
-			float num4 = vector.y / num2;
-			float num5 = Mathf.Abs(num3);
-			float num6 = Mathf.Abs(num4);
+			float halfWidth = (float)Target.TemplateAsBuilding.width * 0.5f;
+			float halfHeight = (float)Target.TemplateAsBuilding.height * 0.5f;
+			float ratioX = offset.x / halfWidth;
+			float ratioY = offset.y / halfHeight;
+			float absRatioX = Mathf.Abs(ratioX);
+			float absRatioY = Mathf.Abs(ratioY);
 			// The side reached first is the larger axis ratio: a 4x2 building with offset (4,1)
 			// gives ratios 2 and 1, so the hit lands at x+2, y+0.5.
-			if (num5 > num6)
+			if (absRatioX > absRatioY)
 			{
-				Position = Target.Position.Center + new Vector3(Mathf.Sign(num3) * num, vector.y / num5);
+				Position = Target.Position.Center + new Vector3(Mathf.Sign(ratioX) * halfWidth, offset.y / absRatioX);
 			}
-			else if (num6 > 0f)
+			else if (absRatioY > 0f)
 			{
-				Position = Target.Position.Center + new Vector3(vector.x / num6, Mathf.Sign(num4) * num2);
+				Position = Target.Position.Center + new Vector3(offset.x / absRatioY, Mathf.Sign(ratioY) * halfHeight);
 			}
 			else
 			{
@@ -65,7 +65,7 @@ public class AttackData
 		}
 		else
 		{
-			Position = Target.CenterPosition + vector.normalized * Target.Template.physicalRadius;
+			Position = Target.CenterPosition + offset.normalized * Target.Template.physicalRadius;
 		}
 	}
 

@@ -13,15 +13,15 @@ public class BattleBoostHelper
 	/// </summary>
 	public static List<TileEntity> FindEligibleTargets(CastData castData, BattleBoost boost)
 	{
-		List<TileEntity> list = new List<TileEntity>();
-		List<TileEntity> list2 = castData.World.AbilitiesCaster.FindEligibleTargets(boost.ability, castData);
-		foreach (TileEntity item in list2)
+		List<TileEntity> targets = new List<TileEntity>();
+		List<TileEntity> eligibleTargets = castData.World.AbilitiesCaster.FindEligibleTargets(boost.ability, castData);
+		foreach (TileEntity target in eligibleTargets)
 		{
-			if (!list.Contains(item))
+			if (!targets.Contains(target))
 			{
-				list.Add(item);
+				targets.Add(target);
 			}
 		}
-		return list;
+		return targets;
 	}
 }

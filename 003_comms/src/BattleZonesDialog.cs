@@ -28,8 +28,8 @@ public class BattleZonesDialog : BaseDialog
     
     public static BattleZonesDialog Show(List<BattleZoneTemplate> zones, GameObject prefab)
     {
-        var obj = RootUI.AddDialogPrefab(prefab);
-        var dialog = obj.GetComponent<BattleZonesDialog>();
+        var dialogObject = RootUI.AddDialogPrefab(prefab);
+        var dialog = dialogObject.GetComponent<BattleZonesDialog>();
         dialog.Populate(zones);
         return dialog;
     }
