@@ -202,8 +202,7 @@ public class ActionPromptOverlay : MonoBehaviour, IActionPrompt
 	private UITexture FindRenderTexture ()
 	{
 		if (cameraWidget != null) {
-			UITexture texture = cameraWidget.gameObject.GetComponentInChildren<UITexture> ();
-			return texture;
+			return cameraWidget.gameObject.GetComponentInChildren<UITexture> ();
 		}
 
 		return null;
@@ -406,8 +405,7 @@ public class ActionPromptOverlay : MonoBehaviour, IActionPrompt
 			Material[] materials = troopSkinnedMesh.materials;
 				
 			for (int loop = 0; loop < materials.Length; loop++) {
-				Material material = materials [loop];
-				Material mat = material;
+				Material mat = materials [loop];
 				mat.shader = RemoteShader;
 				mat.SetTexture("_Base", overlayAnimationMaterial.GetTexture("_Base"));
 				mat.SetTexture("_Stripe", overlayAnimationMaterial.GetTexture("_Stripe"));

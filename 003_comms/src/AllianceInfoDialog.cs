@@ -277,8 +277,7 @@ public class AllianceInfoDialog : BaseDialog
         {
             item.SetOnClickCallback(() => RootUI.AddPrefab<AllianceMemberContextOverlay>(memberOverlayPrefab).Set(member, item.transform, Vector3.zero));
         }
-        GameObject rowGo = item.gameObject;
-        return rowGo;
+        return item.gameObject;
     }
 
     private void onMembersLoadOffline()

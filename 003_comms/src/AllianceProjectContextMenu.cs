@@ -252,9 +252,9 @@ public class AllianceProjectContextMenu : AllianceContextMenu
 		{
 			contributeContainer.SetActive(status.Next != null && !inCooldown);
 		}
-		foreach (var obj in cooldownObjects)
+		foreach (var cooldownObject in cooldownObjects)
 		{
-			GameObjectUtils.SetActiveIfExists(obj, status.Next != null && inCooldown);
+			GameObjectUtils.SetActiveIfExists(cooldownObject, status.Next != null && inCooldown);
 		}
 		
 		foreach (var nextLevelObject in nextLevelObjects)

@@ -52,11 +52,11 @@ public class AllianceProjectStatus
 
 	public List<AllianceProjectDonationTO> GetSortedDonations()
 	{
-		List<AllianceProjectDonationTO> list = new List<AllianceProjectDonationTO>();
+		List<AllianceProjectDonationTO> sortedDonations = new List<AllianceProjectDonationTO>();
 		if (Donations != null && Donations.Count > 0)
 		{
-			list.AddRange(Donations);
-			list.Sort(delegate(AllianceProjectDonationTO a, AllianceProjectDonationTO b)
+			sortedDonations.AddRange(Donations);
+			sortedDonations.Sort(delegate(AllianceProjectDonationTO a, AllianceProjectDonationTO b)
 			{
 				// Largest donation first; ties go to the earlier last donation. Example: 50 at
 				// time 10 sorts before 50 at time 20.
@@ -68,7 +68,7 @@ public class AllianceProjectStatus
 				return result;
 			});
 		}
-		return list;
+		return sortedDonations;
 	}
 
 	public void PopulateFromTO(AllianceProjectStatusTO to)
