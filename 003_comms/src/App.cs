@@ -97,17 +97,17 @@ public class App : MonoBehaviour
 
 	public void ProcessStartParams()
 	{
-		var list = PluginListener.Instance.SyncStartParams();
-		foreach (var key in list.Keys)
+		var startParams = PluginListener.Instance.SyncStartParams();
+		foreach (var key in startParams.Keys)
 		{
-			Logger.InfoCh("plugins", "start param", key, list[key]);
+			Logger.InfoCh("plugins", "start param", key, startParams[key]);
 		}
-		if (list.ContainsKey("reminderAnalytic"))
+		if (startParams.ContainsKey("reminderAnalytic"))
 		{
-			var param = list["reminderAnalytic"];
+			var param = startParams["reminderAnalytic"];
 			Analytics.TrackEvent("game_open_from_local_notif", "local_notif_id", param);
 		}
-		list.Clear();
+		startParams.Clear();
 
 	}
 

@@ -28,7 +28,7 @@ public static class AppUtils
 
         if (obj)
         {
-            comp = (T)obj.GetComponent<T>();
+            comp = obj.GetComponent<T>();
         }
         else
         {
@@ -37,7 +37,7 @@ public static class AppUtils
 
         if (obj && !comp)
         {
-            comp = (T)obj.AddComponent<T>();
+            comp = obj.AddComponent<T>();
             // Only objects that had the component added are marked to persist, so an existing
             // object that already held it is left as it was.
             GameObject.DontDestroyOnLoad(obj);

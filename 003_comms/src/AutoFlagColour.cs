@@ -74,25 +74,25 @@ public class AutoFlagColour : MonoBehaviour
 
 	public void Setup(string colour1Id, string colour2Id)
 	{
-		FlagColour flagColourById = Config.Shared.GetFlagColourById(colour1Id);
-		FlagColour flagColourById2 = Config.Shared.GetFlagColourById(colour2Id);
+		FlagColour flagColour1 = Config.Shared.GetFlagColourById(colour1Id);
+		FlagColour flagColour2 = Config.Shared.GetFlagColourById(colour2Id);
 		// Defaults black and white only apply if a colour is missing; then that group's widgets
 		// stay unchanged.
-		Color white = Color.black;
-		Color colour = Color.white;
+		Color patternColour1 = Color.black;
+		Color patternColour2 = Color.white;
 		// Colour1 also needs its widget array, while Colour2 goes ahead without the check since
 		// SetWidgetsColour skips null arrays.
-		if (flagColourById != null && this.Colour1 != null)
+		if (flagColour1 != null && this.Colour1 != null)
 		{
-			white = CmsConverter.ParseColor(flagColourById.colour);
-			AutoFlagColour.SetWidgetsColour(this.Colour1, white);
-			AutoFlagColour.SetWidgetsComplementColour(this.ComplementColour1, white);
+			patternColour1 = CmsConverter.ParseColor(flagColour1.colour);
+			AutoFlagColour.SetWidgetsColour(this.Colour1, patternColour1);
+			AutoFlagColour.SetWidgetsComplementColour(this.ComplementColour1, patternColour1);
 		}
-		if (flagColourById2 != null)
+		if (flagColour2 != null)
 		{
-			colour = CmsConverter.ParseColor(flagColourById2.colour);
-			AutoFlagColour.SetWidgetsColour(this.Colour2, colour);
-			AutoFlagColour.SetWidgetsComplementColour(this.ComplementColour2, colour);
+			patternColour2 = CmsConverter.ParseColor(flagColour2.colour);
+			AutoFlagColour.SetWidgetsColour(this.Colour2, patternColour2);
+			AutoFlagColour.SetWidgetsComplementColour(this.ComplementColour2, patternColour2);
 		}
 	}
 
@@ -118,14 +118,14 @@ public class AutoFlagColour : MonoBehaviour
 	{
 		if (list != null && list.Length > 0)
 		{
-			UIWidget[] array = list;
-			for (int i = 0; i < array.Length; i++)
+			UIWidget[] widgets = list;
+			for (int i = 0; i < widgets.Length; i++)
 			{
-				UIWidget uIWidget = array[i];
-				if (uIWidget)
+				UIWidget widget = widgets[i];
+				if (widget)
 				{
 					// Only RGB is replaced; each widget keeps its own alpha.
-					uIWidget.color = new Color(col.r, col.g, col.b, uIWidget.color.a);
+					widget.color = new Color(col.r, col.g, col.b, widget.color.a);
 				}
 			}
 		}

@@ -28,21 +28,21 @@ public static class AutoMultiSelector
 
 	public static List<EntitySelectable> Next(WorldEditor editor)
 	{
-		List<EntitySelectable> list = new List<EntitySelectable>();
+		List<EntitySelectable> addedSelection = new List<EntitySelectable>();
 		if (editor.Selections.Count == 0)
 		{
-			return list;
+			return addedSelection;
 		}
 		EntitySelectable entitySelectable = editor.Selections[0];
 		if (!entitySelectable.Template.IsWall())
 		{
-			return list;
+			return addedSelection;
 		}
-		SelectWallInDirection(editor, list, 1, 0);
-		SelectWallInDirection(editor, list, -1, 0);
-		SelectWallInDirection(editor, list, 0, 1);
-		SelectWallInDirection(editor, list, 0, -1);
-		return list;
+		SelectWallInDirection(editor, addedSelection, 1, 0);
+		SelectWallInDirection(editor, addedSelection, -1, 0);
+		SelectWallInDirection(editor, addedSelection, 0, 1);
+		SelectWallInDirection(editor, addedSelection, 0, -1);
+		return addedSelection;
 	}
 
 	/// <summary>
@@ -83,8 +83,8 @@ public static class AutoMultiSelector
 	{
 		EntitySelectable entitySelectable = editor.Selections[0];
 		TilePosition tile = entitySelectable.Position.Tile;
-		bool flag = x != 0;
-		bool flag2 = true;
+		bool horizontal = x != 0;
+		bool junctionAllowed = true;
 		while (true)
 		{
 			tile.x += x;
@@ -94,29 +94,29 @@ public static class AutoMultiSelector
 			{
 				break;
 			}
-			bool flag3 = false;
-			if (flag && (GetWall(editor, tile.x, tile.y - 1) != null || GetWall(editor, tile.x, tile.y + 1) != null))
+			bool isJunction = false;
+			if (horizontal && (GetWall(editor, tile.x, tile.y - 1) != null || GetWall(editor, tile.x, tile.y + 1) != null))
 			{
-				flag3 = true;
+				isJunction = true;
 			}
-			if (!flag && (GetWall(editor, tile.x + 1, tile.y) != null || GetWall(editor, tile.x - 1, tile.y) != null))
+			if (!horizontal && (GetWall(editor, tile.x + 1, tile.y) != null || GetWall(editor, tile.x - 1, tile.y) != null))
 			{
-				flag3 = true;
+				isJunction = true;
 			}
 			if (!editor.Selections.Contains(wall.Selectable) && !addedSelection.Contains(wall.Selectable))
 			{
 				// A junction directly after another newly added junction ends the run; one after a
 				// plain or already selected wall is still taken.
-				if (flag3 && !flag2)
+				if (isJunction && !junctionAllowed)
 				{
 					break;
 				}
 				addedSelection.Add(wall.Selectable);
-				flag2 = flag3;
+				junctionAllowed = isJunction;
 			}
 			else
 			{
-				flag2 = true;
+				junctionAllowed = true;
 			}
 		}
 	}

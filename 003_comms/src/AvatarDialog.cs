@@ -44,10 +44,10 @@ public class AvatarDialog : BaseDialog
 		UnityAsset unityAsset = Config.UIConfig.selectAvatarDialog ?? Config.SharedBaked.uiConfig.selectAvatarDialog;
 		if (unityAsset != null)
 		{
-			GameObject gameObject = ResourceLoader.Instance.Load(unityAsset) as GameObject;
-			if (gameObject != null)
+			GameObject prefab = ResourceLoader.Instance.Load(unityAsset) as GameObject;
+			if (prefab != null)
 			{
-				return RootUI.AddDialogPrefab(gameObject).GetComponent<AvatarDialog>();
+				return RootUI.AddDialogPrefab(prefab).GetComponent<AvatarDialog>();
 			}
 		}
 		return null;
@@ -57,24 +57,24 @@ public class AvatarDialog : BaseDialog
 	{
 		base.Start();
 		FactionConfig userFaction = (Session.Instance.Profile.Faction != null) ? Session.Instance.Profile.Faction.Faction : null;
-		List<AvatarTemplate> list = Config.Shared.avatars.ToList<AvatarTemplate>().FindAll((AvatarTemplate a) => ConfigUtils.IsAvatarAvailable(a, userFaction, true));
+		List<AvatarTemplate> availableAvatars = Config.Shared.avatars.ToList<AvatarTemplate>().FindAll((AvatarTemplate a) => ConfigUtils.IsAvatarAvailable(a, userFaction, true));
 		if (this.grid != null && this.avatarGroupPrefab != null)
 		{
 			this.avatarRows = new List<List<AvatarTemplate>>();
 			int avatarItemCount = this.avatarGroupPrefab.AvatarItemCount;
 			// Rows of the group prefab's item count; e.g. 10 avatars with 4 per row give 3 rows of
 			// 4, 4 and 2.
-			int num = Mathf.CeilToInt((float)list.Count / (float)avatarItemCount);
-			for (int i = 0; i < num; i++)
+			int rowCount = Mathf.CeilToInt((float)availableAvatars.Count / (float)avatarItemCount);
+			for (int i = 0; i < rowCount; i++)
 			{
-				int num2 = i * avatarItemCount;
-				List<AvatarTemplate> list2 = new List<AvatarTemplate>();
-				int num3 = Mathf.Min(num2 + avatarItemCount, list.Count);
-				for (int j = num2; j < num3; j++)
+				int rowStart = i * avatarItemCount;
+				List<AvatarTemplate> avatarRow = new List<AvatarTemplate>();
+				int rowEnd = Mathf.Min(rowStart + avatarItemCount, availableAvatars.Count);
+				for (int j = rowStart; j < rowEnd; j++)
 				{
-					list2.Add(list[j]);
+					avatarRow.Add(availableAvatars[j]);
 				}
-				this.avatarRows.Add(list2);
+				this.avatarRows.Add(avatarRow);
 			}
 			this.grid.Populate(this.avatarGroupPrefab, this.avatarRows, new Action<AvatarSelectionGroup, List<AvatarTemplate>>(this.PopulateRow));
 		}
