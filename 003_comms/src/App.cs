@@ -63,7 +63,7 @@ public class App : MonoBehaviour
 
 		AppUtils.GetOrCreateStaticGameObject<FpsRecorder>("FpsRecorder");
 
-		Logger.Info("App Initialised...", this, "Version", "0.15.0.7509");
+		Logger.Info("App Initialised...", this, "Version", AppConfig.APP_VERSION);
 
 		// Never turn off the screen while running this app.
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;

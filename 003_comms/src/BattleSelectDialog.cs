@@ -37,18 +37,18 @@ using UnityEngine;
 		{
 			var config = Config.Shared.battleZoneConfig;
 			
-			var list = new List<BattleZoneTemplate>();
+			var visibleZones = new List<BattleZoneTemplate>();
 			foreach (var zone in config)
 			{
 				// Only visibility is checked here; entry requirements are evaluated per item so
 				// locked zones still appear with their requirement text.
 				if (Requirements.Eval(zone.showRequirements))
 				{
-					list.Add(zone);
+					visibleZones.Add(zone);
 				}
 			}
 			
-			BattleZonesDialog.Show(list, BattleZonesPrefab.gameObject);
+			BattleZonesDialog.Show(visibleZones, BattleZonesPrefab.gameObject);
 		}
 		
 		/// <summary>
@@ -133,9 +133,8 @@ using UnityEngine;
 		public static BattleSelectDialog Show()
 		{
 			var prefab = ResourceLoader.Instance.Load(Config.Shared.uiConfig.battleSelectDialog) as GameObject;
-			var obj = RootUI.AddDialogPrefab(prefab);
-			var dialog = obj.GetComponent<BattleSelectDialog>();
-			return dialog;
+			var dialogObject = RootUI.AddDialogPrefab(prefab);
+			return dialogObject.GetComponent<BattleSelectDialog>();
 		}
 		
 		private void OnEnable()

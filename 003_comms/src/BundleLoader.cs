@@ -28,7 +28,7 @@ public sealed class BundleLoader : MonoBehaviour
 
 	private void Awake()
 	{
-		Caching.maximumAvailableDiskSpace = 536870912L;
+		Caching.maximumAvailableDiskSpace = MAX_CACHE_SIZE;
 	}
 
 	public IEnumerator LoadRequiredStartupBundles(Action<float> onProgress, Action<string> onError)
@@ -51,8 +51,8 @@ public sealed class BundleLoader : MonoBehaviour
 		{
 			yield return base.StartCoroutine(this.LoadBundle(bundle.id, delegate(float bundleProgress)
 			{
-				float d = (bundleProgress + completedBundles) / requiredBundles.Count;
-				onProgress(d);
+				float progress = (bundleProgress + completedBundles) / requiredBundles.Count;
+				onProgress(progress);
 			}, onError));
 			completedBundles = completedBundles + 1;
 		}
@@ -61,12 +61,12 @@ public sealed class BundleLoader : MonoBehaviour
 
 	private string ResolveValidBundleName(string bundleId)
 	{
-		string str = LODUtils.FormatForLOD(bundleId, WolfDevice.GeneralLOD);
-		if (!this.bundleStates.ContainsKey(str))
+		string bundleName = LODUtils.FormatForLOD(bundleId, WolfDevice.GeneralLOD);
+		if (!this.bundleStates.ContainsKey(bundleName))
 		{
-			str = LODUtils.FormatForLOD(bundleId, ELODLevel.High);
+			bundleName = LODUtils.FormatForLOD(bundleId, ELODLevel.High);
 		}
-		return str;
+		return bundleName;
 	}
 
 	public IEnumerator LoadAutoDownloadBundles(Action<float> onProgress, Action<string> onError)
@@ -85,8 +85,8 @@ public sealed class BundleLoader : MonoBehaviour
 		{
 			yield return base.StartCoroutine(this.LoadBundle(bundle.id, delegate(float bundleProgress)
 			{
-				float d = (bundleProgress + completedBundles) / requiredBundles.Count;
-				onProgress(d);
+				float progress = (bundleProgress + completedBundles) / requiredBundles.Count;
+				onProgress(progress);
 			}, onError));
 			completedBundles = completedBundles + 1;
 		}
@@ -100,7 +100,7 @@ public sealed class BundleLoader : MonoBehaviour
 		BundleLoader.BundleStatus status;
 		if (!this.bundleStates.TryGetValue(resolvedBundleId, out status) || status == null)
 		{
-			string errorStr = string.Format("CMS is referencing bundle '{0}', which does not exist for current version '{1}'.", resolvedBundleId, "0.15.0.7509");
+			string errorStr = string.Format("CMS is referencing bundle '{0}', which does not exist for current version '{1}'.", resolvedBundleId, AppConfig.APP_VERSION);
 			Logger.ErrorCh("resource", 13, new object[] { errorStr });
 			if (onError != null)
 			{
@@ -117,7 +117,7 @@ public sealed class BundleLoader : MonoBehaviour
 			string bundleUrl = status.url;
 			if (string.IsNullOrEmpty(bundleUrl))
 			{
-				string errorStr = string.Format("CMS is referencing bundle '{0}', which is not available for current version '{1}'.", resolvedBundleId, "0.15.0.7509");
+				string errorStr = string.Format("CMS is referencing bundle '{0}', which is not available for current version '{1}'.", resolvedBundleId, AppConfig.APP_VERSION);
 				Logger.ErrorCh("resource", 13, new object[] { errorStr });
 				if (onError != null)
 				{
@@ -203,7 +203,7 @@ public sealed class BundleLoader : MonoBehaviour
 	private IEnumerator GetVersionManifest()
 	{
 		string manifestFilename = BundleLoader.GetVersionFilenameForPlatform();
-		string url = string.Format("http://assets.content-cdn.example/bundle-versions/{0}", manifestFilename);
+		string url = string.Format(S3_VERSION_URL, manifestFilename);
 		string manifestContent = null;
 		for (int attempts = 2; attempts >= 0; attempts--)
 		{
@@ -226,7 +226,7 @@ public sealed class BundleLoader : MonoBehaviour
 		if (!string.IsNullOrEmpty(manifestContent))
 		{
 			BundleURL[] urls = JsonReader.Deserialize<BundleURL[]>(manifestContent);
-			for (int i = 0; i < (int)urls.Length; i++)
+			for (int i = 0; i < urls.Length; i++)
 			{
 				BundleURL bundleURL = urls[i];
 				BundleLoader.BundleStatus status;
@@ -276,47 +276,47 @@ public sealed class BundleLoader : MonoBehaviour
 
 	public UnityEngine.Object Load(UnityAsset asset, ELODLevel lodLevel)
 	{
-		UnityEngine.Object obj = null;
+		UnityEngine.Object loadedAsset = null;
 		BundleLoader.BundleStatus bundleStatus = null;
 		string id = asset.id;
-		string str = this.ResolveValidBundleName(asset.unityAssetTO.bundle);
-		if (!this.bundleStates.TryGetValue(str, out bundleStatus) || bundleStatus == null || bundleStatus.bundle == null)
+		string bundleName = this.ResolveValidBundleName(asset.unityAssetTO.bundle);
+		if (!this.bundleStates.TryGetValue(bundleName, out bundleStatus) || bundleStatus == null || bundleStatus.bundle == null)
 		{
-			if (!BundleLoader.warnedBundleIds.Contains(str))
+			if (!BundleLoader.warnedBundleIds.Contains(bundleName))
 			{
-				BundleLoader.warnedBundleIds.Add(str);
-				Logger.Error(13, new object[] { "Bundle '" + str + "' has not been loaded!" });
+				BundleLoader.warnedBundleIds.Add(bundleName);
+				Logger.Error(13, new object[] { "Bundle '" + bundleName + "' has not been loaded!" });
 			}
 			return null;
 		}
-		if (!this.assets.TryGetValue(id, out obj))
+		if (!this.assets.TryGetValue(id, out loadedAsset))
 		{
-			obj = bundleStatus.bundle.LoadAsset(id);
-			if (obj != null)
+			loadedAsset = bundleStatus.bundle.LoadAsset(id);
+			if (loadedAsset != null)
 			{
-				this.assets.Add(id, obj);
+				this.assets.Add(id, loadedAsset);
 			}
 			else if (!string.IsNullOrEmpty(id))
 			{
-				Logger.Warn(new object[] { "Bundle '" + str + "' does not contain '" + id + "'" });
+				Logger.Warn(new object[] { "Bundle '" + bundleName + "' does not contain '" + id + "'" });
 			}
 		}
-		return obj;
+		return loadedAsset;
 	}
 
 	public static string GetVersionFilenameForPlatform()
 	{
-		string str = string.Empty;
+		string platformName = string.Empty;
 		Debug.Log(string.Concat("Application.platform ", Application.platform));
 		if (Application.platform == RuntimePlatform.IPhonePlayer)
 		{
-			str = "ios";
+			platformName = "ios";
 		}
 		else
 		{
-			str = "android";
+			platformName = "android";
 		}
-		return string.Concat("0.15.0.7509", "-", str, ".txt");
+		return string.Concat(AppConfig.APP_VERSION, "-", platformName, ".txt");
 	}
 
 	internal class BundleStatus
