@@ -88,18 +88,18 @@ public class ChatMessageItem : MonoBehaviour
         {
             if (chatNotification.HasActions())
             {
-                string str;
+                string buttonText;
                 // Only the first action decides the button caption, but clicking runs all the
                 // actions.
                 if (chatNotification.Actions[0] is ShowReplayAction)
                 {
-                    str = Lang.Tran("chat-showreplay", "Show Replay");
+                    buttonText = Lang.Tran("chat-showreplay", "Show Replay");
                 }
                 else
                 {
-                    str = Lang.Tran("chat-show", "Show");
+                    buttonText = Lang.Tran("chat-show", "Show");
                 }
-                ctaButton.SetText(str);
+                ctaButton.SetText(buttonText);
                 ctaButton.Enable();
             }
             else

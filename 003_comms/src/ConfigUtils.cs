@@ -101,7 +101,7 @@ public static class ConfigUtils
     }
     public static string GetIdPrefix(string id)
     {
-        string r = id;
+        string prefix = id;
         int hypenIndex = id.LastIndexOf('-');
         if (hypenIndex >= 0)
         {
@@ -111,10 +111,10 @@ public static class ConfigUtils
             int parsedNumber = 0;
             if (int.TryParse(suffix, out parsedNumber))
             {
-                r = id.Substring(0, hypenIndex);
+                prefix = id.Substring(0, hypenIndex);
             }
         }
-        return r;
+        return prefix;
     }
 
     public static string GetIdLevel(string idPrefix, int level)
@@ -161,19 +161,19 @@ public static class ConfigUtils
 
     public static List<ResourceTO> GetRaidedResources(this BattleResultTO resultTo)
     {
-        var list = new List<ResourceTO>();
+        var raidedResources = new List<ResourceTO>();
         if (resultTo.raided != null)
         {
             foreach (var raidedResourceTo in resultTo.raided.resources)
             {
-                list.Add(new ResourceTO
+                raidedResources.Add(new ResourceTO
                 {
                     type = raidedResourceTo.type,
                     amount = raidedResourceTo.mineAmount + raidedResourceTo.storageAmount
                 });
             }
         }
-        return list;
+        return raidedResources;
     }
 
     public static AlliancePortalTemplate GetAlliancePortalLevel(this int level)
@@ -655,8 +655,7 @@ public static class ConfigUtils
         string colorString = role.color;
         if (!string.IsNullOrEmpty(colorString))
         {
-            Color colorVal = colorString.GetColorFromHexString();
-            return colorVal;
+            return colorString.GetColorFromHexString();
         }
         return null;
     }
@@ -664,8 +663,8 @@ public static class ConfigUtils
     public static string GetRoleBonusDescription(AllianceRole role)
     {
         Alliance alliance = Session.Instance.MyAlliance;
-        List<AllianceProjects.ProjectStatusPair> list = alliance.Projects.GetProjectStatusPairs();
-        List<AllianceProjectTemplate> perkProjects = list.FindAll((p) => p.Current != null && p.Current.Complete && p.Current.Template.perks != null && p.Current.Template.perks.Count > 0).ConvertAll((a) => a.Current.Template);
+        List<AllianceProjects.ProjectStatusPair> statusPairs = alliance.Projects.GetProjectStatusPairs();
+        List<AllianceProjectTemplate> perkProjects = statusPairs.FindAll((p) => p.Current != null && p.Current.Complete && p.Current.Template.perks != null && p.Current.Template.perks.Count > 0).ConvertAll((a) => a.Current.Template);
         foreach (AllianceProjectTemplate perkProject in perkProjects)
         {
             foreach (PerkTemplate perk in perkProject.perks)
@@ -734,7 +733,7 @@ public static class ConfigUtils
 		}
 		
 		// Avoid accessing a UnityAsset which isn't in our config (ie, from another platform)
-		if (((asset.bundle != null && asset.bundle.core) || (asset.bundle == null)) && (Config.SharedBaked.GetUnityAssetById(asset.id) is UnityAsset asset2) && asset2.bundle != null && asset2.bundle.core)
+		if (((asset.bundle != null && asset.bundle.core) || (asset.bundle == null)) && (Config.SharedBaked.GetUnityAssetById(asset.id) is UnityAsset bakedAsset) && bakedAsset.bundle != null && bakedAsset.bundle.core)
 		{
 			return true;
 		}
@@ -801,8 +800,7 @@ public static class ConfigUtils
 
     public static bool IsTroopUpgradeAvailableRightNow(UserProfile profile, TroopTemplate troop)
     {
-        bool available = profile.Resources.CanAfford(troop.costs);
-        return available;
+        return profile.Resources.CanAfford(troop.costs);
     }
 
     public static int GetPoolSize(AssetPoolConfig poolConfig)
@@ -824,7 +822,7 @@ public static class ConfigUtils
     public static BuildingTemplate GetBuildingLevel(this UpgradePath upgradePath, int level)
     {
         // This returns null when the upgrade path is null instead of throwing.
-        return Config.Shared.buildings.FirstOrDefault(troop => upgradePath != null && troop.entityTemplateTO.upgradePath == upgradePath.id && troop.level == level);
+        return Config.Shared.buildings.FirstOrDefault(building => upgradePath != null && building.entityTemplateTO.upgradePath == upgradePath.id && building.level == level);
     }
 	
 	public static BuildingTemplate GetMaxBuildingLevel(this UpgradePath upgradePath)

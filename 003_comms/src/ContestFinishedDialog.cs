@@ -31,32 +31,32 @@ public class ContestFinishedDialog : BaseDialog {
 		
 		// A placeholder is not in the list, so it is ranked one past the last entry, e.g. 5
 		// entries give index 5 and "6th".
-		int typeIndex = tournament.Progresses.IndexOf(progress);
-		if (typeIndex < 0)
+		int positionIndex = tournament.Progresses.IndexOf(progress);
+		if (positionIndex < 0)
 		{
-			typeIndex = tournament.Progresses.Count;
+			positionIndex = tournament.Progresses.Count;
 		}
 		
 		bool canWin = progress.points >= tournament.ContestTemplate.minScoreRequired;
 		
-		Setup(tournament, typeIndex, canWin);
+		Setup(tournament, positionIndex, canWin);
 	}
 	
 	public void SetupKingdomLeague(KingdomLeagueStage league)
 	{
 		// Without an alliance the index stays -1, so the label shows ordinal 0 and rewards are
 		// looked up for -1.
-		int typeIndex = -1;
+		int positionIndex = -1;
 		if (Session.Instance.MyAlliance != null)
 		{
-			typeIndex = league.GetPositionIndex(Session.Instance.MyAlliance.Id);
+			positionIndex = league.GetPositionIndex(Session.Instance.MyAlliance.Id);
 		}
 		
 		KLProgressItemTO progress = Session.Instance.MyAlliance != null ? league.FindProgress(Session.Instance.MyAlliance.Id) : null;
 		// Without an alliance or progress the result is always DEFEATED with no rewards.
 		bool canWin = (progress != null && progress.points >= league.ContestTemplate.minScoreRequired);
 
-		Setup(league, typeIndex, canWin);
+		Setup(league, positionIndex, canWin);
 	}
 
 
