@@ -59,7 +59,7 @@ namespace com.torvinex.wolf.commands
 				this._authenticationTicket = value;
 			}
 		}
-		[ProtoMember(2, IsRequired=false, Name="timestamp", DataFormat=DataFormat.TwosComplement), DefaultValue((long)0L)]
+		[ProtoMember(2, IsRequired=false, Name="timestamp", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
 		public long timestamp
 		{
 			get
@@ -123,7 +123,7 @@ namespace com.torvinex.wolf.commands
 				this._cmsServerVersion = value;
 			}
 		}
-		[ProtoMember(7, IsRequired=false, Name="lastNotificationsTime", DataFormat=DataFormat.TwosComplement), DefaultValue((long)0L)]
+		[ProtoMember(7, IsRequired=false, Name="lastNotificationsTime", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
 		public long lastNotificationsTime
 		{
 			get
@@ -183,7 +183,7 @@ namespace com.torvinex.wolf.commands
 				this._environmentClassifier = value;
 			}
 		}
-		[ProtoMember(12, IsRequired=false, Name="registrationTimestamp", DataFormat=DataFormat.TwosComplement), DefaultValue((long)0L)]
+		[ProtoMember(12, IsRequired=false, Name="registrationTimestamp", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
 		public long registrationTimestamp
 		{
 			get

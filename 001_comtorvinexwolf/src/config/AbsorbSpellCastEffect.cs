@@ -35,9 +35,7 @@ namespace com.torvinex.wolf.config
 
         public static AbsorbSpellCastEffect CreateStub(GameConfig root, AbsorbSpellCastEffectTO absorbSpellCastEffectTO)
         {
-            AbsorbSpellCastEffect obj = new AbsorbSpellCastEffect(root, absorbSpellCastEffectTO);
-
-            return obj;
+            return new AbsorbSpellCastEffect(root, absorbSpellCastEffectTO);
         }
 
         /// <summary>

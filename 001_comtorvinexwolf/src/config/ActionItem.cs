@@ -33,10 +33,10 @@ namespace com.torvinex.wolf.config
         /// </summary>
         public static ActionItem CreateAndPopulate(GameConfig root, ActionItemTO actionItemTO)
         {
-            ActionItem obj = new ActionItem(root, actionItemTO);
-            obj.Populate(actionItemTO);
+            ActionItem actionItem = new ActionItem(root, actionItemTO);
+            actionItem.Populate(actionItemTO);
 
-            return obj;
+            return actionItem;
         }
 
         /// <summary>

@@ -234,13 +234,13 @@ namespace comms
                 myPlayerBlue.Name = Lang.Tran("myname-placeholder", "You");
             }
 
-            List<WorldPlayerInfo> list = new List<WorldPlayerInfo>
+            List<WorldPlayerInfo> players = new List<WorldPlayerInfo>
             {
                 playerRed,
                 myPlayerBlue
             };
 
-            BattleWorldSetup battleWorldSetup = pvp ? new PVPWorldSetup(string.Empty, blueVillage, 0L, list, null) : new BattleWorldSetup(blueVillage, list);
+            BattleWorldSetup battleWorldSetup = pvp ? new PVPWorldSetup(string.Empty, blueVillage, 0L, players, null) : new BattleWorldSetup(blueVillage, players);
 
             foreach (TroopShuttle shuttle in battleWorldSetup.Shuttles)
             {
@@ -249,19 +249,19 @@ namespace comms
 
             battleWorldSetup.CanUseDonatedTroops = true;
             attackerProfile.Troops.PopulateToBattleSetup(battleWorldSetup);
-            foreach (ResourceTemplate resourceType in Config.Shared.resourceTemplates)
+            foreach (ResourceTemplate resourceTemplate in Config.Shared.resourceTemplates)
             {
                 var loot = 0;
                 if(levelToSend != null) {
                     // Sums the level's loot entries of this resource type. Without a level, the
                     // defender's own stock is used.
-                    loot = levelToSend.loot.Sum(r => r.type == resourceType.type ? r.amount : 0);
-                    Logger.InfoCh(LogChannel.TileWorld, "Loot (" + resourceType.type +") in village: " + loot);
+                    loot = levelToSend.loot.Sum(r => r.type == resourceTemplate.type ? r.amount : 0);
+                    Logger.InfoCh(LogChannel.TileWorld, "Loot (" + resourceTemplate.type +") in village: " + loot);
                 }
                 else {
-                    loot = defenderProfile.Resources.Get(resourceType.type);
+                    loot = defenderProfile.Resources.Get(resourceTemplate.type);
                 }
-                battleWorldSetup.Raidable = ResourceDistributionUtils.CreateDistributedRaidable(battleWorldSetup.Layout, resourceType.type, loot);
+                battleWorldSetup.Raidable = ResourceDistributionUtils.CreateDistributedRaidable(battleWorldSetup.Layout, resourceTemplate.type, loot);
             }
 
             if(levelToSend != null) {
