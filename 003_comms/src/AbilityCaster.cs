@@ -240,9 +240,9 @@ public class AbilityCaster : TileWorldComponent
 		}
 		if (ability.effects.Count > 0)
 		{
-			foreach (EffectTemplate item in ability.effects)
+			foreach (EffectTemplate effect in ability.effects)
 			{
-				EffectTemplate eff = item;
+				EffectTemplate eff = effect;
 				if (eff != null)
 				{
 					float effres = castData.Target.Effects.GetEffectResistance(eff.stackKey);
