@@ -240,9 +240,8 @@ public class AbilityCaster : TileWorldComponent
 		}
 		if (ability.effects.Count > 0)
 		{
-			foreach (EffectTemplate effect in ability.effects)
+			foreach (EffectTemplate eff in ability.effects)
 			{
-				EffectTemplate eff = effect;
 				if (eff != null)
 				{
 					float effres = castData.Target.Effects.GetEffectResistance(eff.stackKey);

@@ -118,10 +118,9 @@ public class AutoFlagColour : MonoBehaviour
 	{
 		if (list != null && list.Length > 0)
 		{
-			UIWidget[] widgets = list;
-			for (int i = 0; i < widgets.Length; i++)
+			for (int i = 0; i < list.Length; i++)
 			{
-				UIWidget widget = widgets[i];
+				UIWidget widget = list[i];
 				if (widget)
 				{
 					// Only RGB is replaced; each widget keeps its own alpha.

@@ -170,8 +170,8 @@ public class EntityLargeWall : EntityComponent
 			}
 		}
 		bool wallsChanged = false;
-		// Iterates the enum values in order, so directionIndex matches (int)direction only while the enum
-		// values run 0..N-1.
+		// Iterates the enum values in order, so directionIndex matches (int)direction only while
+		// the enum values run 0..N-1.
 		for (int directionIndex = AllWallDirections.Length - 1; directionIndex >= 0; directionIndex--)
 		{
 			DualWallDirection direction = AllWallDirections[directionIndex];

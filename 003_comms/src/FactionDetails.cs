@@ -15,10 +15,9 @@ public class FactionDetails : MonoBehaviour
 		this.portrait.SetTemplate(faction);
 		if (this.tintWithFactionColour != null)
 		{
-			UIWidget[] widgets = this.tintWithFactionColour;
-			for (int i = 0; i < widgets.Length; i++)
+			for (int i = 0; i < this.tintWithFactionColour.Length; i++)
 			{
-				UIWidget widget = widgets[i];
+				UIWidget widget = this.tintWithFactionColour[i];
 				// Parsed once per widget; every listed widget gets the faction's primary colour.
 				widget.color = CmsConverter.ParseColor(faction.primaryColour);
 			}

@@ -43,8 +43,7 @@ public static class Requirements
             return;
         }
 
-		var result = Eval(PredicateCombinator.CreateAnd(predicates));
-		result.Act(callback);
+		Eval(PredicateCombinator.CreateAnd(predicates)).Act(callback);
 	}
 
 	public static void Act(BuildingTemplate buildingTemplate, Action<RequirementActionResult> callback, int resourceMultiplier = 1)
@@ -57,8 +56,7 @@ public static class Requirements
 		{
 			buildingPredicate = null;
 		}
-		EvalResult result = Eval(buildingPredicate, requirementContext);
-		result.Act(callback);
+		Eval(buildingPredicate, requirementContext).Act(callback);
 	}
 
 	public static BasePredicate GetBuildingPredicate(BuildingTemplate buildingTemplate, PlayerProfile profile, bool includeResourceCosts, int resourceMultiplier = 1)
