@@ -176,6 +176,19 @@ public class AlliPortalRequestPanel : MonoBehaviour
                 cooldownButton.SetText(fullMsg);
             }
         }
+        else
+        {
+            if (requestButton)
+            {
+                requestButton.Enable();
+                requestButton.SetText(Lang.Tran("alliportal-request", "Request troops"));
+            }
+
+            if (cooldownButton)
+            {
+                cooldownButton.Enable();
+            }
+        }
 
     }
 

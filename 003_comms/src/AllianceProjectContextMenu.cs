@@ -246,6 +246,8 @@ public class AllianceProjectContextMenu : AllianceContextMenu
 		UpdateCooldownSkipCost();
 		if (cooldownCountdown && inCooldown) {
 			cooldownCountdown.SetTargetTime((DateTime)donationEnabledAt);
+			// The menu shows the contribute button again once the cooldown runs out.
+			cooldownCountdown.OnFinished = UpdateStatus;
 		}
 		
 		if (contributeContainer)

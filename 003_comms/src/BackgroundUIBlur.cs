@@ -41,6 +41,7 @@ public class BackgroundUIBlur : MonoBehaviour
 
     public void BlurIn(RenderTexture render)
     {
+        EnsureInit();
         if (render != renderSource)
         {
             CleanSourceTexture();
@@ -48,7 +49,6 @@ public class BackgroundUIBlur : MonoBehaviour
             uiTexture.mainTexture = render;
         }
 
-        EnsureInit();
         gameObject.SetActive(true);
 
         blurInTime = 0.0f;

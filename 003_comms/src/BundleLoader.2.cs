@@ -10,9 +10,9 @@ public sealed class BundleLoader : MonoBehaviour
 {
   private readonly Dictionary<string, UnityEngine.Object> assets = new Dictionary<string, UnityEngine.Object>();
   private readonly Dictionary<string, BundleLoader.BundleStatus> bundleStates = new Dictionary<string, BundleLoader.BundleStatus>();
-  public const string S3_ASSETS_ROOT = "http://assets.content-cdn.example";
-  public const string S3_VERSION_URL = "http://assets.content-cdn.example/bundle-versions/{0}";
-  public const string S3_CONTENT_URL = "http://assets.content-cdn.example/bundle-contents/{0}";
+  public const string S3_ASSETS_ROOT = "https://assets.content-cdn.example";
+  public const string S3_VERSION_URL = "https://assets.content-cdn.example/bundle-versions/{0}";
+  public const string S3_CONTENT_URL = "https://assets.content-cdn.example/bundle-contents/{0}";
   private const long MAX_CACHE_SIZE = 536870912L;
   private static HashSet<string> warnedBundleIds = new HashSet<string>();
 
@@ -202,7 +202,7 @@ public sealed class BundleLoader : MonoBehaviour
   private IEnumerator GetVersionManifest()
   {
     string manifestFilename = BundleLoader.GetVersionFilenameForPlatform();
-    string url = string.Format("http://assets.content-cdn.example/bundle-versions/{0}", manifestFilename);
+    string url = string.Format("https://assets.content-cdn.example/bundle-versions/{0}", manifestFilename);
     string manifestContent = null;
     for (int attempts = 2; attempts >= 0; --attempts)
     {

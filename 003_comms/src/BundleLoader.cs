@@ -8,11 +8,11 @@ using UnityEngine;
 
 public sealed class BundleLoader : MonoBehaviour
 {
-	public const string S3_ASSETS_ROOT = "http://assets.content-cdn.example";
+	public const string S3_ASSETS_ROOT = "https://assets.content-cdn.example";
 
-	public const string S3_VERSION_URL = "http://assets.content-cdn.example/bundle-versions/{0}";
+	public const string S3_VERSION_URL = "https://assets.content-cdn.example/bundle-versions/{0}";
 
-	public const string S3_CONTENT_URL = "http://assets.content-cdn.example/bundle-contents/{0}";
+	public const string S3_CONTENT_URL = "https://assets.content-cdn.example/bundle-contents/{0}";
 
 	private const long MAX_CACHE_SIZE = 536870912L;
 

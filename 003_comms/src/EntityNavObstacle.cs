@@ -28,7 +28,7 @@ public class EntityNavObstacle : EntityComponent
             {
                 if (entity.Navigation != null)
                 {
-                    entity.Navigation.NearbyObstacleDestroyed(entity, distance);
+                    entity.Navigation.NearbyObstacleDestroyed(Entity, distance);
                 }
             }
             return true;

@@ -70,6 +70,11 @@ public class RoomPreview : MonoBehaviour
 		// count ends as the number of troops, used below to size the margins.
 		this.count = index;
 		grid.Reposition();
+		if (count > 0)
+		{
+			leftMost = gridElements[0].gameObject;
+			rightMost = gridElements[count - 1].gameObject;
+		}
 	}
 
 	private void HandleTroopChanged()

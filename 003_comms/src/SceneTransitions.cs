@@ -131,6 +131,7 @@ public class SceneTransitions : MonoBehaviour
             // this load gives way to it.
             if (flightTo != flightPlan.To) {
                 Logger.InfoCh("actions", "Load world " + world.Setup + " ran action to load " + flightPlan.To.Type + ". Cancelling previous " + flightTo.Type);
+                if (transition != null) transition.Release();
                 yield break;
             }
             Logger.InfoCh("actions", "Load world " + world.Setup + " but some action is running on Preload.");

@@ -307,6 +307,11 @@ public class UserTimeline {
 	    break;
 
 	case TimelineStatusTO.Status.Finished:
+	    // A timeline that ended without repeating keeps no step: it stays finished.
+	    if (StepTemplate == null) {
+		result = true;
+		break;
+	    }
 	    // If the current step's id is not found, FindIndex gives -1, so this restarts at step 0.
 	    var nextIndex = Template.steps.FindIndex(step => step.id == StepTemplate.id) + 1;
 	    if (nextIndex < Template.steps.Count) {

@@ -253,6 +253,22 @@ public class AccountTests
 		}
 	}
 
+	// An offer's timeline that ended without repeating is saved with no step; restored, it stays
+	// finished and unchanged.
+	[Fact]
+	public void AnEndedTimelineStaysFinished()
+	{
+		using (GameServer.Server server = Online())
+		{
+			InAppPurchaseTimeline template = Config.Shared.inAppPurchaseBundleTimelines.Single();
+			UserTimeline timeline = new UserTimeline(template);
+			timeline.PopulateFromTO(new com.torvinex.wolf.model.TimelineStatusTO { timelineId = template.id, status = com.torvinex.wolf.model.TimelineStatusTO.Status.Finished });
+
+			Assert.False(timeline.Update(ServerTime.Instance.GetCurrentTimeLong()));
+			Assert.Equal(com.torvinex.wolf.model.TimelineStatusTO.Status.Finished, timeline.StepStatus);
+		}
+	}
+
 	[Fact]
 	public void AnUnknownPromoCodeIsAnsweredInvalidInWords()
 	{

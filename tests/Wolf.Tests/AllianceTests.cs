@@ -271,6 +271,11 @@ public class AllianceTests
 			Run(() => donated.GetUnSpentReceivedTroops().Select(t => t.troopId).SequenceEqual(new[] { troop, other }));
 			Assert.Equal(new[] { troop, other }, server.Game.Players[Me].state.donatedTroops.Select(t => t.troopId));
 			Assert.True(slots[1].InternalStates[0].activeSelf);
+			// Full, the panel's buttons say so; a troop spent frees its place and the buttons ask again.
+			Assert.False(RequestButton(panel).Enabled);
+			donated.SpendReceivedTroop(new List<TroopDonationTO> { donated.TroopsReceived[0] });
+			Assert.True(RequestButton(panel).Enabled);
+			Assert.True(panel.transform.Find("cooldownButton").GetComponent<ButtonSymbol>().Enabled);
 		}
 	}
 
@@ -335,6 +340,33 @@ public class AllianceTests
 		// The new alliance's project holds the two donations alone.
 		Assert.Equal(2 * ConfigUtils.DonationChunkAmount(project), Session.Instance.MyAlliance.Projects.States.Single().TotalDonated);
 		Assert.Null(App.Instance.Errors.Incident);
+	}
+
+	[Fact]
+	public void OfflineTheContributeButtonComesBackOnceTheCooldownRunsOut()
+	{
+		GameConfig original = Config.Shared;
+		GameConfigTO config = ProtoBuf.Serializer.DeepClone(original.gameConfigTO);
+		config.allianceProjects[0].cooldownSeconds = 2;
+		try
+		{
+			StartTests.StartMain(true, new GameConfig(config));
+			Run(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
+			Create("Wolves");
+			Run(() => Session.Instance.MyAlliance != null);
+			GoToAllianceMap();
+			AllianceProjectContextMenu menu = OpenProject(config.allianceProjects[0].id);
+			GameObject contribute = menu.transform.Find("contributeContainer").gameObject;
+			Send(menu, "ContributeClicked");
+			Assert.False(contribute.activeSelf);
+
+			Run(() => contribute.activeSelf);
+			Assert.False(menu.transform.Find("cooldownObjects0").gameObject.activeSelf);
+		}
+		finally
+		{
+			Config.GameHandle.Set(original);
+		}
 	}
 
 	[Fact]
