@@ -318,11 +318,7 @@ public class AllianceTests
 	[Fact]
 	public void OfflineAContributionsCooldownIsPaidAwayAndTheNextContributionDonates()
 	{
-		StartTests.StartMain(true);
-		Run(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
-		Create("Wolves");
-		Run(() => Session.Instance.MyAlliance != null);
-		GoToAllianceMap();
+		OfflineOnTheAllianceMap();
 		AllianceProjectTemplate project = Config.Shared.allianceProjects.First();
 		AllianceProjectContextMenu menu = OpenProject(project.id);
 		// The countdown shows only while the contribution's cooldown runs.
@@ -350,11 +346,7 @@ public class AllianceTests
 		config.allianceProjects[0].cooldownSeconds = 2;
 		try
 		{
-			StartTests.StartMain(true, new GameConfig(config));
-			Run(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
-			Create("Wolves");
-			Run(() => Session.Instance.MyAlliance != null);
-			GoToAllianceMap();
+			OfflineOnTheAllianceMap(new GameConfig(config));
 			AllianceProjectContextMenu menu = OpenProject(config.allianceProjects[0].id);
 			GameObject contribute = menu.transform.Find("contributeContainer").gameObject;
 			Send(menu, "ContributeClicked");
@@ -377,11 +369,7 @@ public class AllianceTests
 		config.allianceProjects[0].resourceRequired.amount = 0;
 		try
 		{
-			StartTests.StartMain(true, new GameConfig(config));
-			Run(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
-			Create("Wolves");
-			Run(() => Session.Instance.MyAlliance != null);
-			GoToAllianceMap();
+			OfflineOnTheAllianceMap(new GameConfig(config));
 			Assert.True(Session.Instance.MyAlliance.Projects.States.Single().Complete);
 			Assert.Null(App.Instance.Errors.Incident);
 		}
@@ -675,6 +663,16 @@ public class AllianceTests
 		Run(() => Session.Instance.MyAlliance.Members.AllMembers.Count == members.Length + 1);
 		Send(AllianceMapUI.Current, "OpenLeaderboards");
 		return members;
+	}
+
+	/// <summary>Offline, with the given config or the client's own: an alliance founded and its map shown.</summary>
+	static void OfflineOnTheAllianceMap(GameConfig config = null)
+	{
+		StartTests.StartMain(true, config);
+		Run(() => WorldView.IsReady() && WorldView.Current.HudUi != null);
+		Create("Wolves");
+		Run(() => Session.Instance.MyAlliance != null);
+		GoToAllianceMap();
 	}
 
 	static void GoToAllianceMap()
